@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Shark;
+using PrilaLorGame.Data.Config;
+using Games.Item;
+using GameCmd;
+
+/// <summary>
+/// Card dungeon lose panel: no stats, just the exit countdown.
+/// </summary>
+public class CardCopySceneLosePanel :CopyEndBasePanel
+{
+    public UILabel ExitLabel;
+
+    Games.LogicObj.Obj_MainPlayer vMainPlayer
+    {
+        get { return Singleton<Games.LogicObj.ObjManager>.Instance.MainPlayer; }
+    }
+    
+    public void SetLeftEffect()
+    {
+    }
+
+    public override void UpdateReturnBtnCountDownTxt(int counter)
+    {
+        UIManager.SetLabel(ExitLabel, StrDictionary.GetClientDictionaryString(50403, counter));
+    }
+
+    public override void Awake()
+    {
+        this.SetAttributes();
+    }
+    private void SetAttributes()
+    {
+        // The only label expected is the exit countdown text, at index 0.
+        AttributeList CListScript = this.GetAttrList();
+
+        List<UILabel> LabelList = CListScript.m_lstLabel;
+        ExitLabel = LabelList[0];
+    }
+    public override void Init(PveCopyEndUI vParent, object vObjMsg)
+    {
+        m_parent = vParent;
+        SetLeftEffect();
+        if(m_parent != null)
+            m_parent.StartCountDown();
+    }
+    public override void CountDownEnd()
+    {
+        MaskOnClck();
+    }
+    /// <summary>
+    /// The team leader asks for the teleport; other players leave. The panel then closes.
+    /// </summary>
+    public override void MaskOnClck()
+    {
+        CG_OptOnCSEnd vMsg = new CG_OptOnCSEnd();
+        if (vMainPlayer.IsTeamLeader())
+        {
+            vMsg.OptRequest = (int)CG_OptOnCSEnd.OptRequestType.OptTriggerTransnmit;
+            NetworkSystem.Instance.SendMessage(vMsg);
+        }
+        else
+        {
+            vMsg.OptRequest = (int)CG_OptOnCSEnd.OptRequestType.OptLeave;
+            NetworkSystem.Instance.SendMessage(vMsg);
+        }
+        vMainPlayer.CancelAllMoveOpt();
+        if (m_parent != null)
+        {
+            m_parent.ClosePanel();
+        }
+    }
+}

@@ -1,0 +1,287 @@
+using System.Collections.Generic;
+using System.Text;
+using Games.Item;
+using Shark;
+using UnityEngine;
+
+/// <summary>
+/// One shop entry: shows its cost, how many purchases remain, and sends a buy request.
+/// </summary>
+public class FestivalShopItem : ComponentBase
+{
+	public void EchargeBtn(GameObject go)
+	{
+		GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
+		// The purchase counter lives in mission data at m_MissionDataId + ItemIndex - 1, so
+		// ItemIndex is 1-based. Example: ItemIndex 3 reads slot m_MissionDataId + 2.
+		int num = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)this.m_MissionDataId + this.vInfo.ItemIndex - 1));
+		// Fewer than 10 remaining buys one at once. With 10 or more, the tip panel opens so a
+		// quantity can be chosen.
+		bool flag = num < 10;
+		if (flag)
+		{
+			// This path checks only the item count, even for money-priced entries.
+			int itemCountByDataId = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId);
+			bool flag2 = itemCountByDataId < this.vInfo.ConsumNum;
+			if (flag2)
+			{
+				Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById(this.vInfo.ConsumItemId);
+				MessageTipManager.ShowTips(2713, new object[]
+				{
+					dataById.Name
+				});
+			}
+			else
+			{
+				// At least one free bag slot is required before the request is sent. The server
+				// applies the purchase and updates the counter.
+				int canContainerSize = GameManager.gameManager.PlayerDataPool.BackPack.GetCanContainerSize();
+				bool flag3 = canContainerSize > 0;
+				if (flag3)
+				{
+					CG_TimeLimitActivity_Ask cg_TimeLimitActivity_Ask = new CG_TimeLimitActivity_Ask();
+					cg_TimeLimitActivity_Ask.TimeLimitActivityId = (int)this.m_Type;
+					cg_TimeLimitActivity_Ask.SelectIndex = this.vInfo.ShopId;
+					cg_TimeLimitActivity_Ask.BuyNum = 1;
+					NetworkSystem.Instance.SendMessage(cg_TimeLimitActivity_Ask);
+				}
+				else
+				{
+					MessageTipManager.ShowTips(13050, new object[0]);
+				}
+			}
+		}
+		else
+		{
+			FestivalByShopItemTips festivalByShopItemTips = this.CheckAndAddComp<FestivalByShopItemTips>(this.m_BuyTip, true, null);
+			this.m_BuyTip.SetActive(true);
+			festivalByShopItemTips.Init(this.vInfo, this.m_Type, this.m_MissionDataId);
+		}
+	}
+
+	/// <summary>
+	/// A negative ConsumMoney marks an item-priced entry, and any other value is priced in money of
+	/// that type. Remaining buys are clamped at 0, and the buy button shows only when buys remain
+	/// and the cost is covered.
+	/// </summary>
+	public void OnEcharge()
+	{
+		bool flag = this.vInfo.ConsumMoney < 0;
+		if (flag)
+		{
+			int itemCountByDataId = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId);
+			int num = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)this.m_MissionDataId + this.vInfo.ItemIndex - 1));
+			bool flag2 = num < 0;
+			if (flag2)
+			{
+				num = 0;
+			}
+			bool flag3 = num <= 0 || this.vInfo.ConsumNum > itemCountByDataId;
+			if (flag3)
+			{
+				this.CanBtn.SetActive(false);
+				this.NoBtn.SetActive(true);
+			}
+			else
+			{
+				this.CanBtn.SetActive(true);
+				this.NoBtn.SetActive(false);
+			}
+			// The red and white NGUI color tags show whether the player's amount "have/need"
+			// covers the cost.
+			bool flag4 = this.vInfo.ConsumNum > itemCountByDataId;
+			if (flag4)
+			{
+				StringBuilder stringBuilder = MyStrBuilder.Get();
+				stringBuilder.Append("[F93F4C]");
+				stringBuilder.Append(itemCountByDataId);
+				stringBuilder.Append("/");
+				stringBuilder.Append(this.vInfo.ConsumNum);
+				string text = stringBuilder.ToString();
+				MyStrBuilder.Recycle(stringBuilder);
+				this.m_Cost.text = text;
+			}
+			else
+			{
+				StringBuilder stringBuilder2 = MyStrBuilder.Get();
+				stringBuilder2.Append("[FBFFFF]");
+				stringBuilder2.Append(itemCountByDataId);
+				stringBuilder2.Append("/");
+				stringBuilder2.Append(this.vInfo.ConsumNum);
+				string text2 = stringBuilder2.ToString();
+				MyStrBuilder.Recycle(stringBuilder2);
+				this.m_Cost.text = text2;
+			}
+			bool flag5 = this.m_ItemEchNum != null;
+			if (flag5)
+			{
+				this.m_ItemEchNum.text = num.ToString();
+				// The red color is never reset here; it relies on a fresh instance.
+				bool flag6 = num <= 0;
+				if (flag6)
+				{
+					this.m_ItemEchNum.color = Utils.GetColorByString("F93F4C", false, 1);
+				}
+			}
+		}
+		else
+		{
+			long moneyByType = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
+			int num2 = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)this.m_MissionDataId + this.vInfo.ItemIndex - 1));
+			bool flag7 = num2 < 0;
+			if (flag7)
+			{
+				num2 = 0;
+			}
+			bool flag8 = num2 <= 0 || this.vInfo.ConsumNum > moneyByType;
+			if (flag8)
+			{
+				this.CanBtn.SetActive(false);
+				this.NoBtn.SetActive(true);
+			}
+			else
+			{
+				this.CanBtn.SetActive(true);
+				this.NoBtn.SetActive(false);
+			}
+			bool flag9 = this.vInfo.ConsumNum > moneyByType;
+			if (flag9)
+			{
+				StringBuilder stringBuilder3 = MyStrBuilder.Get();
+				stringBuilder3.Append("[F93F4C]");
+				stringBuilder3.Append(moneyByType);
+				stringBuilder3.Append("/");
+				stringBuilder3.Append(this.vInfo.ConsumNum);
+				string text3 = stringBuilder3.ToString();
+				MyStrBuilder.Recycle(stringBuilder3);
+				this.m_Cost.text = text3;
+			}
+			else
+			{
+				StringBuilder stringBuilder4 = MyStrBuilder.Get();
+				stringBuilder4.Append("[FBFFFF]");
+				stringBuilder4.Append(moneyByType);
+				stringBuilder4.Append("/");
+				stringBuilder4.Append(this.vInfo.ConsumNum);
+				string text4 = stringBuilder4.ToString();
+				MyStrBuilder.Recycle(stringBuilder4);
+				this.m_Cost.text = text4;
+			}
+			bool flag10 = this.m_ItemEchNum != null;
+			if (flag10)
+			{
+				this.m_ItemEchNum.text = num2.ToString();
+				bool flag11 = num2 <= 0;
+				if (flag11)
+				{
+					this.m_ItemEchNum.color = Utils.GetColorByString("F93F4C", false, 1);
+				}
+			}
+		}
+	}
+
+	private void SetAttributeList()
+	{
+		this.m_BitNum = Utils.GetBitNumOfItemShowTypeList(9003);
+		AttributeList attrList = base.GetAttrList();
+		List<GameObject> lstGameObj = attrList.m_lstGameObj;
+		this.m_CostItem = this.CheckAndAddComp<UIItemCtrl>(lstGameObj[0], true, null);
+		this.m_ShowItem = this.CheckAndAddComp<UIItemCtrl>(lstGameObj[1], true, null);
+		this.CanBtn = lstGameObj[2];
+		this.NoBtn = lstGameObj[3];
+		this.m_effectRoot = lstGameObj[4];
+		List<UILabel> lstLabel = attrList.m_lstLabel;
+		this.m_ItemName = lstLabel[0];
+		this.m_Cost = lstLabel[1];
+		// Some prefabs have no remaining-count label, so m_ItemEchNum can stay null.
+		bool flag = lstLabel.Count > 2;
+		if (flag)
+		{
+			this.m_ItemEchNum = lstLabel[2];
+		}
+		UIEventListener.Get(this.CanBtn).onClick = new UIEventListener.VoidDelegate(this.EchargeBtn);
+		// This assumes the tip node "ByShopItemTip" sits four levels up. Changing the hierarchy
+		// breaks this Find.
+		this.m_BuyTip = base.transform.parent.parent.parent.parent.Find("ByShopItemTip").gameObject;
+		this.m_BuyTip.SetActive(false);
+		// The child-count check stops the hint effect from stacking when InitItem runs again on
+		// the same object.
+		bool flag2 = this.m_effectRoot.transform.childCount == 0;
+		if (flag2)
+		{
+			EffectManager.Instance.CreateEffect("WSUIeffect/WS_UI_anniutishi_01_smaller", this.m_effectRoot, 0, "WS_UI_anniutishi_01_smaller", -1, null, false);
+		}
+	}
+
+	/// <summary>
+	/// SetAttributeList must run first, because OnEcharge uses the widgets it binds.
+	/// </summary>
+	public void InitItem(FestivalShopItemInfo Info, ETriggerActivityype Type, EMissionDataId MissionDataId)
+	{
+		this.SetAttributeList();
+		this.vInfo = Info;
+		this.m_Type = Type;
+		this.m_MissionDataId = MissionDataId;
+		Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById(Info.ItemId);
+		bool flag = dataById == null;
+		if (!flag)
+		{
+			this.m_ItemName.text = dataById.Name;
+			this.OnEcharge();
+			this.m_ShowItem.ChangeItem(new CItem
+			{
+				ItemId = this.vInfo.ItemId
+			}, this.m_BitNum);
+			this.m_ShowItem.SetBtnOnClickNoneBtnAndNoneGetPath();
+			// A ConsumMoney of 0 falls through to the item-cost icon, while OnEcharge treats 0 as
+			// money.
+			bool flag2 = this.vInfo.ConsumMoney > 0;
+			if (flag2)
+			{
+				this.m_CostItem.ChangeItem(new CItem
+				{
+					ItemId = 150000009
+				}, this.m_BitNum);
+				this.m_CostItem.SetBtnOnClickNoneBtnAndNoneGetPath();
+			}
+			else
+			{
+				this.m_CostItem.ChangeItem(new CItem
+				{
+					ItemShowGetPath = true,
+					ItemId = this.vInfo.ConsumItemId
+				}, this.m_BitNum);
+				this.m_CostItem.m_ShowGetPath = true;
+				this.m_CostItem.SetBtnOnClickNoneBtn();
+			}
+		}
+	}
+
+	public FestivalShopItemInfo vInfo = null;
+
+	private int m_BitNum = 0;
+
+	public UILabel m_ItemName;
+
+	public UILabel m_Cost;
+
+	public UILabel m_ItemEchNum;
+
+	public UIItemCtrl m_CostItem;
+
+	public UIItemCtrl m_ShowItem;
+
+	public const int ShopMoneyId = 150000009;
+
+	public GameObject CanBtn;
+
+	public GameObject NoBtn;
+
+	private GameObject m_effectRoot;
+
+	private GameObject m_BuyTip;
+
+	private ETriggerActivityype m_Type;
+
+	private EMissionDataId m_MissionDataId;
+}

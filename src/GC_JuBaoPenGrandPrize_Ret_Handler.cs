@@ -1,0 +1,13 @@
+using Shark;
+
+public class GC_JuBaoPenGrandPrize_Ret_Handler
+{
+    public static void Execute(object msg)
+    {
+        GC_JuBaoPenGrandPrize_Ret vMsg = msg as GC_JuBaoPenGrandPrize_Ret;
+        if (vMsg == null)
+            return;
+
+        CEventManager.Instance.FireEvent<Shark.GC_JuBaoPenGrandPrize_Ret>(EEventType.Event_JuBaoPen_GlobalList, vMsg);
+    }
+}

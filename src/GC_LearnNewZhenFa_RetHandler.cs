@@ -1,0 +1,23 @@
+using Shark;
+
+internal class GC_LearnNewZhenFa_RetHandler
+{
+	/// <summary>
+	/// Records a newly learned formation, then notifies listeners.
+	/// </summary>
+	public static void Execute(object msg)
+	{
+		GC_LearnNewZhenFa_Ret gC_LearnNewZhenFa_Ret = msg as GC_LearnNewZhenFa_Ret;
+		if (gC_LearnNewZhenFa_Ret == null)
+		{
+			return;
+		}
+		ZhenFaData zhenFaData = GameManager.gameManager.PlayerDataPool.ZhenFaData;
+		if (zhenFaData == null)
+		{
+			return;
+		}
+		zhenFaData.LearnNewZhenFa(gC_LearnNewZhenFa_Ret.ZhenFaId);
+		CEventManager.Instance.FireEvent(EEventType.Event_LearnNewZhenFa);
+	}
+}

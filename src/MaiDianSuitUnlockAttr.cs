@@ -1,0 +1,14 @@
+using UnityEngine;
+using Games.Mono;
+using Games.FakeObject;
+using Games.ItemModule;
+using Common;
+
+public class MaiDianSuitUnlockAttr
+{
+    /// <summary>
+    /// -1 marks no attribute set; AttrValue defaults to zero.
+    /// </summary>
+    public int AttrId = -1;
+    public int AttrValue = 0;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Shark;
+using UnityEngine.UI;
+
+/// <summary>
+/// Empty component with no members.
+/// </summary>
+public class OfflineCompetitionRoundEffect:ComponentBase
+{
+
+}

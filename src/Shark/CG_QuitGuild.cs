@@ -1,0 +1,34 @@
+using ProtoBuf;
+
+namespace Shark
+{
+	/// <summary>
+	/// 退出公会
+	/// </summary>
+	[MessageAttribute((ushort)281)]
+	[global::ProtoBuf.ProtoContract]
+	public  class CG_QuitGuild 
+	{
+
+		/// <summary>
+		/// Write GuildId through the property so its flag is raised.
+		/// </summary>
+		public long _GuildId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true)]
+		public long GuildId
+		{
+			get { return _GuildId; }
+			set 
+			{
+				this._GuildId = value;
+				GuildIdHasVal = true;
+			}
+		}
+		public bool GuildIdSpecified{
+			// Presence depends only on the flag; a zero id still counts once it has been set.
+			get { var t =GuildId; return GuildIdHasVal; }
+		}
+
+		private bool GuildIdHasVal = false;
+	}
+}

@@ -1,0 +1,13 @@
+using ProtoBuf;
+
+namespace Shark
+{
+	/// <summary>
+	/// Has no fields; it serializes to an empty body.
+	/// </summary>
+	[global::MessageAttribute(1293)]
+	[global::ProtoBuf.ProtoContract]
+	public class CG_StarArrayMovStatus
+	{
+	}
+}

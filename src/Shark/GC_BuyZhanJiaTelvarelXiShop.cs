@@ -1,0 +1,35 @@
+using ProtoBuf;
+using Shark;
+
+namespace Shark
+{
+/// <summary>
+/// Server reply with id 1489. It has the same two required fields as the reply with id 1488.
+/// </summary>
+[global::MessageAttribute((ushort)1489)]
+[global::ProtoBuf.ProtoContract()]
+public class GC_BuyZhanJiaTelvarelXiShop
+	{
+		/// <summary>
+		/// Setting the flag to false through the setter still marks the required field as present.
+		/// </summary>
+		public   bool _Issuccess;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true)]
+		public bool Issuccess
+		{
+			get { return _Issuccess; }
+			set { _Issuccess = value; IssuccessHasVal = true;}
+		}
+		public bool IssuccessSpecified { get { bool _x = Issuccess != null; return _x && IssuccessHasVal; } }
+		private   bool IssuccessHasVal = false;
+		public   int _ItemId;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true)]
+		public int ItemId
+		{
+			get { return _ItemId; }
+			set { _ItemId = value; ItemIdHasVal = true;}
+		}
+		public bool ItemIdSpecified { get { bool _x = ItemId != null; return _x && ItemIdHasVal; } }
+		private   bool ItemIdHasVal = false;
+}
+}
