@@ -1,10 +1,8 @@
-using JetBrains.Annotations;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using DG.Tweening;
-using Protocol;
 
 
 //----------------------------自动奇宝--进阶奖励----------------------------

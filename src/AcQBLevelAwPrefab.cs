@@ -1,10 +1,8 @@
-using JetBrains.Annotations;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using DG.Tweening;
-using Protocol;
 
 
 public class AcQBLevelAwPrefab : ComponentBase {

@@ -1,5 +1,3 @@
-using Framework.Dispatcher;
-using GameData;
 using Shark;
 using UnityEngine;
 

@@ -1,11 +1,9 @@
 using System;
-using JetBrains.Annotations;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using DG.Tweening;
-using Protocol;
 
 //-----------------活动界面-寻宝----------------
 internal class AcTreasureHuntUI : ComponentBase {

@@ -1,4 +1,3 @@
-using GfxLogicBrige;
 using Shark;
 using System.Text;
 using UnityEngine;

@@ -1,12 +1,5 @@
-using CustomLitJson;
 using DG.Tweening;
-using ExcelData;
-using Framework.Logic.UI;
-using Framework.XLua;
 using Shark;
-using Shark.Sanguo.OSS.Payment;
-using Shark.Sanguo.WS;
-using SharkProtocol;
 using System.Collections.Generic;
 using UnityEngine;
 

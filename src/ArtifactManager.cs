@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
-using Network;
-using StarkPioneer;
-using CC;
 
 /// <summary>
 /// Groups artifact ids by their Class. InitDic must run before any lookup, since the dictionary

@@ -8,7 +8,6 @@ using Games.GlobeDefine;
 using Games.Item;
 using Games.FakeObject;
 using Games.LogicObj;
-using Games.Effect;
 
 /// <summary>
 /// 法器单元UILogic

@@ -1,4 +1,3 @@
-using GCloud;
 using Games.GlobeDefine;
 using Shark;
 using System;

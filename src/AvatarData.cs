@@ -1,5 +1,4 @@
 using Games.Item;
-using Games.ObjectModel;
 
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,9 +1,7 @@
 using Games;
 using Games.Item;
 using Games.LogicObj;
-using Games.UI;
 using Games.GlobeDefine;
-using GCGame.Table;
 using Shark;
 using System;
 using System.Collections.Generic;

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
-using XNetwork;
-using Games.MessageBox;
-using GCGame.Table;
-using DataTable;
 using Games.GlobeDefine;
-using GameData;
 using Shark;
 
 /// <summary>

@@ -4,10 +4,7 @@ using Shark;
 using Games.Item;
 using UnityEngine;
 using Games.GlobeDefine;
-using Module.Log;
 using Games.LogicObj;
-using GameCmd;
-using PrilaLorGame.Data.Config;
 using UnityEngine.UI;
 
 /// <summary>
@@ -55,7 +52,7 @@ public class BindMoneyCopySceneLose : CopyEndBasePanel
     }
     Games.LogicObj.Obj_MainPlayer vMainPlayer
     {
-        get { return Singleton<Games.LogicObj.ObjManager>.Instance.MainPlayer; }
+        get { return Singleton<ObjManager>.Instance.MainPlayer; }
     }
     public void SetLeftEffect()
     {

@@ -4,13 +4,11 @@ using System.Text;
 using Shark;
 using Games;
 using Games.GlobeDefine;
-using Games.GameModule.Activity;
 using Common;
 using System;
 using Games.FakeObject;
 using Games.Item;
 using Games.Animation_Modle;
-using Games.RelationChain;
 using Object = UnityEngine.Object;
 
 /// <summary>

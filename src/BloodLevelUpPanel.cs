@@ -1,4 +1,3 @@
-using Framework.Managers;
 using Games.Blood;
 using Games.FakeObject;
 using Games.GlobeDefine;
@@ -7,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
-using Config;
 using Shark;
 
 /// <summary>

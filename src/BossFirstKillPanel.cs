@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using Shark;
 using Games.Item;
 using Games.GlobeDefine;
-using Games.NPC;
-using Games.Skill;
-using Games.PlayerModule;
 
 internal class BossFirstKillPanel : ComponentBase
 {

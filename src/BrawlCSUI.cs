@@ -3,7 +3,6 @@ using Games.Events;
 using System.Text;
 using Shark;
 using System.Collections.Generic;
-using Games.ActivityData;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Item;

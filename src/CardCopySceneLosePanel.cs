@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
-using PrilaLorGame.Data.Config;
 using Games.Item;
-using GameCmd;
 
 /// <summary>
 /// Card dungeon lose panel: no stats, just the exit countdown.
@@ -14,7 +12,7 @@ public class CardCopySceneLosePanel :CopyEndBasePanel
 
     Games.LogicObj.Obj_MainPlayer vMainPlayer
     {
-        get { return Singleton<Games.LogicObj.ObjManager>.Instance.MainPlayer; }
+        get { return Singleton<ObjManager>.Instance.MainPlayer; }
     }
     
     public void SetLeftEffect()

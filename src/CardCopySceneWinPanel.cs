@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using Shark;
-using PrilaLorGame.Data.Config;
 using Games.Item;
-using GameCmd;
 
 /// <summary>
 /// Card dungeon win panel: grade, exp, card rewards, and card details on click.
@@ -32,7 +30,7 @@ public class CardCopySceneWinPanel : CopyEndBasePanel
    
    Games.LogicObj.Obj_MainPlayer vMainPlayer
 	{
-		get { return Singleton<Games.LogicObj.ObjManager>.Instance.MainPlayer; }
+		get { return Singleton<ObjManager>.Instance.MainPlayer; }
 	}
 
     public override void Awake()

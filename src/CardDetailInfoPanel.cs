@@ -1,6 +1,4 @@
 using Shark;
-using Common.LogicObj;
-using Framework.Common;
 using Games.Item;
 using Games.LogicObj;
 using Common;

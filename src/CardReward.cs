@@ -1,6 +1,5 @@
 using UnityEngine;
 using Shark;
-using PrilaLorGame.Data.Config;
 using Games.Item;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using Games.GlobeDefine;
 using Games.Item;
-using Games.LevelSystem;
-using Games.Utils;
 using Shark;
 using System.Text;
 using Games;

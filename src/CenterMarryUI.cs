@@ -1,5 +1,4 @@
-using Games.FathomWork.UI.Login;
-using GameData;
+using Shark;
 using Games;
 using UnityEngine;
 using Games.GlobeDefine;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
-using PrilaLorGame.Data.Config;
 using Games.Item;
-using GameCmd;
 
 
 /// <summary>
@@ -16,7 +14,7 @@ public class ChangeJobLosePanel : CopyEndBasePanel
 
     Games.LogicObj.Obj_MainPlayer vMainPlayer
     {
-        get { return Singleton<Games.LogicObj.ObjManager>.Instance.MainPlayer; }
+        get { return Singleton<ObjManager>.Instance.MainPlayer; }
     }
     
     

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using Shark;
-using PrilaLorGame.Data.Config;
 using Games.LogicObj;
 using Games.Item;
-using GameCmd;
 
 /// <summary>
 /// Job-change win panel: time, skill count and a fixed exp reward for the job-change level.
@@ -21,7 +19,7 @@ public class ChangeJobWinPanel : CopyEndBasePanel
 
     Games.LogicObj.Obj_MainPlayer vMainPlayer
     {
-        get { return Singleton<Games.LogicObj.ObjManager>.Instance.MainPlayer; }
+        get { return Singleton<ObjManager>.Instance.MainPlayer; }
     }
     
     

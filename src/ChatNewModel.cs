@@ -3,15 +3,10 @@ using System;
 using LitJson;
 using Shark;
 using Games;
-using GameUI;
 using UnityEngine;
-using Game;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.LogicObj;
-using GameUI.Chat;
-using Framework.ObjPool;
-using GameLogic;
 
 public sealed class SensitiveWord
 {

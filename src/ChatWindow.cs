@@ -8,9 +8,7 @@ using System.Runtime.InteropServices;
 using Games.GlobeDefine;
 using Games.Item;
 using Common;
-using Games.Team;
 using System.Linq;
-using GfxLogicBrige;
 using Games.LogicObj;
 using LitJson;
 

@@ -1,4 +1,3 @@
-using CGameClass;
 using Games.Item;
 using System.Collections.Generic;
 using System.Text;

@@ -1,5 +1,3 @@
-using CGameClass;
-using GCGame;
 using Shark;
 using UnityEngine;
 

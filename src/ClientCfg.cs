@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.Networking;
 
-using LuaFramework;
 using LitJson;
 
 /// <summary>

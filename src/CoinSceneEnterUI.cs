@@ -2,7 +2,6 @@ using Shark;
 using Games.Item;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GlobeData;
 
 
 /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Games.Item;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GlobeData;
 
 /// <summary>
 /// 金币场景副本奖励领取界面

@@ -1,9 +1,7 @@
 using Games.GlobeDefine;
 using Games.Item;
-using Role;
 using ScrollView;
 using Shark;
-using Shark.Asset;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -1,14 +1,12 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.FakeObject;
-using GameMain;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Games.Item;
 using System;
 using Shark;
-using Cross;
 using System.Collections;
 using System.Linq;
 

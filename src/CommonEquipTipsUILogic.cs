@@ -1,8 +1,4 @@
 using UnityEngine;
-using Games.UI.MercenarySkill;
-using Games.UI;
-using Games.AnimeControllor;
-using Games.GlobalDefine;
 using System;
 using System.Collections.Generic;
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using Games.Item;
 using Games.LogicObj;
 using Shark;
-using Games.AssetLoad;
 using Games.FakeObject;
 using Games.Mission;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Shark;
-using NetProto;
 using Games.Item;
 
 /// <summary>

@@ -1,11 +1,8 @@
 using System;
 using System.Text;
 using UnityEngine;
-using Games.AssetLoad;
 using Games.LogicObj;
 using Shark;
-using Games.Map;
-using Games.Fight;
 
 /// <summary>
 /// 副本场景倒计时逻辑

@@ -2,18 +2,12 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using Games.Bonus;
 using Games.Chat;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Mission;
-using Games.WorldBoss;
-using GameUI;
-using GameUI.DestinyCopyScene;
 using Shark;
 using UnityEngine;
-using UnityUITools;
-using UnitySDKHelper;
 
 public class CopySceneRankUILogic : ComponentBase
 {

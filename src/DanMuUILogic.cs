@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.LogicObj;
 using Shark;
 using UnityEngine;
-using Common.ServerConfig;
 
 /// <summary>
 /// Scrolling overlay of messages for three leader NPCs, one lane and message queue for each.

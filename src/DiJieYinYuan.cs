@@ -1,6 +1,5 @@
 using Games;
 using UnityEngine;
-using XNetwork;
 using Shark;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LDStore10000;
 using Shark;
 
 public class DiaGongZhenAttr : ComponentBase {

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Shark;
 using Games.Item;
-using Games.Role;
 using Games.GlobeDefine;
-using GameLoader.Config;
-using GameLoader.Utils;
 
 public class DiamondCuiLianLogic : ComponentBase
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using UnityEngine;
 using Shark;
-using Proto;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.LogicObj;

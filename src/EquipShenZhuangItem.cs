@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Games.Inherit;
-using Module.Log;
 using Newtonsoft.Json;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Shark;
 using Utils = GameUtils.Utils;
-using Engine;
 
 public class EquipTag : ComponentBase
 {

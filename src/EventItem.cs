@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using DataAccess;
 using Games.LogicObj;
 using Shark;
 using UnityEngine;

@@ -7,9 +7,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
 using Games;
-using GCGame;
-using GCGame.Table;
-using Games.ActivityPreview;
 using Games.ImpactModle;
 
 /// <summary>

@@ -1,8 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using GameCmd;
-using Framework.Managers;
-using UIWidgets;
 using Shark;
 using System;
 using System.Collections;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Shark;
+using Games.Item;
 
 /// <summary>
 /// 经验场景数据类

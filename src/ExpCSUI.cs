@@ -1,4 +1,3 @@
-using IL;
 using Shark;
 using Games.Item;
 using System.Collections;

@@ -1,4 +1,3 @@
-using Games.UI;
 using Games.LogicObj;
 using Shark;
 using UnityEngine;

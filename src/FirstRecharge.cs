@@ -2,20 +2,12 @@ using System;
 using System.Collections.Generic;
 using Common;
 using Games;
-using Games.Activity;
-using Games.AssetManage;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.LogicObj;
 using Games.Mission;
-using Games.Operation;
-using GUIFramework;
 using Shark;
-using Shark.ActivityBase;
-using Shark.BornBase;
-using Shark.ExchangeBase;
-using ShareBag;
 using UnityEngine;
 
 public class FirstRecharge : ComponentBase

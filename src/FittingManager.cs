@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using Effects;
-using Framework.State;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
-using UIWidgets;
 using Object = UnityEngine.Object;
 using RENDER_MODE = Games.FakeObject.RENDER_MODE;
 

@@ -5,7 +5,6 @@ using Games.GlobeDefine;
 using System.Collections.Generic;
 using System.Linq;
 using Shark;
-using Game;
 using Games.FakeObject;
 using UnityEngine.Rendering.PostProcessing;
 

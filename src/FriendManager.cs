@@ -5,7 +5,6 @@ using Shark;
 using UnityEngine;
 using LitJson;
 using System.Text;
-using ArchLord.GameDL;
 
 public class FriendManager
 {

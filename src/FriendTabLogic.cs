@@ -1,7 +1,6 @@
     using UnityEngine;
 
     using Shark;
-    using Games.Global;
 
     public class FriendTabLogic : ComponentBase
     {

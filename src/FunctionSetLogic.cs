@@ -1,4 +1,3 @@
-using GfxLogicBrige;
 using Shark;
 using UnityEngine;
 using System.Collections;

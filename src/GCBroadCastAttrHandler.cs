@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
-using ComponentAce.Compression.Libs.zlib;
 using System;
 
 

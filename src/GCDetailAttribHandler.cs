@@ -1,8 +1,6 @@
 using Games.Scene;
 using Shark;
-using Snxxz.UI;
 using UnityEngine;
-using Cfg;
 using UnityEngine.UI;
 /// <summary>
 /// 角色属性变化详情通知

@@ -1,6 +1,5 @@
 using System;
 using Shark;
-using GCGame;
 /// <summary>
 /// 获取其他玩家基础属性信息
 /// </summary>

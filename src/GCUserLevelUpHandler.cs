@@ -5,14 +5,9 @@ using Shark;
 using LitJson;
 using UnityEngine;
 using Games.ImpactModle;
-using GCGame.Table;
-using DataTable;
-using GCGame;
 using UnityEngine.Events;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Function.TaskModule;
-using GCGame.GCEventLog;
 
 public class GCUserLevelUpHandler
 {

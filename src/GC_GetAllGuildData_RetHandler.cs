@@ -1,6 +1,5 @@
 using SDK;
 using Shark;
-using Shark.Net;
 
 public class GC_GetAllGuildData_RetHandler
 {

@@ -1,7 +1,5 @@
-using DlgSystem;
 using SDK;
 using Shark;
-using Shark.Net;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Framework.EventSystem;
 using Shark;
 /// <summary>
 /// Queues the end message with the shared copy-scene end data, which handles its display.

@@ -1,4 +1,3 @@
-using Framework.EventSystem;
 using Shark;
 /// <summary>
 /// Passes the state sent by the server on to the stage listeners; nothing is stored locally.

@@ -1,4 +1,3 @@
-using Framework.EventSystem;
 using Games;
 using Shark;
 

@@ -1,4 +1,3 @@
-using Framework.EventSystem;
 using Shark;
 /// <summary>
 /// Queues the end message, and records the pass index when the server sent one.

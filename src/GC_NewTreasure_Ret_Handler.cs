@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Framework.EventSystem;
 using Games.Item;
 using Shark;
 

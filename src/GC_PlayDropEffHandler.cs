@@ -1,5 +1,4 @@
 using UnityEngine;
-using GCGame;
 using Shark;
 using Games.LogicObj;
 /// <summary>

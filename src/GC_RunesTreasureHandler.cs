@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Framework.EventSystem;
 using Games.Item;
 using Shark;
 

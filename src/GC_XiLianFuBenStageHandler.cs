@@ -1,4 +1,3 @@
-using Framework.EventSystem;
 using Shark;
 
 /// <summary>

@@ -1,8 +1,5 @@
 using Games.GlobeDefine;
 using Games.Pet;
-using Games.WarPet;
-using GameLoader.IO;
-using GameLoader.Utils;
 using Shark;
 using System.Collections;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@
     using System.Text;
     using UnityEngine;
     using Games.Item;
-    using Games.Global;
     using Shark;
 
     /// <summary>

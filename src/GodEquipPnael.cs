@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using Games.GlobeDefine;
 
 /// <summary>
 /// Shows one content page under m_GodWeaponPanel at a time, caches the page index in UIManager, and

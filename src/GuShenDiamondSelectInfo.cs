@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Framework;
 using Shark;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using LibFish.InputHandlingEx;
 using UnityEngine;
 
 /// <summary>

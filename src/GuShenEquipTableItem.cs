@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using Common;
-using MCommon;
 using Shark;
-using Shark.Net;
 
 /// <summary>
 /// List row for one equipment item, with a name label and a pressed highlight.

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using Common;
-using MCommon;
 using Shark;
-using Shark.Net;
 
 /// <summary>
 /// Sub-entry row under a category header. The selected and unselected backgrounds each have their

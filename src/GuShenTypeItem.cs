@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using Common;
-using MCommon;
 using Shark;
-using Shark.Net;
 using Shark.Utils;
 
 /// <summary>

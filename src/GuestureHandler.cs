@@ -6,9 +6,7 @@ using System.Collections;
 using cfg;
 using ProtoBuf;
 using combat;
-using gfx;
 
-using AssetBundles;
 
 /// <summary>
 /// Turns FingerGestures drags and pinches into camera input, and mouse or touch releases into world

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Shark;
-using UIManager = Shark.UIManager;
 using UnityEngine;
 
 /// <summary>

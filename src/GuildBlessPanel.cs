@@ -5,9 +5,7 @@ using UnityEngine.UI;
 using Shark;
 using Games.Item;
 using Games.Mission;
-using Games.Ads;
 using Games.LogicObj;
-using Games.Util;
 using Games.GlobeDefine;
 using Games.FakeObject;
 

@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.Item;
-using GlobalDefine;
 using Shark;
 using UnityEngine;
 

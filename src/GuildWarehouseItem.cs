@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.Item;
 using Shark;
 using Games.GlobeDefine;
-using Games.Role;
 
 /// <summary>
 /// One slot in the guild warehouse. It can be empty, or hold an item built from an id and guid, or

@@ -4,10 +4,7 @@ using System.Text;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Seven;
-using GameUI;
 using Shark;
-using Games.Flow;
 using Common;
 
 /// <summary>

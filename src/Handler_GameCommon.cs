@@ -9,10 +9,8 @@ using UnityEngine.SceneManagement;
 using DG.Tweening;
 using UnityEngine.UI;
 using Shark;
-using JalvoNex.UI;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.MissionManager;
 
 public class GCDimensionIdChangeHandler
 {

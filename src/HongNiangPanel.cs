@@ -1,4 +1,3 @@
-using Games.FathomWork.UI.Login;
 using Shark;
 using UnityEngine;
 

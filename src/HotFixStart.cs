@@ -6,7 +6,6 @@ using ProtoBuf;
 using Shark;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.ArtifactWeapon;
 
 /// <summary>
 /// Hotfix entry point: hooks loader and joystick callbacks, builds the game manager, then runs the

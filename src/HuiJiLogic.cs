@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games;
-using Games.ActivityData;
 using Games.Item;
 using Shark;
 using Common;

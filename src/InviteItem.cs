@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Shark;
 using Games;
-using GCGame;
-using GCGame.Table;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Framework.Managers;
 using System.Text;
 using Shark;
 using Games.Item;

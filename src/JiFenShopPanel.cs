@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
-using Utility;
 
 public class JiFenShopPanel : ComponentBase
 {

@@ -1,14 +1,10 @@
-using UI.BackPack;
 using System;
 using UnityEngine;
 using System.Text;
 using System.Collections.Generic;
 using Shark;
-using UI.ShengLing.GongMing;
-using GogoGo;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.SkillSystem;
 using Games.Item;
 
 public class JiLingData

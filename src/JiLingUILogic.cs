@@ -2,7 +2,6 @@ using Shark;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Google.Protobuf.Collections;
 using cmd;
 using Table;
 using UnityEngine.Video;

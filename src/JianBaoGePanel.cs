@@ -1,6 +1,4 @@
 using Games.Item;
-using Games.UI;
-using NGUI.CallBack;
 using Shark;
 using System.Collections.Generic;
 using System;

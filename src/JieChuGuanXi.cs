@@ -1,11 +1,6 @@
 using UnityEngine;
 using Games;
-using XNetwork;
-using Games.MessageBox;
-using GCGame.Table;
-using DataTable;
 using Games.GlobeDefine;
-using GameData;
 using Shark;
 
 /// <summary>

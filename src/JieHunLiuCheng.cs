@@ -1,7 +1,4 @@
 using Games;
-using Games.FathomWork.UI.Login;
-using XNetwork;
-using Games.RelationChain;
 using Shark;
 
 /// <summary>

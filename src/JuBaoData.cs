@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Shark;
-using GCloud;
 
 public class JuBaoData
 {

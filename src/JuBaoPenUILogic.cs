@@ -1,6 +1,4 @@
-using LuaInterface;
 using Shark;
-using Shark.BigInteger;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

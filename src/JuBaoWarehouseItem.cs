@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
-using LuaInterface;
 using Games.Item;
 
 public class JuBaoWarehouseItem : ComponentBase

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Shark;
 using Games.Item;
-using Games.Global;
 
 class JuHunComposeUILogic : ComponentBase
 {

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Common;
-using Games.BagData;
-using Games.Data;
 using Games.Item;
-using Games.SItemTable;
 using Shark;
 using UnityEngine;
 

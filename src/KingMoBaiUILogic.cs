@@ -4,24 +4,12 @@ using System.Linq;
 using System.Text;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Framework.Utility;
 using Shark;
-using Games.Role;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using _HotfixScripts.Classes.Config;
-using DataCenter.CommonData;
-using DataCenter;
-using Framework.Network;
-using Framework.Data;
-using Games.OperateObj;
 using Games.Item;
 using ProtoBuf;
-using Games.Bag;
 using Games.Chat;
-using GCGame;
-using vnxbqy;
-using Games.DramaScript;
 
 /// <summary>
 /// Screen for paying homage to one ranked king: shows rank, guild, name, model and declaration,

@@ -3,23 +3,11 @@ using System.Linq;
 using System.Text;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Framework.Utility;
 using Shark;
-using Games.Role;
 using Games.GlobeDefine;
-using _HotfixScripts.Classes.Config;
-using DataCenter.CommonData;
-using DataCenter;
-using Framework.Network;
-using Framework.Data;
-using Games.OperateObj;
 using Games.Item;
 using ProtoBuf;
-using Games.Bag;
 using Games.Chat;
-using GCGame;
-using vnxbqy;
-using Games.DramaScript;
 
 /// <summary>
 /// Event description screen for activity 46: name, entry condition, time text, rewards, and a

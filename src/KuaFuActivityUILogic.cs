@@ -8,7 +8,6 @@ using DG.Tweening;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
-using SuperScrollView;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

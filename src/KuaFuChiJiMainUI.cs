@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Text;
-using GameLogic;
-using Server;
 using UnityEngine;
 
 /// <summary>

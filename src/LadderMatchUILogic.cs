@@ -1,8 +1,5 @@
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Utility;
-using Games.Network;
-using Games.TableData;
 using Games.LogicObj;
 using Shark;
 using System;

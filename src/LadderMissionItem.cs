@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using Games.LogicObj;
-using Games.Network;
-using Games.TableData;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;

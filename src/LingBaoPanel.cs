@@ -15,7 +15,6 @@ using Games.Item;
 using Games.FakeObject;
 using Games.Mission;
 using LitJson;
-using ILRuntime.Runtime.Intepreter.ValueTypes;
 
 /// <summary>
 /// Screen for the tiered collectible list: a left-hand list with one parent row per tier and one

@@ -1,5 +1,3 @@
-using Framework.Managers;
-using Module.Log;
 using UnityEngine;
 using Shark;
 using System.Text;

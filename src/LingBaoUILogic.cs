@@ -1,8 +1,6 @@
 using UnityEngine;
-using Loong.Game;
 using Games.GlobeDefine;
 using Shark;
-using TELSAFEN.ULWars.Data;
 using LuaBehaviour = UIControllers.LuaBehaviour;
 
 

@@ -5,6 +5,7 @@ using Games.Item ;
 using Games.LogicObj ;
 using Shark;
 using UnityEngine;
+using Games.Item;
 
 public class LingGangSkillUI : ComponentBase
 {

@@ -5,22 +5,11 @@ using UnityEngine;
 using Common;
 using Games;
 using Games.Item;
-using Games.Role;
 using Games.Scene;
-using Games.Global;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
-using GameData;
-using GameDefine;
-using ClientService;
-using StepTimer;
-using Games.Shop;
 using Games.Mission;
-using Games.Plot;
-using Vectrosity;
-using NodeCanvas.Framework;
-using Games.TVPlayVideo;
 
 public class LuckyRollPanelLogicNew : ComponentBase
 {

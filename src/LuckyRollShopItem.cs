@@ -1,17 +1,11 @@
 using Games.GlobeDefine;
 using Games.Item;
-using GCGame;
 using Games.LogicObj;
-using Games.WorldObject;
 using Games.GlobeDefine;
 using UnityEngine;
 using System.Collections.Generic;
-using Games.Operate;
 using Shark;
-using RapidJson;
 using System.Text;
-using GCGame.Table;
-using Games.RegionReward;
 
 /// <summary>
 /// Shop entry for the lucky-draw exchange; shows cost against the player's balance, remaining

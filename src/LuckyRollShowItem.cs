@@ -1,15 +1,9 @@
 using Games.GlobeDefine;
 using Games.Item;
-using GCGame;
 using Games.LogicObj;
-using Games.WorldObject;
 using Games.GlobeDefine;
 using UnityEngine;
-using Games.Operate;
 using Shark;
-using RapidJson;
-using GCGame.Table;
-using Games.RegionReward;
 
 /// <summary>
 /// One cell in the reward reveal grid: item icon plus an optional highlight effect.

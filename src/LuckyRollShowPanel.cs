@@ -1,6 +1,4 @@
-using GCGame;
 using UnityEngine;
-using GCGame.Table;
 using Shark;
 using System.Collections.Generic;
 using Games.Item;

@@ -4,8 +4,6 @@ using Games.FakeObject;
 using Games.GlobeDefine;
 using Shark;
 using UnityEngine;
-using Games.GL;
-using DordaVexFramework.Event;
 using Games.Item;
 using Games.LogicObj;
 

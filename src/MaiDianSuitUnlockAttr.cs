@@ -1,7 +1,5 @@
 using UnityEngine;
-using Games.Mono;
 using Games.FakeObject;
-using Games.ItemModule;
 using Common;
 
 public class MaiDianSuitUnlockAttr

@@ -1,13 +1,9 @@
 using UnityEngine;
 using GfxModule.Missions;
 using ProtoTable;
-using Games.RoleData;
 using GfxModule;
-using U3D_Render.EntityComponent;
-using GfxModule.SocialModule;
 using Games.LogicObj;
 using Games;
-using GameClient;
 using Games.Item;
 using Shark;
 

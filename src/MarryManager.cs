@@ -1,7 +1,6 @@
 using Games;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using GamePlay;
 using Shark;
 using System.Collections.Generic;
 /// <summary>

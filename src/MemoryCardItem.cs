@@ -1,4 +1,3 @@
-using Common.ResMgr;
 using Games.GlobeDefine;
 using System.Collections;
 using System.Text;

@@ -4,7 +4,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Shark;
 using Games.Item;
-using Cross;
 
 /// <summary>
 /// Popup for the post-merge event; each tab button is shown only while its event window is open,

@@ -3,12 +3,8 @@ using System;
 using UnityEngine;
 using Shark;
 using Games.Item;
-using Games.Item.EquipStar;
-using Games.Item.Enhance;
 using Games.Mission;
-using Games.AvatarAction;
 using Games.GlobeDefine;
-using Gm;
 /// <summary>
 /// Exp-boost page. It shows a countdown to the event end, the event's dates, and a button that
 /// jumps to activity 41.

@@ -4,16 +4,8 @@ using System;
 using UnityEngine;
 using Shark;
 using Games.Item;
-using Games.Item.EquipStar;
-using Games.Item.Enhance;
 using Games.Mission;
-using Games.AvatarAction;
 using Games.GlobeDefine;
-using Gm;
-using Games.Bounty;
-using Cross;
-using Games.Activity;
-using Games.Radio;
 
 /// <summary>
 /// Recharge-reward page. It shows one reward set chosen by recharge index and world level, a claim

@@ -1,5 +1,4 @@
 using Games.Item;
-using TALNEVEX;
 using Shark;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using Games.Item;
-using TALNEVEX;
 using Shark;
-using ShopAndExChange;
 using System;
 using System.Collections.Generic;
 using System.Linq;

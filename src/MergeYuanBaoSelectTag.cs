@@ -1,5 +1,4 @@
 using Games.Item;
-using TALNEVEX;
 using Shark;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,6 @@ using Shark;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Cfg;
 
 public class MergeYuanBaoTouZi : ComponentBase
 {

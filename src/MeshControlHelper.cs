@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Rendering;
-using Main.System;
 
 public class MeshControlHelper : ComponentBase
 {

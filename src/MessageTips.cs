@@ -2,16 +2,9 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using AN.Bundle;
-using EConfig;
 using Games.Item;
-using UI.Item;
-using UI.Part;
-using UI.WorldMap;
 using UnityEngine;
 using Random = UnityEngine.Random;
-using sg.newproto;
-using UI.Dialog;
 #endregion
 
 public class MessageTips : ComponentBase

@@ -1,17 +1,9 @@
 using UnityEngine;
-using Battle;
-using Framework.ReferenceEffect;
 using UnityEngine.EventSystems;
-using GameClient;
-using Framework.BlurEffect;
 using DG.Tweening;
 using Common;
-using Games.RoleData;
-using ObjEffect;
-using U3D_Render.EntityComponent;
 using GfxModule.Missions;
 using Games.LogicObj;
-using Games.LogicHelper;
 using Games;
 
 /// <summary>

@@ -2,12 +2,10 @@ using Shark;
 using System;
 using System.Text.RegularExpressions;
 using UnityEngine;
-using Net;
 using System.Collections;
 using System.Collections.Generic;
 using Games.Item;
 using Games.GlobeDefine;
-using GlobeDefine.Func;
 
 /// <summary>
 /// Right-hand detail view for one quest: name, progress text, rewards and action buttons. Init with

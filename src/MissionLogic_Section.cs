@@ -3,7 +3,6 @@ using System.Linq;
 using Shark;
 using System.Collections;
 using System.Collections.Generic;
-using Games.MissionSystem;
 using UnityEngine;
 
 //流程说明

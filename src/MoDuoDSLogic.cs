@@ -1,8 +1,6 @@
 using Games.Item;
 using Shark;
 using UnityEngine;
-using DataSever.Vip;
-using Cfg;
 
 public class MoDuoDSLogic : ComponentBase
 {

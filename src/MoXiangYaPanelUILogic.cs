@@ -5,7 +5,6 @@ using System.Text;
 using Shark;
 using Games.GlobeDefine;
 using Games.FakeObject;
-using Games.PlayerControl;
 using Games.Item;
 
 /// <summary>

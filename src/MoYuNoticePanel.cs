@@ -1,4 +1,3 @@
-using Games.UIControl;
 using Shark;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Item;
-using ItemData;
 
 /// <summary>
 /// One selectable cell in the special or first-prize pool; m_Index is the reward slot it fills (0

@@ -1,5 +1,4 @@
 using Games.Item;
-using ItemData;
 using Shark;
 using System.Collections.Generic;
 using System.Text;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Games.Item;
-using ItemData;
 using UnityEngine;
-using XMainClient;
 
 /// <summary>
 /// Reveals the won items one at a time, one every 0.2 s, after Event_InitMondayLuckDrawShowPanel

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using XNetwork;
 using Shark;
 
 public class MoneyCopySceneStageUILogic : ComponentBase

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Common.Base;
-using DataTable;
 using Games.Chat;
-using Games.EntityExtAttr;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using LuaInterface;
 using Shark;
 using UnityEngine;
 

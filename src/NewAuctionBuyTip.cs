@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Shark;
 using Games.Item;
-using Net;
 
 //拍卖物品购买界面
 public class NewAuctionBuyTip : ComponentBase

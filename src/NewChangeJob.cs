@@ -1,4 +1,3 @@
-using Games.Event;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Shark;

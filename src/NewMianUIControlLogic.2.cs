@@ -1,7 +1,5 @@
-using Firefly;
 using Games;
 using Games.GlobeDefine;
-using GfxLogicBrige;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,13 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Games.GlobeDefine;
-using Games.NewEntitySkill;
-using Games.MiniMap;
 using Games.Mission;
-using Games.TrumpCard;
 using Games;
-using Games.DoubleActivity;
-using Games.PassiveSkill;
 using Games.Item;
 public partial class NewMianUIControlLogic : ComponentBase
 {

@@ -1,11 +1,8 @@
-using Assets.Scripts.Loader;
 using Games.GlobeDefine;
 using Games.Item;
-using GUIDefine;
 using Shark;
 using System;
 using System.Collections.Generic;
-using Tool;
 using UnityEngine;
  
 public partial class NewMianUIControlLogic : ComponentBase

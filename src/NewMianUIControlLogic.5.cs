@@ -1,17 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GameClient;
 using ProtoTable;
 using DG.Tweening;
-using Network;
-using Package;
-using Scoreboard;
-using Mono.Data.Sqlite;
-using UIWidgets;
 using System.Diagnostics;
 
 using Debug = UnityEngine.Debug;
-using ObjUpdate;
 using UnityEngine.Profiling;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;

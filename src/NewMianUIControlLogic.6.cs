@@ -1,20 +1,6 @@
-using EventSystemLib;
-using Telnefen.Core.Adapter;
-using Telnefen.Core.Asset;
-using Telnefen.Core.Common;
 using UnityEngine;
 using ProtoBuf;
-using Telnefen.Code.APIServices;
-using Telnefen.Code.Logic;
-using Telnefen.Core.Lib;
 using UnityEngine.UI;
-using Telnefen.Core.View;
-using Telnefen.Code.Func;
-using Telnefen.Plugin.ImageEffect;
-using Telnefen.Code.GameModel;
-using Telnefen.Code.Service;
-using FlyCameraLib;
-using DSLib;
 
 public partial class NewMianUIControlLogic : ComponentBase
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
-using GameClient;
 
 /// <summary>
 /// Showcase window for a newly learned passive skill: icon, name, description, related skill names,

@@ -1,8 +1,6 @@
-using GameClient;
 using Shark;
 using System;
 using UnityEngine;
-using ZhUI;
 /// <summary>
 /// Loads and tears down the 3D stage for the new-skill showcase and places the character model and
 /// its effect on it.

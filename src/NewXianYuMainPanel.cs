@@ -1,4 +1,3 @@
-using Games.Operation;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Shark;

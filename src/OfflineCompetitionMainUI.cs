@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.Item;
 using Shark;
 using System.Collections.Generic;
-using ILRuntime.Reflection;
 using ILRuntime.CLR.Method;
 using Games.FakeObject;
 using System.Linq;

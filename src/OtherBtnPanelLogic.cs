@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using GCGame;
-using GCGame.Table;
 using Shark;
 using UnityEngine;
 

@@ -2,11 +2,8 @@ using Shark;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Player;
 using Games.FakeObject;
 using UnityEngine;
-using Games.Data;
-using NotWPF.Common.Resources;
 using Common;
 /// <summary>
 /// Panel that shows another player's profile. It reads GameManager.gameManager.OtherPlayerData once

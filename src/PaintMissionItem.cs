@@ -1,9 +1,7 @@
 using Common;
 using UnityEngine;
 using Shark;
-using GameData;
 using System;
-using DataPool;
 using Games.GlobeDefine;
 using Games.LogicObj;
 

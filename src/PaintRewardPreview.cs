@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ILRuntime.Runtime.Enviorment;
 using UnityEngine;
 using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
+using Games.Item;
 
 /// <summary>
 /// Preview of the current season's painting rewards: a model, a grid of obtainable items with

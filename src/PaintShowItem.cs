@@ -2,6 +2,7 @@ using System;
 using ILRuntime.Runtime.Enviorment;
 using UnityEngine;
 using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
+using Games.Item;
 
 /// <summary>
 /// A single revealed item cell. It shows the ZhanJia control for equipment ids and the common item

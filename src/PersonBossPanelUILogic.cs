@@ -5,13 +5,8 @@ using System.Text;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Animation_Modle;
-using ChatClientCommon;
-using Module.Log;
-using Games.ObjectEvent;
 using System;
-using Games.GlobeDefine.AI;
 using Games.Mission;
-using Games.Role;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -3,7 +3,6 @@ using Games;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.RegionModule;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

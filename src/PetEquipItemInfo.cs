@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Table;
-using NetProtocol;
 using Shark;
 
 /// <summary>

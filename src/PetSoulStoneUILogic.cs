@@ -5,9 +5,7 @@ using Shark;
 using Games.Item;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.UI;
 using Games.Pet;
-using Common.ServerConfig;
 
 /// <summary>
 /// 坐骑

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Pet;
-using Games.UseItem;
 using Games.FakeObject;
-using Games.AssetManage;
 using Games.Item;
 using Shark;
 

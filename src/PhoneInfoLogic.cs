@@ -1,7 +1,4 @@
-using DataTable;
-using GameProtocol;
 using Shark;
-using Shark.Net.Http;
 using System;
 using UnityEngine;
 

@@ -5,7 +5,6 @@ using UnityEngine;
 using Shark;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.UI;
 using Games.Item;
 using Games.FakeObject;
 using Games.Animation_Modle;

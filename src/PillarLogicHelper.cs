@@ -1,12 +1,7 @@
-using Com.Game.Manager;
-using Engine.Utility;
 using Games.LogicObj;
-using PureMVC.Patterns;
 using Shark;
 using System.Collections;
-using Engine;
 using UnityEngine;
-using Com.Game.Sound;
 
 public class PillarLogicHelper
 {

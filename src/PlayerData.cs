@@ -8,18 +8,9 @@ using Games.Fellow;
 using Games.Item;
 using Games.ImpactModle;
 using Games.LogicObj;
-using Games.ModelViewer;
-using Games.SkillModle;
-using Games.SceneModle;
-using Games.AccountModle;
-using Games.UIModle;
-using Games.HeroModle.Data;
-using Common.ExpressionParserNamespace;
-using GameLogic;
 using Games.GlobeDefine;
 using Games.Mission;
 using Games.Pet;
-using Games.UIModle.NewUI;
 
 public class PlayerData
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Common.ScriptSystem;
 using Shark;
 using Games.LogicObj;
 

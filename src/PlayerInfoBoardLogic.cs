@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using CalcCoreModuleForCS;
 using System;
 using Shark;
-using ShareDefine;
 using System.Text;
 
 public class PlayerInfoBoardLogic : ComponentBase

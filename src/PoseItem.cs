@@ -1,7 +1,7 @@
 using UnityEngine;
 using SDK;
 
-public class PoseItem : SDK.ComponentBase
+public class PoseItem : ComponentBase
 {
     public UILabel m_PoseName;
     public UISprite m_PoseIcon;
@@ -32,7 +32,7 @@ public class PoseItem : SDK.ComponentBase
         m_LockIcon = Attr.m_lstGameObj[4].GetComponent<UISprite>();
 
         OnEnable();
-        CreateUpdateTimer(SDK.UpdateTimerType.FRAME);
+        CreateUpdateTimer(UpdateTimerType.FRAME);
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class PosePage : SDK.ComponentBase
+public class PosePage : ComponentBase
 {
     public GameObject m_ItemConatiner;
     public GameObject m_Item;

@@ -52,7 +52,7 @@ public class PoseUILogic : ComponentBase
 
 
         OnEnable();
-        CreateUpdateTimer(SDK.UpdateTimerType.OneThousand);
+        CreateUpdateTimer(UpdateTimerType.OneThousand);
     }
 
     public void Refresh()

@@ -1,13 +1,6 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.RedPoint;
-using GCloud;
-using HeroicMan;
-using Lidgren.Network;
-using Netease.AntiCheat.Plugins;
 using Shark;
-using ShopBonus;
-using SocialChat;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using GameStorage;
 using Shark;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DataTable;
 using Shark;
 using UnityEngine;
 

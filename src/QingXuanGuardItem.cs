@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DataTable;
 using Shark;
 using UnityEngine;
 

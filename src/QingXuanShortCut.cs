@@ -1,10 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using UnityEngine.UI;
-using Games.Items;
-using Games.GlobeData;
 using Shark;
-using GameMain;
 using System;
 
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.GlobeData;
 using UnityEngine.UI;
 using Games.GlobeDefine;
 using Shark;

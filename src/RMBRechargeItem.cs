@@ -3,20 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Shark;
 using Games.GlobeDefine;
-using Games.SkillLogic;
 using Games.LogicObj;
-using Games.MainPlayerHelper;
-using Games.State;
-using Games.Activity;
 using Games.Item;
-using Games.EquipSystem;
-using Games.Team;
-using Games.Effect;
-using Games.ManorNPC;
-using Games.ManorInvite;
-using Games.ManorVisitLog;
-using Games.ManorApproval;
-using Games.ManorPartner;
 /// <summary>
 /// One row of the recharge list: shows price, discount, the YuanBao bonus and the purchase limit,
 /// and refreshes them each second and on gift or first-recharge events.

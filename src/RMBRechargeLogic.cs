@@ -3,20 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Shark;
 using Games.GlobeDefine;
-using Games.SkillLogic;
 using Games.LogicObj;
-using Games.MainPlayerHelper;
-using Games.State;
-using Games.Activity;
 using Games.Item;
-using Games.EquipSystem;
-using Games.Team;
-using Games.Effect;
-using Games.ManorNPC;
-using Games.ManorInvite;
-using Games.ManorVisitLog;
-using Games.ManorApproval;
-using Games.ManorPartner;
 /// <summary>
 /// Panel controller for the recharge screen: builds one RMBRechargeItem per Tab_RMB row that passes
 /// the filter for the current tab, and owns the gift preview popup that tab 2 items open instead of

@@ -2,12 +2,7 @@ using System;
 using DG.Tweening.Core.Easing;
 using Games.GlobeDefine;
 using Games.Mission;
-using Games.RacingMission;
-using Games.RanklistModle;
 using Shark;
-using Tab;
-using TableTool;
-using UI.UICommonPushItem;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -1,14 +1,8 @@
 using DG.Tweening.Core.Easing;
 using Games.GlobeDefine;
 using Games.Mission;
-using Games.RacingMission;
-using Games.RanklistModle;
-using NetMsg;
 using Shark;
-using Tab;
-using UI.UICommonPushItem;
 using UnityEngine;
-using Void;
 using Random = UnityEngine.Random;
 
 /// <summary>

@@ -2,15 +2,9 @@ using DG.Tweening.Core.Easing;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Mission;
-using Games.RacingMission;
-using Games.RanklistModle;
-using NetMsg;
 using Shark;
-using Tab;
-using UI.UICommonPushItem;
 using UnityEngine;
 using UnityEngine.TextCore;
-using Void;
 using Random = UnityEngine.Random;
 
 /// <summary>

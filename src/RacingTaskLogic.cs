@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using DG.Tweening.Core.Easing;
 using Games.GlobeDefine;
-using Games.MapModle;
 using Games.Mission;
-using Games.RacingMission;
-using Games.RanklistModle;
 using Shark;
-using Tab;
-using TableTool;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

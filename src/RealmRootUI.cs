@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Framework.Logic.UI;
 using Shark;
 
 public class RealmRootUI : PopUIControl

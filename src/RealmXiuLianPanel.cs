@@ -1,8 +1,5 @@
 using Common;
 using Games.Item;
-using Games.UI;
-using Games.Vip;
-using Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DSUtils;
 
 public class RpgCamera : BaseStoryCamera 
 {

@@ -1,5 +1,4 @@
 using Games.Item;
-using GCloud;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

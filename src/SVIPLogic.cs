@@ -1,6 +1,5 @@
 using Games.Item;
 using Games.Mission;
-using Games.Network;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Shark;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Games.FunctionNpc;
 using Games.Item;
 using UnityEngine;
 using Shark;
-using GameResource;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;

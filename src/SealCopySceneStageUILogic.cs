@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using GameStorage;
 using Games.Item;
 using Shark;
 using UnityEngine;

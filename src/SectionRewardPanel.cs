@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Google.ProtocolBuffers;
 using Shark;
 using UnityEngine;
 using Games.Item;

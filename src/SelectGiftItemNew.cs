@@ -1,16 +1,7 @@
-using Net;
 using NetMessage;
 using System.Collections.Generic;
 using UnityEngine;
-using Thaumas.Backpack;
-using Games.Global;
-using Games.AvatarModle;
 using Games;
-using Framework.Utility.Common;
-using Games.Collection;
-using Games.ServantCard;
-using TableTool;
-using RedHint;
 using Games.Item;
 using Shark;
 /// <summary>

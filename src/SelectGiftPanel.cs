@@ -1,10 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Games.AvatarModle;
 using Games;
 using Games.Item;
-using Games.ServantCard;
-using Games.Global;
 using Shark;
 using NetMessage;
 

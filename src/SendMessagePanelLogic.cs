@@ -3,11 +3,9 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
-using GameCmd;
 using table;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.RelationShips;
 
 public class SendMessagePanelLogic : ComponentBase
 {

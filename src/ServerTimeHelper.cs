@@ -864,6 +864,8 @@ public class ServerTimeHelper
         return new DateTime(time).AddMinutes(min);
     }
 
+}
+
     public enum ETimeType
     {
 
@@ -881,7 +883,5 @@ public class ServerTimeHelper
 
         ETxtTips = 6,          //(提示文本显示时间) 客户端专有
         EDailyAtFive=7,        //每天五点刷新(新的服务器策划)
+        ESeverOpenedDay = 8,   // days since the server opened
     }
-
-
-}

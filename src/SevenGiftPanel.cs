@@ -3,15 +3,12 @@ using Common.Utils;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.LogicManager;
 using Games.LogicObj;
 using Shark;
 using System;
 using System.Collections.Generic;
-using Framework;
 using UnityEngine;
 using UnityEngine.iOS;
-using ZyGames.Framework.RPC.Sockets;
 class SevenGiftPanel : ComponentBase
 {
     public List<GameObject> LabelList = new List<GameObject>();

@@ -3,8 +3,6 @@ using Shark;
 using System;
 using Games.Item;
 using System.Collections.Generic;
-using Games.TaskSys;
-using ilru_Mission;
 
 /// <summary>
 /// Rewards window host: switches between tab buttons and their content panels, hides tabs that are

@@ -1,4 +1,3 @@
-using GfxLogicBrige;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common.Select;
-using Games.Activity;
 using Games.FakeObject;
 using Shark;
 using UnityEngine;

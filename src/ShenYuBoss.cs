@@ -4,13 +4,9 @@ using Shark;
 using Games;
 using Games.GlobeDefine;
 using Games.FakeObject;
-using Games.EntityComponent;
 using UnityEngine;
 using Games.Animation_Modle;
-using Games.Skill;
 using Games.Item;
-using Games.SearchPath;
-using Games.NoticeOpenSys;
 
 
 public class ShenYuBoss : ComponentBase

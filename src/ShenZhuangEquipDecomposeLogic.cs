@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Games;
 using Games.Item;
-using Games.Shop;
-using HUDAPI;
 using Shark;
 using UnityEngine;
 

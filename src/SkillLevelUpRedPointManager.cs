@@ -1,15 +1,8 @@
 using UnityEngine;
 using Games.Item;
 using System.Collections.Generic;
-using Games.Global;
-using Games.SkillModle;
 using Shark;
 using Games.Mission;
-using Games.UMData;
-using Games.MenPaiProcess;
-using Games.GM;
-using Network.Packets.MessageCommonGameLogin;
-using Network.Packets.MessageUserCmd;
 
 /// <summary>
 /// Works out whether any special ability can be upgraded and broadcasts the result as badge events.

@@ -1,5 +1,4 @@
 using Games.GlobeDefine;
-using Games.MessageDialogHandle;
 using Shark;
 using UnityEngine;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using GN;
 using Shark;
-using Shark.Tools;
 using UnityEngine;
 
 /// <summary>

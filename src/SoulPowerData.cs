@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Games.Item;
-using Library;
 using Shark;
 using System;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using GfxModel;
 using UnityEngine;
 
 public class SoulPowerManager

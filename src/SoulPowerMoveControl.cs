@@ -1,6 +1,4 @@
 using GameFramework;
-using GameLogic;
-using Packet;
 using System.Collections.Generic;
 using UnityEngine;
 

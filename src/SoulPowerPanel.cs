@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Games.Configure;
 using Games.Item;
 using Games.FakeObject;
-using Games.Data;
 using Shark;
 
 public class SoulPowerPanel : ComponentBase

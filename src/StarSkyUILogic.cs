@@ -1,8 +1,6 @@
 using Games.FakeObject;
 using Games.GlobeDefine;
-using Games.hecUI;
 using Games.Item;
-using Games.SkillModle;
 using System;
 using System.Collections.Generic;
 using Shark;

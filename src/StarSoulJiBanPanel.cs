@@ -1,5 +1,4 @@
 using Games.GlobeDefine;
-using Games.GlobeDefine.NetworkDefine;
 using Games.Item;
 using Games.LogicObj;
 using Shark;

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using UnityEngine;
 using Shark;
+using Games.Item;
 using System.Linq;
 
 /// <summary>

@@ -143,7 +143,7 @@ public class SurveyGapFillItem : ComponentBase
             m_ShortObj.SetActive(true);
         }
         
-        m_Title.text        = Shark.StrDictionary.GetClientDictionaryString(titleId);
+        m_Title.text        = StrDictionary.GetClientDictionaryString(titleId);
         m_TitleId           = titleId;
         // Both inputs are reset so a reused item shows no earlier answer.
         m_ShortInput.value  = "";

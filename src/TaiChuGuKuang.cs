@@ -5,7 +5,6 @@ using Games.GlobeDefine;
 using Games;
 using Games.Animation_Modle;
 using Games.Item;
-using Games.UI;
 using System.Text;
 using Games.FakeObject;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using BaseUtility;
 using Shark;
 using UnityEngine;
 

@@ -4,8 +4,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using UnityEngine;
-using SelmeTro;
-using Module.Log;
 
 //  队伍管理
 #region

@@ -4,12 +4,9 @@ using System.Text;
 using System.Linq;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GameModes;
 using Games.LogicObj;
-using GameCore.UI;
 using Shark;
 using Games.Item;
-using Games.RedDot;
 using MemberState = Games.GlobeDefine.GameDefine_Globe.MemberState;
 
 

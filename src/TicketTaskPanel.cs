@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
-using Games.Global;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.UI;
 using Games.Mission;
 using Games.LogicObj;
-using Games.Pay;
-using Games.RelationShip;
-using Shark.ExchangeCodeNS;
 using Games;
 
 public class TicketTaskItem : ComponentBase

@@ -1,13 +1,10 @@
 using System;
-using JetBrains.Annotations;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using System.Collections.Generic;
 using DG.Tweening;
-using i18n;
-using Protocol;
 //-----------------寻宝奇宝介绍界面-----------
 internal class TipAcTreasPreview : ComponentBase {
     //TS

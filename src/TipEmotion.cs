@@ -1,7 +1,6 @@
 using Games.Item;
 using Shark;
 using UnityEngine;
-using GCGame.Table;
 /// <summary>
 /// 表情购买确认面板
 /// </summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Shark;
 using Games.GlobeDefine;
 using Games;
-using Games.SceneModle;
 
 /// <summary>
 /// Panel listing pending team or guild invitations from the cached event unit, with a button that

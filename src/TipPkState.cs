@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Shark;
 using Games.Item;
 using Games;
-using Games.Table;
 
 /// <summary>
 /// Panel showing the player's two penalty values (the PK value and the stack count of buff 9998),

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
-using DataCenter;
 using Shark;
 
 /// <summary>

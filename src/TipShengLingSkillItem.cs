@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Text;
 using Shark;
-using GameProtocol;
-using DataTable;
 
 /// <summary>
 /// Skill tip pop-up that shows the current skill description and, unless the skill is at its top

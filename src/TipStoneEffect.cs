@@ -64,7 +64,7 @@ public class TipStoneEffect : ComponentBase
         m_EffectScrollView.ResetPosition();
     }
     float m_TmpHeight = 0;
-    private void SetGroupAttr(GameObject root, Tab_EquipSetStoneGroupAttr data)
+    private void SetGroupAttr(GameObject root, Shark.Tab_EquipSetStoneGroupAttr data)
     {
         // Always drawn in the tier's quality colour; reached tiers are never shown greyed here.
         string color = ColorManager.EquipSetStoneColor[data.Quality];

@@ -3,7 +3,6 @@ using ILRuntime.Runtime;
 using Newtonsoft.Json;
 using Shark;
 using System;
-using ILRuntime.Mono.Cecil.Cil;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,11 +1,6 @@
-using Games.Artifact;
 using Games.Item;
 using Games.LogicObj;
-using Games.Rune;
-using Games.Vip;
-using Games.WingTransmog;
 using Shark;
-using Shark.Data.ScriptableObject;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,18 +1,11 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using JaldeLio;
 using Games.GlobeDefine;
 using Games.Item;
-using Main;
 using Games.LogicObj;
-using Games.GlobeDefine.GUIDefine;
 using Games;
-using JaldeLio.Table;
 using Shark;
-using Games.JuHun;
-using Games.JieYuan;
-using Games.ChangeJob;
 using NGUIText = NGUIText;
 
 public partial class TipsBtnItem : ComponentBase

@@ -1,11 +1,7 @@
 using Games.Item;
-using Games.UI.Reality;
-using Games.UI;
 using System;
 using UnityEngine;
-using Game.UI;
 using Shark;
-using Games.AresAreaEvent;
 using Games.GlobeDefine;
 
 /// <summary>

@@ -1,15 +1,10 @@
 using System.Collections.Generic;
-using Games.Unify;
 using Games.LogicObj;
 using UnityEngine;
 using Games;
-using Games.DataHandler;
 using Games.Item;
 using Shark;
 using Games.GlobeDefine;
-using MessageUI;
-using Games.AreaName;
-using UIForm;
 
 public partial class TipsBtnItem : ComponentBase
 {

@@ -1,4 +1,3 @@
-using Net;
 using Shark;
 using System;
 using System.Collections.Generic;

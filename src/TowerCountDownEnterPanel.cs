@@ -1,8 +1,6 @@
-using DataCenter;
 using UnityEngine;
 using Mathf = UnityEngine.Mathf;
 using Shark;
-using GameSystem;
 
 /// <summary>
 /// Entry countdown overlay; when the count passes zero it tells the server the client is ready for

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GCGame;
 
 /// <summary>
 /// 滚动公告

@@ -1,9 +1,5 @@
-using CFClient;
-using CFEngine;
 using UnityEngine;
 using Newtonsoft.Json;
-using XmlConfig;
-using CFUtilPoolLib;
 
 /// <summary>
 /// Each constant is a numeric screen identifier. Because these are `const` fields, C# copies each

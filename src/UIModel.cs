@@ -5,7 +5,6 @@ using Shark;
 
 using UnityEngine;
 using Games;
-using Games.GlobeData;
 using Games.GlobeDefine;
 
 

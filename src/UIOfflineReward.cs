@@ -5,11 +5,7 @@ using UnityEngine;
 using Shark;
 using Games.Item;
 using Games.LogicObj;
-using Games.Control;
-using Games.AI;
-using Games.Relationship;
 using GfxModule;
-using GfxModule.FX;
 
 /// <summary>
 /// Reward panel with two tabs: tab 1 shows what was earned while offline, tab 0 shows idle rates

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using GfxModule;
-using GfxModule.Fight;
 using Shark;
 
 /// <summary>

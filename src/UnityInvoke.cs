@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using GfxLogicBrige;
-using GfxRuntimeBrige;
-using TaldeRia;
 using LitJson;
 using UnityEngine;
 

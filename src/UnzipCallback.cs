@@ -1,4 +1,3 @@
-using GODp;
 using UnityEngine;
 
 public class UnzipCallback : ZipTools.UnzipCallback

@@ -1,12 +1,7 @@
 using Games;
-using Games.BusinessSystem;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Mission;
-using Games.Role;
-using Games.Role.YingLing;
-using Games.ShenBing;
-using GameTime;
 using Shark;
 using System;
 using System.Collections.Generic;

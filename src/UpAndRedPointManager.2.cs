@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FairyGUI.Utils;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Utility;
 using Shark;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Components.Utility;
 using Games;
 using UnityEngine.AI;
 using System.IO;
@@ -10,13 +9,9 @@ using System.Reflection;
 using LitJson;
 using Games.LogicObj;
 using Shark;
-using WXFacade;
-using Shark.GfxLogic;
 using System.Text;
-using HSVPicker;
 using Games.GlobeDefine;
 using Object = UnityEngine.Object;
-using Shark.FreshmanGuideComp;
 
 public class Utils
 {

@@ -4,12 +4,8 @@ using System.Collections;
 using System.Collections.Generic;
 using Shark;
 
-using Common.ServerConfig;
 
 using Games.GlobeDefine;
-using Client.Utility;
-using TableConfig;
-using Client;
 
 
 public class VIPMainPanel : PopUIControl

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Shark;
 using Games.Item;
-using ShopBase;
 
 /// <summary>
 /// Screen for breaking selected pet items down into currency. The shown list can be filtered by

@@ -5,7 +5,6 @@ using UnityEngine;
 using Shark;
 using Games.GlobeDefine;
 using Games.FakeObject;
-using Games.SkillTree;
 
 class WorldBossPanelUILogic : ComponentBase
 {

@@ -1,4 +1,3 @@
-using GameLoader.Utils;
 using UnityEngine;
 using Games.GlobeDefine;
 using Shark;

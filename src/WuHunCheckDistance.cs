@@ -2,8 +2,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using System.Collections.Generic;
-using Com.Game.Utility;
-using Engine;
 using UnityEngine;
 
 public class WuHunCheckDistance

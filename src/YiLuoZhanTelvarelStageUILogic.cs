@@ -1,9 +1,5 @@
 using Games.GlobeDefine;
-using Games.Global;
 using Games.LogicObj;
-using Games.UI;
-using Games.UIControl;
-using Games.UIData;
 using Shark;
 using System.Collections.Generic;
 using UnityEngine;

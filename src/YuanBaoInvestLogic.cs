@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using JaldeLio;
 using UnityEngine;
 using Shark;
 using Games.Item;
-using JaldeLio.Table;
-using JetBrains.Annotations;
-using Games.AI;
 using Object = UnityEngine.Object;
-using UI.Util;
 /// <summary>
 /// Screen for one investment plan: lists the reward tiers of the selected plan type, shows
 /// balances, and switches between buy, upgrade and paid-plan panels.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Item;
-using JaldeLio;
-using JaldeLio.Table;
 using Shark;
 using UnityEngine;
     

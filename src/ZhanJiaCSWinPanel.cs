@@ -5,8 +5,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using System;
-using Games.ZhanJia;
-using DataenumSpace;
 using System.Text;
 
 public class ZhanJiaCSWinPanel : CopyEndBasePanel

@@ -1,9 +1,7 @@
 using System.Text;
 using System;
-using service;
 using Games;
 using Games.Item;
-using GCGame;
 using Shark;
 using UnityEngine;
 

@@ -2,10 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-using AssetBundles;
 
-using StorySystem;
-using ILRBindings;
 using UnityEngine.SceneManagement;
 
 using Beebyte.Obfuscator;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Lidgren.Network;
 using ProtoBuf;
 
 namespace Shark

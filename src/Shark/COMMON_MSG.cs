@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 
 using Shark;
-using Shark.Quest;
 
 namespace Shark
 {

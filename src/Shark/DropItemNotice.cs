@@ -182,5 +182,15 @@ namespace Shark
 		}
 		public bool NoticeTypeSpecified => NoticeTypeHasVal;
 		private bool NoticeTypeHasVal = false;
+
+		/// <summary>
+		/// DropType values DropNoticeItem tells apart.
+		/// </summary>
+		public enum Type
+		{
+			COMMONITEM = 1,
+			EQUIP = 2,
+			SURROGATE = 3,
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.Scene;
-using Games.SkillModle;
 
 namespace Shark
 {

@@ -2,11 +2,8 @@ using System;
 using UnityEngine;
 using Games.LogicObj;
 using Games.Scene;
-using Games.SkillModle;
 using Games;
 using Games.GlobeDefine;
-using Games.UI;
-using Games.Archive;
 
 
 namespace Shark

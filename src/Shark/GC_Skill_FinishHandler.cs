@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Scene;
-using Games.SkillModle;
 using Games;
 
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using StorySystem;
 
 namespace Shark
 {
@@ -334,7 +333,7 @@ namespace Shark
                 }
 
                 // 播放点击的特效
-                if ( go != null ) EffectManager.Instance.CreateEffect( "WSPlayer/WSPublic/7_public_points_02", go.transform.Find( "EffectPoint" ).gameObject, 0 );
+                if ( go != null ) EffectManager.Instance.CreateEffect( "WSPlayer/WSPublic/7_public_points_02", go.transform.Find( "EffectPoint" ).gameObject, 0, "7_public_points_02" );
 
 				// An icon path other than "Nil" means the point shows a click icon on arrival;
 				// "Nil" means collection starts as soon as the path ends.

@@ -30,7 +30,7 @@ namespace Shark
 
         public static object FromJson(Type type, string str)
         {
-            object o = JsonMapper.ToObject(type, str);
+            object o = JsonMapper.ToObject(str, type);
             ISupportInitialize si = o as ISupportInitialize;
             if (si != null)
             {

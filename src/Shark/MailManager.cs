@@ -1,5 +1,3 @@
-using cc;
-using GameEngine;
 using ProtoBuf;
 using System.Collections.Generic;
 

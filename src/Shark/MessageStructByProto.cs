@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using ProtoBufUtils;
 using System.Collections.Generic;
 
 namespace Shark

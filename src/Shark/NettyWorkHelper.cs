@@ -1,6 +1,4 @@
 using System;
-using DataViewCommon;
-using Lidgren.Network;
 using System.IO;
 using System.Net.Sockets;
 using UnityEngine;

@@ -4,10 +4,8 @@ namespace Shark
     using System.Runtime.InteropServices;
     using ProtoBuf;
     using System.Collections.Generic;
-    using Lidgren.Network;
     using System.Security.Cryptography;
     using ICSharpCode.SharpZipLib.Zip;
-    using ICSharpCode.SharpZipLib.Checksums;
     using ICSharpCode.SharpZipLib.GZip;
     /// <summary>
     /// The number in Message is the id the transport uses to pick this class when decoding a

@@ -1,4 +1,3 @@
-using Lidgren.Network;
 using ProtoBuf;
 using System.Collections.Generic;
 

@@ -901,6 +901,14 @@ namespace Shark
 		{
 			get {_ = this.OptRequest ; return this.OptRequestHasVal; }
 		}
+		/// <summary>
+		/// OptRequest values sent at the end of a copy scene (the team leader's transmit, or leave).
+		/// </summary>
+		public enum OptRequestType
+		{
+			OptTriggerTransnmit = 1,
+			OptLeave = 2,
+		}
 	}
 
 

@@ -1,12 +1,12 @@
 using Games.Item;
-using Games.LifeSkill;
 using Shark;
 using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
-namespace Games.Chat
-{
+using Games.Chat;
+// Callers name ChatManager without a namespace, so it stands in the global one beside its
+// Games.Chat helpers.
     public class ChatManager
     {
         private static ObjectPool<SystemChatInfo> m_SystemChatInfoPool = new ObjectPool<SystemChatInfo>();
@@ -1484,4 +1484,3 @@ namespace Games.Chat
             return false;
         }
     }
-}

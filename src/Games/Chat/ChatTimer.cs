@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CProtocol;
 using Shark;
 
 namespace Games.Chat

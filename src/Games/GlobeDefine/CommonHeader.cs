@@ -33,7 +33,9 @@ namespace Games.GlobeDefine
         /// <summary>
         /// Type_ChiJi is 18, and the values 10 to 17 name no member.
         /// </summary>
-        Type_ChiJi = 18
+        Type_ChiJi = 18,
+        BullFight = 19,
+        Palace = 20,
     };
 
     public enum EActivityStateType

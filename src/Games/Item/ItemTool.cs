@@ -1,4 +1,4 @@
-using System; using Skill;
+using System; 
 using Shark;
 using System.Collections.Generic;
 

@@ -3,10 +3,8 @@ namespace Games.LogicObj
     using System;
     using System.Collections.Generic;
     using UnityEngine;
-    using Games.Logic;
     using Games.GlobeDefine;
     using Shark;
-    using Games.SkillModle;
     using Games.Events;
 
     #region Define MainPlayer

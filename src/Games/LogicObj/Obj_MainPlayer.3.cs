@@ -1,11 +1,5 @@
-using Common.Define;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Role;
-using Games.Skills;
-using Games.SkillModle;
-using GfxLogicBrige;
-using Net.Proto;
 using Shark;
 using System;
 using System.Collections.Generic;

@@ -1,26 +1,16 @@
 using Common;
-using GfxLogicBrige;
-using Games.Config;
 using Games.GlobeDefine;
-using Games.Guide;
-using Games.HuntBook;
 using Games.ImpactModle;
-using Games.InlayProcess;
 using Games.Item;
-using Games.LogicObj.AI;
 using Games.Mission;
-using Games.Movement.Pathfinding;
 using Games.Scene;
-using Mono.Cecil;
 using Shark;
-using SortedCollection;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using UnityEngine;
-using ZKNetwork;
 
 namespace Games.LogicObj
 {

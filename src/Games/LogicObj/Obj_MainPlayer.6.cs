@@ -2,22 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GfxAmin;
 using GfxModule;
-using LogicInput;
 using Games.GlobeDefine;
-using Games.SceneObj;
-using Game.UI;
 using UnityEngine.EventSystems;
-using Cross;
 using GameMessage = GameMessage_Scheme;
-using GameMessage_Scheme;
 using GlobeDefine = Games.GlobeDefine.GameDefine_Globe;
-using Games.UI.FuBenUI;
 using Games.Mission;
-using Common.ClientConfig;
 using Games.Item;
-using Common.ExtraAction;
 using Shark;
 namespace Games.LogicObj
 {

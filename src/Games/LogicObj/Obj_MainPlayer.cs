@@ -1,22 +1,10 @@
 using Common;
-using Game;
-using Games.AI;
 using Games.Item;
-using Games.Item.Action;
 using Games.Mission;
-using Games.ADVENTURE_EVENT_ITEMS;
 using Games.GlobeDefine;
-using Games.LogicManager;
-using Games.SkillModle;
-using Games.Team;
-using GfxModule.Model;
 using ProtoTable;
 using UnityEngine;
-using StoryStudio;
-using Framework;
 using Shark;
-using Games.ADVENTURE_STAR_SOUL;
-using Games.ADVENTURE_MAI_DIAN;
 using System.Collections.Generic;
 
 namespace Games.LogicObj

@@ -1,6 +1,4 @@
-using CProtocol;
 using Shark;
-using GameCmd;
 
 namespace Games.Mission
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using Games.LogicHelper;
 using Games.LogicObj;
-using GfxModule.SocialModule;
 using Shark;
 using UnityEngine;
 

@@ -1,16 +1,10 @@
 using UnityEngine;
-using Games.RoleData;
 using Games.LogicObj;
 using GfxModule;
-using Games.LogicHelper;
 using CSharpLib;
 using ProtoTable;
-using GfxModule.SocialModule;
 using Common;
-using GameClient;
-using Network;
 using Games;
-using Common.ClientConsoleCommand;
 
 namespace GfxModule.Missions
 {

@@ -1,29 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameLoader.Utils;
-using GameLoader.Utils.Timer;
 using Common;
-using UI_CoinIcon_SubView;
-using GameLoader.Config;
-using GameLoader.IO;
-using Welrovo.Util;
-using Welrovo.Game;
-using Common.Agent;
-using Common.Event;
-using MissionSystem;
-using ChatAgent;
-using MSDKUIController;
-using UI_Group;
 using Common.Utils;
 using Common.Global;
-using Common.Base;
-using Common.ServerConfig;
-using Common.Data;
-using Common.ClientConfig;
-using Common.ExtendComponent;
-using Common.States;
-using Common.ChannelAgent;
-using Common.ExtendProtocol;
 
 namespace GameLoader.Controllers.MainUIControl
 {

@@ -2,7 +2,7 @@ using System;
 namespace ILRuntime.Runtime.Generated {
     using System;
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_List_1_ILTypeInstance_List_1_ILTypeInstance_Binding {
+    unsafe class System_Action_2_List_1_ILTypeInstance_List_1_ILTypeInstance_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -64,7 +64,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_List_1_ILTypeInstance_List_1_Int32_Binding {
+    unsafe class System_Action_2_List_1_ILTypeInstance_List_1_Int32_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -101,7 +101,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_List_1_Int32_Byte_Array_Binding {
+    unsafe class System_Action_2_List_1_Int32_Byte_Array_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -137,7 +137,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_List_1_Int32_List_1_Int32_Binding {
+    unsafe class System_Action_2_List_1_Int32_List_1_Int32_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -172,7 +172,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_List_1_Int64_Boolean_Binding {
+    unsafe class System_Action_2_List_1_Int64_Boolean_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -209,7 +209,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_Object_Int32_Binding {
+    unsafe class System_Action_2_Object_Int32_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -248,7 +248,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_String_Int32_Binding {
+    unsafe class System_Action_2_String_Int32_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -283,7 +283,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_2_Transform_Int32_Binding {
+    unsafe class System_Action_2_Transform_Int32_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -318,7 +318,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_3_Boolean_Boolean_Boolean_Binding {
+    unsafe class System_Action_3_Boolean_Boolean_Boolean_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;
@@ -358,7 +358,7 @@ namespace ILRuntime.Runtime.Generated {
         }
     }
     [Beebyte.Obfuscator.SkipAttribute]
-    class System_Action_3_Boolean_Int32_Int32_Binding {
+    unsafe class System_Action_3_Boolean_Int32_Int32_Binding {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app) {
             System.Reflection.BindingFlags flag = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly;
             System.Reflection.MethodBase method;

@@ -12,7 +12,6 @@ using ILRuntime.CLR.TypeSystem;
 using ILRuntime.CLR.Method;
 using UnityEngine;
 using ILRuntime.Runtime.Generated;
-using CustomMethod;
 
 namespace ILRuntime.Runtime.Generated
 {

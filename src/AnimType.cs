@@ -1,0 +1,4 @@
+public enum AnimType
+{
+    OpenCenter = 0,
+}

@@ -1,0 +1,7 @@
+public enum AnswerCorrectStage
+{
+    NormalState = 0,
+    TureAnser,
+    FalseAnswer,
+    TrueAnserButNoselect,
+}

@@ -1,0 +1,4 @@
+public enum AutoSearchType
+{
+    FindNpcByPoint = 0,
+}

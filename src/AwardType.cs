@@ -1,0 +1,6 @@
+public enum AwardType
+{
+    AwardTypeDead = 0,
+    ActiveTypeOffline,
+    AwardTypeTask,
+}

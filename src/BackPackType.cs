@@ -1,0 +1,4 @@
+public enum BackPackType
+{
+    ZHANJIA = 0,
+}

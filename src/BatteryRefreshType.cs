@@ -1,0 +1,6 @@
+public enum BatteryRefreshType
+{
+    TIME = 0,
+    BATTERYPOWER,
+    BATTERYSTATE,
+}

@@ -1,0 +1,4 @@
+public enum BatteryState
+{
+    CHARGING = 0,
+}

@@ -1,0 +1,9 @@
+public enum BlackCardOpType
+{
+    Sync = 0,
+    Purchase,
+    GetTaskRewards,
+    GetFreeRewards,
+    GetPaidRewards,
+    GetTotalRewards,
+}

@@ -1,0 +1,7 @@
+public enum BlackCardOperation
+{
+    ValidPhoneNumber = 0,
+    GetLoginRewards,
+    GetLoginVipRwards,
+    GetTotalRewards,
+}

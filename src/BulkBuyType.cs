@@ -1,0 +1,4 @@
+public enum BulkBuyType
+{
+    StarGrainShop = 0,
+}

@@ -1,0 +1,5 @@
+public enum CameraTargetType
+{
+    Soul = 0,
+    Universe,
+}

@@ -1,0 +1,6 @@
+public enum CampType
+{
+    Red = 0,
+    Blue,
+    Yellow,
+}

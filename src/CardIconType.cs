@@ -1,0 +1,4 @@
+public enum CardIconType
+{
+    CT_Normal = 0,
+}

@@ -1,0 +1,4 @@
+public enum ChatMsgType
+{
+    ChatMsgType_Shout = 0,
+}

@@ -1,0 +1,6 @@
+public enum ChickenLittlePlayerIdentity
+{
+    Chicken = 0,
+    BattleChicken,
+    Eagle,
+}

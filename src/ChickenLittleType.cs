@@ -1,0 +1,4 @@
+public enum ChickenLittleType
+{
+    Type_New = 0,
+}

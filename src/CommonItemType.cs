@@ -1,0 +1,4 @@
+public enum CommonItemType
+{
+    Square_Big = 0,
+}

@@ -1,0 +1,4 @@
+public enum CompetitionType
+{
+    BaGuaLu = 0,
+}

@@ -1,0 +1,4 @@
+public enum ComponentID
+{
+    PiaoMiaoShengDianUI = 0,
+}

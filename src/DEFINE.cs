@@ -1,0 +1,4 @@
+public enum DEFINE
+{
+    NONE_VALUE = 0,
+}

@@ -1,0 +1,4 @@
+public enum DestinySkillType
+{
+    MingHunSkill = 0,
+}

@@ -1,0 +1,5 @@
+public enum DestinyTpye
+{
+    MainLand = 0,
+    Spirit,
+}

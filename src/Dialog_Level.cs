@@ -1,0 +1,4 @@
+public enum Dialog_Level
+{
+    LEVEL_MIDDLE = 0,
+}

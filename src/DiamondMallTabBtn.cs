@@ -1,0 +1,4 @@
+public enum DiamondMallTabBtn
+{
+    YUE_QIAN = 0,
+}

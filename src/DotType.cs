@@ -1,0 +1,4 @@
+public enum DotType
+{
+    DarkFestivalOpenDiamond = 0,
+}

@@ -1,0 +1,6 @@
+public enum EActOpenType
+{
+    Activity_Treasure_Day = 0,
+    Act_ExpAddType,
+    ActExpAdd2,
+}

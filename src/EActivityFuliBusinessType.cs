@@ -1,0 +1,4 @@
+public enum EActivityFuliBusinessType
+{
+    XinWuExchange = 0,
+}

@@ -1,0 +1,7 @@
+public enum EArtifactClass
+{
+    TaoYuan = 0,
+    HuoBanShenBin,
+    JueXingShenBin,
+    ShenQi,
+}

@@ -1,0 +1,4 @@
+public enum EAuctionChannel
+{
+    EAC_All = 0,
+}

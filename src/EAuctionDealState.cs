@@ -1,0 +1,4 @@
+public enum EAuctionDealState
+{
+    InProcess = 0,
+}

@@ -1,0 +1,6 @@
+public enum EAudio
+{
+    UIClose = 0,
+    UIButtonOpen,
+    UIButtonPopup,
+}

@@ -1,0 +1,4 @@
+public enum EBackPackScreenFilterTab
+{
+    WarPet = 0,
+}

@@ -1,0 +1,4 @@
+public enum EBackPackType
+{
+    WarPetCompund = 0,
+}

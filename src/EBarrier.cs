@@ -1,0 +1,4 @@
+public enum EBarrier
+{
+    LongHunEntry = 0,
+}

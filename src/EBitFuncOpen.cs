@@ -1,0 +1,5 @@
+public enum EBitFuncOpen
+{
+    EBFO_ChongZhi_QiyongHaomaLi = 0,
+    EBFO_ChongZhi_ZhenChongTouZi,
+}

@@ -1,0 +1,4 @@
+public enum EBlackCardRewardStauts
+{
+    Canget = 0,
+}

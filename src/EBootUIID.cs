@@ -1,0 +1,4 @@
+public enum EBootUIID
+{
+    BOOTUIID_Vip_Info = 0,
+}

@@ -1,0 +1,4 @@
+public enum EBottomMenuFuncID
+{
+    EqipFitting = 0,
+}

@@ -1,0 +1,9 @@
+public enum ECPRefreshType
+{
+    none = 0,
+    Daily,
+    Week,
+    Month,
+    Activity,
+    Activity2,
+}

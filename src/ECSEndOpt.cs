@@ -1,0 +1,5 @@
+public enum ECSEndOpt
+{
+    Esco_KickTeam = 0,
+    Esco_Return,
+}

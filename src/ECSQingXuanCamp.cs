@@ -1,0 +1,5 @@
+public enum ECSQingXuanCamp
+{
+    Red = 0,
+    Blue,
+}

@@ -1,0 +1,5 @@
+public enum ECSTipQXType
+{
+    Type_Build = 0,
+    Type_Boss,
+}

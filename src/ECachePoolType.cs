@@ -1,0 +1,4 @@
+public enum ECachePoolType
+{
+    CACHE_UI = 0,
+}

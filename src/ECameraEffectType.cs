@@ -1,0 +1,4 @@
+public enum ECameraEffectType
+{
+    FadeInOut = 0,
+}

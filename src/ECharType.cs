@@ -1,0 +1,4 @@
+public enum ECharType
+{
+    ECT_Boss = 0,
+}

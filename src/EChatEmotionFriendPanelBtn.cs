@@ -1,0 +1,10 @@
+public enum EChatEmotionFriendPanelBtn
+{
+    SmallEmotion = 0,
+    BigEmotion,
+    WordEmotion,
+    Mission,
+    History,
+    EmotionUnlock,
+    CloseEmotionUI,
+}

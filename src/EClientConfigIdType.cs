@@ -1,0 +1,4 @@
+public enum EClientConfigIdType
+{
+    MenPaiCompoundJump = 0,
+}

@@ -1,0 +1,6 @@
+public enum EColorOptType
+{
+    None = 0,
+    ColorChanged,
+    IndexChanged,
+}

@@ -1,0 +1,5 @@
+public enum ECommonSoundID
+{
+    ECommonSoundID_ButtonClick = 0,
+    ECommonSoundID_HookClick,
+}

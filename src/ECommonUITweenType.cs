@@ -1,0 +1,4 @@
+public enum ECommonUITweenType
+{
+    TopCenter = 0,
+}

@@ -1,0 +1,4 @@
+public enum EComponentItemId
+{
+    Weapon = 0,
+}

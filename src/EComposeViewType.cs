@@ -1,0 +1,7 @@
+public enum EComposeViewType
+{
+    RoleEquipCompose = 0,
+    Equip,
+    GemstoneLvup,
+    BaoSheCompose,
+}

@@ -1,0 +1,4 @@
+public enum ECompoundFuncType
+{
+    MonsterEquipment_SingleCompound = 0,
+}

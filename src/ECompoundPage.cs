@@ -1,0 +1,5 @@
+public enum ECompoundPage
+{
+    EOCP_Gem = 0,
+    EOCP_Inlay,
+}

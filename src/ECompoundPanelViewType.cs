@@ -1,0 +1,4 @@
+public enum ECompoundPanelViewType
+{
+    MonsterEquipment = 0,
+}

@@ -1,0 +1,4 @@
+public enum ECopySceneLimitIDName
+{
+    LieWuZhuiSha = 0,
+}

@@ -1,0 +1,4 @@
+public enum ECultivationPageType
+{
+    Jinjie = 0,
+}

@@ -1,0 +1,5 @@
+public enum ECurrencyType
+{
+    TancZiYuan = 0,
+    EMt_BindDiamond,
+}

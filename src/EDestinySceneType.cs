@@ -1,0 +1,4 @@
+public enum EDestinySceneType
+{
+    Boss = 0,
+}

@@ -1,0 +1,4 @@
+public enum EDestinyUIType
+{
+    BloodCompose = 0,
+}

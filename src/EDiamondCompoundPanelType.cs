@@ -1,0 +1,4 @@
+public enum EDiamondCompoundPanelType
+{
+    WarPetCompound = 0,
+}

@@ -1,0 +1,4 @@
+public enum EDiamondCompoundTab
+{
+    GuShenInlay = 0,
+}

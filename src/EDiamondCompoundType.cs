@@ -1,0 +1,6 @@
+public enum EDiamondCompoundType
+{
+    CuiLian = 0,
+    GongZheng,
+    ShouHuangXi,
+}

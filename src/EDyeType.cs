@@ -1,0 +1,4 @@
+public enum EDyeType
+{
+    Cloth = 0,
+}

@@ -1,0 +1,6 @@
+public enum EEffectModel
+{
+    Low = 0,
+    Middle,
+    Hight,
+}

@@ -1,0 +1,13 @@
+public enum EEquipComponent
+{
+    Weapon = 0,
+    ChangQi,
+    Stick,
+    Red,
+    Blue,
+    Yellow,
+    Green,
+    White,
+    BaoWei,
+    ZhenKuai,
+}

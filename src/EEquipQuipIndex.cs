@@ -1,0 +1,4 @@
+public enum EEquipQuipIndex
+{
+    EQII_Yi = 0,
+}

@@ -1,0 +1,7 @@
+public enum EEquipZhuHunType
+{
+    SelectSour = 0,
+    SelectTarget,
+    SelectSour_Talisman,
+    SelectTarget_Talisman,
+}

@@ -1,0 +1,5 @@
+public enum EFeaturesSoundID
+{
+    OtherEvent_CloseUI = 0,
+    ClickCancel,
+}

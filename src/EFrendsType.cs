@@ -1,0 +1,5 @@
+public enum EFrendsType
+{
+    Friends_Engagement = 0,
+    Friends_All,
+}

@@ -1,0 +1,20 @@
+public enum EFriendSysResult
+{
+    EFSR_Outline = 0,
+    EFSR_Online,
+    EFSR_AddFriend,
+    EFSR_PlayerAddFriend,
+    EFSR_SendItem,
+    EFSR_RecItem,
+    EFSR_RecGift,
+    EFST_OfflineExp,
+    EFST_OnlineExp,
+    EFSR_Auction_Manual_Msg,
+    EFSR_Auction_CommonItem_Msg,
+    EFSR_Auction_RreviewItem_Msg,
+    EFSR_Auction_RareItem_Msg,
+    EFSR_Auction_SoldOut_Msg,
+    EFSR_PlayerChangeName_ToFriend,
+    EFSR_PlayerChangeName_ToGuild,
+    EFSR_PlayerJoinBangPai,
+}

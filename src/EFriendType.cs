@@ -1,0 +1,4 @@
+public enum EFriendType
+{
+    GroupLine = 0,
+}

@@ -1,0 +1,4 @@
+public enum EFuLiDaTingActivityType
+{
+    TYPE_INSTANCE = 0,
+}

@@ -1,0 +1,4 @@
+public enum EFunType
+{
+    KaiFu_Mission = 0,
+}

@@ -1,0 +1,5 @@
+public enum EFunction
+{
+    LGXuLingOpenFlag = 0,
+    MarryMissionOpenFlag,
+}

@@ -1,0 +1,4 @@
+public enum EFunctionClose
+{
+    FindExpBall = 0,
+}

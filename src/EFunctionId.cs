@@ -1,0 +1,6 @@
+public enum EFunctionId
+{
+    ChijiPVP = 0,
+    Army_Train,
+    JieYuan,
+}

@@ -1,0 +1,23 @@
+public enum EFunctionOpen
+{
+    Function_ZhanJiaStory = 0,
+    EFO_ExpHuaShen,
+    Eop_CollectActivity,
+    Eop_BaiTaZhiJie,
+    Eop_ShenWangLiLian,
+    Eop_GrowGift,
+    Eop_TimeGift,
+    Eop_Survey,
+    ArtifactActive,
+    EF_BloodAwaken,
+    MopUpEntranceCount,
+    FO_QuicklyStrengthenAllMsg,
+    EFO_SevenChange,
+    EFO_JewelCompose,
+    EFO_7Star,
+    EFO_HuanMo,
+    EFO_LingYu,
+    EFO_LongHun,
+    EFO_RongLian,
+    EFO_HuiJi,
+}

@@ -1,0 +1,5 @@
+public enum EFunctionOpenBitFlag
+{
+    eFunctionOpenBitFlag_ShenQiRenZhu = 0,
+    eFunctionOpenBitFlag_Shenwang,
+}

@@ -1,0 +1,23 @@
+public enum EFunctionOpenID
+{
+    Eify_TianFu_ID = 0,
+    EM_Button_LegendWeapon,
+    EM_Button_Face,
+    EM_Button_ExpScene,
+    EM_Button_WarWelfare,
+    EM_Button_Warwelfare,
+    EM_Button_StarSoul1,
+    EM_Button_StarSoul2,
+    EM_Button_StarSoul3,
+    EM_Button_StarSoul4,
+    EM_Button_Mount,
+    EM_Button_Fashion,
+    EM_Button_BloodTalk,
+    EM_Button_SpiritCavity,
+    EM_Button_Person,
+    STARSOUL,
+    RIDE,
+    BloodLevelUp,
+    BloodCompose,
+    OPEN_SELFHANDLE_JOB,
+}

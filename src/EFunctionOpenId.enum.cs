@@ -1,0 +1,5 @@
+public enum EFunctionOpenId
+{
+    FunctionOpen_BeginFuLiDaTing = 0,
+    FunctionOpen_BeginActivity,
+}

@@ -1,0 +1,6 @@
+public enum EFunctionType
+{
+    Fitting = 0,
+    FlowerBtnShow,
+    Guild,
+}

@@ -1,0 +1,4 @@
+public enum EGResponeType
+{
+    EGResponeType_Immediate = 0,
+}

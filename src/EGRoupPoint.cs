@@ -1,0 +1,9 @@
+public enum EGRoupPoint
+{
+    BigMineObj = 0,
+    SmallMineObj,
+    BigChestObj,
+    BigChestObj2,
+    SmallChestObj,
+    SmallChestObj2,
+}

@@ -1,0 +1,8 @@
+public enum EGameQualitySetting
+{
+    Low = 0,
+    VeryHigh,
+    High,
+    Medium,
+    Custom,
+}

@@ -1,0 +1,4 @@
+public enum EGameSoundEffect
+{
+    GeneralButton = 0,
+}

@@ -1,0 +1,4 @@
+public enum EGameUIType
+{
+    PlayerInfoSettings = 0,
+}

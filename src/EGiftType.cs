@@ -1,0 +1,8 @@
+public enum EGiftType
+{
+    RandomOne = 0,
+    SpecifyRebate,
+    RandomList,
+    SpecifyOne,
+    Custom,
+}

@@ -1,0 +1,12 @@
+public enum EGraphicOptions
+{
+    SpecialEffectQuality = 0,
+    BloomEffect,
+    Bloom2Effect,
+    ShadowEffect,
+    TextureQuality,
+    ShaderQuality,
+    SceneDetail,
+    EffectCap,
+    PlayerCap,
+}

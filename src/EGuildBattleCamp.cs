@@ -1,0 +1,5 @@
+public enum EGuildBattleCamp
+{
+    GBCamp_Red = 0,
+    GBCamp_Blue,
+}

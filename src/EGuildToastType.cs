@@ -1,0 +1,4 @@
+public enum EGuildToastType
+{
+    EApply = 0,
+}

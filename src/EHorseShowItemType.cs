@@ -1,0 +1,4 @@
+public enum EHorseShowItemType
+{
+    Ladder_Mission = 0,
+}

@@ -1,0 +1,4 @@
+public enum EHunJiangXunBaoPage
+{
+    EHunJiangXunBaoPage_ShenPu = 0,
+}

@@ -1,0 +1,5 @@
+public enum EInstanceType
+{
+    WorldBoss = 0,
+    Bullfight,
+}

@@ -1,0 +1,4 @@
+public enum EItemBitType
+{
+    TreasurePanel = 0,
+}

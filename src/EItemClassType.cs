@@ -1,0 +1,4 @@
+public enum EItemClassType
+{
+    ItemClassType_Equip = 0,
+}

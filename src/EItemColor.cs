@@ -1,0 +1,5 @@
+public enum EItemColor
+{
+    EM_BLUE = 0,
+    ITEMCOLOR_ORANGE,
+}

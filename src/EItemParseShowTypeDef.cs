@@ -1,0 +1,4 @@
+public enum EItemParseShowTypeDef
+{
+    EIPSTD_ChatCell = 0,
+}

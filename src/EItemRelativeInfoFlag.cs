@@ -1,0 +1,4 @@
+public enum EItemRelativeInfoFlag
+{
+    IRIF_ChangeCount = 0,
+}

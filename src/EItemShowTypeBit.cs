@@ -1,0 +1,4 @@
+public enum EItemShowTypeBit
+{
+    EISTB1_ShowDrop = 0,
+}

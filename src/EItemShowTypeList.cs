@@ -1,0 +1,4 @@
+public enum EItemShowTypeList
+{
+    EITSL_SMDHunJiangJiBanUp = 0,
+}

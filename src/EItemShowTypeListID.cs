@@ -1,0 +1,4 @@
+public enum EItemShowTypeListID
+{
+    Square = 0,
+}

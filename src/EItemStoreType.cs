@@ -1,0 +1,5 @@
+public enum EItemStoreType
+{
+    ItemStoreType_GuildGiftGot = 0,
+    EItemStoreType_GuildWin,
+}

@@ -1,0 +1,6 @@
+public enum EItemTreasureType
+{
+    Multiple = 0,
+    Single,
+    None,
+}

@@ -1,0 +1,4 @@
+public enum EJieYuanItemType
+{
+    EJYIT_PIECE = 0,
+}

@@ -1,0 +1,5 @@
+public enum EJuBaoPenOp
+{
+    Sync = 0,
+    Draw,
+}

@@ -1,0 +1,7 @@
+public enum EJuLingCsType
+{
+    Attack = 0,
+    Def,
+    EJLCT_ATTACT,
+    EJLCT_DEFENCE,
+}

@@ -1,0 +1,5 @@
+public enum ELightShadows
+{
+    ShadowLower = 0,
+    ShadowHigher,
+}

@@ -1,0 +1,21 @@
+public enum ELoadType
+{
+    ChatRoomRoot = 0,
+    MissionShortCut,
+    FreeVipTipRoot,
+    FindExpBallBtn,
+    XianShiMiaoSha2Root,
+    newChangeJobBtnRoot,
+    MainChatUIRoot,
+    PlayerExpUIRoot,
+    SystemNoticeRoot,
+    AutoFindUIRoot,
+    ShowExpLogic,
+    LimitActivityRoot,
+    CenterMarryRoot,
+    RideUIRoot,
+    FlyTakeOffRoot,
+    JoyStickRoot,
+    FlyRoot,
+    SkillRoot,
+}

@@ -1,0 +1,5 @@
+public enum ELuckyRollType
+{
+    ELuckyRoll_Low = 0,
+    ELuckyRoll_Hight,
+}

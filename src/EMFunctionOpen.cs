@@ -1,0 +1,4 @@
+public enum EMFunctionOpen
+{
+    EMFunOpen_Blessing = 0,
+}

@@ -1,0 +1,4 @@
+public enum EMissionGroupIndex
+{
+    MissionGroup_RuneFirst = 0,
+}

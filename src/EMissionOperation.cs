@@ -1,0 +1,4 @@
+public enum EMissionOperation
+{
+    MO_FINISH = 0,
+}

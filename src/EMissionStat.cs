@@ -1,0 +1,4 @@
+public enum EMissionStat
+{
+    EMS_COMPLETE = 0,
+}

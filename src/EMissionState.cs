@@ -1,0 +1,7 @@
+public enum EMissionState
+{
+    MS_HANDIN = 0,
+    EMS_CANRECEIVE,
+    MISSIONSTATE_FINISH,
+    MISSIONSTATE_COMMITED,
+}

@@ -1,0 +1,20 @@
+public enum EMission_State
+{
+    MissionDoubleDone = 0,
+    eMissionState_Invalid,
+    eMissionState_Accepted,
+    eMissionState_Completed,
+    eMissionState_Failed,
+    EMISSION_STATE_COMPLETE,
+    EMission_State_Start,
+    EMission_State_Init,
+    EMission_State_Accept,
+    EMission_State_Submit,
+    EMS_Accepted,
+    eMS_WaitedAccept,
+    eMS_WaitedFinished,
+    eMS_ErrorState,
+    eMS_Finished,
+    EMission_Accept,
+    EMS_UNKNOW,
+}

@@ -1,0 +1,9 @@
+public enum EMission_Type
+{
+    EMISSION_TYPE_MAIN = 0,
+    EMISSION_TYPE_BRANCH,
+    EMISSION_TYPE_FACTION,
+    EMISSION_TYPE_LIFE,
+    EMISSION_TYPE_VIP,
+    EMT_MainMission,
+}

@@ -1,0 +1,10 @@
+public enum EMoneyType
+{
+    LingGong = 0,
+    LingYu,
+    BMoney,
+    Drag,
+    Gold,
+    Silver,
+    MoneyType_DaiJinQuan,
+}

@@ -1,0 +1,4 @@
+public enum ENUM_UI_ID
+{
+    UI_PLAYER_ATTRIBUTES_CHECK = 0,
+}

@@ -1,0 +1,4 @@
+public enum ENpcMonsterId
+{
+    LingGang1 = 0,
+}

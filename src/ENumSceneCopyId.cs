@@ -1,0 +1,4 @@
+public enum ENumSceneCopyId
+{
+    ChickenLittle = 0,
+}

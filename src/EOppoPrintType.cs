@@ -1,0 +1,5 @@
+public enum EOppoPrintType
+{
+    POINT_TYPE_ENTER_PRIVILEGE = 0,
+    POINT_TYPE_CLICK_GAMECENTER,
+}

@@ -1,0 +1,4 @@
+public enum EOppoRetType
+{
+    RET_IDEL = 0,
+}

@@ -1,0 +1,6 @@
+public enum EOppoRewardType
+{
+    TYPE_SIGN = 0,
+    TYPE_VIP,
+    TYPE_LAUNCH,
+}

@@ -1,0 +1,5 @@
+public enum EPaletteStatus
+{
+    Status_Recommend = 0,
+    Status_Custom,
+}

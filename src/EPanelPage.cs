@@ -1,0 +1,4 @@
+public enum EPanelPage
+{
+    EPage_Guild = 0,
+}

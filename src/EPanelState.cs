@@ -1,0 +1,4 @@
+public enum EPanelState
+{
+    mainpanel = 0,
+}

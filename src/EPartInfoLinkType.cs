@@ -1,0 +1,4 @@
+public enum EPartInfoLinkType
+{
+    PLAYERINFO = 0,
+}

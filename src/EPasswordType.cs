@@ -1,0 +1,4 @@
+public enum EPasswordType
+{
+    Level2Pwd_BoyPayforYouYuanBao = 0,
+}

@@ -1,0 +1,6 @@
+public enum EPayType
+{
+    EPayType_Sale17028 = 0,
+    EPayType_DayBoonProjePay,
+    EPayType_SingleCharge,
+}

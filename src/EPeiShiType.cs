@@ -1,0 +1,10 @@
+namespace Shark
+{
+    public enum EPeiShiType
+    {
+        JueSe = 0,
+        QiPao,
+        EPST_HEAD,
+        EPST_CHAT,
+    }
+}

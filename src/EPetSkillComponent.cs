@@ -1,0 +1,4 @@
+public enum EPetSkillComponent
+{
+    Active = 0,
+}

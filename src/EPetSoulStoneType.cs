@@ -1,0 +1,4 @@
+public enum EPetSoulStoneType
+{
+    PST_COMMON = 0,
+}

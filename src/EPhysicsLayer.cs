@@ -1,0 +1,4 @@
+public enum EPhysicsLayer
+{
+    Default = 0,
+}

@@ -1,0 +1,4 @@
+public enum EPlayerBitField
+{
+    LvSkill = 0,
+}

@@ -1,0 +1,4 @@
+public enum EPlayerMoneyType
+{
+    EPVT_BindYuanBao = 0,
+}

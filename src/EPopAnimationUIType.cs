@@ -1,0 +1,4 @@
+public enum EPopAnimationUIType
+{
+    InOutForward = 0,
+}

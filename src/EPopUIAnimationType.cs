@@ -1,0 +1,4 @@
+public enum EPopUIAnimationType
+{
+    EScale = 0,
+}

@@ -1,0 +1,4 @@
+public enum EPopUIKind
+{
+    CenterZoom = 0,
+}

@@ -1,0 +1,5 @@
+public enum EPosition
+{
+    EP_Alius = 0,
+    EP_Normal,
+}

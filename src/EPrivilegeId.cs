@@ -1,0 +1,4 @@
+public enum EPrivilegeId
+{
+    StarCraftPrivilege = 0,
+}

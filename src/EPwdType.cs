@@ -1,0 +1,4 @@
+public enum EPwdType
+{
+    EPwdType_ForResolve = 0,
+}

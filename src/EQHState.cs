@@ -1,0 +1,4 @@
+public enum EQHState
+{
+    JuHun = 0,
+}

@@ -1,0 +1,7 @@
+public enum EQuality
+{
+    Blue = 0,
+    Purple,
+    Yellow,
+    Red,
+}

@@ -1,0 +1,5 @@
+public enum ERankType
+{
+    ERT_JuLingAtk = 0,
+    ERT_JuLingDef,
+}

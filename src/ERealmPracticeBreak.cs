@@ -1,0 +1,4 @@
+public enum ERealmPracticeBreak
+{
+    Lock = 0,
+}

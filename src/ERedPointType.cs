@@ -1,0 +1,5 @@
+public enum ERedPointType
+{
+    NewTrainLittlePet = 0,
+    HeGui,
+}

@@ -1,0 +1,5 @@
+public enum ERenRenShangDianTabKey
+{
+    MiJuan = 0,
+    MiBao,
+}

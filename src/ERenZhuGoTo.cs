@@ -1,0 +1,4 @@
+public enum ERenZhuGoTo
+{
+    Right = 0,
+}

@@ -1,0 +1,7 @@
+public enum ERenewShouHu_RetType
+{
+    Succeed = 0,
+    Money,
+    Money_Bind,
+    Fail,
+}

@@ -1,0 +1,4 @@
+public enum EResultTip
+{
+    SelectResult = 0,
+}

@@ -1,0 +1,4 @@
+public enum ERewardType
+{
+    ACTIVITY_DAZHIGOU = 0,
+}

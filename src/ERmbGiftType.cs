@@ -1,0 +1,4 @@
+public enum ERmbGiftType
+{
+    EquipXiLianPrivilege = 0,
+}

@@ -1,0 +1,5 @@
+public enum ERunesTreasureRetType
+{
+    Success = 0,
+    BagNotEnough,
+}

@@ -1,0 +1,6 @@
+public enum ESMDAuctionDealState
+{
+    Sale = 0,
+    OverTimeOk,
+    Buy,
+}

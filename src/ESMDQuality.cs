@@ -1,0 +1,4 @@
+public enum ESMDQuality
+{
+    Gold = 0,
+}

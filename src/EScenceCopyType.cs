@@ -1,0 +1,4 @@
+public enum EScenceCopyType
+{
+    NormalActivity = 0,
+}

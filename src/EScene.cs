@@ -1,0 +1,6 @@
+public enum EScene
+{
+    SceneLow = 0,
+    SceneMiddle,
+    SceneHigh,
+}

@@ -1,0 +1,4 @@
+public enum ESceneClass
+{
+    ESCENCE_COPY_NEW = 0,
+}

@@ -1,0 +1,4 @@
+public enum ESceneID
+{
+    ESCENE_MENPAI = 0,
+}

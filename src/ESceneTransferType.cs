@@ -1,0 +1,4 @@
+public enum ESceneTransferType
+{
+    STT_LineChange = 0,
+}

@@ -1,0 +1,6 @@
+public enum ESceneType
+{
+    ECopyScene = 0,
+    Copy,
+    ESceneType_ZhaoYao,
+}

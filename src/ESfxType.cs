@@ -1,0 +1,6 @@
+public enum ESfxType
+{
+    BOOENCLOSE = 0,
+    BUTTONCLICK,
+    BOOEN,
+}

@@ -1,0 +1,5 @@
+public enum EShader
+{
+    EShaderLower = 0,
+    EShaderHigher,
+}

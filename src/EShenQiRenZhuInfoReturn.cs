@@ -1,0 +1,5 @@
+public enum EShenQiRenZhuInfoReturn
+{
+    ESQRZIR_Success = 0,
+    ESQRZIR_Failure,
+}

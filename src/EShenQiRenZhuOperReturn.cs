@@ -1,0 +1,5 @@
+public enum EShenQiRenZhuOperReturn
+{
+    ESQRZOR_Success = 0,
+    ESQRZOR_Failure,
+}

@@ -1,0 +1,4 @@
+public enum EShenQiRenZhuRetType
+{
+    ResultOper = 0,
+}

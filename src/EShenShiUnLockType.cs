@@ -1,0 +1,5 @@
+public enum EShenShiUnLockType
+{
+    EShenShiUnLockType_SystemPoint = 0,
+    EShenShiUnLockType_ShenShiLevel,
+}

@@ -1,0 +1,5 @@
+public enum EShopMallType
+{
+    StarCraft = 0,
+    StarCraftZhanLing,
+}

@@ -1,0 +1,7 @@
+public enum EShopType
+{
+    DiamondShop = 0,
+    StrMatialShop,
+    LimitBuyShop,
+    VipShop,
+}

@@ -1,0 +1,4 @@
+public enum EShortcutID
+{
+    eSCID_TelvarelLingSkill = 0,
+}

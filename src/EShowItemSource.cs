@@ -1,0 +1,4 @@
+public enum EShowItemSource
+{
+    EShowItemSource_2018_WorldBoss = 0,
+}

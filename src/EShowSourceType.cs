@@ -1,0 +1,4 @@
+public enum EShowSourceType
+{
+    FLOWERUI = 0,
+}

@@ -1,0 +1,5 @@
+public enum EShowType
+{
+    EST_MainRoleLevel = 0,
+    EST_MainRoleSmallLevel,
+}

@@ -1,0 +1,4 @@
+public enum ESound
+{
+    ESound_OpenUIEff = 0,
+}

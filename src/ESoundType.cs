@@ -1,0 +1,6 @@
+public enum ESoundType
+{
+    OrdinaryButton = 0,
+    Accumulate,
+    CloseButton,
+}

@@ -1,0 +1,5 @@
+public enum ESpiritStyleUI
+{
+    ESSU_DemonTrainer = 0,
+    ESSU_YLSet,
+}

@@ -1,0 +1,8 @@
+public enum EStarCraftMissionType
+{
+    Top = 0,
+    SS,
+    S,
+    SXX,
+    SXXX,
+}

@@ -1,0 +1,6 @@
+public enum EStarGrainShopGameObj
+{
+    ShopGrid = 0,
+    ShopScrollView,
+    ShopItem,
+}

@@ -1,0 +1,6 @@
+public enum EStarGrainShopLabel
+{
+    ShopDic = 0,
+    StarGrainMoney,
+    Time,
+}

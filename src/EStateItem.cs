@@ -1,0 +1,6 @@
+public enum EStateItem
+{
+    eAwardItemSV = 0,
+    eAwardItemGrid,
+    eAwardItem,
+}

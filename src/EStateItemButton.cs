@@ -1,0 +1,9 @@
+public enum EStateItemButton
+{
+    eBossInfoBtn = 0,
+    eKillInfoPanelBtn,
+    eCloseKillInfoBtn,
+    eGoto,
+    eAttentionBtn,
+    eShopBtn,
+}

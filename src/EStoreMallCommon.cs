@@ -1,0 +1,4 @@
+public enum EStoreMallCommon
+{
+    SwitchItem = 0,
+}

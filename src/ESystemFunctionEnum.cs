@@ -1,0 +1,5 @@
+public enum ESystemFunctionEnum
+{
+    ESysFunc_OtherWorld = 0,
+    ESysFunc_TeamBattle,
+}

@@ -1,0 +1,4 @@
+public enum ESystemOpenFlag
+{
+    ESOF_FLY = 0,
+}

@@ -1,0 +1,4 @@
+public enum ETB_FunctionOpen
+{
+    RechargeDiamondBox = 0,
+}

@@ -1,0 +1,5 @@
+public enum ETCItemCommon
+{
+    CPLUS_ITEM_COMMON_TYPE_EQUIP = 0,
+    CPLUS_ITEM_COMMON_TYPE_USED,
+}

@@ -1,0 +1,5 @@
+public enum ETatooPanelTag
+{
+    Tianmo = 0,
+    Jewel,
+}

@@ -1,0 +1,4 @@
+public enum ETeamTarget
+{
+    TeamTarget_World = 0,
+}

@@ -1,0 +1,6 @@
+public enum ETexture
+{
+    Higher = 0,
+    Medium,
+    Lower,
+}

@@ -1,0 +1,6 @@
+public enum ETextureQualityType
+{
+    SuperHigh = 0,
+    SuperSuperHigh,
+    SuperSuperSuperHigh,
+}

@@ -1,0 +1,8 @@
+public enum ETianJiBaoGeOpType
+{
+    Sync = 0,
+    Refresh,
+    Confirm,
+    Reset,
+    OpenCell,
+}

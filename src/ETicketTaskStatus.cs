@@ -1,0 +1,6 @@
+public enum ETicketTaskStatus
+{
+    NotCompleted = 0,
+    Available,
+    Received,
+}

@@ -1,0 +1,4 @@
+public enum ETipStringType
+{
+    MESSAGE_SHOP_SHOPLIMIT = 0,
+}

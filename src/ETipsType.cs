@@ -1,0 +1,6 @@
+public enum ETipsType
+{
+    eSystemMessage = 0,
+    eEnterScene,
+    eGuildBattle,
+}

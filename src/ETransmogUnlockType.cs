@@ -1,0 +1,4 @@
+public enum ETransmogUnlockType
+{
+    DepDot = 0,
+}

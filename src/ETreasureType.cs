@@ -1,0 +1,8 @@
+public enum ETreasureType
+{
+    MEDIUM = 0,
+    HIGH,
+    ExtremeIntermediate,
+    Extreme,
+    ETT_LingBao,
+}

@@ -1,0 +1,8 @@
+public enum ETriggerType
+{
+    ETriggerPlayerLevelUp = 0,
+    EDayTime,
+    EWeekTime,
+    ETime,
+    Everyday,
+}

@@ -1,0 +1,4 @@
+public enum ETypeFunctionOpen
+{
+    AutoEatHP = 0,
+}

@@ -1,0 +1,4 @@
+public enum EUIChildLayerDefine
+{
+    UIChild_HighTopLayer = 0,
+}

@@ -1,0 +1,5 @@
+public enum EUIEffectType
+{
+    ECT_TableItem = 0,
+    ECT_CompoundSuccess,
+}

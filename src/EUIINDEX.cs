@@ -1,0 +1,4 @@
+public enum EUIINDEX
+{
+    SGuildMemberTip = 0,
+}

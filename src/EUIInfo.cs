@@ -1,0 +1,7 @@
+public enum EUIInfo
+{
+    ExitUI = 0,
+    TipInvite,
+    TipPkState,
+    ExShopBuyPanel,
+}

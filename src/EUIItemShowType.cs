@@ -1,0 +1,4 @@
+public enum EUIItemShowType
+{
+    Quantity = 0,
+}

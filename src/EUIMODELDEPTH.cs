@@ -1,0 +1,4 @@
+public enum EUIMODELDEPTH
+{
+    ZHENFASHENGJIE = 0,
+}

@@ -1,0 +1,4 @@
+public enum EUIName
+{
+    TopUpPanel = 0,
+}

@@ -1,0 +1,4 @@
+public enum EUISign
+{
+    Combat_PetEvolve = 0,
+}

@@ -1,0 +1,6 @@
+public enum EUISoundDefine
+{
+    ButtonClick = 0,
+    ButtonClose,
+    ButtonClick_Exchange,
+}

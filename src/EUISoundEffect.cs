@@ -1,0 +1,5 @@
+public enum EUISoundEffect
+{
+    NewModelShow = 0,
+    BtnClick,
+}

@@ -1,0 +1,5 @@
+public enum EUITYPE
+{
+    SMDHunJiangJiBan = 0,
+    SMDHunJiangSelect,
+}

@@ -1,0 +1,4 @@
+public enum EUIWindowID
+{
+    MyPlayerInfoFrame = 0,
+}

@@ -1,0 +1,4 @@
+public enum EUnLockType
+{
+    ALreadyActiveSpiritBeast = 0,
+}

@@ -1,0 +1,4 @@
+public enum EVipProbationRetType
+{
+    UsedCount = 0,
+}

@@ -1,0 +1,4 @@
+public enum EWanGuGiftState
+{
+    EWGGS_Invite = 0,
+}

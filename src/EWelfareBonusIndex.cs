@@ -1,0 +1,5 @@
+public enum EWelfareBonusIndex
+{
+    Gift46 = 0,
+    Gift47,
+}

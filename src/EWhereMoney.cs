@@ -1,0 +1,4 @@
+public enum EWhereMoney
+{
+    GoldBind = 0,
+}

@@ -1,0 +1,6 @@
+public enum EWindowID
+{
+    eWID_ChongZhi = 0,
+    WD_VIP,
+    eWID_OpActivityUI,
+}

@@ -1,0 +1,4 @@
+public enum EWingViewType
+{
+    EWingCompound = 0,
+}

@@ -1,0 +1,4 @@
+public enum EWndKind
+{
+    WindowID_BINGSHANMOYUDI = 0,
+}

@@ -1,0 +1,4 @@
+public enum EWorldBossRecBossCount
+{
+    Count = 0,
+}

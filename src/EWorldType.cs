@@ -1,0 +1,5 @@
+public enum EWorldType
+{
+    eWT_ArenaDragon = 0,
+    eWT_StarDragon,
+}

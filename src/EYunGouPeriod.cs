@@ -1,0 +1,6 @@
+public enum EYunGouPeriod
+{
+    EYunGouDescPriceSec = 0,
+    EYunGouDescPriceThird,
+    EYunGouPriceTimeNormal,
+}

@@ -1,0 +1,5 @@
+public enum EZhuJueMaiDianSwitch
+{
+    DaoJu = 0,
+    KaiFu,
+}

@@ -1,0 +1,6 @@
+public enum E_ActivityOpenTimeType
+{
+    DayList = 0,
+    TimeList,
+    ForeverOpen,
+}

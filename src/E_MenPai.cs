@@ -1,0 +1,7 @@
+public enum E_MenPai
+{
+    KunZhen = 0,
+    HuoLian,
+    ChangKong,
+    JieKong,
+}

@@ -1,0 +1,5 @@
+public enum E_RunningScene
+{
+    Scene_Copy = 0,
+    Scene_Maze,
+}

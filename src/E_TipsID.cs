@@ -1,0 +1,8 @@
+public enum E_TipsID
+{
+    HP = 0,
+    Attack,
+    MDefense,
+    Hit,
+    Dodge,
+}

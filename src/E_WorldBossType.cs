@@ -1,0 +1,4 @@
+public enum E_WorldBossType
+{
+    Event = 0,
+}

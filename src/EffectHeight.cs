@@ -1,0 +1,4 @@
+public enum EffectHeight
+{
+    BG = 0,
+}

@@ -1,0 +1,4 @@
+public enum EffectParentType
+{
+    FixedParent = 0,
+}

@@ -1,0 +1,4 @@
+public enum EndCSOptType
+{
+    GoBackToSceneBAtCopyScene = 0,
+}

@@ -1,0 +1,6 @@
+public enum EnumDestinyHuFu
+{
+    FuHunNum = 0,
+    FuHunWeight,
+    FuHunTime,
+}

@@ -1,0 +1,4 @@
+public enum EnumFuncEvent
+{
+    Update = 0,
+}

@@ -1,0 +1,4 @@
+public enum EnumGameStage
+{
+    GSTopTower = 0,
+}

@@ -1,0 +1,4 @@
+public enum EnumGuShenNewType
+{
+    EGSNT_RESOLVE = 0,
+}

@@ -1,0 +1,4 @@
+public enum EnumItemShowType
+{
+    DestinyNeedTips = 0,
+}

@@ -1,0 +1,4 @@
+public enum EnumItemShowTypeList
+{
+    SZDecompose = 0,
+}

@@ -1,0 +1,4 @@
+public enum EnumMaiDianSystem
+{
+    LingYu = 0,
+}

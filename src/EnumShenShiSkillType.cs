@@ -1,0 +1,6 @@
+public enum EnumShenShiSkillType
+{
+    SkillType_Best = 0,
+    SkillType_Higher,
+    Normal,
+}

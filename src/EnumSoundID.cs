@@ -1,0 +1,4 @@
+public enum EnumSoundID
+{
+    EFFECT_ClickButton = 0,
+}

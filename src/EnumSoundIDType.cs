@@ -1,0 +1,6 @@
+public enum EnumSoundIDType
+{
+    UIButton2 = 0,
+    UIButton5,
+    UIClose,
+}

@@ -1,0 +1,4 @@
+public enum EnumTemperChangeState
+{
+    Max = 0,
+}

@@ -1,0 +1,4 @@
+public enum EnumUIDef
+{
+    V3_JiLingExploreMapTip = 0,
+}

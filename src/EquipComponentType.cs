@@ -1,0 +1,4 @@
+public enum EquipComponentType
+{
+    GuardianGod = 0,
+}

@@ -1,0 +1,4 @@
+public enum EquipPos
+{
+    ShouHu = 0,
+}

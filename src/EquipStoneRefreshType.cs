@@ -1,0 +1,4 @@
+public enum EquipStoneRefreshType
+{
+    Up = 0,
+}

@@ -1,0 +1,6 @@
+public enum EquipType
+{
+    wea = 0,
+    cloth,
+    choker,
+}

@@ -1,0 +1,4 @@
+public enum EumPopUIAnimationType
+{
+    EumPopUIAnimationType_FromLeftAndDelayAlpha = 0,
+}

@@ -1,0 +1,4 @@
+public enum EventsQueueType
+{
+    EventsQueueType_MarryManager = 0,
+}

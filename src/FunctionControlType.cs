@@ -1,0 +1,4 @@
+public enum FunctionControlType
+{
+    FunctionControlType_JuQing = 0,
+}

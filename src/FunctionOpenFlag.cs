@@ -1,0 +1,4 @@
+public enum FunctionOpenFlag
+{
+    Activitybroadcast = 0,
+}

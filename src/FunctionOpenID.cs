@@ -1,0 +1,5 @@
+public enum FunctionOpenID
+{
+    COMMON_DOUBLEENCHANTMENT = 0,
+    COMMON_ENCHANTMENT,
+}

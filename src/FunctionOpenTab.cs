@@ -1,0 +1,4 @@
+public enum FunctionOpenTab
+{
+    UnitBall = 0,
+}

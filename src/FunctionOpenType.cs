@@ -1,0 +1,4 @@
+public enum FunctionOpenType
+{
+    FunctionOpenType_ShenWangZhanLing = 0,
+}

@@ -1,0 +1,4 @@
+public enum FunctionOptionIdx
+{
+    MarriageUIOpen = 0,
+}

@@ -1,0 +1,7 @@
+public enum FunctionType
+{
+    FunctionDestiny = 0,
+    FunctionTempering,
+    Init,
+    hun_shi_cui_lian,
+}

@@ -1,0 +1,7 @@
+public enum GEIntegralItemAction
+{
+    NaiGeUnLockGaoJi = 0,
+    NaiShenUnLockGaoJi,
+    NaiBuUnLockGaoJi,
+    NaiZhangUnLockGaoJi,
+}

@@ -1,0 +1,4 @@
+public enum GameFrameQualityType
+{
+    WANMEI = 0,
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+namespace GameFramework
+{
+    /// <summary>
+    /// A loaded bundle: its name and the asset it holds, with a reference count; when the last
+    /// reference is released the bundle is unloaded and onUnloaded is told.
+    /// </summary>
+    public class AssetBundleInfo
+    {
+        public delegate void OnUnloadedHandler(AssetBundleInfo abi);
+
+        public string bundleName;
+        public Object mainObject;
+        public OnUnloadedHandler onUnloaded;
+        public bool isUnloaded = false;
+
+        private int m_RefCount = 0;
+
+        public AssetBundleInfo(string name, Object asset)
+        {
+            bundleName = name;
+            mainObject = asset;
+        }
+
+        public int RefCount
+        {
+            get { return m_RefCount; }
+        }
+
+        public void Retain()
+        {
+            m_RefCount++;
+        }
+
+        public void Release()
+        {
+            m_RefCount--;
+            if (m_RefCount <= 0 && !isUnloaded)
+            {
+                isUnloaded = true;
+                mainObject = null;
+                if (onUnloaded != null)
+                {
+                    onUnloaded(this);
+                }
+            }
+        }
+    }
+}

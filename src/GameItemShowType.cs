@@ -1,0 +1,4 @@
+public enum GameItemShowType
+{
+    RaidPanel_UI = 0,
+}

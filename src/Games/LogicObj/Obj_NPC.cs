@@ -1,0 +1,49 @@
+using Shark;
+using UnityEngine;
+using Games.GlobeDefine;
+
+namespace Games.LogicObj
+{
+    /// <summary>
+    /// An NPC or monster in the scene. Its kind and settings come from its Tab_RoleBaseAttr row
+    /// (RoleBaseId). A king statue carries the king's avatar data; a world boss its reward object.
+    /// </summary>
+    public class Obj_NPC : Obj_Character
+    {
+        public int RoleBaseId = -1;
+        public SMDKingAvatarData m_KingAvatarData = null;
+        public int WorldBossRewardObjId = -1;
+        public GameObject NPCHeadInfo = null;
+
+        public Obj_NPC()
+        {
+            m_ObjType = GameDefine_Globe.OBJ_TYPE.OBJ_NPC;
+        }
+
+        public Tab_RoleBaseAttr RoleBaseData
+        {
+            get { return DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(RoleBaseId); }
+        }
+
+        public NPCType NPCType
+        {
+            get
+            {
+                Tab_RoleBaseAttr data = RoleBaseData;
+                return data != null ? (NPCType)data.NpcType : default(NPCType);
+            }
+        }
+
+        /// <summary>
+        /// The boss died and its reward object takes its place: the NPC's head board goes.
+        /// </summary>
+        public void ChangeDropObj()
+        {
+            if (NPCHeadInfo != null)
+            {
+                NPCHeadInfo.SetActive(false);
+            }
+            SetDie(true);
+        }
+    }
+}

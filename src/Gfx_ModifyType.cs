@@ -1,0 +1,9 @@
+public enum Gfx_ModifyType
+{
+    ScaleX = 0,
+    ScaleY,
+    ScaleZ,
+    X,
+    Y,
+    Z,
+}

@@ -1,0 +1,5 @@
+public enum GiftType
+{
+    eGT_LevelUpGift = 0,
+    CARD,
+}

@@ -1,0 +1,9 @@
+public enum GlobalMsgIDDefine
+{
+    SYSYTEM_RENAME = 0,
+    GUILDHONE_SUCCESS,
+    SYSTEM_470,
+    TXTID_SQZZ,
+    SYSTEM_SQSWSL,
+    SYSTEM_QQLW,
+}

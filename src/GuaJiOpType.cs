@@ -1,0 +1,4 @@
+public enum GuaJiOpType
+{
+    Buy_Medicine = 0,
+}

@@ -1,0 +1,4 @@
+public enum GuaJiOperationTypes
+{
+    Guaji_Operation_Cancle_TunShi = 0,
+}

@@ -1,0 +1,4 @@
+public enum GuildPosition
+{
+    MaxPosition = 0,
+}

@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class System_Action_1_EventDelegate_Binding_Callback_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "System_Action_1_EventDelegate_Binding_Callback");
+        }
+    }
+}

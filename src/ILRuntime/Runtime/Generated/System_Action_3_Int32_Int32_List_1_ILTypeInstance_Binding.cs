@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class System_Action_3_Int32_Int32_List_1_ILTypeInstance_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "System_Action_3_Int32_Int32_List_1_ILTypeInstance");
+        }
+    }
+}

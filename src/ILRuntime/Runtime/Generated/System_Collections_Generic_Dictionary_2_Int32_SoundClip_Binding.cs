@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class System_Collections_Generic_Dictionary_2_Int32_SoundClip_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "System_Collections_Generic_Dictionary_2_Int32_SoundClip");
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class System_Collections_Generic_KeyValuePair_2_String_PrefabItem_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "System_Collections_Generic_KeyValuePair_2_String_PrefabItem");
+        }
+    }
+}

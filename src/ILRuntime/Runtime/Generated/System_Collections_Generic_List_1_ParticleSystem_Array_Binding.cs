@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class System_Collections_Generic_List_1_ParticleSystem_Array_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "System_Collections_Generic_List_1_ParticleSystem_Array");
+        }
+    }
+}

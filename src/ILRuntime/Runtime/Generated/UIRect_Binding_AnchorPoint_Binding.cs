@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class UIRect_Binding_AnchorPoint_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "UIRect_Binding_AnchorPoint");
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ILRuntime.Runtime.Generated
+{
+    class UnityEngine_Events_UnityAction_1_List_1_Material_Binding
+    {
+        public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
+        {
+            ReflectionBinding.Register(app, "UnityEngine_Events_UnityAction_1_List_1_Material");
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common
+{
+    /// <summary>
+    /// A reply that answers a numbered request (ResponseMessage in ProtoBufHelper.cs).
+    /// </summary>
+    public interface IResponse
+    {
+        int RpcId { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+public enum ItemShowType
+{
+    GiftList = 0,
+    ITEMSHOWTYPE_CARD_XUNBAO_SHOW_SHOP,
+    FusionDetail,
+    BW_ITEMSHOW_TYPE_ICON,
+    BW_ITEMSHOW_TYPE_COUNT,
+    BW_ITEMSHOW_TYPE_GET_PATH,
+    BW_ITEMSHOW_TYPE_LEVEL,
+    HalfRightTitle,
+    RewardItem,
+    GUILD_BOSS,
+    GUILD_BOSS_REWARD,
+    GuildWarehouse,
+    ISE_SOULSTONE,
+    BW_ITEMSHOW_TYPE_QUALITY,
+    BlackCardTaskAward,
+    UISwallow,
+    ItemShowType_VipLuxuryGifts,
+    ShopIndex,
+    ShopConsume,
+}

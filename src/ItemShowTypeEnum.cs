@@ -1,0 +1,5 @@
+public enum ItemShowTypeEnum
+{
+    IShowType_GetItem = 0,
+    IShowType_EmotionTip,
+}

@@ -1,0 +1,4 @@
+public enum ItemType
+{
+    Collect = 0,
+}

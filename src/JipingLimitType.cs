@@ -1,0 +1,4 @@
+public enum JipingLimitType
+{
+    E_JIPING_LIMIT_TaskPosition = 0,
+}

@@ -1,0 +1,5 @@
+public enum JuHunCopySceneAskType
+{
+    AskType_Recovery = 0,
+    AskType_Scene,
+}

@@ -1,0 +1,6 @@
+public enum KneadFaceType
+{
+    Face = 0,
+    Hair,
+    MakeUp,
+}

@@ -1,0 +1,4 @@
+public enum KuaFuActivityId
+{
+    Chiji = 0,
+}

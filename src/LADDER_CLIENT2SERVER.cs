@@ -1,0 +1,4 @@
+public enum LADDER_CLIENT2SERVER
+{
+    CHECKENEMYOPPONENT = 0,
+}

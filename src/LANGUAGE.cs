@@ -1,0 +1,4 @@
+public enum LANGUAGE
+{
+    ChineseSimplified = 0,
+}

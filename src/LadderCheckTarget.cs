@@ -1,0 +1,4 @@
+public enum LadderCheckTarget
+{
+    ProInfo = 0,
+}

@@ -1,0 +1,4 @@
+public enum Level2PwdShowType
+{
+    DataIDChoiceDestroy = 0,
+}

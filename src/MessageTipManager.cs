@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Queues the floating tips; MessageTips takes them off the queue and shows them.
+/// </summary>
+public class MessageTipManager
+{
+    private Queue<CacheTipInfo> m_CachedTips = new Queue<CacheTipInfo>();
+
+    private static MessageTipManager Current
+    {
+        get { return GameManager.gameManager != null ? GameManager.gameManager.MessagtTipManager : null; }
+    }
+
+    private static void Enqueue(CacheTipInfo info)
+    {
+        MessageTipManager mgr = Current;
+        if (mgr != null)
+        {
+            mgr.m_CachedTips.Enqueue(info);
+        }
+    }
+
+    public static void ShowTips(string message, params object[] args)
+    {
+        if (string.IsNullOrEmpty(message))
+        {
+            return;
+        }
+        CacheTipInfo info = new CacheTipInfo();
+        info.Type = TipType.NotFrequency;
+        info.Message = args != null && args.Length > 0 ? string.Format(message, args) : message;
+        Enqueue(info);
+    }
+
+    public static void ShowTips(int nDicId, params object[] args)
+    {
+        ShowTips(StrDictionary.GetClientDictionaryString(nDicId, args));
+    }
+
+    public static void ShowTips(long nDicId, params object[] args)
+    {
+        ShowTips((int)nDicId, args);
+    }
+
+    public static void ShowItemTips(int nItemId, long nCount = 1)
+    {
+        CacheTipInfo info = new CacheTipInfo();
+        info.ItemId = nItemId;
+        info.Count = nCount;
+        info.Quality = 0;
+        Enqueue(info);
+    }
+
+    public static void ShowMoneyTips(string name, string icon, int nQuality, long nCount)
+    {
+        CacheTipInfo info = new CacheTipInfo();
+        info.Message = name;
+        info.ItemIcon = icon;
+        info.Quality = nQuality;
+        info.Count = nCount;
+        Enqueue(info);
+    }
+
+    public void ShowTip(string message)
+    {
+        if (!string.IsNullOrEmpty(message))
+        {
+            CacheTipInfo info = new CacheTipInfo();
+            info.Type = TipType.NotFrequency;
+            info.Message = message;
+            m_CachedTips.Enqueue(info);
+        }
+    }
+
+    public bool ContainCachedTips()
+    {
+        return m_CachedTips.Count > 0;
+    }
+
+    public CacheTipInfo DequeueTips()
+    {
+        return m_CachedTips.Dequeue();
+    }
+
+    public void CleanUp()
+    {
+        m_CachedTips.Clear();
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Logic of the passive skill page.
+/// </summary>
+public class PassiveSkillUI : ComponentBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The game manager's question (quiz) holder; made anew at every (re)start of the managers.
+/// </summary>
+public class QuestionManager
+{
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the table Tab_BattlefieldRankRew (Resources/Tables/Tab_BattlefieldRankRew.txt): tab-separated, the columns in the order below.
+    /// </summary>
+    public class Tab_BattlefieldRankRew : ITableData
+    {
+        public int Id;
+        public List<int> ItemIdList = new List<int>();
+        public List<int> ItemNumList = new List<int>();
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        public void Load(string line)
+        {
+            string[] cells = line.Split('\t');
+            Id = DataProvider.ToInt(cells, 0);
+            ItemIdList = DataProvider.ToIntList(cells, 1);
+            ItemNumList = DataProvider.ToIntList(cells, 2);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the table Tab_CSQXuanSNpc (Resources/Tables/Tab_CSQXuanSNpc.txt): tab-separated, the columns in the order below.
+    /// </summary>
+    public class Tab_CSQXuanSNpc : ITableData
+    {
+        public int Id;
+        public int DataID;
+        public string Name = "";
+        public int PosX;
+        public int PosZ;
+        public int SceneID;
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        public void Load(string line)
+        {
+            string[] cells = line.Split('\t');
+            Id = DataProvider.ToInt(cells, 0);
+            DataID = DataProvider.ToInt(cells, 1);
+            Name = DataProvider.ToStr(cells, 2);
+            PosX = DataProvider.ToInt(cells, 3);
+            PosZ = DataProvider.ToInt(cells, 4);
+            SceneID = DataProvider.ToInt(cells, 5);
+        }
+    }
+}

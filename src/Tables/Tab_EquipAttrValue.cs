@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the table Tab_EquipAttrValue (Resources/Tables/Tab_EquipAttrValue.txt): tab-separated, the columns in the order below.
+    /// </summary>
+    public class Tab_EquipAttrValue : ITableData
+    {
+        public int Id;
+        public List<int> AttrIdList = new List<int>();
+        public List<int> AttrValueList = new List<int>();
+        public List<int> MaxAttrValueList = new List<int>();
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        public void Load(string line)
+        {
+            string[] cells = line.Split('\t');
+            Id = DataProvider.ToInt(cells, 0);
+            AttrIdList = DataProvider.ToIntList(cells, 1);
+            AttrValueList = DataProvider.ToIntList(cells, 2);
+            MaxAttrValueList = DataProvider.ToIntList(cells, 3);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the table Tab_QuickChangeEquip (Resources/Tables/Tab_QuickChangeEquip.txt): tab-separated, the columns in the order below.
+    /// </summary>
+    public class Tab_QuickChangeEquip : ITableData
+    {
+        public int Id;
+        public string Name = "";
+        public int Type;
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        public void Load(string line)
+        {
+            string[] cells = line.Split('\t');
+            Id = DataProvider.ToInt(cells, 0);
+            Name = DataProvider.ToStr(cells, 1);
+            Type = DataProvider.ToInt(cells, 2);
+        }
+    }
+}

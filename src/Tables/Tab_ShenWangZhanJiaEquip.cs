@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the table Tab_ShenWangZhanJiaEquip (Resources/Tables/Tab_ShenWangZhanJiaEquip.txt): tab-separated, the columns in the order below.
+    /// </summary>
+    public class Tab_ShenWangZhanJiaEquip : ITableData
+    {
+        public int ID;
+        public List<int> AttrIdList = new List<int>();
+        public List<int> AttrValueList = new List<int>();
+        public int Component;
+        public int DropModle;
+        public int Exp;
+        public int ExpType;
+        public string Name = "";
+        public int Quality;
+        public int SellPrice;
+        public int Stage;
+
+        public int GetId()
+        {
+            return ID;
+        }
+
+        public void Load(string line)
+        {
+            string[] cells = line.Split('\t');
+            ID = DataProvider.ToInt(cells, 0);
+            AttrIdList = DataProvider.ToIntList(cells, 1);
+            AttrValueList = DataProvider.ToIntList(cells, 2);
+            Component = DataProvider.ToInt(cells, 3);
+            DropModle = DataProvider.ToInt(cells, 4);
+            Exp = DataProvider.ToInt(cells, 5);
+            ExpType = DataProvider.ToInt(cells, 6);
+            Name = DataProvider.ToStr(cells, 7);
+            Quality = DataProvider.ToInt(cells, 8);
+            SellPrice = DataProvider.ToInt(cells, 9);
+            Stage = DataProvider.ToInt(cells, 10);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>
+    /// One row of the table Tab_WarPetSkillLimit (Resources/Tables/Tab_WarPetSkillLimit.txt): tab-separated, the columns in the order below.
+    /// </summary>
+    public class Tab_WarPetSkillLimit : ITableData
+    {
+        public int Id;
+        public int LimitLevel;
+
+        public int GetId()
+        {
+            return Id;
+        }
+
+        public void Load(string line)
+        {
+            string[] cells = line.Split('\t');
+            Id = DataProvider.ToInt(cells, 0);
+            LimitLevel = DataProvider.ToInt(cells, 1);
+        }
+    }
+}

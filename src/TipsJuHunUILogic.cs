@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Logic of the JuHun tips.
+/// </summary>
+public class TipsJuHunUILogic : ComponentBase
+{
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// A wrap content whose rows show entries 0 to Count-1 of a list: rows past the end are hidden.
+/// UIWrapContentHelper drives it.
+/// </summary>
+public class UICustomWrapContent : UIWrapContent
+{
+    public int Count = 0;
+
+    /// <summary>
+    /// Lays the rows out from the top again and fills every row.
+    /// </summary>
+    public void ResetRows()
+    {
+        minIndex = 0;
+        maxIndex = Mathf.Max(0, Count - 1);
+        SortBasedOnScrollMovement();
+        for (int i = 0; i < mChildren.Count; i++)
+        {
+            UpdateItem(mChildren[i], i);
+        }
+        WrapContent();
+    }
+}

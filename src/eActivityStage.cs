@@ -1,0 +1,6 @@
+public enum eActivityStage
+{
+    InActivity = 0,
+    InNextTime,
+    InRebate,
+}

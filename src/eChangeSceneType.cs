@@ -1,0 +1,4 @@
+public enum eChangeSceneType
+{
+    ChangeSceneType_HelpPath = 0,
+}

@@ -1,0 +1,4 @@
+public enum eCurrencyType
+{
+    StarDust = 0,
+}

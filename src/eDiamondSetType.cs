@@ -1,0 +1,4 @@
+public enum eDiamondSetType
+{
+    Suit = 0,
+}

@@ -1,0 +1,4 @@
+public enum eFunctionOpenFlag
+{
+    eFunctionOpenFlag_AuctionSell = 0,
+}

@@ -1,0 +1,4 @@
+public enum eGuildMemberPageType
+{
+    GuildMemberManageUI = 0,
+}

@@ -1,0 +1,4 @@
+public enum eMoneyType
+{
+    MoneyType_Zuanshi = 0,
+}

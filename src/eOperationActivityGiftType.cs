@@ -1,0 +1,4 @@
+public enum eOperationActivityGiftType
+{
+    eOperationActivityGift_ShouChongLiBao = 0,
+}

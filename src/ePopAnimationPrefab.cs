@@ -1,0 +1,4 @@
+public enum ePopAnimationPrefab
+{
+    POP_UI_70 = 0,
+}

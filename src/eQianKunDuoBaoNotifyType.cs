@@ -1,0 +1,6 @@
+public enum eQianKunDuoBaoNotifyType
+{
+    eQKDBNT_StartRotation = 0,
+    eQKDBNT_Integral,
+    eQKDBNT_History,
+}

@@ -1,0 +1,6 @@
+public enum eQianKunDuoBaoType
+{
+    eQKDB_GetReward = 0,
+    eQKDB_GetIntegral,
+    eQKDB_GetHistory,
+}

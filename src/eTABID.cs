@@ -1,0 +1,4 @@
+public enum eTABID
+{
+    ID_SYSTEMID_JILING_WUHUN = 0,
+}

@@ -1,0 +1,5 @@
+public enum eUIID
+{
+    DiaGongZhenAttrDetailUI = 0,
+    Auspicious_UI,
+}

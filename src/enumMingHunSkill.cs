@@ -1,0 +1,4 @@
+public enum enumMingHunSkill
+{
+    Max = 0,
+}

@@ -1,0 +1,5 @@
+public enum enumTipsCode
+{
+    TipsCode_market10 = 0,
+    tipsCode_findWay,
+}

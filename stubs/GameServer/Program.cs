@@ -1,0 +1,235 @@
+// Stands in for the game's server: listens on 127.0.0.1, speaks the client's protocol (a varint
+// length, a 2-byte opcode, protobuf) through the project's own message classes and serializer,
+// answers the login flow with the role it keeps for each account, answers billing asks as unpaid
+// and, after each login, sends the messages listed in a script file.
+//   dotnet run --project stubs/GameServer -- --port N [--script FILE]
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Newtonsoft.Json;
+using Shark;
+
+namespace GameServer
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            string port = Environment.GetEnvironmentVariable("GAME_SERVER_PORT");
+            string script = null;
+            for (int i = 0; i + 1 < args.Length; i++)
+            {
+                if (args[i] == "--port") port = args[++i];
+                else if (args[i] == "--script") script = args[++i];
+            }
+            Server server = new Server(string.IsNullOrEmpty(port) ? 7100 : int.Parse(port), script);
+            server.Start();
+            Console.WriteLine("[server] listening on 127.0.0.1:" + server.Port + (script != null ? ", script " + script : ""));
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// The role the server keeps for an account: made at the account's first login, in the first
+    /// scene of Tab_SceneClass.
+    /// </summary>
+    public class Role
+    {
+        public string Account;
+        public string Name;
+        public long Guid;
+        public int ServerId;
+        public int Level = 1;
+        public int MenPai = 10;
+        public int Sex = 1;
+        public long HpMax = 1000;
+        public long Hp = 1000;
+        public int SceneClass = 1;
+        public float PosX;
+        public float PosZ;
+        public int PkMode;
+    }
+
+    public class Server
+    {
+        public int Port;
+        /// <summary>
+        /// The class name of every message received, in order.
+        /// </summary>
+        public List<string> Received = new List<string>();
+
+        string m_ScriptFile;
+        TcpListener m_Listener;
+        Dictionary<string, Role> m_Roles = new Dictionary<string, Role>();
+        Dictionary<string, string> m_Sessions = new Dictionary<string, string>();
+        int m_NextId = 0;
+        int[] m_Scene;
+
+        /// <param name="port">0 takes a free port (read Port after Start).</param>
+        public Server(int port, string scriptFile)
+        {
+            Port = port;
+            m_ScriptFile = scriptFile;
+        }
+
+        public void Start()
+        {
+            // The client's own opcode table (ProtoNetSerialize plus the [Message] ids).
+            NetworkSystem.Instance.Init();
+            m_Scene = FirstScene();
+            m_Listener = new TcpListener(IPAddress.Loopback, Port);
+            m_Listener.Start();
+            Port = ((IPEndPoint)m_Listener.LocalEndpoint).Port;
+            Thread t = new Thread(AcceptLoop);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        public void Stop()
+        {
+            m_Listener.Stop();
+        }
+
+        void AcceptLoop()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try { client = m_Listener.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                Session session = new Session(this, client);
+                Thread t = new Thread(session.Run);
+                t.IsBackground = true;
+                t.Start();
+            }
+        }
+
+        public void Log(string text)
+        {
+            Console.WriteLine("[server] " + text);
+        }
+
+        public void OnReceived(object msg)
+        {
+            lock (Received) Received.Add(msg.GetType().Name);
+            Log("recv " + msg.GetType().Name);
+        }
+
+        public Role GetRole(string account)
+        {
+            lock (m_Roles)
+            {
+                Role role;
+                if (!m_Roles.TryGetValue(account, out role))
+                {
+                    m_NextId++;
+                    role = new Role();
+                    role.Account = account;
+                    role.Name = account;
+                    role.Guid = 100000 + m_NextId;
+                    role.ServerId = m_NextId;
+                    role.SceneClass = m_Scene[0];
+                    role.PosX = m_Scene[1];
+                    role.PosZ = m_Scene[2];
+                    role.PkMode = m_Scene[3];
+                    m_Roles[account] = role;
+                }
+                return role;
+            }
+        }
+
+        public string NewSession(string account)
+        {
+            lock (m_Sessions)
+            {
+                string session = account + "-" + (m_Sessions.Count + 1);
+                m_Sessions[session] = account;
+                return session;
+            }
+        }
+
+        public string AccountOfSession(string session)
+        {
+            lock (m_Sessions)
+            {
+                string account;
+                m_Sessions.TryGetValue(session ?? "", out account);
+                return account;
+            }
+        }
+
+        /// <summary>
+        /// The script's messages, one a line: a message class name of the Shark namespace, then its
+        /// fields as JSON. Blank lines and lines starting with # are skipped.
+        /// </summary>
+        public List<object> ReadScript()
+        {
+            List<object> list = new List<object>();
+            if (string.IsNullOrEmpty(m_ScriptFile))
+                return list;
+            foreach (string raw in File.ReadAllLines(m_ScriptFile))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                    continue;
+                int sp = line.IndexOfAny(new char[] { ' ', '\t' });
+                string name = sp < 0 ? line : line.Substring(0, sp);
+                string json = sp < 0 ? "{}" : line.Substring(sp + 1).Trim();
+                Type type = typeof(NetworkSystem).Assembly.GetType("Shark." + name);
+                if (type == null || !ProtoNetSerializeHelper.s_DicIDName.ContainsKey(type))
+                {
+                    Log("script: no message class with an opcode named " + name);
+                    continue;
+                }
+                try
+                {
+                    list.Add(JsonConvert.DeserializeObject(json.Length == 0 ? "{}" : json, type));
+                }
+                catch (JsonException ex)
+                {
+                    Log("script: bad fields for " + name + ": " + ex.Message);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Id, Entry_x, Entry_z and PkDefault of the first row of the shipped Tab_SceneClass.
+        /// </summary>
+        static int[] FirstScene()
+        {
+            string file = null;
+            foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            {
+                for (DirectoryInfo d = new DirectoryInfo(start); d != null && file == null; d = d.Parent)
+                {
+                    string f = Path.Combine(d.FullName, "Resources", "Tables", "Tab_SceneClass.txt");
+                    if (File.Exists(f))
+                        file = f;
+                }
+            }
+            int[] scene = new int[] { 1, 0, 0, 0 };
+            if (file == null)
+            {
+                Console.WriteLine("[server] Resources/Tables/Tab_SceneClass.txt not found; the role starts in scene 1 at 0,0");
+                return scene;
+            }
+            string[] lines = File.ReadAllLines(file);
+            List<string> head = new List<string>(lines[0].Split('\t'));
+            string[] row = lines.Length > 1 ? lines[1].Split('\t') : new string[0];
+            string[] cols = { "Id", "Entry_x", "Entry_z", "PkDefault" };
+            for (int i = 0; i < cols.Length; i++)
+            {
+                int c = head.IndexOf(cols[i]);
+                float v;
+                if (c >= 0 && c < row.Length && float.TryParse(row[c], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v))
+                    scene[i] = (int)v;
+            }
+            return scene;
+        }
+    }
+}

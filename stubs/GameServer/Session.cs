@@ -1,0 +1,243 @@
+// Stands in for the game's server: one client connection. Reads the client's frames, logs each
+// message and answers it: login, ping, reconnect, and billing asks (always unpaid).
+using System;
+using System.IO;
+using System.Net.Sockets;
+using Shark;
+
+namespace GameServer
+{
+    public class Session
+    {
+        const int NOT_PAID = 1;
+
+        Server m_Server;
+        TcpClient m_Client;
+        NetworkStream m_Stream;
+        Role m_Role;
+
+        public Session(Server server, TcpClient client)
+        {
+            m_Server = server;
+            m_Client = client;
+            m_Stream = client.GetStream();
+        }
+
+        public void Run()
+        {
+            m_Server.Log("client connected");
+            try
+            {
+                while (true)
+                {
+                    byte[] frame = ReadFrame();
+                    if (frame == null)
+                        break;
+                    if (frame.Length < 2)
+                        continue;
+                    object msg = ProtoNetSerializeHelper.Decode(frame, frame.Length);
+                    if (msg == null)
+                    {
+                        m_Server.Log("recv unknown opcode " + ((frame[0] << 8) | frame[1]));
+                        continue;
+                    }
+                    m_Server.OnReceived(msg);
+                    Answer(msg);
+                }
+            }
+            catch (Exception ex)
+            {
+                m_Server.Log("connection error: " + ex.Message);
+            }
+            m_Client.Close();
+            m_Server.Log("client disconnected");
+        }
+
+        void Answer(object msg)
+        {
+            if (msg is Msg_Ping)
+            {
+                Msg_Pong pong = new Msg_Pong();
+                pong.send_ping_time = ((Msg_Ping)msg).send_ping_time;
+                pong.send_pong_time = DateTime.Now.Ticks / 10000;
+                Send(pong);
+            }
+            else if (msg is Msg_CS_Ask_Login)
+            {
+                OnLogin((Msg_CS_Ask_Login)msg);
+            }
+            else if (msg is CG_ReconnectWithSession)
+            {
+                string account = m_Server.AccountOfSession(((CG_ReconnectWithSession)msg).Session);
+                if (account != null)
+                    m_Role = m_Server.GetRole(account);
+                GC_ReconnectWithSession_Ret ret = new GC_ReconnectWithSession_Ret();
+                ret.result = account != null ? 0 : 1;
+                Send(ret);
+            }
+            else if (msg is CG_ReconnectCreateObj_Ask)
+            {
+                if (m_Role != null)
+                    Send(CreatePlayer());
+            }
+            else if (msg is CG_Recharge_Ask)
+            {
+                GC_Recharge_Ret ret = new GC_Recharge_Ret();
+                ret.ret = "unpaid";
+                ret.orderId = "";
+                Send(ret);
+            }
+            else if (msg is CG_CreateOrder_Ask)
+            {
+                // No order is made.
+                GC_CreateOrder_Ret ret = new GC_CreateOrder_Ret();
+                ret.OrderId = 0;
+                ret.ProductId = ((CG_CreateOrder_Ask)msg).ProductId;
+                Send(ret);
+            }
+            else if (msg is CG_BillingCallback_Ask)
+            {
+                GC_BillingCallback_Ret ret = new GC_BillingCallback_Ret();
+                ret.OrderId = ((CG_BillingCallback_Ask)msg).OrderId;
+                ret.Result = NOT_PAID;
+                Send(ret);
+            }
+            else if (msg is CG_PaymentVerify_Ask)
+            {
+                CG_PaymentVerify_Ask ask = (CG_PaymentVerify_Ask)msg;
+                GC_PaymentVerify_Ret ret = new GC_PaymentVerify_Ret();
+                ret.Result = NOT_PAID;
+                ret.ProductId = ask.ProductId ?? "";
+                ret.OrderId = ask.OrderId ?? "";
+                Send(ret);
+            }
+            else if (msg is CG_RechargeOrderId_Ask)
+            {
+                GC_RechargeOrderId_Ret ret = new GC_RechargeOrderId_Ret();
+                ret.OrderId = "";
+                Send(ret);
+            }
+            else if (msg is CG_RequestBuyGoods_Ask)
+            {
+                // Nothing is offered for sale.
+                GC_RequestBuyGoods_Ret ret = new GC_RequestBuyGoods_Ret();
+                ret.GoodsParam = "";
+                Send(ret);
+            }
+        }
+
+        /// <summary>
+        /// Accepts any account that is not empty and puts its role into its scene: GC_LOGIN_RET,
+        /// GC_ENTER_SCENE, the main player and its attributes and money, then the script.
+        /// </summary>
+        void OnLogin(Msg_CS_Ask_Login ask)
+        {
+            GC_LOGIN_RET ret = new GC_LOGIN_RET();
+            ret.validateresult = 0;
+            if (string.IsNullOrEmpty(ask.strAccount))
+            {
+                ret.result = (int)LoginCode.LoginCode_NotValid;
+                ret.session = "";
+                Send(ret);
+                return;
+            }
+            m_Role = m_Server.GetRole(ask.strAccount);
+            ret.result = 0;
+            ret.session = m_Server.NewSession(ask.strAccount);
+            Send(ret);
+            m_Server.Log("login " + ask.strAccount + " (channel " + ask.channelId + "), role " + m_Role.Name + " id " + m_Role.ServerId);
+
+            GC_ENTER_SCENE enter = new GC_ENTER_SCENE();
+            enter.sceneclass = m_Role.SceneClass;
+            enter.sceneinst = 1;
+            enter.mainplayerserverid = m_Role.ServerId;
+            enter.posX = m_Role.PosX;
+            enter.posZ = m_Role.PosZ;
+            enter.posY = 0;
+            enter.defaultpkmode = m_Role.PkMode;
+            enter.Hp = m_Role.Hp;
+            Send(enter);
+
+            Send(CreatePlayer());
+
+            GC_DetailAttribute attr = new GC_DetailAttribute();
+            attr.HpMax = m_Role.HpMax;
+            attr.CurHp = m_Role.Hp;
+            attr.MoveSpeed = 5f;
+            Send(attr);
+
+            GC_Sync_Coin coin = new GC_Sync_Coin();
+            coin.m_ObjId = m_Role.ServerId;
+            Send(coin);
+
+            foreach (object msg in m_Server.ReadScript())
+                Send(msg);
+        }
+
+        GC_CREATE_PLAYER CreatePlayer()
+        {
+            GC_CREATE_PLAYER player = new GC_CREATE_PLAYER();
+            player.serverId = m_Role.ServerId;
+            player.guid = m_Role.Guid;
+            player.sceneClass = m_Role.SceneClass;
+            player.sceneInst = 1;
+            player.posX = m_Role.PosX;
+            player.posZ = m_Role.PosZ;
+            player.name = m_Role.Name;
+            player.nMenPai = m_Role.MenPai;
+            player.Sex = m_Role.Sex;
+            player.nLevel = m_Role.Level;
+            player.MoveSpeed = 5f;
+            return player;
+        }
+
+        void Send(object msg)
+        {
+            byte[] payload = ProtoNetSerializeHelper.Encode(msg);
+            if (payload == null)
+            {
+                m_Server.Log("could not encode " + msg.GetType().Name);
+                return;
+            }
+            MemoryStream ms = new MemoryStream();
+            uint len = (uint)payload.Length;
+            while (len >= 0x80)
+            {
+                ms.WriteByte((byte)(len | 0x80));
+                len >>= 7;
+            }
+            ms.WriteByte((byte)len);
+            ms.Write(payload, 0, payload.Length);
+            lock (m_Stream)
+                m_Stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
+            m_Server.Log("send " + msg.GetType().Name);
+        }
+
+        /// <summary>
+        /// One frame's payload (opcode and body), or null when the client has closed.
+        /// </summary>
+        byte[] ReadFrame()
+        {
+            int len = 0;
+            for (int shift = 0; ; shift += 7)
+            {
+                int b = m_Stream.ReadByte();
+                if (b < 0)
+                    return null;
+                len |= (b & 0x7F) << shift;
+                if ((b & 0x80) == 0)
+                    break;
+            }
+            byte[] buf = new byte[len];
+            int read = 0;
+            while (read < len)
+            {
+                int n = m_Stream.Read(buf, read, len - read);
+                if (n <= 0)
+                    return null;
+                read += n;
+            }
+            return buf;
+        }
+    }
+}

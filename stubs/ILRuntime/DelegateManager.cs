@@ -1,0 +1,55 @@
+// Stand-in for ILRuntime (not the real library): the domain's delegate registrations.
+using System;
+using System.Collections.Generic;
+
+namespace ILRuntime.Runtime.Enviorment
+{
+    public class DelegateManager
+    {
+        AppDomain appdomain;
+        Dictionary<Type, Func<Delegate, Delegate>> convertors = new Dictionary<Type, Func<Delegate, Delegate>>();
+        HashSet<Type> methodDelegates = new HashSet<Type>();
+        HashSet<Type> functionDelegates = new HashSet<Type>();
+
+        public DelegateManager(AppDomain appdomain)
+        {
+            this.appdomain = appdomain;
+        }
+
+        public void RegisterDelegateConvertor<T>(Func<Delegate, Delegate> action)
+        {
+            convertors[typeof(T)] = action;
+        }
+
+        public void RegisterMethodDelegate() { methodDelegates.Add(typeof(Action)); }
+        public void RegisterMethodDelegate<T1>() { methodDelegates.Add(typeof(Action<T1>)); }
+        public void RegisterMethodDelegate<T1, T2>() { methodDelegates.Add(typeof(Action<T1, T2>)); }
+        public void RegisterMethodDelegate<T1, T2, T3>() { methodDelegates.Add(typeof(Action<T1, T2, T3>)); }
+        public void RegisterMethodDelegate<T1, T2, T3, T4>() { methodDelegates.Add(typeof(Action<T1, T2, T3, T4>)); }
+
+        public void RegisterFunctionDelegate<TResult>() { functionDelegates.Add(typeof(Func<TResult>)); }
+        public void RegisterFunctionDelegate<T1, TResult>() { functionDelegates.Add(typeof(Func<T1, TResult>)); }
+        public void RegisterFunctionDelegate<T1, T2, TResult>() { functionDelegates.Add(typeof(Func<T1, T2, TResult>)); }
+        public void RegisterFunctionDelegate<T1, T2, T3, TResult>() { functionDelegates.Add(typeof(Func<T1, T2, T3, TResult>)); }
+        public void RegisterFunctionDelegate<T1, T2, T3, T4, TResult>() { functionDelegates.Add(typeof(Func<T1, T2, T3, T4, TResult>)); }
+
+        public bool IsRegistered(Type delegateType)
+        {
+            return methodDelegates.Contains(delegateType) || functionDelegates.Contains(delegateType) || convertors.ContainsKey(delegateType);
+        }
+
+        /// <summary>
+        /// Turns dele (a generic Action or Func) into the delegate type target with the registered
+        /// convertor; without one the delegate is returned as it is.
+        /// </summary>
+        public Delegate ConvertToDelegate(Type target, Delegate dele)
+        {
+            if (dele == null || target.IsInstanceOfType(dele))
+                return dele;
+            Func<Delegate, Delegate> conv;
+            if (convertors.TryGetValue(target, out conv))
+                return conv(dele);
+            return dele;
+        }
+    }
+}
