@@ -809,7 +809,7 @@ public class CommonEquipTipsUILogic : ComponentBase
         // deselected only when that screen is gone.
         if(GameManager.gameManager.PlayerDataPool.ShenShouEquipItemCtrl!=null)
         {
-                if (UIManager.GetUIByUIInfo((UIInfo)UILabelManager.UILable.UIShenShouEquip) == null)
+                if (UIManager.GetUIByUIInfo((int)UILabelManager.UILable.UIShenShouEquip) == null)
                 {
                     GameManager.gameManager.PlayerDataPool.ShenShouEquipItemCtrl.SetSelect(false);
                 }

@@ -43,6 +43,16 @@ public partial class Demo1PaneLogic : ComponentBase
         CreateUpdateTimer(UpdateTimerType.FRAME);
     }
 
+    // 绑定界面节点：0 滚动区（带 UIPanel），1 网格，2 行模板
+    private void InitAttr()
+    {
+        AttributeList attrList = GetAttrList();
+        m_DemoScrollView = attrList.m_lstGameObj[0].GetComponent<UIScrollView>();
+        m_MainPanel = attrList.m_lstGameObj[0].GetComponent<UIPanel>();
+        m_DemoGrid = attrList.m_lstGameObj[1].GetComponent<UIGrid>();
+        m_DemoItemObj = attrList.m_lstGameObj[2];
+    }
+
     public override void OnDestroy()
     {
         base.OnDestroy();

@@ -88,7 +88,7 @@ public class EndStoryUILogic : ComponentBase
         // and mission id are passed on to the close callback.
         if (m_TotalTime > m_DisplayTime)
         {
-            UIManager.CloseUI(ID.UI_EndStory, false, false, MissionAceepetDel, m_SelectNpc, m_MissionID);
+            UIManager.CloseUI(UIInfo.MissionChapUI, false, false, MissionAceepetDel, m_SelectNpc, m_MissionID);
             if (m_SelectNpc != null)
             {
                 Singleton<ObjManager>.Instance.MainPlayer.OnSelectTarget(m_SelectNpc);

@@ -181,7 +181,7 @@ public class GuiZeLingYuData
         if (null == tabSuit)
             return false;
         // Only suits of the LingYu system are shown here.
-        if (EnumMaiDianSystem.LingYu != tabSuit.System)
+        if ((int)EnumMaiDianSystem.LingYu != tabSuit.System)
             return false;
 
         // 判断是否拥有该等级的灵玉部位
@@ -345,7 +345,7 @@ public class GuiZeLingYuData
             // This assumes every stored suit id has a table row. The lookup result is used without
             // a null check.
             Tab_MaiDianSuit tabSuit = DataInstance<Tab_MaiDianSuit>.Instance.GetDataById(tempSuitLst[i].Id);
-            if (EnumMaiDianSystem.LingYu != tabSuit.System)
+            if ((int)EnumMaiDianSystem.LingYu != tabSuit.System)
                 continue;
             if (CanShowSuitUnitRedPoint(tabSuit.ID))
                 return true;

@@ -110,9 +110,9 @@ public class FuncPerUILogic : ComponentBase
     /// </summary>
     public void ItemBtnOnClick()
 	{
-        if (!GameManager.gameManager.MissionManager.IsMissionHaveDone((int)Math.eLimitedOpen.Line1Complete))
+        if (!GameManager.gameManager.MissionManager.IsMissionHaveDone((int)eLimitedOpen.Line1Complete))
         {
-            if (!GameManager.gameManager.MissionManager.IsHaveMission((int)Math.eLimitedOpen.Line1Complete))
+            if (!GameManager.gameManager.MissionManager.IsHaveMission((int)eLimitedOpen.Line1Complete))
             {
                 return;
             }

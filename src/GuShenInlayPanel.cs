@@ -924,7 +924,7 @@ public class GuShenInlayPanel : TattoSubPanelBase
     {
         // The combine panel only opens when this function is unlocked, but the click sound always
         // plays. Once loaded, the panel is told to show its inlay tab.
-        if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (uint)FunctionOpenManager.ENMU_Funtion.Funcion_GuShenSkill))
+        if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenManager.ENMU_Funtion.Funcion_GuShenSkill))
         {
             UILoadTask.OnOpenUIDelegate loadUICallBack = delegate (bool bSuc, object[] args)
             {

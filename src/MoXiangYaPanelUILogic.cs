@@ -347,7 +347,7 @@ internal class MoXiangYaPanelUILogic : ComponentBase
 
     void EnterAutoCombar(params object[] param)
     {
-        (ObjManager.Instance.MainPlayer as MainPlayer).EnterAutoCombat();
+        (ObjManager.Instance.MainPlayer as Games.LogicObj.Obj_MainPlayer).EnterAutoCombat();
     }
 
     public void OnAttentionBtnClick()

@@ -256,38 +256,38 @@ public class NewAuctionItemTip : ComponentBase
 		// leaves the title and groups as they were.
 		switch (nType)
 		{
-			case (int)ELogic.Auction.EAuctionItemState.Personal_ItemNotOnSale:
+			case (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnStall_Item:
 				{
 					m_TipTitle.text = StrDictionary.GetClientDictionaryString(1662106);
 					InitItemStallOn();
 					break;
 				}
-			case (int)ELogic.Auction.EAuctionItemState.Personal_EquipNotOnSale:
+			case (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnStall_Equip:
 				{
 
 					m_TipTitle.text = StrDictionary.GetClientDictionaryString(1662106);
 					InitEquipStallOn();
 					break;
 				}
-			case (int)ELogic.Auction.EAuctionItemState.Personal_ItemOnSale:
+			case (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnSell_Item:
 				{
 					m_TipTitle.text = StrDictionary.GetClientDictionaryString(1662107);
 					InitItemOnSell();
 					break;
 				}
-			case (int)ELogic.Auction.EAuctionItemState.Personal_EuipOnSale:
+			case (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnSell_Equip:
 				{
 					m_TipTitle.text = StrDictionary.GetClientDictionaryString(1662107);
 					InitEquipOnSell();
 					break;
 				}
-			case (int)ELogic.Auction.EAuctionItemState.Personal_ItemHasSoldOut:
+			case (int)Games.GlobeDefine.EAuctionItemStateType.Type_SoldOut_Item:
 				{
 					m_TipTitle.text = StrDictionary.GetClientDictionaryString(1662108);
 					InitItemSoldOut();
 					break;
 				}
-			case (int)ELogic.Auction.EAuctionItemState.Personal_EquipHasSoldOut:
+			case (int)Games.GlobeDefine.EAuctionItemStateType.Type_SoldOut_Equip:
 				{
 
 					m_TipTitle.text = StrDictionary.GetClientDictionaryString(1662108);
@@ -535,10 +535,10 @@ public class NewAuctionItemTip : ComponentBase
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
 		// The total price can be edited only before listing or after a sale, not while the item is
 		// on sale.
-		if (m_AuctionState == (int)ELogic.Auction.EAuctionItemState.Personal_ItemNotOnSale ||			//未摆摊
-			m_AuctionState == (int)ELogic.Auction.EAuctionItemState.Personal_EquipNotOnSale ||
-			m_AuctionState == (int)ELogic.Auction.EAuctionItemState.Personal_ItemHasSoldOut ||		//已出售
-			m_AuctionState == (int)ELogic.Auction.EAuctionItemState.Personal_EquipHasSoldOut)
+		if (m_AuctionState == (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnStall_Item ||			//未摆摊
+			m_AuctionState == (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnStall_Equip ||
+			m_AuctionState == (int)Games.GlobeDefine.EAuctionItemStateType.Type_SoldOut_Item ||		//已出售
+			m_AuctionState == (int)Games.GlobeDefine.EAuctionItemStateType.Type_SoldOut_Equip)
 		{
 			m_NumBoard.transform.localPosition = new Vector3(-135f, 27.0f, 0.0f);
 			m_NumBoard.gameObject.SetActive(true);
@@ -551,7 +551,7 @@ public class NewAuctionItemTip : ComponentBase
 	{
 		// Count can be typed only for stackable items that are not yet listed. Equipment always
 		// lists its whole count.
-		if (m_AuctionState == (int)ELogic.Auction.EAuctionItemState.Personal_ItemNotOnSale) //未摆摊
+		if (m_AuctionState == (int)Games.GlobeDefine.EAuctionItemStateType.Type_OnStall_Item) //未摆摊
 		{
 			m_NumBoard.transform.localPosition = new Vector3(-135f, 190.0f, 0.0f);
 			m_NumBoard.gameObject.SetActive(true);

@@ -42,7 +42,7 @@ public class StarAttribute : ComponentBase
         int totalLevel = 0;
         for (int i = 0; i < GameManager.gameManager.PlayerDataPool.EquipPack.ItemList.Count; i++)
         {
-            ItemData iData = GameManager.gameManager.PlayerDataPool.EquipPack.ItemList[i];
+            Games.Item.CItem iData = GameManager.gameManager.PlayerDataPool.EquipPack.ItemList[i];
             totalLevel += iData.StartCount;
         }
 

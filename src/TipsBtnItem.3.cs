@@ -598,4 +598,93 @@ public partial class TipsBtnItem : ComponentBase
         }
         UIManager.ShowUI(UIInfo.ArtifactUI);
     }
+
+
+    // 聚宝福袋仓库：取出选中的奖励（领取动作带 -1 为全部领取，带物品 guid 为领取这一件）
+    private void JuBaoGetOutItemBtnClick(GameObject go)
+    {
+        if (m_SelectItem == null) return;
+        CG_JuBaoFuDaiLottery_Ask ask = new CG_JuBaoFuDaiLottery_Ask();
+        ask.Action = (int)JUBAOLOTTERY.JUBAOLOTTERY_ACTION_GETALLPRIZE;
+        ask.Param = (int)m_SelectItem.ItemGuid;
+        NetworkSystem.Instance.SendMessage(ask);
+        ClosePopUI();
+    }
+
+    // 宝物仓库：取出选中的物品（Type 1 取一件，Type 2 全部取出）
+    private void GetOutItemBtnClick(GameObject go)
+    {
+        if (m_SelectItem == null) return;
+        CG_OutTreasureWarehouse_Ask ask = new CG_OutTreasureWarehouse_Ask();
+        ask.Type = 1;
+        ask.GuidId = m_SelectItem.ItemGuid;
+        NetworkSystem.Instance.SendMessage(ask);
+        ClosePopUI();
+    }
+
+    // 帮会仓库：捐赠背包中的物品
+    private void OnDonationBtnClick(GameObject go)
+    {
+        if (m_SelectItem == null) return;
+        CG_DonationToGuildWarehouse_Ask ask = new CG_DonationToGuildWarehouse_Ask();
+        ask.ItemGuid = m_SelectItem.ItemGuid;
+        NetworkSystem.Instance.SendMessage(ask);
+        ClosePopUI();
+    }
+
+    // 帮会仓库：兑换一件仓库中的物品
+    private void OnExchangeBtnClick(GameObject go)
+    {
+        if (m_SelectItem == null) return;
+        CG_ExchangeItemFromGuildWarehouse_Ask ask = new CG_ExchangeItemFromGuildWarehouse_Ask();
+        ask.EquipItemId = m_SelectItem.ItemGuid;
+        ask.ItemNum = 1;
+        NetworkSystem.Instance.SendMessage(ask);
+        ClosePopUI();
+    }
+
+    // 仓库：放入选中的物品
+    private void OnAddWarehouseBtnClick(GameObject go)
+    {
+        if (m_SelectItem == null) return;
+        CG_RequestAddItemToWarehouse ask = new CG_RequestAddItemToWarehouse();
+        ask.ItemGuid = m_SelectItem.ItemGuid;
+        NetworkSystem.Instance.SendMessage(ask);
+        ClosePopUI();
+    }
+
+    // 仓库：移出选中的物品
+    private void OnRemoveWarehouseBtnClick(GameObject go)
+    {
+        if (m_SelectItem == null) return;
+        CG_RequestDeleteItemFromWarehouse ask = new CG_RequestDeleteItemFromWarehouse();
+        ask.ItemGuid = m_SelectItem.ItemGuid;
+        NetworkSystem.Instance.SendMessage(ask);
+        ClosePopUI();
+    }
+
+    // 直达面板：打开道具使用参数 UseParamList[0] 指定的界面
+    private void OpenUIBtnOnClick(GameObject go)
+    {
+        if (CheckFunctionOpen() == false)
+        {
+            return;
+        }
+        ClosePopUI();
+        UIManager.ShowUI(m_CommonData.UseParamList[0]);
+    }
+
+    // 坐骑道具：打开兽灵界面（92），第一页
+    private void PetBtnOnClick(GameObject go)
+    {
+        if (CheckFunctionOpen() == false)
+        {
+            return;
+        }
+        ClosePopUI();
+        UIManager.ShowUI(UIInfo.PetUI, (bSync, vParam) =>
+        {
+            CEventManager.Instance.FireEvent<int>(EEventType.Event_IntegralItemBtnClick, 0);
+        });
+    }
 }

@@ -29,7 +29,7 @@ public partial class UpAndRedPointManager
             return true;
         }
 
-        PlayerLocal mainPlayer = ObjManager.Instance.MainPlayer;
+        Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
 
         if (null == mainPlayer)
         {

@@ -2547,6 +2547,17 @@ public class Utils
         return view;
     }
 
+    /// <summary>Builds the show mask straight from the given show bits, e.g. {0, 3} gives 9.</summary>
+    public static int GetBitNumOfItemShowTypeList(int nFirstBit, int nSecondBit, params int[] nMoreBits)
+    {
+        int rs = (1 << nFirstBit) | (1 << nSecondBit);
+        for (int i = 0; i < nMoreBits.Length; ++i)
+        {
+            rs |= (1 << nMoreBits[i]);
+        }
+        return rs;
+    }
+
     /// <summary>
     /// Builds a bit mask from the parameter types. Types {0, 3} give 1 + 8 = 9. A type repeated in
     /// the table would be added twice.

@@ -387,7 +387,7 @@ public class XingYuTuStarInfoPanel : ComponentBase
         m_NeedLevel = attributeList.m_lstLabel[5];
 
         m_ComTitle = CheckAndAddComp<UICommonTitle>(attributeList.m_lstGameObj[0]);
-        m_ComTitle.Init((int)PanelID.XingYuPanel, true, false, MONEYTYPE.BIND_GOLD, MONEYTYPE.GOLD, MONEYTYPE.BIND_DIAMOND, MONEYTYPE.INVALID);
+        m_ComTitle.Init(UIInfo.XingYuTuStarInfoPanel, true, false, MONEYTYPE.BIND_GOLD, MONEYTYPE.GOLD, MONEYTYPE.BIND_DIAMOND, MONEYTYPE.INVALID);
 
         m_AwardItem = attributeList.m_lstGameObj[1];
         m_GetAwardBtnObj = attributeList.m_lstGameObj[2];

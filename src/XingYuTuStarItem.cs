@@ -49,7 +49,7 @@ public class XingYuTuStarItem : ComponentBase
             MessageTipManager.ShowTips(99244);
         }
         else
-            UIManager.ShowUI((int) PanelID.XingYuPanel, (vis, param) =>
+            UIManager.ShowUI(UIInfo.XingYuTuStarInfoPanel, (vis, param) =>
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_SetXingYuTuStarInfo, m_StarId);
             });

@@ -11,11 +11,16 @@ public static class Program
     public static int Main(string[] args)
     {
         TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
-        GameObject uiRoot = new GameObject("UIRoot");
-        GameObject scene = new GameObject("UpdateUI");
+        // The first scene is not shipped: its objects are scene placeholders, wired up as the
+        // scene would have them, with UpdateUILogic's fields set before its Awake.
+        GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
+        uiRoot.AddComponent<UIRoot>();
+        GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
         scene.transform.SetParent(uiRoot.transform);
+        scene.SetActive(false);
         UpdateUILogic update = scene.AddComponent<UpdateUILogic>();
         update.m_UIRoot = uiRoot.transform;
+        scene.SetActive(true);
         EngineHost.RunFrames(1);
 
         string line;

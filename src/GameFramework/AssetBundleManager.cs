@@ -134,7 +134,7 @@ namespace GameFramework
         void Update()
         {
             int nServed = 0;
-            while (m_TaskQueue.Count > 0 && nServed < Math.Max(1, _requestRemain))
+            while (m_TaskQueue.Count > 0 && nServed < System.Math.Max(1, _requestRemain))
             {
                 LoadTask task = m_TaskQueue.Dequeue();
                 ExecuteTask(task);

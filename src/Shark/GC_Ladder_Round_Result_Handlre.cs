@@ -1,4 +1,5 @@
 using System;
+using Games.LogicObj;
 
 
 namespace Shark

@@ -12,7 +12,7 @@ namespace Shark
         public List<int> AttrValueList = new List<int>();
         public int Component;
         public int DoubleCost;
-        public int DropModle;
+        public string DropModle = "";
         public int Exp;
         public int MaxLevel;
         public string Name = "";
@@ -33,7 +33,7 @@ namespace Shark
             AttrValueList = DataProvider.ToIntList(cells, 2);
             Component = DataProvider.ToInt(cells, 3);
             DoubleCost = DataProvider.ToInt(cells, 4);
-            DropModle = DataProvider.ToInt(cells, 5);
+            DropModle = DataProvider.ToStr(cells, 5);
             Exp = DataProvider.ToInt(cells, 6);
             MaxLevel = DataProvider.ToInt(cells, 7);
             Name = DataProvider.ToStr(cells, 8);

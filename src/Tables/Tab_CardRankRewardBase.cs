@@ -9,7 +9,7 @@ namespace Shark
     {
         public int ID;
         public List<int> GoalList = new List<int>();
-        public int IsBind;
+        public bool IsBind;
         public string Label = "";
         public List<int> RewardByJobList = new List<int>();
         public List<int> RewardList = new List<int>();
@@ -25,7 +25,7 @@ namespace Shark
             string[] cells = line.Split('\t');
             ID = DataProvider.ToInt(cells, 0);
             GoalList = DataProvider.ToIntList(cells, 1);
-            IsBind = DataProvider.ToInt(cells, 2);
+            IsBind = DataProvider.ToBool(cells, 2);
             Label = DataProvider.ToStr(cells, 3);
             RewardByJobList = DataProvider.ToIntList(cells, 4);
             RewardList = DataProvider.ToIntList(cells, 5);

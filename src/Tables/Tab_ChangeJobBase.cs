@@ -24,7 +24,7 @@ namespace Shark
         public List<int> ParamList = new List<int>();
         public List<int> PhaseList = new List<int>();
         public string ShowIcon = "";
-        public int ShowIconFemale;
+        public string ShowIconFemale = "";
         public int SkipMoney;
         public int StrDictionary;
         public string TargetHeadPic = "";
@@ -56,7 +56,7 @@ namespace Shark
             ParamList = DataProvider.ToIntList(cells, 14);
             PhaseList = DataProvider.ToIntList(cells, 15);
             ShowIcon = DataProvider.ToStr(cells, 16);
-            ShowIconFemale = DataProvider.ToInt(cells, 17);
+            ShowIconFemale = DataProvider.ToStr(cells, 17);
             SkipMoney = DataProvider.ToInt(cells, 18);
             StrDictionary = DataProvider.ToInt(cells, 19);
             TargetHeadPic = DataProvider.ToStr(cells, 20);

@@ -9,8 +9,8 @@ namespace Shark
     {
         public int Id;
         public string AnimPath = "";
-        public int Dummy;
-        public int MountModel;
+        public string Dummy = "";
+        public string MountModel = "";
         public int UIModel;
 
         public int GetId()
@@ -23,8 +23,8 @@ namespace Shark
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
             AnimPath = DataProvider.ToStr(cells, 1);
-            Dummy = DataProvider.ToInt(cells, 2);
-            MountModel = DataProvider.ToInt(cells, 3);
+            Dummy = DataProvider.ToStr(cells, 2);
+            MountModel = DataProvider.ToStr(cells, 3);
             UIModel = DataProvider.ToInt(cells, 4);
         }
     }

@@ -19,7 +19,7 @@ namespace Shark
         public bool CanThrow;
         public int ClassID;
         public int CooldownId;
-        public int DropModle;
+        public string DropModle = "";
         public int ExistTime;
         public int GetPathID;
         public string Icon = "";
@@ -28,7 +28,7 @@ namespace Shark
         public bool IsCanBatchUse;
         public bool IsCanMultipleUse;
         public bool IsQuickUse;
-        public int IsUseOnGet;
+        public bool IsUseOnGet;
         public int ItemButtonID;
         public int LimitMDId;
         public int MaxAdvRequire;
@@ -50,6 +50,11 @@ namespace Shark
         public int UseParam;
         public int UseParamSec;
 
+        public int ID
+        {
+            get { return Id; }
+        }
+
         public int GetId()
         {
             return Id;
@@ -65,7 +70,7 @@ namespace Shark
             CanThrow = DataProvider.ToBool(cells, 4);
             ClassID = DataProvider.ToInt(cells, 5);
             CooldownId = DataProvider.ToInt(cells, 6);
-            DropModle = DataProvider.ToInt(cells, 7);
+            DropModle = DataProvider.ToStr(cells, 7);
             ExistTime = DataProvider.ToInt(cells, 8);
             GetPathID = DataProvider.ToInt(cells, 9);
             Icon = DataProvider.ToStr(cells, 10);
@@ -74,7 +79,7 @@ namespace Shark
             IsCanBatchUse = DataProvider.ToBool(cells, 13);
             IsCanMultipleUse = DataProvider.ToBool(cells, 14);
             IsQuickUse = DataProvider.ToBool(cells, 15);
-            IsUseOnGet = DataProvider.ToInt(cells, 16);
+            IsUseOnGet = DataProvider.ToBool(cells, 16);
             ItemButtonID = DataProvider.ToInt(cells, 17);
             LimitMDId = DataProvider.ToInt(cells, 18);
             MaxAdvRequire = DataProvider.ToInt(cells, 19);

@@ -12,7 +12,7 @@ namespace Shark
         public int Component;
         public int ConsumItemId;
         public int ConsumNum;
-        public int IsBind;
+        public bool IsBind;
         public int JieLvl;
         public int LevelLimit;
         public int Score;
@@ -30,7 +30,7 @@ namespace Shark
             Component = DataProvider.ToInt(cells, 2);
             ConsumItemId = DataProvider.ToInt(cells, 3);
             ConsumNum = DataProvider.ToInt(cells, 4);
-            IsBind = DataProvider.ToInt(cells, 5);
+            IsBind = DataProvider.ToBool(cells, 5);
             JieLvl = DataProvider.ToInt(cells, 6);
             LevelLimit = DataProvider.ToInt(cells, 7);
             Score = DataProvider.ToInt(cells, 8);

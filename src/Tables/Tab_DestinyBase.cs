@@ -12,7 +12,7 @@ namespace Shark
         public int Class;
         public int CopySceneID;
         public int DescId;
-        public string FakeobjID = "";
+        public int FakeobjID;
         public string Getpath = "";
         public string GetpathName = "";
         public int LevelLimit;
@@ -36,7 +36,7 @@ namespace Shark
             Class = DataProvider.ToInt(cells, 2);
             CopySceneID = DataProvider.ToInt(cells, 3);
             DescId = DataProvider.ToInt(cells, 4);
-            FakeobjID = DataProvider.ToStr(cells, 5);
+            FakeobjID = DataProvider.ToInt(cells, 5);
             Getpath = DataProvider.ToStr(cells, 6);
             GetpathName = DataProvider.ToStr(cells, 7);
             LevelLimit = DataProvider.ToInt(cells, 8);

@@ -8,7 +8,7 @@ namespace Shark
     public class Tab_EquipFusionBase : ITableData
     {
         public int ID;
-        public int CenterModel;
+        public string CenterModel = "";
         public string Icon = "";
         public string Name = "";
         public string ShowBg = "";
@@ -24,7 +24,7 @@ namespace Shark
         {
             string[] cells = line.Split('\t');
             ID = DataProvider.ToInt(cells, 0);
-            CenterModel = DataProvider.ToInt(cells, 1);
+            CenterModel = DataProvider.ToStr(cells, 1);
             Icon = DataProvider.ToStr(cells, 2);
             Name = DataProvider.ToStr(cells, 3);
             ShowBg = DataProvider.ToStr(cells, 4);

@@ -9,7 +9,7 @@ namespace Shark
     {
         public int Id;
         public List<int> AttrIdList = new List<int>();
-        public List<float> AttrValueList = new List<float>();
+        public List<int> AttrValueList = new List<int>();
         public int CostItemCount;
         public int CostItemId;
 
@@ -23,7 +23,7 @@ namespace Shark
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
             AttrIdList = DataProvider.ToIntList(cells, 1);
-            AttrValueList = DataProvider.ToFloatList(cells, 2);
+            AttrValueList = DataProvider.ToIntList(cells, 2);
             CostItemCount = DataProvider.ToInt(cells, 3);
             CostItemId = DataProvider.ToInt(cells, 4);
         }

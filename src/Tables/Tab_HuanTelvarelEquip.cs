@@ -8,7 +8,7 @@ namespace Shark
     public class Tab_HuanTelvarelEquip : ITableData
     {
         public int Id;
-        public List<int> TitleEquip = new List<int>();
+        public string TitleEquip = "";
 
         public int GetId()
         {
@@ -19,7 +19,7 @@ namespace Shark
         {
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
-            TitleEquip = DataProvider.ToIntList(cells, 1);
+            TitleEquip = DataProvider.ToStr(cells, 1);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Shark
     {
         public int Id;
         public int PassiveSkillId;
-        public int SkillInfo;
+        public string SkillInfo = "";
         public string SkillTitle = "";
 
         public int GetId()
@@ -22,7 +22,7 @@ namespace Shark
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
             PassiveSkillId = DataProvider.ToInt(cells, 1);
-            SkillInfo = DataProvider.ToInt(cells, 2);
+            SkillInfo = DataProvider.ToStr(cells, 2);
             SkillTitle = DataProvider.ToStr(cells, 3);
         }
     }

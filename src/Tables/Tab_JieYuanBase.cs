@@ -12,7 +12,7 @@ namespace Shark
         public List<int> BaseAttrValueList = new List<int>();
         public int Component;
         public int Decompose;
-        public int DropModle;
+        public string DropModle = "";
         public int GetPathId;
         public int MaxLevelUp;
         public string Name = "";
@@ -35,7 +35,7 @@ namespace Shark
             BaseAttrValueList = DataProvider.ToIntList(cells, 2);
             Component = DataProvider.ToInt(cells, 3);
             Decompose = DataProvider.ToInt(cells, 4);
-            DropModle = DataProvider.ToInt(cells, 5);
+            DropModle = DataProvider.ToStr(cells, 5);
             GetPathId = DataProvider.ToInt(cells, 6);
             MaxLevelUp = DataProvider.ToInt(cells, 7);
             Name = DataProvider.ToStr(cells, 8);

@@ -8,7 +8,7 @@ namespace Shark
     public class Tab_KaiFuPaiHangType : ITableData
     {
         public int Id;
-        public int IsBind;
+        public bool IsBind;
         public List<int> RewardByJobList = new List<int>();
         public List<string> RewardByJobNameList = new List<string>();
         public List<int> RewardList = new List<int>();
@@ -24,7 +24,7 @@ namespace Shark
         {
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
-            IsBind = DataProvider.ToInt(cells, 1);
+            IsBind = DataProvider.ToBool(cells, 1);
             RewardByJobList = DataProvider.ToIntList(cells, 2);
             RewardByJobNameList = DataProvider.ToStrList(cells, 3);
             RewardList = DataProvider.ToIntList(cells, 4);

@@ -14,7 +14,7 @@ namespace Shark
         public int CompleteDataID;
         public int FailedID;
         public bool IsAutoAptMission;
-        public int IsCanUseShoe;
+        public bool IsCanUseShoe;
         public string IsUseFlyPath = "";
         public int IsUseMount;
         public int LimitID;
@@ -40,7 +40,7 @@ namespace Shark
             CompleteDataID = DataProvider.ToInt(cells, 4);
             FailedID = DataProvider.ToInt(cells, 5);
             IsAutoAptMission = DataProvider.ToBool(cells, 6);
-            IsCanUseShoe = DataProvider.ToInt(cells, 7);
+            IsCanUseShoe = DataProvider.ToBool(cells, 7);
             IsUseFlyPath = DataProvider.ToStr(cells, 8);
             IsUseMount = DataProvider.ToInt(cells, 9);
             LimitID = DataProvider.ToInt(cells, 10);

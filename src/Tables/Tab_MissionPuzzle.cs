@@ -9,7 +9,7 @@ namespace Shark
     {
         public int Id;
         public int PuzzleID;
-        public List<int> RightList = new List<int>();
+        public List<string> RightList = new List<string>();
 
         public int GetId()
         {
@@ -21,7 +21,7 @@ namespace Shark
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
             PuzzleID = DataProvider.ToInt(cells, 1);
-            RightList = DataProvider.ToIntList(cells, 2);
+            RightList = DataProvider.ToStrList(cells, 2);
         }
     }
 }

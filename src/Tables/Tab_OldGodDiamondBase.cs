@@ -11,7 +11,7 @@ namespace Shark
         public List<int> BaseAttrIdList = new List<int>();
         public List<int> BaseAttrValueList = new List<int>();
         public int Decompose;
-        public int DropModle;
+        public string DropModle = "";
         public int GodId;
         public string Name = "";
         public int Quality;
@@ -30,7 +30,7 @@ namespace Shark
             BaseAttrIdList = DataProvider.ToIntList(cells, 1);
             BaseAttrValueList = DataProvider.ToIntList(cells, 2);
             Decompose = DataProvider.ToInt(cells, 3);
-            DropModle = DataProvider.ToInt(cells, 4);
+            DropModle = DataProvider.ToStr(cells, 4);
             GodId = DataProvider.ToInt(cells, 5);
             Name = DataProvider.ToStr(cells, 6);
             Quality = DataProvider.ToInt(cells, 7);

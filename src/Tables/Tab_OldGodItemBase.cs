@@ -11,7 +11,7 @@ namespace Shark
         public List<int> BaseAttrIdList = new List<int>();
         public List<int> BaseAttrValueList = new List<int>();
         public int Component;
-        public int DropModel;
+        public string DropModel = "";
         public int GetPathID;
         public int GodId;
         public string ItemDesc = "";
@@ -30,7 +30,7 @@ namespace Shark
             BaseAttrIdList = DataProvider.ToIntList(cells, 1);
             BaseAttrValueList = DataProvider.ToIntList(cells, 2);
             Component = DataProvider.ToInt(cells, 3);
-            DropModel = DataProvider.ToInt(cells, 4);
+            DropModel = DataProvider.ToStr(cells, 4);
             GetPathID = DataProvider.ToInt(cells, 5);
             GodId = DataProvider.ToInt(cells, 6);
             ItemDesc = DataProvider.ToStr(cells, 7);

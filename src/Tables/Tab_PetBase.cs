@@ -11,7 +11,7 @@ namespace Shark
         public List<int> AttrIdList = new List<int>();
         public List<int> AttrValueIncList = new List<int>();
         public List<int> AttrValueList = new List<int>();
-        public float Exp;
+        public int Exp;
         public int ItemID;
         public int MaxLevel;
         public int MoneyType;
@@ -30,7 +30,7 @@ namespace Shark
             AttrIdList = DataProvider.ToIntList(cells, 1);
             AttrValueIncList = DataProvider.ToIntList(cells, 2);
             AttrValueList = DataProvider.ToIntList(cells, 3);
-            Exp = DataProvider.ToFloat(cells, 4);
+            Exp = DataProvider.ToInt(cells, 4);
             ItemID = DataProvider.ToInt(cells, 5);
             MaxLevel = DataProvider.ToInt(cells, 6);
             MoneyType = DataProvider.ToInt(cells, 7);

@@ -9,9 +9,9 @@ namespace Shark
     {
         public int Id;
         public int FemaleSoundID;
-        public List<string> FemaleStartEffectList = new List<string>();
+        public List<int> FemaleStartEffectList = new List<int>();
         public int MaleSoundID;
-        public List<string> MaleStartEffectList = new List<string>();
+        public List<int> MaleStartEffectList = new List<int>();
 
         public int GetId()
         {
@@ -23,9 +23,9 @@ namespace Shark
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
             FemaleSoundID = DataProvider.ToInt(cells, 1);
-            FemaleStartEffectList = DataProvider.ToStrList(cells, 2);
+            FemaleStartEffectList = DataProvider.ToIntList(cells, 2);
             MaleSoundID = DataProvider.ToInt(cells, 3);
-            MaleStartEffectList = DataProvider.ToStrList(cells, 4);
+            MaleStartEffectList = DataProvider.ToIntList(cells, 4);
         }
     }
 }

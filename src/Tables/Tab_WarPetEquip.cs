@@ -11,7 +11,7 @@ namespace Shark
         public List<int> AttrIdList = new List<int>();
         public List<int> AttrValueList = new List<int>();
         public int Component;
-        public int DropModle;
+        public string DropModle = "";
         public int Exp;
         public int MaxStar;
         public string Name = "";
@@ -29,7 +29,7 @@ namespace Shark
             AttrIdList = DataProvider.ToIntList(cells, 1);
             AttrValueList = DataProvider.ToIntList(cells, 2);
             Component = DataProvider.ToInt(cells, 3);
-            DropModle = DataProvider.ToInt(cells, 4);
+            DropModle = DataProvider.ToStr(cells, 4);
             Exp = DataProvider.ToInt(cells, 5);
             MaxStar = DataProvider.ToInt(cells, 6);
             Name = DataProvider.ToStr(cells, 7);

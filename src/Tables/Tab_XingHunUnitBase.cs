@@ -10,7 +10,7 @@ namespace Shark
         public int ID;
         public List<int> AttrIdList = new List<int>();
         public List<int> AttrValueList = new List<int>();
-        public int EffectPath;
+        public string EffectPath = "";
         public int FakeObjId;
         public int ItemId;
         public int MenPai;
@@ -30,7 +30,7 @@ namespace Shark
             ID = DataProvider.ToInt(cells, 0);
             AttrIdList = DataProvider.ToIntList(cells, 1);
             AttrValueList = DataProvider.ToIntList(cells, 2);
-            EffectPath = DataProvider.ToInt(cells, 3);
+            EffectPath = DataProvider.ToStr(cells, 3);
             FakeObjId = DataProvider.ToInt(cells, 4);
             ItemId = DataProvider.ToInt(cells, 5);
             MenPai = DataProvider.ToInt(cells, 6);

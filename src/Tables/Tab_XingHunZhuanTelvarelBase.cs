@@ -13,7 +13,7 @@ namespace Shark
         public int MaxLevel;
         public int MenPai;
         public string Name = "";
-        public string Position = "";
+        public int Position;
         public List<int> StrDescIdList = new List<int>();
         public List<int> UnLockIdList = new List<int>();
         public int UnLockType;
@@ -33,7 +33,7 @@ namespace Shark
             MaxLevel = DataProvider.ToInt(cells, 3);
             MenPai = DataProvider.ToInt(cells, 4);
             Name = DataProvider.ToStr(cells, 5);
-            Position = DataProvider.ToStr(cells, 6);
+            Position = DataProvider.ToInt(cells, 6);
             StrDescIdList = DataProvider.ToIntList(cells, 7);
             UnLockIdList = DataProvider.ToIntList(cells, 8);
             UnLockType = DataProvider.ToInt(cells, 9);

@@ -13,7 +13,7 @@ namespace Shark
         public string RightTitle = "";
         public string SignatureDate = "";
         public string SignatureName = "";
-        public int SignatureVisible;
+        public bool SignatureVisible;
 
         public int GetId()
         {
@@ -29,7 +29,7 @@ namespace Shark
             RightTitle = DataProvider.ToStr(cells, 3);
             SignatureDate = DataProvider.ToStr(cells, 4);
             SignatureName = DataProvider.ToStr(cells, 5);
-            SignatureVisible = DataProvider.ToInt(cells, 6);
+            SignatureVisible = DataProvider.ToBool(cells, 6);
         }
     }
 }

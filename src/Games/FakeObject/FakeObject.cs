@@ -81,7 +81,7 @@ namespace Games.FakeObject
             m_FakeObjModel = new GameObject("Model_" + tab.CharModelId);
             m_FakeObjModel.transform.parent = m_FakeObjNode.transform;
             m_FakeObjModel.transform.localPosition = Vector3.zero;
-            m_ObjAnim = m_FakeObjModel.AddComponent<ObjAnimModel>();
+            m_ObjAnim = m_FakeObjModel.AddComponent<ObjAnimModel>(null);
             m_bHide = false;
             return true;
         }

@@ -283,12 +283,12 @@ namespace Games.Item
             {
                 if (baseAttr[i, 0] > 0)
                 {
-                    fPower += Utils.GetAttrCombat(baseAttr[i, 0], baseAttr[i, 1]);
+                    fPower += global::Utils.GetAttrCombat(baseAttr[i, 0], baseAttr[i, 1]);
                 }
             }
             for (int i = 0; i < AttrAndValue.Count; i++)
             {
-                fPower += Utils.GetAttrCombat(AttrAndValue[i] % 100, AttrAndValue[i] / 100);
+                fPower += global::Utils.GetAttrCombat(AttrAndValue[i] % 100, AttrAndValue[i] / 100);
             }
             return (int)fPower;
         }

@@ -1032,7 +1032,7 @@ namespace Games.LogicObj
             {
                 // Only neutral targets that are not other players are approached or talked to
                 // here; other targets are only selected.
-                if (Reputation.GetObjReputionType(SelectTarget, -1, -1, -1) == ObjRepution.NEUTRAL &&
+                if (Reputation.GetObjReputionType(SelectTarget, -1, -1, -1) == CharacterDefine.REPUTATION_TYPE.REPUTATION_NEUTRAL &&
                 targetObj.ObjType != GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER)
                 {
                     if (!IsFlying && MyUtility.GetDistance2D(ObjTransform.position, targetObj.ObjTransform.position) > MaxDistance)

@@ -478,7 +478,7 @@ namespace Games.LogicObj
                     // 11 never get it.
                     if (m_nLastBossId != -1 && bossType != 9 && bossType != 100)
                     {
-                        if(!CrossDefine.SwitchMissionTeamUILogic.IsShowDamagePanel)
+                        if(!SwitchMissionTeamUILogic.IsShowDamagePanel)
                         {
                             if (!(bossType == 130 && CurSceneWorldBosTabs[i].Id != 13000) && bossType != 11)
                             {

@@ -81,6 +81,8 @@ namespace Games.LogicObj
         private float m_fTempManualClickReleaseTime = 0f;
         private ServerTimeHelper m_ServerTimeHelper = new ServerTimeHelper();
         private float m_fCheckPKDestacneTime = 0f;
+        // 是否在共享Boss区域内（区域内PK模式由服务器切换，不能手动切换）
+        public bool IsInShareBossArea { get; set; }
         private float m_fCheckGuildDestacneTime = 0f;
         private int m_nLastBossId = -1;
         private bool m_isInGuildDinnerArea = false;

@@ -237,6 +237,16 @@ namespace Games.LogicObj
             WingEffectId = nWingId;
         }
 
+        // 加载翅膀：不给编号时用角色属性里的翅膀
+        public void LoadWing(int nWingId = -1)
+        {
+            if (nWingId < 0)
+            {
+                nWingId = BaseAttr != null ? BaseAttr.WingId : -1;
+            }
+            ChangeWingEffect(nWingId);
+        }
+
         public void ChangeHeadPic()
         {
             OptHeadPicChange();

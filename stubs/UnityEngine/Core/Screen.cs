@@ -48,8 +48,20 @@ namespace UnityEngine
         }
     }
 
+    public enum BatteryStatus
+    {
+        Unknown = 0,
+        Charging = 1,
+        Discharging = 2,
+        NotCharging = 3,
+        Full = 4
+    }
+
     public sealed class SystemInfo
     {
+        // A desktop has no battery that Unity reports: level -1, status unknown.
+        public static float batteryLevel { get { return -1f; } }
+        public static BatteryStatus batteryStatus { get { return BatteryStatus.Unknown; } }
         public static string deviceUniqueIdentifier
         {
             get

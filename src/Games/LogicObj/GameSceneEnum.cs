@@ -1,0 +1,7 @@
+/// <summary>
+/// Scene class ids that the client checks by name.
+/// </summary>
+public enum GameSceneEnum
+{
+    GameScene_GuildBattle = 200,
+}

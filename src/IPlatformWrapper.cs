@@ -1,0 +1,107 @@
+using System;
+
+/// <summary>
+/// The channel SDK as the client sees it (login, pay, account center, tracking events, device
+/// and channel facts). ChanConnector makes the one for the platform: AndroidPlatformWrapper,
+/// IOSPlatformWrapper, or FakePlatformWrapper on the desktop.
+/// </summary>
+public interface IPlatformWrapper
+{
+    void initChannelSDK();
+    void releaseChannelSDK();
+    void showToolBar();
+    void hideToolBar();
+    void setDebugMode(bool nFlag);
+    void enterUserCenter();
+    void showCallCenter();
+    void enterBBS();
+    void checkAppUpdate();
+    void startLogin();
+    void startLogout();
+    void onBackToLoginEnd();
+    void showSwitchAndBindDialog();
+    void showTransferCustomDialog(string roleID, string level);
+    void startPaymentWithGoodInfo(BGPayGoodInfo goodInfo);
+    void reqPaymentGoodsList();
+    void onActivate();
+    void onFinishLoaded(long duration);
+    void onEnterRegisterPage();
+    void onEnterLoginPage();
+    void onLoginSuccess(string userId);
+    void updateRoleInfo(string serverName, string roleName, string serverId, string gameRoleID, string gameUserBalance, string vipLevel, string gameUserLevel, String partyName, String creatTime, string partyId, string infoType);
+    void onEnterBackground();
+    void setAccountInfo(String userId, String userName, String roleId, String roleName, int roleLevel, int gender, int age, String gameServer);
+    void onEvent(String eventName, String dict);
+    void onMissionCallBack(String missionId, int state);
+    void onEnterChargePage(String eventSource);
+    void onChargeCallBack(String orderId, String iapId, int currencyAmount, String currencyType, double virtualCurrencyAmount, String paymentType, int state);
+    void onReward(double virtualCurrencyAmount, String reason);
+    void onPurchase(String item, int number, double price);
+    void onUse(String item, int number, double price);
+    void onPause();
+    void onResume();
+    void onDestroy();
+    int getPlatformId();
+    string getChannelData();
+    string getGameId();
+    string getGameKey();
+    string pay(string orderData);
+    void exitGame();
+    string GetDeviceId();
+    string GetChannelType();
+    string GetDeviceVendor();
+    string GetPlatformEnName();
+    string GetPlatformCnName();
+    string GetChannelId();
+    string GetChannelName();
+    void BatchPaymentVerify();
+    void RemovePaymentRecord(string orderId);
+    bool IsYSDKChannel();
+    void YSDKStartLogin(int platformId);
+    void YSDKSetOrderId(string orderId);
+    void SetTradeInfo(string tradeInfo);
+    int YSDKGetPlatformId();
+    string GetIdfa();
+    string GetDeviceSN();
+    string GetPackageName();
+    void YSDKPerformFeature(string type);
+    void RequestOppoVipInfo();
+    bool IsFromOppoGameCenter();
+    void LaunchOppoGameCenter();
+    void LaunchOppoForum();
+    void LaunchVivoForum();
+    string GetUUIDInKeyChain();
+    void ShowHudTips(string tips);
+    void CloseHudTips();
+    void RequestRealNameInfo();
+    void RoleCreatePageEvent();
+    void GameUnionUserJoinedEventAndAfCustomerUserId(string rold);
+    void GameTaskMovedEvent(string gameTaskStr, string rold);
+    void GameLevelChangedEvent(string level,string rold);
+    void GameRealmLevelEvent(string level, string rold);
+    void GameChooseProfessionEvent(string jobName);
+    void GameVIPLevelEvent(string vipLevel);
+    long getAvaliableStorageSize();
+    void requestPermission(string permission);
+    void getEventData(string jsonStr);
+    bool IsSDKBind();
+    void SetFiveStarDialogListener(string roleId, string serverId);
+    void InitProduct(string jsonStr);
+    void ShowQuestion();
+    void getVerifyCodeCheck(string areaCode, string phone);
+    void getBindPhoneAccount(string areaCode, string phone, string smsCode);
+    void getAreaCodeList();
+    void getBindCheck();
+    void RecordDot(string eventCode);
+    void ResourceServerVisit(string url,string resourceId);
+    void AppVersionCheck(string version);
+    void ResourceLoading(string resourceId);
+    void ResourceUpdateStart(string resourceId);
+    void ResourceUpdate(string resourceId, string result);
+    void GameServerListed(string daquId, string qufuId, string result);
+    void RoleLoginRequested(string roleID, string serverID);
+    void JoinUnion();
+    void GameTaskMoveEvent(string desc);
+    void OnFirstPurchase();
+    void ShowUserCenter();
+}

@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using GfxModule.Missions;
+using Shark;
+using UnityEngine;
+
+/// <summary>
+/// The mission list of the main UI: one MissionShortCutItem a mission of the player, the help
+/// marker, which mission is selected, and the highlighted missions already clicked. With
+/// m_bNeedReposition set the list is laid out again on the next update.
+/// </summary>
+public class MissionShortCut : ComponentBase
+{
+    public MissionHelpItem m_MissionHelpItem;
+    public bool bVisiable = true;
+    public int m_bNeedReposition = 0;
+
+    private UIGrid m_Grid;
+    private List<MissionShortCutItem> m_Items = new List<MissionShortCutItem>();
+    private HashSet<int> m_ClickedHLMissions = new HashSet<int>();
+
+    public override void Awake()
+    {
+        Transform help = transform.Find("MissionHelpItem");
+        m_MissionHelpItem = this.CheckAndAddComp<MissionHelpItem>(help != null ? help.gameObject : gameObject);
+        m_Grid = gameObject.GetComponentInChildren<UIGrid>();
+        CreateUpdateTimer(UpdateTimerType.FRAME);
+    }
+
+    public override void OnEnable()
+    {
+        RefreshItems();
+    }
+
+    /// <summary>
+    /// One row a mission of the player, under the grid.
+    /// </summary>
+    private void RefreshItems()
+    {
+        Transform parent = m_Grid != null ? m_Grid.transform : transform;
+        List<MissionUnit> units = new List<MissionUnit>(GameManager.gameManager.MissionManager.Missions.MissionDict.Values);
+        m_Items.Clear();
+        for (int i = 0; i < units.Count; i++)
+        {
+            Transform row = i < parent.childCount ? parent.GetChild(i) : null;
+            if (row == null)
+            {
+                break;
+            }
+            row.gameObject.SetActive(true);
+            MissionShortCutItem item = this.CheckAndAddComp<MissionShortCutItem>(row.gameObject);
+            item.InitShortCutItem(this, units[i], i);
+            m_Items.Add(item);
+        }
+        for (int i = units.Count; i < parent.childCount; i++)
+        {
+            parent.GetChild(i).gameObject.SetActive(false);
+        }
+        m_bNeedReposition = 1;
+    }
+
+    public override void Update()
+    {
+        if (m_bNeedReposition != 0)
+        {
+            m_bNeedReposition = 0;
+            if (m_Grid != null)
+            {
+                m_Grid.Reposition();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Clears the selection marks of all rows before one row is selected.
+    /// </summary>
+    public void UpdateMissionSelect()
+    {
+        for (int i = 0; i < m_Items.Count; i++)
+        {
+            if (m_Items[i] != null && m_Items[i].MissionUnit != null && !m_Items[i].MissionUnit.Select)
+            {
+                m_Items[i].SetSelect(false);
+            }
+        }
+    }
+
+    public void ClickHLMission(int nMissionId)
+    {
+        m_ClickedHLMissions.Add(nMissionId);
+    }
+
+    public bool IsVisible(MissionShortCutItem item)
+    {
+        return bVisiable && item != null && item.gameObject != null && item.gameObject.activeInHierarchy;
+    }
+}

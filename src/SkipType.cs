@@ -1,0 +1,7 @@
+/// <summary>
+/// Kinds of skip request.
+/// </summary>
+public enum SkipType
+{
+    SKIP_MISSION = 1,
+}

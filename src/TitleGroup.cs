@@ -1,0 +1,7 @@
+/// <summary>
+/// Title ids (Tab_TitleBase) that the client names.
+/// </summary>
+public enum TitleGroup
+{
+    TITLE_ZHANMENG = 1,
+}

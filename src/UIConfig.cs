@@ -1,0 +1,14 @@
+/// <summary>
+/// UI ids (UIInfo) the welfare, VIP and treasure handlers open and close.
+/// </summary>
+public static class UIConfig
+{
+    // The welfare hall the FuLi panel sits in.
+    public const int GmPanel = UIInfo.FuLiDaTing;
+    public const int OppoVerifyPanel = UIInfo.OppoPrivilegeUI;
+    public const int OpenVipPanel = UIInfo.VipProbationPanel;
+    public const int OpenItemTreasurePanel = UIInfo.TreasureUI;
+    public const int OpenRunesTreasury = 3001;
+    public const int ChallengePanel = UIInfo.ActivityQuestionUI;
+    public const int VipProgressUpPanel = 3002;
+}

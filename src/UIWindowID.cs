@@ -1,0 +1,11 @@
+/// <summary>
+/// UI ids (UIInfo) the event queue opens.
+/// </summary>
+public enum UIWindowID
+{
+    VipExpirePopup = UIInfo.VIPExpires,
+    StarSoulPanelWnd = UIInfo.StarSoulRoot,
+    CouncilInfoWnd = UIInfo.ShouHuRenewUI,
+    GuildBattlePanel = UIInfo.GuildBattleUI,
+    FactionWnd = UIInfo.GuildChooseTabUI,
+}

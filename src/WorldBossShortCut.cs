@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// The world boss part of the main UI's mission area: the boss selected, its effect and the
+/// MoXiangYa count-down label.
+/// </summary>
+public class WorldBossShortCut : ComponentBase
+{
+    public int SelectedBossId = -1;
+
+    public void SelectWorldBoss(int nBossId)
+    {
+        SelectedBossId = nBossId;
+    }
+
+    public void ClearEffect()
+    {
+        Transform effect = transform.Find("Effect");
+        if (effect != null)
+        {
+            effect.gameObject.SetActive(false);
+        }
+    }
+
+    /// <summary>
+    /// nTime is the seconds left; shown as minutes:seconds.
+    /// </summary>
+    public void SetMoXiangYaTimeLabel(long nTime)
+    {
+        Transform label = transform.Find("MoXiangYaTime");
+        if (label != null)
+        {
+            long t = System.Math.Max(0, nTime);
+            UIManager.SetLabel(label.GetComponent<UILabel>(), string.Format("{0:D2}:{1:D2}", t / 60, t % 60));
+        }
+    }
+}
