@@ -1,7 +1,6 @@
 using UnityEngine;
 using Shark;
 using System.Collections.Generic;
-using Logic;
 
 /*
     记录寻宝主界面参与按钮的挂接类。

@@ -3,7 +3,6 @@ using Shark;
 using System.Collections.Generic;
 using System.Text;
 using System;
-using Logic;
 
 /*
     挂接在动画寻宝单个寻宝物品组件下的挂接类。

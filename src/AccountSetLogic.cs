@@ -120,7 +120,7 @@ public class AccountSetLogic : ComponentBase
     }
     public override void OnEnable()
     {
-        GfxEventManager.RegisterEvent(GfxEventType.Gfx_OnSwitchAccountSuccess, SwitchAccountSuccess);
+        GfxLogicBrige.GfxEventManager.RegisterEvent(GfxEventType.Gfx_OnSwitchAccountSuccess, SwitchAccountSuccess);
     }
     /// <summary>
     /// Unregisters the account-switch event and hides the agreement view. Clearing the reference
@@ -128,7 +128,7 @@ public class AccountSetLogic : ComponentBase
     /// </summary>
     public override void OnDisable()
     {
-        GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_OnSwitchAccountSuccess, SwitchAccountSuccess);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_OnSwitchAccountSuccess, SwitchAccountSuccess);
         if (mUserProlicyUI != null)
         {
             mUserProlicyUI.Show(false);

@@ -35,7 +35,7 @@ public class AllPeopleTreasurePanel : ComponentBase
     {
         // The one-second update timer drives UpdateCountDown, so the label refreshes at most once
         // a second.
-        CreateUpdateTimer(CTimer.UpdateTimerType.OneThousand);
+        CreateUpdateTimer(UpdateTimerType.OneThousand);
         m_IsFirst = true;
         m_ShowList = new List<Shark.SMDBonusStatus>();
         // 3701 is passed through unchanged; it selects how reward icons are drawn in every row.

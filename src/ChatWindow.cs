@@ -385,7 +385,7 @@ public class ChatWindow : ComponentBase
         CEventManager.Instance.RegisterEvent(EEventType.Event_CleanChat, OnCleanChat);
         CEventManager.Instance.RegisterEvent(EEventType.Event_UpdateMainPlayerLevel, UpdateLevelLabel);
         CEventManager.Instance.RegisterEvent<bool>(EEventType.Event_ChatWindowControl, HideShoutPanel);
-        GfxEventManager.RegisterEvent<float, bool>(GfxEventType.Gfx_ResetChatWindow, SetChatHeight);
+        GfxLogicBrige.GfxEventManager.RegisterEvent<float, bool>(GfxEventType.Gfx_ResetChatWindow, SetChatHeight);
         CEventManager.Instance.RegisterEvent(EEventType.Event_CloseChatWindow, OnCloseChatUIOnClick);
         CEventManager.Instance.RegisterEvent(EEventType.Event_CloseChatPanel_Shot, ShoutBtnOnClose);
 
@@ -410,7 +410,7 @@ public class ChatWindow : ComponentBase
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_CleanChat, OnCleanChat);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_UpdateMainPlayerLevel, UpdateLevelLabel);
         CEventManager.Instance.UnRegisterEvent<bool>(EEventType.Event_ChatWindowControl, HideShoutPanel);
-        GfxEventManager.UnRegisterEvent<float, bool>(GfxEventType.Gfx_ResetChatWindow, SetChatHeight);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent<float, bool>(GfxEventType.Gfx_ResetChatWindow, SetChatHeight);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_CloseChatWindow, OnCloseChatUIOnClick);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_CloseChatPanel_Shot, ShoutBtnOnClose);
     }

@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.Item;
-using ScrollView;
 using Shark;
 using System;
 using System.Collections.Generic;

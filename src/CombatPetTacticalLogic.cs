@@ -770,6 +770,13 @@ public partial class CombatPetTacticalLogic : ComponentBase
         m_TacticalCenterPanel.SetActive(false);
     }
 
+    //战阵属性加成：打开中心加成界面
+    private void TacticalCenterClick()
+    {
+        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        m_TacticalCenterPanel.SetActive(true);
+    }
+
     //当前是否有阵灵
     private void ShowUnLockTacticalPanel()
     {

@@ -511,6 +511,12 @@ public class ComponentBase
     /// 激活或关闭
     /// </summary>
     /// <param name="b"></param>
+    /// <summary>Destroys a Unity object at the end of the frame, as MonoBehaviour.Destroy does.</summary>
+    public static void Destroy(UnityEngine.Object obj)
+    {
+        UnityEngine.Object.Destroy(obj);
+    }
+
     public void SetRootObjActive(bool b)
     {
         if (gameObject != null)

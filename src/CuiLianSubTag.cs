@@ -55,4 +55,9 @@ public class CuiLianSubTag : ComponentBase
         m_selectedNameLabel.text = sName;
         m_unSelectedNameLabel.text = sName;
     }
+
+    public void ShowRedPoint(bool bShow)
+    {
+        m_RedPoint.SetActive(bShow);
+    }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Shark;
-using table;
 
 /// <summary>
 /// Destiny screen with four tabs: star chart, bloodline, galaxy and spirit. Each tab has a camera

@@ -10,6 +10,7 @@ public class DiaCuiLianTag : ComponentBase
     public UILabel m_selectedNameLabel;
     public UILabel m_unSelectedNameLabel;
     public GameObject m_arrow;
+    public GameObject m_RedPoint;
 
     private bool m_bSelected;
 
@@ -26,6 +27,7 @@ public class DiaCuiLianTag : ComponentBase
         m_selectedNameLabel = attrList.m_lstGameObj[2].GetComponent<UILabel>();
         m_unSelectedNameLabel = attrList.m_lstGameObj[3].GetComponent<UILabel>();
         m_arrow = attrList.m_lstGameObj[4];
+        m_RedPoint = attrList.m_lstGameObj[5];
 
     }
 
@@ -54,5 +56,10 @@ public class DiaCuiLianTag : ComponentBase
     {
         m_selectedNameLabel.text = sName;
         m_unSelectedNameLabel.text = sName;
+    }
+
+    public void ShowRedPoint(bool bShow)
+    {
+        m_RedPoint.SetActive(bShow);
     }
 }

@@ -31,6 +31,7 @@ public class EnvUtils
     public static bool IsLyVietnam() { return false; }
     public static bool IsMiaoLe() { return false; }
     public static bool IsMLQuickDOT1() { return false; }
+    public static bool IsMLQuick() { return false; }
     public static bool IsU1Game() { return false; }
     public static bool IsMultiLang() { return false; }
     public static bool ShowVoiceBtn() { return false; }

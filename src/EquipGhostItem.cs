@@ -6,7 +6,6 @@ using Shark;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.LogicObj;
-using SDK;
 
 /// <summary>
 /// Slot for one equipment spirit. m_Type decides what a click does: show the unlock condition, ask

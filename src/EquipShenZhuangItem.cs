@@ -58,7 +58,7 @@ public class EquipShenZhuangItem : ComponentBase
     public void Start()
     {
         CurEquipPoint = -1;
-        m_ItemBitNum  = Utils.GetBitNumOfItemShowTypeList(Utils.ItemShowTypeList.ITEM_BIT_COMMON);
+        m_ItemBitNum  = Utils.GetBitNumOfItemShowTypeList(ItemShowTypeList.ITEM_BIT_COMMON);
     }
 
     public void Init(Games.Item.CItem vItem)

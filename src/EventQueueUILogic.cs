@@ -146,7 +146,7 @@ public class EventQueueUILogic : ComponentBase
                 {
                     for (int i = 0; i < GameManager.gameManager.PlayerDataPool.Mails.Count; i++)
                     {
-                        SCMailDetail mail = GameManager.gameManager.PlayerDataPool.Mails[i];
+                        SMDMailData mail = GameManager.gameManager.PlayerDataPool.Mails[i];
                         // The non-short-circuit | evaluates both sides; this only affects speed,
                         // not the result. A mail event is shown only when at least one mail has
                         // state 1 or 2.

@@ -238,7 +238,7 @@ public class GuiZeLingYuData
 
                     break;
                 case (int)EZhuJueMaiDianSwitch.KaiFu:
-                    ifCanOpen = Shark.TimeCheck.IsAfterDays(GameManager.gameManager.ServerCfg.ServerOpenDate, tabSuit.Conditon);
+                    ifCanOpen = Shark.TimeCheckHelp.IsAfterDays(GameManager.gameManager.ServerCfg.ServerOpenDate, tabSuit.Conditon);
                     break;
             }
             // A Switch value that matches neither case leaves the suit hidden unless a part was

@@ -194,7 +194,7 @@ public class FindExpBallPanel : ComponentBase
                 MessageTipManager.ShowTips(3202);//提示银币不足
                 return;
             }
-            else if(GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((Shark.EMissionFlagId)EMissionFlagId.EMissionFlagId_AskSure_MissionExp))
+            else if(GameManager.gameManager.MissionManager.Missions.GetMissionFlagById(Shark.EMissionFlagId.EMissionFlagId_AskSure_MissionExp))
             {
                 //显示弹找经验不确认窗口
                 UIManager.ShowUI((int)EUIID.UIID_AskSureCost);

@@ -1,4 +1,3 @@
-using SDK;
 using Shark;
 
 public class GC_GetAllGuildData_RetHandler

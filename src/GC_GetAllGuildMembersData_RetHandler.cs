@@ -1,4 +1,3 @@
-using SDK;
 using Shark;
 using System;
 using System.Collections.Generic;

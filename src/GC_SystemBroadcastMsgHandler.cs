@@ -568,7 +568,7 @@ internal class GC_SystemBroadcastMsgHandler
                                 // Group bosses take their display name from the group point table;
                                 // other bosses use the role table. The scene name follows either
                                 // way.
-                                if (worldBoss.Type == (int)EBossType.Group)
+                                if (worldBoss.Type == (int)Tab_WorldBoss.EBossType.Group)
                                 {
                                     var groupPoint = DataInstance<Tab_GroupPoint>.Instance.GetDataById(worldBoss.Param);
                                     if (groupPoint != null)

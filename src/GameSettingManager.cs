@@ -54,6 +54,12 @@ public class GameSettingManager
         SetValue(name, BitOperator.SetBitFlag(GetValue(name), index, flag));
     }
 
+    /// <summary>The quality a new install starts with: the desktop player runs at high quality.</summary>
+    public static EGameQualitySetting GetDefaultGameQualitySetting()
+    {
+        return EGameQualitySetting.High;
+    }
+
     /// <summary>Reads the saved settings back and applies them.</summary>
     public void Init()
     {

@@ -3,9 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 
-using cfg;
 using ProtoBuf;
-using combat;
 
 
 /// <summary>

@@ -10,6 +10,13 @@ using System.Text;
 /// </summary>
 public class GuildListPanel : ComponentBase
 {
+	/// <summary>How CG_SearchGuild.SearchString is read by the server.</summary>
+	private enum ESearchType
+	{
+		ESeachByID = 0,
+		ESeachByName = 1,
+	}
+
 	private UIInput m_SearchGuildInput;
 	private UILabel m_SearchGuildName;
 	private UILabel m_GuildDesc;

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.Item;
 using UnityEngine;
+using Shark;
 
 /// <summary>
 /// One pooled slot that shows a newly obtained item and fades it; the parent ItemFlyEffectUILogic

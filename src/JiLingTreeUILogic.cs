@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Shark;
 using System.Collections.Generic;
-using Table;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.EventSystems;

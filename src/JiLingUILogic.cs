@@ -2,8 +2,6 @@ using Shark;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using cmd;
-using Table;
 using UnityEngine.Video;
 
 /// <summary>

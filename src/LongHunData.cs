@@ -167,7 +167,7 @@ public class LongHunData
                 
                 break;
             case 2://天数
-                isUnlock = TimeCheck.IsAfterDays(GameManager.gameManager.ServerCfg.ServerOpenDate, tab_MaiDianSuit.Conditon);
+                isUnlock = TimeCheckHelp.IsAfterDays(GameManager.gameManager.ServerCfg.ServerOpenDate, tab_MaiDianSuit.Conditon);
                 break;
         }
 

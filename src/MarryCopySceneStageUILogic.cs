@@ -74,7 +74,7 @@ public class MarryCopySceneStageUILogic : ComponentBase
         var dataById = DataInstance<Tab_MarryShowItem>.Instance.GetDataById(1);
         if (null == dataById)
         {
-            CSharpLib.LogModule.ErrorLog("vConfig is null =");
+            LogModule.ErrorLog("vConfig is null =");
             return;
         }
         // Each child of the root gets the item at its index, so the row table must list at least
@@ -102,7 +102,7 @@ public class MarryCopySceneStageUILogic : ComponentBase
         var dataById = DataInstance<Tab_MarryShowItem>.Instance.GetDataById(2);
         if (null == dataById)
         {
-            CSharpLib.LogModule.ErrorLog("vConfig is null =");
+            LogModule.ErrorLog("vConfig is null =");
             return;
         }
         for (int i = 0; i < m_ItemRoot_2.transform.childCount; i++)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using Games.GlobeDefine;
 using Games.LogicObj;
 using UnityEngine;
 
@@ -21,6 +22,9 @@ namespace Shark
         public int LastItemMissionId = -1;
 
         private MissionUnit m_PathSearchMission = null;
+
+        /// <summary>The item that stands for experience in reward lists.</summary>
+        public const int EXP_ITEM_ID = 150000003;
 
         #region sync from the server
 
@@ -53,6 +57,26 @@ namespace Shark
         }
 
         public void OnMissionAbandon(int nMissionId)
+        {
+            Missions.DelMissionUnit(nMissionId);
+            if (m_PathSearchMission != null && m_PathSearchMission.MissionId == nMissionId)
+            {
+                m_PathSearchMission = null;
+            }
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateMissionList);
+        }
+
+        public void AddMission(SMDMissionUnit missionUnit)
+        {
+            if (missionUnit == null)
+            {
+                return;
+            }
+            Missions.AddMissionUnit(missionUnit);
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateMissionList);
+        }
+
+        public void DelMission(int nMissionId)
         {
             Missions.DelMissionUnit(nMissionId);
             if (m_PathSearchMission != null && m_PathSearchMission.MissionId == nMissionId)
@@ -137,6 +161,152 @@ namespace Shark
             return tab != null && tab.NextMissionID == -1;
         }
 
+        /// <summary>Id of the main mission the player has now, -1 when none.</summary>
+        public int CurMainMissionId
+        {
+            get
+            {
+                foreach (var pair in Missions.MissionDict)
+                {
+                    if (IsMainMission(pair.Key))
+                    {
+                        return pair.Key;
+                    }
+                }
+                return -1;
+            }
+        }
+
+        private static bool IsMainMission(int nMissionId)
+        {
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            return tab != null && tab.MissionType == (int)EMissionType.MissionType_MainMission;
+        }
+
+        /// <summary>The player is below the level the mission's limit row asks.</summary>
+        public bool IsLevelLimitMission(MissionUnit unit)
+        {
+            if (unit == null)
+            {
+                return false;
+            }
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+            if (tab == null)
+            {
+                return false;
+            }
+            Tab_MissionLimit limit = DataInstance<Tab_MissionLimit>.Instance.GetDataById(tab.LimitID);
+            return limit != null && GameManager.gameManager.PlayerDataPool.AttrData.Level < limit.LowLevel;
+        }
+
+        public bool IsLevelLimitMainMission(MissionUnit unit)
+        {
+            return unit != null && IsMainMission(unit.MissionId) && IsLevelLimitMission(unit);
+        }
+
+        /// <summary>The player is in a dimension (TianYu) and its missions hold him there.</summary>
+        public bool IsInDimesionMission()
+        {
+            return GameManager.gameManager.PlayerDataPool.DimensionId > 0;
+        }
+
+        /// <summary>Chapter progress (section * 1000 + percent) for a main mission, -1 for others.</summary>
+        public int GetMissionSectionProcess(int nMissionId)
+        {
+            if (!IsMainMission(nMissionId))
+            {
+                return -1;
+            }
+            return GameManager.gameManager.PlayerDataPool.MissionSectionData.MissionSectionProc;
+        }
+
+        /// <summary>Branch missions sort by their table order (mission id).</summary>
+        public static int GetMissionBranchSort(int nLeftMissionId, int nRightMissionId)
+        {
+            return nLeftMissionId.CompareTo(nRightMissionId);
+        }
+
+        /// <summary>
+        /// Missions that are hidden from the acceptable list while the player is in a copy scene
+        /// (sceneType): every mission but those accepted automatically.
+        /// </summary>
+        public static bool IsMissionNeedFilter(int nMissionId, GameDefine_Globe.SCENE_TYPE sceneType)
+        {
+            if (sceneType != GameDefine_Globe.SCENE_TYPE.SCENETYPE_COPYSCENE)
+            {
+                return false;
+            }
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            return tab == null || !tab.IsAutoAptMission;
+        }
+
+        /// <summary>The group (collect) point of a mission: its Tab_MissionBase.CompleteDataID.</summary>
+        public int GetGroupPointId(int nMissionId)
+        {
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            return tab != null ? tab.CompleteDataID : -1;
+        }
+
+        /// <summary>The mission's guide text with its progress params filled in.</summary>
+        public string GetParamString(int nMissionId)
+        {
+            Tab_MissionDictionary dict = DataInstance<Tab_MissionDictionary>.Instance.GetDataById(nMissionId);
+            if (dict == null)
+            {
+                return string.Empty;
+            }
+            MissionUnit unit = GetMissionUnit(nMissionId);
+            object[] args = unit != null && unit.Param != null ? unit.Param.ConvertAll(x => (object)x).ToArray() : new object[0];
+            return StrDictionary.GetClientDictionaryString(dict.GuideText, args);
+        }
+
+        /// <summary>The follow text shown on the mission shortcut: the name and the guide text with params.</summary>
+        public string GetMissionFollowFormatTxt(MissionUnit unit)
+        {
+            if (unit == null)
+            {
+                return string.Empty;
+            }
+            return GetParamString(unit.MissionId);
+        }
+
+        /// <summary>
+        /// The rewards of a mission as items: exp (shown as the exp item), the items, and the item for the player's
+        /// school (MenPai) when the bonus row lists one per school.
+        /// </summary>
+        public List<IdAndCount> GetMissionBonus(Tab_MissionBase missionBase)
+        {
+            List<IdAndCount> list = new List<IdAndCount>();
+            if (missionBase == null)
+            {
+                return list;
+            }
+            Tab_MissionBonus bonus = DataInstance<Tab_MissionBonus>.Instance.GetDataById(missionBase.BonusID);
+            if (bonus == null)
+            {
+                return list;
+            }
+            if (bonus.Exp > 0)
+            {
+                list.Add(new IdAndCount(EXP_ITEM_ID, bonus.Exp));
+            }
+            for (int i = 0; i < bonus.ItemIDList.Count && i < bonus.ItemNumList.Count; i++)
+            {
+                if (bonus.ItemIDList[i] > 0 && bonus.ItemNumList[i] > 0)
+                {
+                    list.Add(new IdAndCount(bonus.ItemIDList[i], bonus.ItemNumList[i]));
+                }
+            }
+            Obj_MainPlayer player = ObjManager.GetInstance().MainPlayer;
+            int menPai = player != null ? player.MenPai : -1;
+            if (menPai >= 0 && menPai < bonus.MenPaiItemIDList.Count && menPai < bonus.MenPaiNumList.Count
+                && bonus.MenPaiItemIDList[menPai] > 0)
+            {
+                list.Add(new IdAndCount(bonus.MenPaiItemIDList[menPai], bonus.MenPaiNumList[menPai]));
+            }
+            return list;
+        }
+
         public List<MissionUnit> GetMissionsByType(EMission_Type type)
         {
             List<MissionUnit> list = new List<MissionUnit>();
@@ -164,6 +334,51 @@ namespace Shark
             CG_ACCEPTMISSION msg = new CG_ACCEPTMISSION();
             msg.MissionID = nMissionId;
             NetworkSystem.Instance.SendMessage(msg);
+        }
+
+        /// <summary>Accepts the mission (id boxed in param) after its pre-story has played.</summary>
+        public void Mission_Accept_Auto(object param)
+        {
+            if (param == null)
+            {
+                return;
+            }
+            Mission_Accept(-1, null, System.Convert.ToInt32(param));
+        }
+
+        /// <summary>Asks the server to skip (pay to finish) the mission.</summary>
+        public void MissionSkip(int nMissionId)
+        {
+            if (nMissionId <= 0)
+            {
+                return;
+            }
+            CG_MissionSkip msg = new CG_MissionSkip();
+            msg.MissionId = nMissionId;
+            NetworkSystem.Instance.SendMessage(msg);
+        }
+
+        /// <summary>
+        /// Walks for the mission that was being followed, if it is still held; false when there is
+        /// none to go on with.
+        /// </summary>
+        public bool FindCopyMissionAndAutoSearch()
+        {
+            if (m_PathSearchMission == null || !IsHaveMission(m_PathSearchMission.MissionId))
+            {
+                return false;
+            }
+            OnMissionPathSearch(m_PathSearchMission);
+            return true;
+        }
+
+        /// <summary>
+        /// Whether a mission is being followed that auto combat keeps walking for (the path is not
+        /// stopped while it runs).
+        /// </summary>
+        public bool IsCanAutoMissionGJ()
+        {
+            return m_PathSearchMission != null && IsHaveMission(m_PathSearchMission.MissionId);
         }
 
         public void Mission_Submit(int nMissionId, object npc = null, long itemGuid = -1, bool bShowDialogue = false, int nType = 0)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Games.Item;
+using GfxModule.Missions;
 using Shark;
 using UnityEngine;
 
@@ -259,7 +260,7 @@ public class MissionShortCutItem : ComponentBase
             MissionHelpItem.EHelpState eHelpState = MissionHelpItem.EHelpState.SubMissionDict;
             if (tab_Mission != null)
             {
-                eHelpState = tab_Mission.MissionType == 0 ? MissionHelpItem.EHelpState.Branch : MissionHelpItem.EHelpState.Mission;
+                eHelpState = tab_Mission.MissionType == 0 ? MissionHelpItem.EHelpState.SubMissionDict : MissionHelpItem.EHelpState.MainMissionDict;
             }
 
             if (TabDicData != null)

@@ -52,11 +52,11 @@ public partial class NewMianUIControlLogic : ComponentBase
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_CloseOfflineCompetitionMainUI, CloseOfflineCompetionMainUI);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_RestAllMainUIOnDebugGM, ResetAllUIOnMainUIDebug);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_CloseBaseUIOnMainUIDebugGM, CloseBaseUIOnMainUIDebug);
-        GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnVerifyCodeCheck, OnVerifyCodeCheck);
-        GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnBindPhoneAccount, OnBindPhoneAccount);
-        GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnPhoneBindCheck, OnPhoneBindCheck);
-        GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnGetPhoneAreaCode, OnGetPhoneAreaCode);
-        GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_BackToLoginUI, OnBackLoginUI);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnVerifyCodeCheck, OnVerifyCodeCheck);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnBindPhoneAccount, OnBindPhoneAccount);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnPhoneBindCheck, OnPhoneBindCheck);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent<string>(GfxEventType.Gfx_OnGetPhoneAreaCode, OnGetPhoneAreaCode);
+        GfxLogicBrige.GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_BackToLoginUI, OnBackLoginUI);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_EquipCollMainUIBtnUpdate, UpdateNewChangeBtnState);
     }
 

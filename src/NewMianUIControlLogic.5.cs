@@ -261,7 +261,7 @@ public partial class NewMianUIControlLogic :  ComponentBase
             root.localScale = Vector3.one;
             instGo.SetActive(defaultVisible);
             ResetObjName(instGo);
-            CheckAndAddComp<AutoFindWayLogic>(instGo, true);
+            CheckAndAddComp<Games.AutoFindWayLogic>(instGo, true);
             // The object is forced inactive right after the defaultVisible call, so the auto-path
             // panel always starts hidden whatever defaultVisible holds; the component is added
             // first so it exists before the panel is switched off.
@@ -313,7 +313,7 @@ public partial class NewMianUIControlLogic :  ComponentBase
             // Three separate logic components share this one root object.
             CheckAndAddComp<GuildZhaoJiLogic>(instGo, true);
             CheckAndAddComp<LimitActivityLogic>(instGo, true);
-            CheckAndAddComp<BossFirstKillLike>(instGo, true);
+            CheckAndAddComp<Games.BossFirstKillLike>(instGo, true);
             ResetObjName(instGo);
             m_BottomDict.Add((int)ELoadType.LimitActivityRoot, instGo);
             InvokeLoadCallBack((int)ELoadType.LimitActivityRoot, instGo);

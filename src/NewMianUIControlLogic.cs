@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Common;
 using Shark;
+using ObteLix.GameManager;
 using UnityEngine;
 using LitJson;
 

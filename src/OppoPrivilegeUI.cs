@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Shark;
+using ObteLix.GameManager;
 using UnityEngine;
 
 public class OppoPrivilegeUI : ComponentBase

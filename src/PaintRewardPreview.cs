@@ -4,6 +4,7 @@ using ILRuntime.Runtime.Enviorment;
 using UnityEngine;
 using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
 using Games.Item;
+using Shark;
 
 /// <summary>
 /// Preview of the current season's painting rewards: a model, a grid of obtainable items with

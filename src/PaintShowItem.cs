@@ -3,6 +3,7 @@ using ILRuntime.Runtime.Enviorment;
 using UnityEngine;
 using AppDomain = ILRuntime.Runtime.Enviorment.AppDomain;
 using Games.Item;
+using Shark;
 
 /// <summary>
 /// A single revealed item cell. It shows the ZhanJia control for equipment ids and the common item

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Table;
 using Shark;
 
 /// <summary>

@@ -4,7 +4,6 @@ using Games.LogicObj;
 using ProtoBuf;
 using Games.GlobeDefine;
 using Games.Item;
-using Table;
 using Shark;
 /// <summary>
 /// A sub-category tab. The selected and unselected backgrounds each carry their own name label, so

@@ -3,7 +3,6 @@ using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Item;
-using Table;
 using Shark;
 
 /// <summary>

@@ -246,7 +246,7 @@ public class PlayMethodMessageUI : ComponentBase
         if (nType == 1)
         {
             // 活动
-            UIBoxBase pPanel = UIManager.GetUIByUIInfo(UIInfo.GROUP_ACTIVITY_1);
+            GameObject pPanel = UIManager.GetUIByUIInfo(UIInfo.GROUP_ACTIVITY_1);
             if (null != pPanel)
             {
                 return false;

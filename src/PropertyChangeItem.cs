@@ -1,5 +1,6 @@
 using System.Text;
 using UnityEngine;
+using Shark;
 
 /// <summary>
 /// One floating text line, used both for stat changes (plus/minus rows) and for experience gains.

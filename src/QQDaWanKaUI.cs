@@ -252,8 +252,8 @@ public class QQDaWanKaUI : ComponentBase
                 obj = NGUITools.AddChild(tran.gameObject, tran.GetChild(0).gameObject, false);
             obj.SetActive(true);
 
-            QQDaWanKaRewardItem comp = CheckAndAddComp<QQDaWanKaRewardItem>(obj);
-            comp.InitItem(undrawList[p]);
+            QQDaWanKaAwardItem comp = CheckAndAddComp<QQDaWanKaAwardItem>(obj);
+            comp.SetData(undrawList[p].Id);
         }
 
         // Repositioning after activation lays out only the active rows; the scroll view is reset

@@ -1,4 +1,3 @@
-using NetMessage;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games;
 using Games.Item;
 using Shark;
-using NetMessage;
 
 /// <summary>
 /// 选择礼包（类似于开宝箱）界面

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Games;
-using table;
 using Games.GlobeDefine;
 using Games.LogicObj;
 

@@ -5,7 +5,6 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Effect;
 using Games.FakeObject;
 using Shark;
 using Games;

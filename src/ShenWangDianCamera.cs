@@ -304,7 +304,7 @@ public class ShenWangDianCamera : MonoBehaviour
             isFinish = factorX > 1;
             if (isFinish)
             {
-                GfxEventManager.FireEvent(GfxEventType.Gfx_OnShenWangDianCameraFinish);
+                GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnShenWangDianCameraFinish);
             }
         }
         else
@@ -405,7 +405,7 @@ public class ShenWangDianCamera : MonoBehaviour
                 factorX = 1;
                 factorXX = 1;
                 factorXXX = 1;
-                GfxEventManager.FireEvent(GfxEventType.Gfx_OnShenWangDianCameraFinish);
+                GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnShenWangDianCameraFinish);
             }
         }
     }

@@ -142,7 +142,7 @@ public class StrengthenEquipPanel : ComponentBase
         fNow = 0;
         EquipExp = transform.Find("StrengthenInfo/EquipExp").gameObject;
         Effect = EquipExp.transform.Find("Effect").gameObject;
-        m_EquipItemCtrlBitNum = Utils.GetBitNumOfItemShowTypeList((int)Games.GlobeDefine.EItemShowType.装备强化);
+        m_EquipItemCtrlBitNum = Utils.GetBitNumOfItemShowTypeList((int)Shark.EItemShowType.装备强化);
 
         m_CommonItemPrefab= CommonItemManager.Instacne.GetCommonItemByCommonItemType(CommonItemType.Square_Big);
 

@@ -34,7 +34,7 @@ public class TimeLimitedTreasurePanel : ComponentBase
     private void InitVariables()
     {
         // Ticks once a second to drive UpdateCountDown.
-        CreateUpdateTimer(CTimer.UpdateTimerType.OneThousand);
+        CreateUpdateTimer(UpdateTimerType.OneThousand);
         m_IsFirst = true;
         m_ShowList = new List<Shark.SMDShopStatus>();
         m_ItemShowType = Utils.GetBitNumOfItemShowTypeList(3701);

@@ -34,7 +34,7 @@ internal class TipGotoWorldBossUILogic : ComponentBase
         CSNeedItemDesc = gameObjectList[1].GetComponent<UILabel>();
         CSItemCtrl = CheckAndAddComp<UIItemCtrl>(gameObjectList[2]);
         CSNeedMoneyDesc = gameObjectList[3].GetComponent<UILabel>();
-        BaseTitle titleComp = CheckAndAddComp<UICommonTitle>(gameObjectList[4]);
+        UICommonTitle titleComp = CheckAndAddComp<UICommonTitle>(gameObjectList[4]);
         titleComp.Init(296, true, false, MONEYTYPE.MONEYTYPE_BOUND_GOLD, MONEYTYPE.MONEYTYPE_GOLD, MONEYTYPE.MONEYTYPE_BONDS);
         m_OptionLabel = gameObjectList[5];
         m_OptionCheck = gameObjectList[6];

@@ -1100,4 +1100,39 @@ public partial class TipsBtnItem : ComponentBase
                 break;
         }
     }
+
+    /// <summary>
+    /// A path-finding item (button logic 100): its use parameters give the scene and the point
+    /// (scene, x, z). The player walks there and the item is used on arrival.
+    /// </summary>
+    private void AutoFindWayBtnOnClick(GameObject go)
+    {
+        if (m_CommonData == null || m_CommonData.UseParamList.Count < 3 || m_SelectItem == null)
+        {
+            return;
+        }
+        ClosePopUI();
+        Games.Item.CItem item = m_SelectItem;
+        AutoSearchPoint point = new AutoSearchPoint(m_CommonData.UseParamList[0], m_CommonData.UseParamList[1], m_CommonData.UseParamList[2]);
+        GameManager.gameManager.AutoSearch.BuildPath(point, true, true, 2f, (param) =>
+        {
+            Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
+            if (mainPlayer != null)
+            {
+                mainPlayer.UseItem(item);
+            }
+        });
+    }
+
+    /// <summary>Batch use: the batch popup picks how many to use.</summary>
+    private void BatchUsedBtnOnClick(GameObject go)
+    {
+        Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
+        if (mainPlayer == null || m_SelectItem == null)
+        {
+            return;
+        }
+        ClosePopUI();
+        PopBatchUsed.OpenPopBatchUsedUI(m_SelectItem, mainPlayer.UseItem, PopBatchUsed.BatchTipType.Use);
+    }
 }

@@ -3,8 +3,8 @@
 /// </summary>
 public static class UIConfig
 {
-    // The welfare hall the FuLi panel sits in.
-    public const int GmPanel = UIInfo.FuLiDaTing;
+    // The welfare (FuLi) window itself.
+    public const int GmPanel = UIInfo.FuLi;
     public const int OppoVerifyPanel = UIInfo.OppoPrivilegeUI;
     public const int OpenVipPanel = UIInfo.VipProbationPanel;
     public const int OpenItemTreasurePanel = UIInfo.TreasureUI;

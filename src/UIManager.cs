@@ -734,6 +734,22 @@ public class UIManager
         }
     }
 
+    /// <summary>
+    /// Quality colour for a label on a first-level (full screen) UI: the item quality colour set
+    /// on the label itself, so any colour tag in its text stays.
+    /// </summary>
+    public static void Set1stLevelUILabelColorByQuality(UILabel label, int quality)
+    {
+        if (label != null && quality >= 0 && quality < ColorManager.ItemQualityColor.Length)
+        {
+            string color = ColorManager.ItemQualityColor[quality];
+            if (!string.IsNullOrEmpty(color))
+            {
+                label.color = Utils.GetColorByString(color.Trim('[', ']'));
+            }
+        }
+    }
+
     public static void SetLabelColorByEnough(UILabel label, bool bEnough)
     {
         if (label != null)

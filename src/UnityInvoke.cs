@@ -95,25 +95,25 @@ public class UnityInvoke : MonoBehaviour
     [Beebyte.Obfuscator.SkipRename]
     private void SDKLoginSuccess(string jsonMsg)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_SDKLoginSuccess, jsonMsg);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_SDKLoginSuccess, jsonMsg);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void SDKLoginFail(string jsonMsg)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_SDKLoginFail, jsonMsg);      
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_SDKLoginFail, jsonMsg);      
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void SDKLoginUserRealNameInfoWithUserType(string jsonMsg)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_SDKLoginUserRealNameInfoWithUserTypeAndCpdPi, jsonMsg);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_SDKLoginUserRealNameInfoWithUserTypeAndCpdPi, jsonMsg);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void onEndOfSpeech(string jsonStr)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnEndOfSpeech, jsonStr);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnEndOfSpeech, jsonStr);
     }
 
     /// <summary>
@@ -141,7 +141,7 @@ public class UnityInvoke : MonoBehaviour
     [Beebyte.Obfuscator.SkipRename]
     private void onRequestJPushRegistrationID(string registrationID)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnRequestJPushId, registrationID);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnRequestJPushId, registrationID);
     }
 
     [Beebyte.Obfuscator.SkipRename]
@@ -208,19 +208,19 @@ public class UnityInvoke : MonoBehaviour
     [Beebyte.Obfuscator.SkipRename]
     private void UpdateOppoLaunchState(string strEmpty)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_UpdateOppoLaunchStat);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_UpdateOppoLaunchStat);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void OnRequestOrderId(string param)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnRequestOrderId);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnRequestOrderId);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void IccGameGetTradeInfo(string param)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_IccGameGetTradeInfo, param);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_IccGameGetTradeInfo, param);
     }
 
     /// <summary>
@@ -248,13 +248,13 @@ public class UnityInvoke : MonoBehaviour
             vipName = (string) jsonData["vipName"];
         if (d.Contains("vipLevel"))
             vipLevel = (int) jsonData["vipLevel"];
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnOppoVipInfo, result == 1, vipLevel, vipName);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnOppoVipInfo, result == 1, vipLevel, vipName);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void OnPayCallBack(string strProductId)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnPayCallBack, strProductId);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnPayCallBack, strProductId);
     }
 
     [Beebyte.Obfuscator.SkipRename]
@@ -267,37 +267,37 @@ public class UnityInvoke : MonoBehaviour
     [Beebyte.Obfuscator.SkipRename]
     private void OnNoGameCenterCallBack()
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnNoGameCenterCallBack);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnNoGameCenterCallBack);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     private void OnRequestPaymentVerify(string payInfoJson)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnRequestPaymentVerify, payInfoJson);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnRequestPaymentVerify, payInfoJson);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void OnBatteryStateChange(string sState)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_UpdateBatteryStateNow, sState);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_UpdateBatteryStateNow, sState);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void ShowExitGameMsgBox(string param)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_ShowExitGameMsgBox , param);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_ShowExitGameMsgBox , param);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void AndroidBackToLogin(string param)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_AndroidBackToLogin, param);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_AndroidBackToLogin, param);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void onRequestRealNameInfo(string underAge)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_RequestRealNameInfo, underAge);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_RequestRealNameInfo, underAge);
     }
     /// <summary>
     /// The string argument is ignored; a successful account switch always returns to the login UI.
@@ -305,30 +305,30 @@ public class UnityInvoke : MonoBehaviour
     [Beebyte.Obfuscator.SkipRename]
     void onSwitchAccountSuccess(string strEmpty)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_BackToLoginUI);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_BackToLoginUI);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void OnVerifyCodeCheck(string json)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnVerifyCodeCheck, json);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnVerifyCodeCheck, json);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void OnBindPhoneAccount(string json)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnBindPhoneAccount, json);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnBindPhoneAccount, json);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void OnGetBindCheck(string json)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnPhoneBindCheck, json);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnPhoneBindCheck, json);
     }
 
     [Beebyte.Obfuscator.SkipRename]
     void OnGetPhoneAreaCode(string json)
     {
-        GfxEventManager.FireEvent(GfxEventType.Gfx_OnGetPhoneAreaCode, json);
+        GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_OnGetPhoneAreaCode, json);
     }
 }

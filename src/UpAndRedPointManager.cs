@@ -811,7 +811,7 @@ public partial class UpAndRedPointManager
 		if (dayTime == 0) dayTime = 7;
 
 		int bitFlag = GetMissionMD(Shark.EMissionDataId.EMDI_OppoWeek);
-		bCycleRedPoint = !Shark.BitOperator.GetBitFlag(bitFlag, dayTime - 1);
+		bCycleRedPoint = !BitOperator.GetBitFlag(bitFlag, dayTime - 1);
 
 		lastRefreshTs = GetMissionMD(Shark.EMissionDataId.EMDI_OppoDay);
 		if (lastRefreshTs == Shark.TimeCheckHelp.CheckRefreshTime(lastRefreshTs, Shark.ERefreshType.DayRefresh)) bDailyRedPoint = false; else bDailyRedPoint = true;

@@ -15,6 +15,13 @@ using Object = UnityEngine.Object;
 
 public class Utils
 {
+    // Sound ids (Tab_Sounds) of the UI's buttons: the common click and the cancel/close.
+    public static class SoundId
+    {
+        public const int SoundUI = 22021;
+        public const int SoundCancel = 22002;
+    }
+
     private static List<string> externScreenNotLimit = null;
 
     private static float nextPayTime;
@@ -2556,6 +2563,11 @@ public class Utils
             rs |= (1 << nMoreBits[i]);
         }
         return rs;
+    }
+
+    public static int GetBitNumOfItemShowTypeList(Shark.EItemShowType eType)
+    {
+        return GetBitNumOfItemShowTypeList((int)eType);
     }
 
     /// <summary>

@@ -26,7 +26,10 @@ public class WorldBossData
     public float PosX = 0f;
     public float PosZ = 0f;
 
-    public List<int> WorldAttentionList = new List<int>();
+    /// <summary>Bosses the player follows, with their respawn time.</summary>
+    public List<SMDBossData> WorldAttentionList = new List<SMDBossData>();
+    /// <summary>Followed bosses whose coming respawn has already been announced.</summary>
+    public List<int> WorldAttentionedList = new List<int>();
     public Queue<int> ShowAttentionList = new Queue<int>();
     public List<int> MXYPersonBossDieList = new List<int>();
     public List<long> ShenShiTuTengTimeList = new List<long>();
@@ -60,6 +63,11 @@ public class WorldBossData
     public void SetBossRespawnTime(int nBossId, long time)
     {
         m_BossRespawnTime[nBossId] = time;
+        SMDBossData followed = WorldAttentionList.Find(x => x.BossId == nBossId);
+        if (followed != null)
+        {
+            followed.RespawnTime = time;
+        }
     }
 
     public List<SMDBossKillInfo> GetBossKillInfo(int nBossId)
@@ -172,14 +180,29 @@ public class WorldBossData
 
     public bool IsAttentioned(int nBossId)
     {
-        return WorldAttentionList.Contains(nBossId);
+        return WorldAttentionList.Exists(x => x.BossId == nBossId);
     }
 
+    /// <summary>Follows (bAdd) or stops following the boss, as the server confirmed.</summary>
+    public void SetAttention(int nBossId, bool bAdd)
+    {
+        WorldAttentionList.RemoveAll(x => x.BossId == nBossId);
+        WorldAttentionedList.Remove(nBossId);
+        if (bAdd)
+        {
+            SMDBossData data = new SMDBossData();
+            data.BossId = nBossId;
+            data.RespawnTime = GetBossRespawnTime(nBossId);
+            WorldAttentionList.Add(data);
+        }
+    }
+
+    /// <summary>The coming respawn of this followed boss has been announced.</summary>
     public void AddAttentionList(int nBossId)
     {
-        if (!WorldAttentionList.Contains(nBossId))
+        if (!WorldAttentionedList.Contains(nBossId))
         {
-            WorldAttentionList.Add(nBossId);
+            WorldAttentionedList.Add(nBossId);
         }
     }
 
@@ -247,7 +270,7 @@ public class WorldBossData
     {
         for (int i = 0; i < WorldAttentionList.Count; i++)
         {
-            if (!IsBossDie(WorldAttentionList[i]))
+            if (!IsBossDie(WorldAttentionList[i].BossId))
             {
                 return true;
             }

@@ -63,7 +63,7 @@ public class XianYuMainPanel : PopUIControl
     private FestivalShopLogic m_FestivalShopPanel3;
 
     //福利中心新增
-    private LuckyRollLogic m_LuckyRollPanel;
+    private LuckyRollPanelLogicNew m_LuckyRollPanel;
     private RollMissionLogic m_RollMissionPanel;
     private StarGrainShopLogic m_StarGrainShopPanel;
     
@@ -471,7 +471,7 @@ public class XianYuMainPanel : PopUIControl
                 break;
            
             case 23:
-                m_LuckyRollPanel = CheckAndAddComp<LuckyRollLogic>(go);
+                m_LuckyRollPanel = CheckAndAddComp<LuckyRollPanelLogicNew>(go);
                 m_LuckyRollPanel.ProcessInit();
                 AddCompentList(m_LuckyRollPanel);
                 page.InitControl(go);

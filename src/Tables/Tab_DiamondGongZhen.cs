@@ -10,7 +10,7 @@ namespace Shark
         public int Id;
         public List<int> AttrIdList = new List<int>();
         public List<int> AttrValueList = new List<int>();
-        public List<int> Components = new List<int>();
+        public List<string> Components = new List<string>();
         public int CostItemId;
         public int CostItemNum;
         public int Lv;
@@ -26,7 +26,7 @@ namespace Shark
             Id = DataProvider.ToInt(cells, 0);
             AttrIdList = DataProvider.ToIntList(cells, 1);
             AttrValueList = DataProvider.ToIntList(cells, 2);
-            Components = DataProvider.ToIntList(cells, 3);
+            Components = DataProvider.ToStrList(cells, 3);
             CostItemId = DataProvider.ToInt(cells, 4);
             CostItemNum = DataProvider.ToInt(cells, 5);
             Lv = DataProvider.ToInt(cells, 6);

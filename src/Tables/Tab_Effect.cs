@@ -8,7 +8,7 @@ namespace Shark
     public class Tab_Effect : ITableData
     {
         public int Id;
-        public int DelayTime;
+        public float DelayTime;
         public int Duration;
         public int EffectID;
         public string Path = "";
@@ -22,7 +22,7 @@ namespace Shark
         {
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
-            DelayTime = DataProvider.ToInt(cells, 1);
+            DelayTime = DataProvider.ToFloat(cells, 1);
             Duration = DataProvider.ToInt(cells, 2);
             EffectID = DataProvider.ToInt(cells, 3);
             Path = DataProvider.ToStr(cells, 4);

@@ -12,7 +12,7 @@ namespace Shark
         public List<int> AttrValueList = new List<int>();
         public int ItemCount;
         public int ItemId;
-        public List<int> SkillDesList = new List<int>();
+        public List<string> SkillDesList = new List<string>();
         public int StarCount;
 
         public int GetId()
@@ -28,7 +28,7 @@ namespace Shark
             AttrValueList = DataProvider.ToIntList(cells, 2);
             ItemCount = DataProvider.ToInt(cells, 3);
             ItemId = DataProvider.ToInt(cells, 4);
-            SkillDesList = DataProvider.ToIntList(cells, 5);
+            SkillDesList = DataProvider.ToStrList(cells, 5);
             StarCount = DataProvider.ToInt(cells, 6);
         }
     }

@@ -81,7 +81,8 @@ namespace Games.FakeObject
             m_FakeObjModel = new GameObject("Model_" + tab.CharModelId);
             m_FakeObjModel.transform.parent = m_FakeObjNode.transform;
             m_FakeObjModel.transform.localPosition = Vector3.zero;
-            m_ObjAnim = m_FakeObjModel.AddComponent<ObjAnimModel>(null);
+            m_ObjAnim = ComponentFactory.Inst.CheckAndCreateComponent<ObjAnimModel>(m_FakeObjModel);
+            m_ObjAnim.InitAnimation(tab.CharModelId);
             m_bHide = false;
             return true;
         }
@@ -98,6 +99,12 @@ namespace Games.FakeObject
             {
                 m_FakeObjNode.SetActive(!bHide);
             }
+        }
+
+        /// <summary>True while the model is shown.</summary>
+        public bool bShowFakeObj
+        {
+            get { return m_FakeObjNode != null && !m_bHide; }
         }
 
         public bool IsHide()

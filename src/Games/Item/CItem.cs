@@ -194,6 +194,20 @@ namespace Games.Item
             return DataInstance<Tab_DiamondBase>.Instance.GetDataById(m_nItemId) != null;
         }
 
+        public bool m_bIsDiamond
+        {
+            get { return IsDiamond(); }
+        }
+
+        /// <summary>
+        /// Ordinary (not ShenZhuang) equipment of red quality (5) or above, which ShenZhuang
+        /// strengthening takes as material.
+        /// </summary>
+        public bool IsShenZhuangStrengthenEquip()
+        {
+            return m_vEquipInfo != null && !m_vEquipInfo.IsShenZhuang && GetQuality() >= 5;
+        }
+
         public bool IsCollectionEquipMent()
         {
             return DataInstance<Tab_EquipCollectBase>.Instance.GetDataById(m_nItemId) != null;

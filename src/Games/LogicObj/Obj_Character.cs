@@ -97,6 +97,21 @@ namespace Games.LogicObj
         private bool m_bIsBorning = false;
         public bool m_IsStun = false;
         public bool m_IsFrozen = false;
+        public bool IsStun
+        {
+            get { return m_IsStun; }
+            set { m_IsStun = value; }
+        }
+        public bool IsFrozen
+        {
+            get { return m_IsFrozen; }
+            set { m_IsFrozen = value; }
+        }
+        /// <summary>Whether the server marks this object as the player's enemy (massive war).</summary>
+        public bool IsEnemyUser = false;
+        // ChiJi (battle royale): possessed state and rank.
+        public bool m_IsChiJiRuMo = false;
+        public int m_ChiJiRankId = -1;
         public bool IsImprisoned = false;
         public bool IsSpeedup = false;
         public bool IsLightState = false;
@@ -112,6 +127,48 @@ namespace Games.LogicObj
         // Binding to another object (carried by or carrying it).
         public bool m_bIsInBind = false;
         public int BindParent = -1;
+        public EObjBindType BindType = default(EObjBindType);
+        public bool IsInBind
+        {
+            get { return m_bIsInBind; }
+            set { m_bIsInBind = value; }
+        }
+        /// <summary>Server ids of the objects bound to this one.</summary>
+        protected List<int> m_BindChildren = new List<int>();
+
+        // Followers: star soul, war pet, the two MaiDian star souls and the mission companion.
+        protected Obj_StarSoul m_StarSoulObj = null;
+        public Obj_StarSoul StarSoulObj
+        {
+            get { return m_StarSoulObj; }
+            set { m_StarSoulObj = value; }
+        }
+        protected Obj_WarPet m_WarPetObj = null;
+        public Obj_WarPet WarPetObj
+        {
+            get { return m_WarPetObj; }
+            set { m_WarPetObj = value; }
+        }
+        public Obj_MaiDianStarSoul MaiDianStarSoulObj = null;
+        public Obj_MaiDianStarSoul MaiDianStarSoulObj2 = null;
+        public Obj_NpcMission NpcMissionObj = null;
+        /// <summary>Followers appear this far behind their owner.</summary>
+        protected const float FollowerDistance = 2f;
+
+        // Recreation (pose) animation: when it started and how long it blocks another.
+        protected float m_RecStartTime = 0f;
+        protected float m_RecDuration = 0f;
+        /// <summary>A pose blocks the next one for this long.</summary>
+        protected const float RecreationInterval = 3f;
+
+        // Dash skill: after the delay the object slides from m_DashFrom to m_DashTo.
+        private bool m_bDashing = false;
+        private float m_DashDelay = 0f;
+        private float m_DashElapsed = 0f;
+        private float m_DashDuration = 0f;
+        private Vector3 m_DashFrom = Vector3.zero;
+        private Vector3 m_DashTo = Vector3.zero;
+        public int CurAnimId = -1;
 
         // Name board.
         public GameObject HeadInfoBoard = null;
@@ -166,7 +223,44 @@ namespace Games.LogicObj
 
         protected override void Update()
         {
+            if (m_bDashing)
+            {
+                UpdateDash();
+                return;
+            }
             UpdateTargetMove();
+        }
+
+        /// <summary>
+        /// Dashes to (fTargetX, fTargetZ): after fDelay seconds the object slides there in
+        /// fDuration seconds. Movement stops first.
+        /// </summary>
+        public virtual void PlayDashSkill(int nDashType, float fDuration, float fDelay, float fTargetX, float fTargetZ)
+        {
+            StopMove();
+            m_DashFrom = Position;
+            m_DashTo = new Vector3(fTargetX, Position.y, fTargetZ);
+            m_DashDelay = Mathf.Max(fDelay, 0f);
+            m_DashDuration = Mathf.Max(fDuration, 0.01f);
+            m_DashElapsed = 0f;
+            m_bDashing = true;
+            FaceTo(m_DashTo);
+        }
+
+        private void UpdateDash()
+        {
+            if (m_DashDelay > 0f)
+            {
+                m_DashDelay -= Time.deltaTime;
+                return;
+            }
+            m_DashElapsed += Time.deltaTime;
+            float t = Mathf.Clamp01(m_DashElapsed / m_DashDuration);
+            Position = Vector3.Lerp(m_DashFrom, m_DashTo, t);
+            if (t >= 1f)
+            {
+                m_bDashing = false;
+            }
         }
 
         #endregion
@@ -190,6 +284,16 @@ namespace Games.LogicObj
             IsMoving = false;
             MoveTarget = null;
             m_moveTargetTrans = null;
+        }
+
+        /// <summary>Stops moving; with bInterrupt a walk animation also returns to idle.</summary>
+        public void StopMove(bool bInterrupt)
+        {
+            StopMove();
+            if (bInterrupt && CurObjAnimState == GameDefine_Globe.OBJ_ANIMSTATE.STATE_WALK)
+            {
+                SetObjAnimState(GameDefine_Globe.OBJ_ANIMSTATE.STATE_NORMOR);
+            }
         }
 
         /// <summary>
@@ -254,6 +358,31 @@ namespace Games.LogicObj
         public void SetObjAnimState(GameDefine_Globe.OBJ_ANIMSTATE state)
         {
             CurObjAnimState = state;
+        }
+
+        /// <summary>
+        /// Sets the animation state and the animation id to play (-1 keeps the current one).
+        /// Unless bForce is set, a dead object keeps its death state.
+        /// </summary>
+        public void SetObjAnimState(GameDefine_Globe.OBJ_ANIMSTATE state, int nAnimId, bool bForce = false)
+        {
+            if (!bForce && IsDie() && state != GameDefine_Globe.OBJ_ANIMSTATE.STATE_DEATH
+                && state != GameDefine_Globe.OBJ_ANIMSTATE.STATE_CORPSE)
+            {
+                return;
+            }
+            CurObjAnimState = state;
+            if (nAnimId >= 0)
+            {
+                CurAnimId = nAnimId;
+            }
+        }
+
+        /// <summary>Puts the animation state back to state so the next update picks it anew.</summary>
+        public void ResetObjAnimState(GameDefine_Globe.OBJ_ANIMSTATE state)
+        {
+            CurObjAnimState = state;
+            CurAnimId = -1;
         }
 
         public bool IsDie()
@@ -350,6 +479,38 @@ namespace Games.LogicObj
             BindParent = -1;
         }
 
+        /// <summary>The objects with these server ids are now bound to this one.</summary>
+        public void OnAddBindChildren(List<int> children)
+        {
+            for (int i = 0; i < children.Count; i++)
+            {
+                if (!m_BindChildren.Contains(children[i]))
+                {
+                    m_BindChildren.Add(children[i]);
+                }
+                Obj_Character child = ObjManager.GetInstance().FindObjCharacterInScene(children[i]);
+                if (child != null)
+                {
+                    child.m_bIsInBind = true;
+                    child.BindParent = ServerID;
+                }
+            }
+        }
+
+        /// <summary>The objects with these server ids are no longer bound to this one.</summary>
+        public void OnDeleteBindChild(List<int> children)
+        {
+            for (int i = 0; i < children.Count; i++)
+            {
+                m_BindChildren.Remove(children[i]);
+                Obj_Character child = ObjManager.GetInstance().FindObjCharacterInScene(children[i]);
+                if (child != null && child.BindParent == ServerID)
+                {
+                    child.OnUnBindOpt(Position);
+                }
+            }
+        }
+
         public virtual bool CanActiveModel()
         {
             return true;
@@ -383,8 +544,15 @@ namespace Games.LogicObj
             return !IsDie();
         }
 
+        /// <summary>Starts a pose; another cannot start until RecreationInterval has passed.</summary>
         public virtual void PlayPose(Tab_PoseBase vPoseBase)
         {
+            if (vPoseBase == null)
+            {
+                return;
+            }
+            m_RecStartTime = Time.time;
+            m_RecDuration = RecreationInterval;
         }
 
         public virtual void PlayShadowEffect()
@@ -405,6 +573,119 @@ namespace Games.LogicObj
 
         public virtual void SetHeadZhanLingIcon(bool bShow)
         {
+        }
+
+        #endregion
+
+        #region followers
+
+        /// <summary>A follower object of type T with the given model, placed behind this one.</summary>
+        private T CreateFollower<T>(string name, int nModelId) where T : Obj_Character
+        {
+            GameObject go = new GameObject(name);
+            T follower = ObjFactory.Inst.CheckAndCreateObj<T>(go);
+            follower.ModelID = nModelId;
+            Vector3 back = ObjTransform != null ? -ObjTransform.forward : Vector3.back;
+            follower.Position = Position + back * FollowerDistance;
+            return follower;
+        }
+
+        private static int StarSoulModelId(int nStarSoulId)
+        {
+            Tab_StarSoulUnitBase starSoul = DataInstance<Tab_StarSoulUnitBase>.Instance.GetDataById(nStarSoulId);
+            if (starSoul == null)
+            {
+                return -1;
+            }
+            Tab_CharSoul charSoul = DataInstance<Tab_CharSoul>.Instance.GetDataById(starSoul.CharSoulId);
+            return charSoul != null ? charSoul.CharModelId : -1;
+        }
+
+        private Obj_MaiDianStarSoul CreateMaiDianStarSoul(Obj_MaiDianStarSoul old, int nStarSoulId)
+        {
+            if (old != null)
+            {
+                ObjFactory.Inst.RemoveComponent(old);
+            }
+            int nModelId = StarSoulModelId(nStarSoulId);
+            if (nModelId < 0)
+            {
+                return null;
+            }
+            Obj_MaiDianStarSoul obj = CreateFollower<Obj_MaiDianStarSoul>("MaiDianStarSoul", nModelId);
+            obj.Owner = this as Obj_OtherPlayer;
+            return obj;
+        }
+
+        /// <summary>Replaces the star soul following this object; an id without a model removes it.</summary>
+        public void InitStarSoulModel(int nStarSoulId)
+        {
+            if (m_StarSoulObj != null)
+            {
+                ObjFactory.Inst.RemoveComponent(m_StarSoulObj);
+                m_StarSoulObj = null;
+            }
+            int nModelId = StarSoulModelId(nStarSoulId);
+            if (nModelId < 0)
+            {
+                return;
+            }
+            m_StarSoulObj = CreateFollower<Obj_StarSoul>("StarSoul", nModelId);
+            m_StarSoulObj.Owner = this as Obj_OtherPlayer;
+        }
+
+        /// <summary>The two MaiDian star souls following this object, by star soul id (up to two).</summary>
+        public void InitMaiDianStarSoulModel(List<int> starSoulIds)
+        {
+            MaiDianStarSoulObj = CreateMaiDianStarSoul(MaiDianStarSoulObj, starSoulIds.Count > 0 ? starSoulIds[0] : -1);
+            MaiDianStarSoulObj2 = CreateMaiDianStarSoul(MaiDianStarSoulObj2, starSoulIds.Count > 1 ? starSoulIds[1] : -1);
+        }
+
+        /// <summary>The mission companion built from the char soul row; it walks behind this object.</summary>
+        public void InitNpcMissionModel(int nCharSoulId)
+        {
+            if (NpcMissionObj != null)
+            {
+                NpcMissionObj.SetModelActive(false);
+                NpcMissionObj = null;
+            }
+            Tab_CharSoul charSoul = DataInstance<Tab_CharSoul>.Instance.GetDataById(nCharSoulId);
+            if (charSoul == null)
+            {
+                return;
+            }
+            GameObject go = new GameObject("NpcMission");
+            NpcMissionObj = ComponentFactory.Inst.CheckAndCreateComponent<Obj_NpcMission>(go);
+            NpcMissionObj.Init(go, this, charSoul, false);
+        }
+
+        /// <summary>The war pet with this guid (looked up in the main player's pets) follows this object.</summary>
+        public void InitWarPetModel(long nWarPetGuid)
+        {
+            int nTabId = GameManager.gameManager.PlayerDataPool.WarPetData.GetWarPetTabIdByGuid(nWarPetGuid);
+            InitWarPetModelByTableId(nTabId);
+        }
+
+        /// <summary>Replaces the war pet following this object by its Tab_WarPetBase id; -1 removes it.</summary>
+        public void InitWarPetModelByTableId(int nWarPetTabId)
+        {
+            if (m_WarPetObj != null)
+            {
+                ObjFactory.Inst.RemoveComponent(m_WarPetObj);
+                m_WarPetObj = null;
+            }
+            Tab_WarPetBase warPet = DataInstance<Tab_WarPetBase>.Instance.GetDataById(nWarPetTabId);
+            if (warPet == null)
+            {
+                return;
+            }
+            Tab_WarPetModel model = DataInstance<Tab_WarPetModel>.Instance.GetDataById(warPet.CharSoulId);
+            if (model == null)
+            {
+                return;
+            }
+            m_WarPetObj = CreateFollower<Obj_WarPet>("WarPet", model.ModelId);
+            m_WarPetObj.Owner = this as Obj_OtherPlayer;
         }
 
         #endregion
@@ -466,6 +747,54 @@ namespace Games.LogicObj
         public void SetRedNameBoard()
         {
             m_NameBoardColor = Color.red;
+        }
+
+        /// <summary>Shows or hides the name board again after the rules for it changed.</summary>
+        public void ResetNameBoard()
+        {
+            if (CanShowNameBoard())
+            {
+                InitNameBoard();
+            }
+            else
+            {
+                CloseNameBoard();
+            }
+        }
+
+        /// <summary>
+        /// Floats a board above the head with the skill name and value (skill upgrade or debuff).
+        /// The board goes away after two seconds.
+        /// </summary>
+        public void ShowDamageBoard(GameDefine_Globe.DAMAGEBOARD_TYPE type, int nValue, string skillName)
+        {
+            GameObject prefab = DamageBoardManager.BoardPrefab;
+            if (prefab == null || ObjTransform == null)
+            {
+                return;
+            }
+            GameObject board = Object.Instantiate(prefab) as GameObject;
+            board.transform.position = ObjTransform.position + Vector3.up * (DeltaHeight + 2f);
+            UILabel label = board.GetComponentInChildren<UILabel>();
+            if (label != null)
+            {
+                string sign = type == GameDefine_Globe.DAMAGEBOARD_TYPE.SKILL_DEBUFF ? "-" : "+";
+                label.text = string.Format("{0} {1}{2}", skillName ?? string.Empty, sign, nValue);
+                label.color = type == GameDefine_Globe.DAMAGEBOARD_TYPE.SKILL_DEBUFF ? Color.red : Color.green;
+            }
+            Object.Destroy(board, 2f);
+        }
+
+        /// <summary>
+        /// Opens the attribute change board (UIInfo.LeftPropertyChangeUI), which lists the changes
+        /// sent as Event_PropertyChange.
+        /// </summary>
+        public void ShowPropertyBoard()
+        {
+            if (UIManager.GetUIByUIInfo(UIInfo.LeftPropertyChangeUI) == null)
+            {
+                UIManager.ShowUI(UIInfo.LeftPropertyChangeUI);
+            }
         }
 
         #endregion

@@ -178,13 +178,13 @@ namespace Games.LogicObj
 			bool flag3 = this.m_StarSoulObj != null;
 			if (flag3)
 			{
-				ComponentFactory.Inst.RemoveComponent(this.m_StarSoulObj);
+				ObjFactory.Inst.RemoveComponent(this.m_StarSoulObj);
 				this.m_StarSoulObj = null;
 			}
 			bool flag4 = this.m_WarPetObj != null;
 			if (flag4)
 			{
-				ComponentFactory.Inst.RemoveComponent(this.m_WarPetObj);
+				ObjFactory.Inst.RemoveComponent(this.m_WarPetObj);
 				this.m_WarPetObj = null;
 			}
 		}
@@ -1164,8 +1164,8 @@ namespace Games.LogicObj
 			{
 				this.m_ObjTransform = base.gameObject.transform;
 			}
-			GfxEventManager.RegisterEvent(GfxEventType.Gfx_JoyStickMouseDrag, new GfxMyEventHandler(this.BreakCombatToPathSearch));
-			GfxEventManager.RegisterEvent(GfxEventType.Gfx_OnLastShotFinish, new GfxMyEventHandler(this.OnLastShotFinish));
+			GfxLogicBrige.GfxEventManager.RegisterEvent(GfxEventType.Gfx_JoyStickMouseDrag, new GfxMyEventHandler(this.BreakCombatToPathSearch));
+			GfxLogicBrige.GfxEventManager.RegisterEvent(GfxEventType.Gfx_OnLastShotFinish, new GfxMyEventHandler(this.OnLastShotFinish));
 			this.m_GameManagerTrans = UnityInvoke.Instance.transform;
 			// Loads the range and potion settings from preferences before Start runs.
 			this.ResetAutoCombat();

@@ -556,8 +556,8 @@ namespace Games.LogicObj
 
             // These handlers are removed before the transfer request is sent, so drag or last-shot
             // events during the transfer do not act on the old scene.
-            GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_JoyStickMouseDrag, BreakCombatToPathSearch);
-            GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_OnLastShotFinish, OnLastShotFinish);
+            GfxLogicBrige.GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_JoyStickMouseDrag, BreakCombatToPathSearch);
+            GfxLogicBrige.GfxEventManager.UnRegisterEvent(GfxEventType.Gfx_OnLastShotFinish, OnLastShotFinish);
             NetworkSystem.Instance.SendMessage(msg);
         }
 
@@ -847,6 +847,14 @@ namespace Games.LogicObj
             ChatSendMsg.MsgType = (int)ChatMessageType.CMT_MAIN_POSE;
             ChatSendMsg.Message = StrDictionary.GetClientDictionaryString(vPoseBase.TextID);
             NetworkSystem.Instance.SendMessage(ChatSendMsg);
+        }
+
+        /// <summary>Offline spawn point: the running scene's entry point, on the terrain.</summary>
+        private Vector3 DefaultPosition()
+        {
+            Tab_SceneClass sceneClass = GameManager.gameManager.m_RunningSceneClass;
+            Vector3 pos = sceneClass != null ? new Vector3(sceneClass.Entry_x, 0f, sceneClass.Entry_z) : Vector3.zero;
+            return Games.Scene.ActiveScene.GetTerrainPosition(pos);
         }
 
         public void OnPlayerEnterScene()

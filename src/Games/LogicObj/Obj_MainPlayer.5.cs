@@ -531,7 +531,7 @@ namespace Games.LogicObj
         #region 自动战斗
         public void CancelAllMoveOpt(bool bAutoSearch = false, bool bPreChangeScene = false)
         {
-            GfxEventManager.FireEvent(GfxEventType.Gfx_ReleaseJoyStick);
+            GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_ReleaseJoyStick);
             OnPlayerOptMove();
 
             // The auto search path is cleared unless the caller is the auto search itself, which
@@ -867,6 +867,47 @@ namespace Games.LogicObj
                 proto.Index = -1;
                 Shark.NetworkSystem.Instance.SendMessage(proto);
             }
+        }
+
+        /// <summary>
+        /// Whether the item may be used now: its row exists, the player's level is within its
+        /// range, the class fits and its cooldown has run out. With bShowTip the level tip is shown.
+        /// </summary>
+        public bool CheckUseItem(CItem vItem, bool bShowTip)
+        {
+            if (vItem == null || vItem.GetCommonItemTab == null)
+            {
+                return false;
+            }
+            Tab_CommonItem tab = vItem.GetCommonItemTab;
+            int nLevel = GameManager.gameManager.PlayerDataPool.AttrData.Level;
+            if (nLevel < tab.MinLevelRequire)
+            {
+                if (bShowTip)
+                {
+                    MessageTipManager.ShowTips(11618);
+                }
+                return false;
+            }
+            if (tab.MaxLevelRequire > 0 && nLevel > tab.MaxLevelRequire)
+            {
+                return false;
+            }
+            if (!EquipUtils.IsFitMenPai(tab.MenPaiRequire))
+            {
+                return false;
+            }
+            if (tab.CooldownId > 0 && !GameManager.gameManager.PlayerDataPool.CoolDownData.WhetherOutCd(tab.CooldownId))
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>A rune box opens into the bag, so it needs a free bag slot.</summary>
+        private bool CanUseRuneBox(CItem vItem)
+        {
+            return vItem != null && GameManager.gameManager.PlayerDataPool.BackPack.GetCanContainerSize() > 0;
         }
 
         /// <summary>

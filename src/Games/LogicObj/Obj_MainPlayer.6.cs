@@ -167,7 +167,7 @@ namespace Games.LogicObj
                 CurUseSkillId = -1;
                 m_fTempManualTime = 0f;
                 TempManualClickCount = 0;
-                Data.Singleton<DropItemManager>.Instance.StopPick();
+                Singleton<DropItemManager>.Instance.StopPick();
             }
             if (GameManager.gameManager.AutoSearch.IsAutoSearching)
             {

@@ -74,14 +74,9 @@ namespace Games.LogicObj
             set { m_StealthLev = value; }
         }
         public bool IsOnBloodAwakenDie = false;
-        public EObjBindType BindType = default(EObjBindType);
 
         // Followers.
         public Obj_XingHun XingHunObj = null;
-        public Obj_StarSoul StarSoulObj = null;
-        public Obj_WarPet WarPetObj = null;
-        public Obj_MaiDianStarSoul MaiDianStarSoulObj = null;
-        public Obj_MaiDianStarSoul MaiDianStarSoulObj2 = null;
         private long m_ShowWarPetId = -1;
         public virtual long ShowWarPetId
         {
@@ -113,7 +108,11 @@ namespace Games.LogicObj
         public Vector3 OptHorDir = Vector3.zero;
         public Vector3 OptVertDir = Vector3.zero;
         public float OptSpeed = 0f;
+        /// <summary>Seconds the next synced fly step waits; reset to 0 by each step from the server.</summary>
+        public float DelayTime = 0f;
         public int FancyAnimState = -1;
+        /// <summary>QingXuan: what the player hands in (0 none, 1 and 2 the two kinds).</summary>
+        public int QXSubmitType = 0;
 
         public int WingEffectId = -1;
         public int LingGangStepLevel = 0;

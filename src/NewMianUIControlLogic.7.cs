@@ -4,8 +4,6 @@ using Common;
 using Common.Utils;
 using Common.Global;
 
-namespace GameLoader.Controllers.MainUIControl
-{
     //-----------NEW---------------
 
     public partial class NewMianUIControlLogic : ComponentBase
@@ -232,7 +230,7 @@ namespace GameLoader.Controllers.MainUIControl
                         // this panel always starts hidden.
                         instGo.SetActive(defaultVisible);
                         ResetObjName(instGo);
-                        CheckAndAddComp<AutoFindWayLogic>(instGo, true);
+                        CheckAndAddComp<Games.AutoFindWayLogic>(instGo, true);
                         instGo.SetActive(false);
                         m_BottomDict.Add(199, instGo);
                     InvokeLoadCallBack(199, instGo);
@@ -268,7 +266,7 @@ namespace GameLoader.Controllers.MainUIControl
                         // checked and added separately.
                         CheckAndAddComp<GuildZhaoJiLogic>(instGo,true);
                         CheckAndAddComp<LimitActivityLogic>(instGo,true);
-                        CheckAndAddComp<BossFirstKillLike>(instGo,true);
+                        CheckAndAddComp<Games.BossFirstKillLike>(instGo, true);
                         ResetObjName(instGo);
                         m_BottomDict.Add(359, instGo);
                     InvokeLoadCallBack(359, instGo);
@@ -730,4 +728,3 @@ namespace GameLoader.Controllers.MainUIControl
         /// </summary>
         public int[] m_ShouHuIds = new int[] { 110010043, 110010053, 110010063, 110010073 };
     }
-}

@@ -1,0 +1,7 @@
+/// <summary>Effect quality the player picks in the settings.</summary>
+public enum EffectMode
+{
+    Low = 0,
+    Medium = 1,
+    High = 2,
+}

@@ -1,0 +1,66 @@
+using UnityEngine;
+using Shark;
+
+/// <summary>
+/// Sub-panel for changing the second password: the old password, the new password and the answer
+/// to the security question. Button 0 confirms, 1 closes; the fields are cleared on hide.
+/// </summary>
+public class Level2PwdChangePwdPanel : ComponentBase
+{
+    private UIInput m_OldInput;
+    private UIInput m_NewInput;
+    private UIInput m_AnswerInput;
+
+    public override void Awake()
+    {
+        AttributeList RefParams = GetAttrList();
+        m_OldInput = RefParams.m_lstGameObj[0].GetComponent<UIInput>();
+        m_NewInput = RefParams.m_lstGameObj[1].GetComponent<UIInput>();
+        m_AnswerInput = RefParams.m_lstGameObj[2].GetComponent<UIInput>();
+        RefParams.m_lstUIButton[0].onClick.Add(new EventDelegate(OnClickTrue));
+        RefParams.m_lstUIButton[1].onClick.Add(new EventDelegate(OnClickClose));
+        m_OldInput.GetComponent<UIButton>().onClick.Add(new EventDelegate(InputClick));
+        m_NewInput.GetComponent<UIButton>().onClick.Add(new EventDelegate(InputClick));
+        m_AnswerInput.GetComponent<UIButton>().onClick.Add(new EventDelegate(InputClick));
+    }
+
+    public override void OnDisable()
+    {
+        m_OldInput.value = "";
+        m_NewInput.value = "";
+        m_AnswerInput.value = "";
+    }
+
+    private void InputClick()
+    {
+        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+    }
+
+    public override void OnDestroy()
+    {
+        OnDisable();
+    }
+
+    public void OnClickClose()
+    {
+        GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
+        OnDisable();
+        UIAnimationUtil.CommonCloseUI(gameObject, new EventDelegate.Callback(FinishCallBack), null, false);
+    }
+
+    private void FinishCallBack()
+    {
+        gameObject.SetActive(false);
+    }
+
+    public void OnClickTrue()
+    {
+        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        CG_SetLevel2Pwd_Ask msg = new CG_SetLevel2Pwd_Ask();
+        msg.Level2PwdType = (int)Level2PwdType.Operate4PasswordAndCompareQuestion;
+        msg.strParam_1 = m_OldInput.value;
+        msg.strParam_2 = m_NewInput.value;
+        msg.strParam_3 = m_AnswerInput.value;
+        NetworkSystem.Instance.SendMessage(msg);
+    }
+}
