@@ -1,4 +1,7 @@
-public enum ActivityBaseId
+/// <summary>
+/// ActivityBaseId: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class ActivityBaseId
 {
-    Seal = 0,
+    public const int Seal = 0;
 }

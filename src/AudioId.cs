@@ -1,6 +1,9 @@
-public enum AudioId
+/// <summary>
+/// AudioId: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class AudioId
 {
-    UI_BUTTON_OK = 0,
-    UI_BUTTON_TAB,
-    UI_BUTTON_CANCEL,
+    public const int UI_BUTTON_OK = 0;
+    public const int UI_BUTTON_TAB = 1;
+    public const int UI_BUTTON_CANCEL = 2;
 }

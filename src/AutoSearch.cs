@@ -73,9 +73,9 @@ public class AutoSearch
         m_Callback = callback;
         m_CallbackParam = param;
         IsAutoSearching = true;
-        if (endPoint.SceneId != GameManager.gameManager.RunningScene)
+        if (endPoint.SceneID != GameManager.gameManager.RunningScene)
         {
-            SceneCached.Set(endPoint.SceneId);
+            SceneCached.Set(endPoint.SceneID);
         }
         else
         {
@@ -126,7 +126,7 @@ public class AutoSearch
         if (!SceneCached.IsEmpty())
         {
             // Waiting for the target scene; once the player is in it the walk starts.
-            if (GameManager.gameManager.RunningScene != m_EndPoint.SceneId || MainPlayer == null)
+            if (GameManager.gameManager.RunningScene != m_EndPoint.SceneID || MainPlayer == null)
             {
                 return;
             }

@@ -1,6 +1,9 @@
-public enum BatteryRefreshType
+/// <summary>
+/// BatteryRefreshType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class BatteryRefreshType
 {
-    TIME = 0,
-    BATTERYPOWER,
-    BATTERYSTATE,
+    public const int TIME = 0;
+    public const int BATTERYPOWER = 1;
+    public const int BATTERYSTATE = 2;
 }

@@ -3,9 +3,9 @@
 /// byte n / 8; bit n of a number is (value >> n) &amp; 1. Indexes outside the word or array read
 /// as unset and are not written.
 /// </summary>
-public class BitOperator
+public static class BitOperator
 {
-    public static bool GetBitFlag(byte[] bits, int nIndex)
+    public static bool GetBitFlag(this byte[] bits, int nIndex)
     {
         if (bits == null || nIndex < 0 || nIndex / 8 >= bits.Length)
         {

@@ -1,4 +1,7 @@
-public enum CardIconType
+/// <summary>
+/// CardIconType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class CardIconType
 {
-    CT_Normal = 0,
+    public const int CT_Normal = 0;
 }

@@ -30,6 +30,29 @@ public class ColorManager
     public static string[] ChatNameColor = new string[GlobeVar.ChatNameColor.Length];
     public static string MainChatNameColor = "";
     public static string[] GuildBattleCampColor = new string[GlobeVar.GuildBattleCampColor.Length];
+
+    /// <summary>
+    /// Slots of ItemQualityColor, which is indexed by item quality (see Utils.GetItemNameColor:
+    /// 1 green, 2 blue, 3 purple, 4 orange, 5 red); slot 0 is the plain colour of quality 0.
+    /// </summary>
+    public enum ItemQualityColorIndex
+    {
+        Grey = 0,
+        Green = 1,
+        Blue = 2,
+        Purple = 3,
+        Orange = 4,
+        Red = 5,
+    }
+
+    /// <summary>
+    /// ItemQualityColor slot of a cost text: green when the cost can be paid, red when it cannot.
+    /// </summary>
+    public enum FONT_COLOR_TYPE
+    {
+        CAN = ItemQualityColorIndex.Green,
+        NO = ItemQualityColorIndex.Red,
+    }
     /// <summary>
     /// Must run after the client string dictionary is loaded, since every entry is read from it.
     /// Each result wraps the dictionary text in square brackets, so a value of "ff0000" becomes

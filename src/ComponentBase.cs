@@ -39,6 +39,21 @@ public static class ComponentBaseTool
         return resultComp as T;
     }
 
+    /// <summary>The component of type T on obj, made when missing; not attached to any parent component.</summary>
+    public static T CheckAndAddComp<T>(this GameObject obj, bool needInit = true, GameObject preObj = null) where T : ComponentBase
+    {
+        return obj.AddComponent<T>(null, needInit, preObj);
+    }
+
+    /// <summary>Points the button's click at the given callback, replacing what it called before.</summary>
+    public static void ReLocateCmp(this UIButton btn, EventDelegate.Callback callback)
+    {
+        if (btn != null)
+        {
+            EventDelegate.Set(btn.onClick, callback);
+        }
+    }
+
     private static ComponentBase StaticAddComp2Comp(ComponentBase com, ComponentBase baseCom)
     {
         if (baseCom != null)
@@ -377,6 +392,12 @@ public class ComponentBase
                     where T : ComponentBase
     {
         return gameObject.GetComponent<T>();
+    }
+
+    /// <summary>The engine component of type T on this component's GameObject.</summary>
+    public T GetComponent<T>()
+    {
+        return gameObject != null ? gameObject.GetComponent<T>() : default(T);
     }
 
     public T CreateComponent<T>(T cl, GameObject obj) where T : new()

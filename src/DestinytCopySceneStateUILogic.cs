@@ -462,7 +462,7 @@ internal class DestinytCopySceneStateUILogic : ComponentBase
                     Transform tranEffectPointParant = fakeObjTransform.Find("EffectPoint");
                     if (tranEffectPointParant != null)
                     {
-                        EffectManager.Instance.CreateEffect("WSScene/2_tianming_xinghun_qi_cz_0" + (desData.Id % 100), tranEffectPointParant.gameObject, groupName: "DestinyCopySceneUIEffect");
+                        EffectManager.Instance.CreateEffect("WSScene/2_tianming_xinghun_qi_cz_0" + (desData.Id % 100), tranEffectPointParant.gameObject, strGroupName: "DestinyCopySceneUIEffect");
                     }
                 }
             }

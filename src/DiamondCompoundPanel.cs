@@ -53,7 +53,7 @@ public class DiamondCompoundPanel : ComponentBase
 
     private void RunStartDelegates()
     {
-        if (!m_Started && !IsActive)
+        if (!m_Started && !IsActive && (gameObject == null || !gameObject.activeInHierarchy))
         {
             return;
         }

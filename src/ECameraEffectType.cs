@@ -1,4 +1,7 @@
-public enum ECameraEffectType
+/// <summary>
+/// ECameraEffectType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class ECameraEffectType
 {
-    FadeInOut = 0,
+    public const int FadeInOut = 0;
 }

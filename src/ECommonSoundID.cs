@@ -1,5 +1,8 @@
-public enum ECommonSoundID
+/// <summary>
+/// ECommonSoundID: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class ECommonSoundID
 {
-    ECommonSoundID_ButtonClick = 0,
-    ECommonSoundID_HookClick,
+    public const int ECommonSoundID_ButtonClick = 0;
+    public const int ECommonSoundID_HookClick = 1;
 }

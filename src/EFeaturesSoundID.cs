@@ -1,5 +1,8 @@
-public enum EFeaturesSoundID
+/// <summary>
+/// EFeaturesSoundID: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EFeaturesSoundID
 {
-    OtherEvent_CloseUI = 0,
-    ClickCancel,
+    public const int OtherEvent_CloseUI = 0;
+    public const int ClickCancel = 1;
 }

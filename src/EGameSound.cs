@@ -1,5 +1,8 @@
-public enum EGameSound
+/// <summary>
+/// EGameSound: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EGameSound
 {
-    SOUND_UI_015 = 0,
-    SOUND_UI_003,
+    public const int SOUND_UI_015 = 0;
+    public const int SOUND_UI_003 = 1;
 }

@@ -1,4 +1,7 @@
-public enum EItemParseShowTypeDef
+/// <summary>
+/// EItemParseShowTypeDef: numbers the code passes where a plain EItemShowType is expected.
+/// </summary>
+public static class EItemParseShowTypeDef
 {
-    EIPSTD_ChatCell = 0,
+    public const Shark.EItemShowType EIPSTD_ChatCell = (Shark.EItemShowType)0;
 }

@@ -1,4 +1,7 @@
-public enum EMissionGroupIndex
+/// <summary>
+/// EMissionGroupIndex: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EMissionGroupIndex
 {
-    MissionGroup_RuneFirst = 0,
+    public const int MissionGroup_RuneFirst = 0;
 }

@@ -1,4 +1,7 @@
-public enum EPanelState
+/// <summary>
+/// EPanelState: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EPanelState
 {
-    mainpanel = 0,
+    public const int mainpanel = 0;
 }

@@ -1,4 +1,7 @@
-public enum EShowItemSource
+/// <summary>
+/// EShowItemSource: numbers the code passes where a plain EItemShowType is expected.
+/// </summary>
+public static class EShowItemSource
 {
-    EShowItemSource_2018_WorldBoss = 0,
+    public const Shark.EItemShowType EShowItemSource_2018_WorldBoss = (Shark.EItemShowType)0;
 }

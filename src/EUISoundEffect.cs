@@ -1,5 +1,8 @@
-public enum EUISoundEffect
+/// <summary>
+/// EUISoundEffect: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EUISoundEffect
 {
-    NewModelShow = 0,
-    BtnClick,
+    public const int NewModelShow = 0;
+    public const int BtnClick = 1;
 }

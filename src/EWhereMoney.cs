@@ -1,4 +1,7 @@
-public enum EWhereMoney
+/// <summary>
+/// EWhereMoney: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EWhereMoney
 {
-    GoldBind = 0,
+    public const int GoldBind = 0;
 }

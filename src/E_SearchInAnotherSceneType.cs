@@ -1,4 +1,7 @@
-public enum E_SearchInAnotherSceneType
+/// <summary>
+/// E_SearchInAnotherSceneType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class E_SearchInAnotherSceneType
 {
-    NPCSearch = 0,
+    public const int NPCSearch = 0;
 }

@@ -45,8 +45,8 @@ class EffectManager
     public void CreateEffect(
         string strEffectPath,
         GameObject vObjToAttach,
-        int nDelayTime,
-        string strGroupName,
+        int nDelayTime = 0,
+        string strGroupName = null,
         int nDeleteTime = 5000,
         EffectLoadTask.PlayEffectDelegate delPlayEffect = null,
         bool usePathCache = false)
@@ -72,6 +72,27 @@ class EffectManager
         }
         GameManager.gameManager.ABManager.AddLoadTask(
                new EffectLoadTask(path, vObjToAttach, -1, delPlayEffect, null, nDelayTime, nDeleteTime, new EffectLoadTask.OnEffectLoad(OnEffectLoad), vObjToAttach, strGroupName));
+    }
+
+    /// <summary>
+    /// 特效放在哪个池里; 这里的特效不入池, 只按路径和分组创建
+    /// </summary>
+    public enum EffectPoolType
+    {
+        NGUIPool,
+    }
+
+    /// <summary>
+    /// 特效相对物体的排序
+    /// </summary>
+    public enum SortingOrderType
+    {
+        BehindGameObject,
+    }
+
+    public void CreateEffect(string strEffectPath, GameObject vObjToAttach, EffectPoolType ePoolType, string strGroupName)
+    {
+        CreateEffect(strEffectPath, vObjToAttach, 0, strGroupName);
     }
 
     /// <summary>

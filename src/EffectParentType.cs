@@ -1,4 +1,7 @@
-public enum EffectParentType
+/// <summary>
+/// EffectParentType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EffectParentType
 {
-    FixedParent = 0,
+    public const int FixedParent = 0;
 }

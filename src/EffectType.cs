@@ -1,4 +1,7 @@
-public enum EffectType
+/// <summary>
+/// EffectType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EffectType
 {
-    UI = 0,
+    public const int UI = 0;
 }

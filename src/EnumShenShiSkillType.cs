@@ -1,6 +1,9 @@
-public enum EnumShenShiSkillType
+/// <summary>
+/// EnumShenShiSkillType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EnumShenShiSkillType
 {
-    SkillType_Best = 0,
-    SkillType_Higher,
-    Normal,
+    public const int SkillType_Best = 0;
+    public const int SkillType_Higher = 1;
+    public const int Normal = 2;
 }

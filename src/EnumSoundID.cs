@@ -1,4 +1,7 @@
-public enum EnumSoundID
+/// <summary>
+/// EnumSoundID: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class EnumSoundID
 {
-    EFFECT_ClickButton = 0,
+    public const int EFFECT_ClickButton = 0;
 }

@@ -285,7 +285,7 @@ public class EquipGhostItem : ComponentBase
         {
             m_ItemName.SetLabel(m_Item.GetName());
             string colorStr = Utils.GetItemNameColor(m_Item.GetQuality());
-            m_ItemName.color = colorStr.GetColorByString();
+            m_ItemName.color = Utils.GetColorByString(colorStr);
             m_LabNoEquipName.SetLabel(string.Empty);
         }
         else
@@ -340,19 +340,19 @@ public class EquipGhostItem : ComponentBase
         // Colours differ by state; an equipped slot with no item keeps its current colours.
         if (m_Type == EEquipGhostStateType.Type_CanOpen)
         {
-            m_LabNoEquipName.color = "4E3831".GetColorByString();
-            m_ParamLabel.color = "6C6C6C".GetColorByString();
+            m_LabNoEquipName.color = Utils.GetColorByString("4E3831");
+            m_ParamLabel.color = Utils.GetColorByString("6C6C6C");
         }
         else if (m_Type == EEquipGhostStateType.Type_NoOpen || m_Type == EEquipGhostStateType.Type_NoEquip)
         {
-            m_LabNoEquipName.color = "4E3831".GetColorByString();
-            m_ParamLabel.color = "F93F4C".GetColorByString();
+            m_LabNoEquipName.color = Utils.GetColorByString("4E3831");
+            m_ParamLabel.color = Utils.GetColorByString("F93F4C");
         }
         else
         {
             if (m_EquipItem != null)
             {
-                m_ParamLabel.color = "4E3831".GetColorByString();
+                m_ParamLabel.color = Utils.GetColorByString("4E3831");
             }        
         }
     }

@@ -70,7 +70,7 @@ public class FirstRechargeTip : ComponentBase
             new EventDelegate.Callback(OnTweenOver));
 
         // 特效：表现UI上面的赠送那个特效
-        EffectManager.Instance.CreateEffect("WSUIeffect/WS_UI_lingqu_01_tip", m_Effect, 0, mGroupName: "RechargeTipEffect");
+        EffectManager.Instance.CreateEffect("WSUIeffect/WS_UI_lingqu_01_tip", m_Effect, 0, strGroupName: "RechargeTipEffect");
     }
 
     private void InitAttr()

@@ -1,5 +1,8 @@
-public enum FixedSoundID
+/// <summary>
+/// FixedSoundID: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class FixedSoundID
 {
-    TAB_BASE_ATTR_BTN = 0,
-    WX_UI_XULIAN_OFF,
+    public const int TAB_BASE_ATTR_BTN = 0;
+    public const int WX_UI_XULIAN_OFF = 1;
 }

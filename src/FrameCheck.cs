@@ -6,6 +6,9 @@ using UnityEngine;
 /// </summary>
 public class FrameCheck
 {
+    /// <summary>When (Time.time) the player last turned down the offer to lower the quality; -1 never.</summary>
+    public static float RefuseTime = -1f;
+
     private float m_fLastTime = 0f;
     private int m_nFrames = 0;
     private float m_fFps = 0f;

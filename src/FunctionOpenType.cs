@@ -1,4 +1,7 @@
-public enum FunctionOpenType
+/// <summary>
+/// FunctionOpenType: numbers the code passes where a plain int is expected.
+/// </summary>
+public static class FunctionOpenType
 {
-    FunctionOpenType_ShenWangZhanLing = 0,
+    public const int FunctionOpenType_ShenWangZhanLing = 0;
 }

@@ -58,6 +58,18 @@ internal class MyStrBuilder
             toRelease = null;
         }
     }
+
+    /// <summary>The builder's text; the builder goes back to the pool.</summary>
+    static public string ToStrRecycle(StringBuilder toRelease)
+    {
+        if (toRelease == null)
+        {
+            return string.Empty;
+        }
+        string text = toRelease.ToString();
+        Recycle(toRelease);
+        return text;
+    }
 }
 
 /// <summary>

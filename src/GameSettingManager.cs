@@ -26,6 +26,7 @@ public class GameSettingManager
             }
             return m_GroupPointRoot;
         }
+        set { m_GroupPointRoot = value; }
     }
 
     public GC_PushSet_Ret PushSet

@@ -1,4 +1,7 @@
-public enum Game_Event
+/// <summary>
+/// Names of the game events reported to the SDK's event log (the "event_type" of its JSON).
+/// </summary>
+public static class Game_Event
 {
-    EVENT_NAME_GAME_RESUME = 0,
+    public const string EVENT_NAME_GAME_RESUME = "game_resume";
 }

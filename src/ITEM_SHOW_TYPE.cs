@@ -1,4 +1,7 @@
-public enum ITEM_SHOW_TYPE
+/// <summary>
+/// ITEM_SHOW_TYPE: numbers the code passes where a plain EItemShowType is expected.
+/// </summary>
+public static class ITEM_SHOW_TYPE
 {
-    SHOW_TYPE_WARPET = 0,
+    public const Shark.EItemShowType SHOW_TYPE_WARPET = (Shark.EItemShowType)0;
 }

@@ -17,6 +17,7 @@ public class JieYuanItemCtrl : ComponentBase
     public GameObject m_NewTitle;
     public GameObject m_Select;
     public GameObject m_QualityEffect;
+    public GameObject m_Better;
     public bool bIsGetPath = false;
 
     private SMDJieYuanItemUnit m_Item = null;
@@ -53,6 +54,7 @@ public class JieYuanItemCtrl : ComponentBase
         m_NewTitle = FindObj("New");
         m_Select = FindObj("Select");
         m_QualityEffect = FindObj("QualityEffect");
+        m_Better = FindObj("Better");
         SetBtnOnClick();
     }
 
@@ -126,6 +128,15 @@ public class JieYuanItemCtrl : ComponentBase
         if (m_Select != null)
         {
             m_Select.SetActive(bSelect);
+        }
+    }
+
+    /// <summary>Shows the arrow saying this piece is better than the one worn.</summary>
+    public void ShowBetterEffect(bool bShow)
+    {
+        if (m_Better != null)
+        {
+            m_Better.SetActive(bShow);
         }
     }
 

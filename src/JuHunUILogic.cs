@@ -223,13 +223,13 @@ public class JuHunUILogic : ComponentBase
 	public void InitBind()
 	{
 		m_attrlist = GetAttrList();
-		EquipedList[0] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[40], addToParent: true);
-		EquipedList[1] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[41], addToParent: true);
-		EquipedList[2] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[42], addToParent: true);
-		EquipedList[3] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[43], addToParent: true);
-		EquipedList[4] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[44], addToParent: true);
-		EquipedList[5] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[45], addToParent: true);
-		Core = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[0], addToParent: true);
+		EquipedList[0] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[40]);
+		EquipedList[1] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[41]);
+		EquipedList[2] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[42]);
+		EquipedList[3] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[43]);
+		EquipedList[4] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[44]);
+		EquipedList[5] = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[45]);
+		Core = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[0]);
 		UICustomWrapContent components = m_attrlist.m_lstGameObj[1].GetComponent<UICustomWrapContent>();
 		m_RankWrapContentHelp = UIWrapContentHelper.Create(components);
 		m_RankWrapContentHelp.OnRenderEvent = OnRenderWrapContentRank;
@@ -251,8 +251,8 @@ public class JuHunUILogic : ComponentBase
 		LevelUpBg1 = m_attrlist.m_lstGameObj[16];
 		LevelUpBg2 = m_attrlist.m_lstGameObj[17];
 		LevelUpPanel = m_attrlist.m_lstGameObj[19];
-		LevelUpCore = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[20], addToParent: true);
-		LevelUpEquip = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[21], addToParent: true);
+		LevelUpCore = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[20]);
+		LevelUpEquip = CheckAndAddComp<UIItemCtrl>(m_attrlist.m_lstGameObj[21]);
 		LevelUpAttr[0] = m_attrlist.m_lstGameObj[22].GetComponent<UILabel>();
 		LevelUpAttr[1] = m_attrlist.m_lstGameObj[23].GetComponent<UILabel>();
 		LevelUpAttr[2] = m_attrlist.m_lstGameObj[24].GetComponent<UILabel>();
@@ -360,7 +360,7 @@ public class JuHunUILogic : ComponentBase
 	public void OnDecomposeUnitClick(GameObject go)
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
-		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(go, addToParent: true);
+		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(go);
 		if (itemCtrl == null)
 		{
 			return;
@@ -376,7 +376,7 @@ public class JuHunUILogic : ComponentBase
 		if (itemCtrl.IsSelect)
 		{
 			DecomposeItemList.Remove(itemCtrl.Item.ItemGuid);
-			itemCtrl.SetSelect(value: false);
+			itemCtrl.SetSelect(false);
 		}
 		else
 		{
@@ -384,7 +384,7 @@ public class JuHunUILogic : ComponentBase
 			{
 				DecomposeItemList.Add(itemCtrl.Item.ItemGuid);
 			}
-			itemCtrl.SetSelect(value: true);
+			itemCtrl.SetSelect(true);
 		}
 		ResetDecomposeExp();
 	}
@@ -543,7 +543,7 @@ public class JuHunUILogic : ComponentBase
 
 	public void OnBagUnitDoubleClick(GameObject go)
 	{
-		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(go, addToParent: true);
+		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(go);
 		if (itemCtrl == null)
 		{
 			return;
@@ -564,7 +564,7 @@ public class JuHunUILogic : ComponentBase
 
 	private void OnBagUnitClick(GameObject obj)
 	{
-		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(obj, addToParent: true);
+		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(obj);
 		if (itemCtrl == null || itemCtrl.Item == null)
 		{
 			return;
@@ -593,7 +593,7 @@ public class JuHunUILogic : ComponentBase
 
 	public void OnEquipUnitDoubleClick(GameObject go)
 	{
-		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(go, addToParent: true);
+		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(go);
 		if (itemCtrl == null)
 		{
 			return;
@@ -613,7 +613,7 @@ public class JuHunUILogic : ComponentBase
 
 	private void OnEquipUnitClick(GameObject obj)
 	{
-		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(obj, addToParent: true);
+		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(obj);
 		if (itemCtrl == null || itemCtrl.Item == null)
 		{
 			return;
@@ -794,7 +794,7 @@ public class JuHunUILogic : ComponentBase
 			int num = nIndex * 5 + i;
 			GameObject gameObject = vObj.transform.GetChild(i).gameObject;
 			gameObject.name = num.ToString();
-			UIItemCtrl ctrl = CheckAndAddComp<UIItemCtrl>(gameObject, addToParent: true);
+			UIItemCtrl ctrl = CheckAndAddComp<UIItemCtrl>(gameObject);
 			ResetBagUnit(ctrl, num);
 		}
 	}
@@ -857,7 +857,7 @@ public class JuHunUILogic : ComponentBase
 	private void ShowDecomposePanel(GameObject go)
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
-		UIAnimationUtil.AddPopUIAnimation(1, DecomposePanel, autoClose: false);
+		UIAnimationUtil.AddPopUIAnimation(1, DecomposePanel);
 		// Clears the click handlers on the six slots while the decompose panel is open. The core
 		// slot is not cleared.
 		for (int i = 0; i < EquipedList.Length; i++)
@@ -933,12 +933,12 @@ public class JuHunUILogic : ComponentBase
 	private void ResetDecomposeUnit(Transform trans, SMDJuHunDataUnit vUnit, bool bSelect)
 	{
 		bool isEmpty = vUnit == null;
-		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(trans.gameObject, addToParent: true);
+		UIItemCtrl itemCtrl = CheckAndAddComp<UIItemCtrl>(trans.gameObject);
 		if (itemCtrl == null)
 		{
 			return;
 		}
-		itemCtrl.SetSelect(value: false);
+		itemCtrl.SetSelect(false);
 		if (isEmpty)
 		{
 			itemCtrl.ChangeItem(null);
@@ -1219,7 +1219,7 @@ public class JuHunUILogic : ComponentBase
 
 	private void ShowLevelUpPanel(long lGuid)
 	{
-		UIAnimationUtil.AddPopUIAnimation(2, LevelUpPanel, autoClose: false);
+		UIAnimationUtil.AddPopUIAnimation(2, LevelUpPanel);
 		InitLevelUpPanel(lGuid);
 		tp1.ResetToBeginning();
 		tp2.ResetToBeginning();
@@ -1428,7 +1428,7 @@ public class JuHunUILogic : ComponentBase
 
 	public void SelectFirstItem()
 	{
-		CreateAndAddTimer(0.02f, 0f, 1, countOutScale: false, SelectItem, null);
+		CreateAndAddTimer(0.02f, 0f, 1, false, SelectItem, null);
 	}
 
 	/// <summary>

@@ -25,6 +25,12 @@ public class LogModule
         UnityEngine.Debug.Log(Format(msg, args));
     }
 
+    /// <summary>A value logged as it prints (a number, an id).</summary>
+    public static void DebugLog(object value)
+    {
+        UnityEngine.Debug.Log(value);
+    }
+
     public static void WarningLog(string msg, params object[] args)
     {
         UnityEngine.Debug.LogWarning(Format(msg, args));

@@ -7,6 +7,28 @@ public class MessageTipManager
 {
     private Queue<CacheTipInfo> m_CachedTips = new Queue<CacheTipInfo>();
 
+    /// <summary>Seconds each floating tip takes to fade.</summary>
+    public float TipsIntervalTime = 1.5f;
+
+    /// <summary>New equipment waiting to be offered by the equipment tip (EquipMessageTips).</summary>
+    public Queue<Games.Item.CItem> CacheEquipTips = new Queue<Games.Item.CItem>();
+
+    /// <summary>Queues new equipment for the equipment tip.</summary>
+    public void AddEquipTips(Games.Item.CItem item)
+    {
+        if (item != null && !CacheEquipTips.Contains(item))
+        {
+            CacheEquipTips.Enqueue(item);
+        }
+    }
+
+    /// <summary>Tips still waiting belong to the old scene: they are dropped.</summary>
+    public void OnChangeScenClearTips()
+    {
+        m_CachedTips.Clear();
+        CacheEquipTips.Clear();
+    }
+
     private static MessageTipManager Current
     {
         get { return GameManager.gameManager != null ? GameManager.gameManager.MessagtTipManager : null; }

@@ -414,7 +414,7 @@ public class MissionShortCutItem : ComponentBase
                     m_strMissionDesc = StrDictionary.GetClientDictionaryString(11407);
                     break;
             }
-            string strDesc = MyStrBuilder.Get().Append("[FBFFFF]").Append(m_strMissionDesc).Append(m_strMissionTime).Value;
+            string strDesc = MyStrBuilder.ToStrRecycle(MyStrBuilder.Get().Append("[FBFFFF]").Append(m_strMissionDesc).Append(m_strMissionTime));
             descLabel.text = strDesc;
 
             //任务寻路，刷新
@@ -553,14 +553,14 @@ public class MissionShortCutItem : ComponentBase
                         nCurSession = 1;
 
                     string sRoundTitle = StrDictionary.GetClientDictionaryString(tbl.RoundTitle, nCurRound, tbl.Rounds, nCurSession, tbl.Sessions, nRemain, tbl.DoubleExp);
-                    var aName = MyStrBuilder.Get().Append(sColor).Append(sLvl).Append(vMissionDictionary.MissionName)
-                        .Append("[-]").Append("[90D4FF]").Append(sRoundTitle).Value;
+                    var aName = MyStrBuilder.ToStrRecycle(MyStrBuilder.Get().Append(sColor).Append(sLvl).Append(vMissionDictionary.MissionName)
+                        .Append("[-]").Append("[90D4FF]").Append(sRoundTitle));
                     return aName;
                 }
             }
             else
             {
-                return MyStrBuilder.Get().Append(sColor).Append(sLvl).Append(vMissionDictionary.MissionName).Value;
+                return MyStrBuilder.ToStrRecycle(MyStrBuilder.Get().Append(sColor).Append(sLvl).Append(vMissionDictionary.MissionName));
             }
         }
 
@@ -930,7 +930,7 @@ public class MissionShortCutItem : ComponentBase
         m_fLabelIntervalTime = 0.5f;
         UpdateMissionTime();
         m_strMissionDesc = GameManager.gameManager.MissionManager.GetMissionFollowFormatTxt(MissionUnit);
-        string strDesc = MyStrBuilder.Get().Append("[FBFFFF]").Append(m_strMissionDesc).Append(m_strMissionTime).Value;
+        string strDesc = MyStrBuilder.ToStrRecycle(MyStrBuilder.Get().Append("[FBFFFF]").Append(m_strMissionDesc).Append(m_strMissionTime));
         descLabel.text = strDesc;
     }
 

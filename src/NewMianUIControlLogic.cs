@@ -34,7 +34,6 @@ public partial class NewMianUIControlLogic : ComponentBase
     private TweenPosition m_BottomLeftTweenPosition;
     private TweenPosition m_BottomRightTweenPosition;
     private TweenPosition m_LeftTweenPostion;
-    private Vector3 m_ClosePos;
 
     private Dictionary<int, GameObject> m_TopDict;
     private Dictionary<int, GameObject> m_TopRightDict;
@@ -73,7 +72,6 @@ public partial class NewMianUIControlLogic : ComponentBase
     private const float m_ShowDuration = 0.4f;
     private const float m_CloseDuration = 0.1f;
     private UIPanel m_Panel;
-    private float m_fCacheAlpha;
     private ScreenOrientation lastOrientation;
     private GameObject m_progressBarGo;
     #endregion
@@ -81,16 +79,7 @@ public partial class NewMianUIControlLogic : ComponentBase
     private bool m_IsShowKuaFuUI;
 
     private static NewMianUIControlLogic m_Singleton;
-    private bool bFirst;
-    public bool m_bIsTweenEnd;
-    private bool bFirst_Anchor;
-    public bool m_bIsClose;
-    private Vector3 m_LeftOut;
-    private Vector3 m_TopOut;
-    private Vector3 m_RightOut;
-    private Vector3 m_BottomOut;
     private bool m_bIsShow;
-    private int[] m_ShouHuIds;
     private Dictionary<int, List<LoadCallBack>> mUIDictFunc;
     private bool defaultVisible;
     private Dictionary<int, Action<LoadCallBack>> mUIDict;

@@ -151,6 +151,24 @@ public class ObjManager : Singleton<ObjManager>
         return found;
     }
 
+    /// <summary>
+    /// NPCs of this Tab_RoleBaseAttr id stay hidden until a mission sets its flag; then they are
+    /// shown.
+    /// </summary>
+    public void ShowingNpcByMissionComplete(int nRoleBaseId)
+    {
+        foreach (var obj in m_ObjPools.Values)
+        {
+            Obj_NPC npc = obj as Obj_NPC;
+            if (npc == null || npc.RoleBaseId != nRoleBaseId || npc.gameObject == null)
+            {
+                continue;
+            }
+            npc.gameObject.SetActive(true);
+            npc.ShowNameBoard();
+        }
+    }
+
     public List<Obj_NPC> FindNpcLstByType(NPCType type)
     {
         List<Obj_NPC> list = new List<Obj_NPC>();

@@ -7,11 +7,11 @@ public class OutLog
 {
     public static bool IsEnable = true;
 
-    public static void Log(int nTag, string msg)
+    public static void Log(int nTag, params object[] args)
     {
         if (IsEnable)
         {
-            Debug.Log("[" + nTag + "] " + msg);
+            Debug.Log("[" + nTag + "] " + (args == null ? "" : string.Join(" ", args)));
         }
     }
 }

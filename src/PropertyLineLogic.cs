@@ -116,7 +116,7 @@ public class PropertyLineLogic : ComponentBase
             if (m_Obj_EffectRoot.transform.childCount == 0)
             {
                 EffectManager.Instance.CreateEffect("WSUIeffect/" + m_UpLevelEffectName, m_Obj_EffectRoot,
-                    GroupID: m_GroupName);
+                    strGroupName: m_GroupName);
             }
             UIChecker.SetActive(m_Obj_EffectRoot, true);
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Shark;
 
 /// <summary>
@@ -59,5 +60,73 @@ public class QQGameData
             return 0;
         }
         return DiscountRewardTaken ? 2 : 1;
+    }
+
+    /// <summary>Ids of the DaWanKa level rewards (Tab_QQDaWanKaReward) already taken.</summary>
+    public HashSet<int> TakenDaWanKaRewards = new HashSet<int>();
+
+    public void SetDaWanKaRewardTaken(int nRewardId)
+    {
+        TakenDaWanKaRewards.Add(nRewardId);
+    }
+
+    /// <summary>0: the reward's level is not reached, 1: it can be taken, 2: it was taken.</summary>
+    public int CheckGetDaWanKaReward(Tab_QQDaWanKaReward reward)
+    {
+        if (reward == null || QQDataWanKaInfo == null || QQDataWanKaInfo.Level < reward.Level)
+        {
+            return 0;
+        }
+        return TakenDaWanKaRewards.Contains(reward.Id) ? 2 : 1;
+    }
+
+    /// <summary>A reward of this DaWanKa level can be taken.</summary>
+    public bool CheckDaWanKaRedPiont(int nLevel)
+    {
+        List<Tab_QQDaWanKaReward> rows = DataInstance<Tab_QQDaWanKaReward>.Instance.ListData;
+        for (int i = 0; i < rows.Count; i++)
+        {
+            if (rows[i].Level == nLevel && CheckGetDaWanKaReward(rows[i]) == 1)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>The yuanbao rebate of this DaWanKa level can be taken: the level is reached and it is not taken.</summary>
+    public bool CheckFanLiYuanbaoCanGet(int nLevel)
+    {
+        return QQDataWanKaInfo != null && QQDataWanKaInfo.Level >= nLevel && nLevel >= 1 && !DiscountRewardTaken;
+    }
+
+    /// <summary>Some DaWanKa level reward can be taken.</summary>
+    public bool CheckLeftRewardRedPoint()
+    {
+        if (HasDaWanKaReward)
+        {
+            return true;
+        }
+        List<Tab_QQDaWanKaReward> rows = DataInstance<Tab_QQDaWanKaReward>.Instance.ListData;
+        for (int i = 0; i < rows.Count; i++)
+        {
+            if (CheckGetDaWanKaReward(rows[i]) == 1)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>The game-hall (DaTing) reward or the rebate can be taken.</summary>
+    public bool CheckLeftSuperRewardRedPoint()
+    {
+        return HasDaTingReward || CheckGetDaWanKaDiscountYuanBaoReward(null) == 1;
+    }
+
+    /// <summary>Asks the server for the player's QQ game-hall data.</summary>
+    public void RequestDaWanKaInfo()
+    {
+        NetworkSystem.Instance.SendMessage(new CG_RequestQQGameUserInfo_Ask());
     }
 }

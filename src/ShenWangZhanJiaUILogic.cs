@@ -216,9 +216,9 @@ public class ShenWangZhanJiaUILogic : ComponentBase
 		m_noAttr = attrList.m_lstGameObj[46];
 		m_zhanJiaAttrLabel = attrList.m_lstGameObj[47].GetComponent<UILabel>();
 		m_zhanJiaTrainPanel = attrList.m_lstGameObj[48];
-		CheckAndAddComp<ZhanJiaTrainPanel>(m_zhanJiaTrainPanel, bIsActive: false);
+		CheckAndAddComp<ZhanJiaTrainPanel>(m_zhanJiaTrainPanel, false);
 		m_HistroyPanel = attrList.m_lstGameObj[49];
-		CheckAndAddComp<ZhanJiaHistroyPanel>(m_HistroyPanel, bIsActive: false);
+		CheckAndAddComp<ZhanJiaHistroyPanel>(m_HistroyPanel, false);
 		m_MainPanel = attrList.m_lstGameObj[50];
 		m_decomposeBtnRedPoint = attrList.m_lstGameObj[51];
 		m_bagBtnRedPoint = attrList.m_lstGameObj[52];

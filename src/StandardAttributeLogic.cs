@@ -383,7 +383,7 @@ public class StandardAttributeLogic : ComponentBase
     //世界等级界面显示
     public void ShowWorldLevelInfoShow()
     {
-        UIAnimationUtil.AddPopUIAnimation(UIType.UI, m_worldLevelInfoPanel);
+        UIAnimationUtil.AddPopUIAnimation(UIAnimationUtil.UIType.UI, m_worldLevelInfoPanel);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
         // Rebuilds the strings before they are written, so the popup shows current server data
         // every time it opens.

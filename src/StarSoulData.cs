@@ -245,6 +245,192 @@ public class StarSoulData
 
     #endregion
 
+    #region star soul units and bonds (queries of the panels)
+
+    /// <summary>The battle slots in index order.</summary>
+    public List<SMDHunJiangShangZhenUnit> lstShangZhenUnitData
+    {
+        get
+        {
+            List<int> keys = new List<int>(m_ShangZhen.Keys);
+            keys.Sort();
+            List<SMDHunJiangShangZhenUnit> list = new List<SMDHunJiangShangZhenUnit>();
+            for (int i = 0; i < keys.Count; i++)
+            {
+                list.Add(m_ShangZhen[keys[i]]);
+            }
+            return list;
+        }
+    }
+
+    /// <summary>The star soul's unit (id and level), null while it is locked.</summary>
+    public SMDStarSoulDataUnit GetHunJiangUnit(int nHunJiangId)
+    {
+        return StarSoulList.Find(x => x.Id == nHunJiangId);
+    }
+
+    /// <summary>Some star soul can level up.</summary>
+    public bool CanLevelUp()
+    {
+        return CanShowLevelRedPoint();
+    }
+
+    /// <summary>The unlocked star soul is below its max level and the player's level allows more.</summary>
+    public bool CanStarSoulUnitLevelUp(int nId)
+    {
+        int level = GetStarSoulLevel(nId);
+        Tab_StarSoulUnitBase tab = DataInstance<Tab_StarSoulUnitBase>.Instance.GetDataById(nId);
+        return tab != null && level > 0 && level < tab.MaxLevel && Level > level;
+    }
+
+    /// <summary>
+    /// The locked star soul can be unlocked: the bag holds its unlock items (UnLockParamList:
+    /// item id, count).
+    /// </summary>
+    public bool CanStarSoulUnLock(int nId)
+    {
+        if (GetStarSoulLevel(nId) > 0)
+        {
+            return false;
+        }
+        Tab_StarSoulUnitBase tab = DataInstance<Tab_StarSoulUnitBase>.Instance.GetDataById(nId);
+        if (tab == null || tab.UnLockParamList.Count < 2 || tab.UnLockParamList[0] <= 0)
+        {
+            return false;
+        }
+        return GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(tab.UnLockParamList[0]) >= tab.UnLockParamList[1];
+    }
+
+    /// <summary>How many of the bond's star souls are unlocked (nEquipNum) of all it needs (nTotalNum).</summary>
+    public void CountYokeUnlockHunJiangUnit(Tab_HunJiangJiBanBase yoke, ref int nEquipNum, ref int nTotalNum)
+    {
+        nEquipNum = 0;
+        nTotalNum = 0;
+        if (yoke == null)
+        {
+            return;
+        }
+        for (int i = 0; i < yoke.HunJiangIDList.Count; i++)
+        {
+            int id = yoke.HunJiangIDList[i];
+            if (id <= 0)
+            {
+                continue;
+            }
+            nTotalNum++;
+            if (GetStarSoulLevel(id) > 0)
+            {
+                nEquipNum++;
+            }
+        }
+    }
+
+    private bool IsYokeAllUnlocked(Tab_HunJiangJiBanBase yoke)
+    {
+        int equip = 0, total = 0;
+        CountYokeUnlockHunJiangUnit(yoke, ref equip, ref total);
+        return total > 0 && equip == total;
+    }
+
+    /// <summary>The bond is not active yet but all its star souls are unlocked.</summary>
+    public bool CanShowYokeUnitUnlockRedPoint(int nYokeId)
+    {
+        if (GetYokeUnit(nYokeId) != null)
+        {
+            return false;
+        }
+        return IsYokeAllUnlocked(DataInstance<Tab_HunJiangJiBanBase>.Instance.GetDataById(nYokeId));
+    }
+
+    /// <summary>The active bond can go up: each of its star souls is above the bond's level.</summary>
+    public bool CanShowYokeUnitUpRedPoint(int nYokeId)
+    {
+        SMDHunJiangJiBanUnit unit = GetYokeUnit(nYokeId);
+        Tab_HunJiangJiBanBase yoke = DataInstance<Tab_HunJiangJiBanBase>.Instance.GetDataById(nYokeId);
+        if (unit == null || yoke == null || !IsYokeAllUnlocked(yoke))
+        {
+            return false;
+        }
+        for (int i = 0; i < yoke.HunJiangIDList.Count; i++)
+        {
+            int id = yoke.HunJiangIDList[i];
+            if (id > 0 && GetStarSoulLevel(id) <= unit.Level)
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+
+    /// <summary>Every star soul of the bond is in a battle slot.</summary>
+    public bool IsYokeAllBattle(int nYokeId)
+    {
+        Tab_HunJiangJiBanBase yoke = DataInstance<Tab_HunJiangJiBanBase>.Instance.GetDataById(nYokeId);
+        if (yoke == null)
+        {
+            return false;
+        }
+        bool any = false;
+        for (int i = 0; i < yoke.HunJiangIDList.Count; i++)
+        {
+            int id = yoke.HunJiangIDList[i];
+            if (id <= 0)
+            {
+                continue;
+            }
+            any = true;
+            if (IsHunJiangOnBattle(id) == -1)
+            {
+                return false;
+            }
+        }
+        return any;
+    }
+
+    /// <summary>Number of active bonds.</summary>
+    public void CountUnlockYokeUnit(ref int nUnlockCount)
+    {
+        nUnlockCount = m_Yokes.Count;
+    }
+
+    /// <summary>Total level (stars) of the bond's star souls.</summary>
+    public int CountYokeStarNum(Tab_HunJiangJiBanBase yoke)
+    {
+        int stars = 0;
+        for (int i = 0; yoke != null && i < yoke.HunJiangIDList.Count; i++)
+        {
+            if (yoke.HunJiangIDList[i] > 0)
+            {
+                stars += GetStarSoulLevel(yoke.HunJiangIDList[i]);
+            }
+        }
+        return stars;
+    }
+
+    /// <summary>Active bonds: higher level first, then table order.</summary>
+    public int CompareYokeUnlockUnit(Tab_HunJiangJiBanBase x, Tab_HunJiangJiBanBase y)
+    {
+        return CompareYokeUnit(x, y);
+    }
+
+    /// <summary>Inactive bonds: those ready to activate first, then higher quality, then table order.</summary>
+    public int CompareYokeLockUnit(Tab_HunJiangJiBanBase x, Tab_HunJiangJiBanBase y)
+    {
+        bool rx = IsYokeAllUnlocked(x);
+        bool ry = IsYokeAllUnlocked(y);
+        if (rx != ry)
+        {
+            return rx ? -1 : 1;
+        }
+        if (x.Quality != y.Quality)
+        {
+            return y.Quality.CompareTo(x.Quality);
+        }
+        return x.ID.CompareTo(y.ID);
+    }
+
+    #endregion
+
     #region red points
 
     public bool CanShowLevelRedPoint()

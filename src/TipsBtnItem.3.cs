@@ -687,4 +687,41 @@ public partial class TipsBtnItem : ComponentBase
             CEventManager.Instance.FireEvent<int>(EEventType.Event_IntegralItemBtnClick, 0);
         });
     }
+
+    /// <summary>Job-change item: opens the job-change screen (the screen of the main UI's job-change button).</summary>
+    private void ChangJobBtnOnClick(GameObject go)
+    {
+        OpenChangeJobScreen(0);
+    }
+
+    /// <summary>Fifth job-change item: opens the job-change screen unless stage 5 is done already.</summary>
+    private void ChangeJob5BtnOnClick(GameObject go)
+    {
+        OpenChangeJobScreen(5);
+    }
+
+    /// <summary>Sixth job-change item: opens the job-change screen unless stage 6 is done already.</summary>
+    private void ChangeJob6BtnOnClick(GameObject go)
+    {
+        OpenChangeJobScreen(6);
+    }
+
+    /// <summary>
+    /// The stage is the last digit of ChangeJobId (e.g. 1005 is stage 5); a stage already reached
+    /// gets tip 98245, as for the seventh change. 0 opens the screen in any case.
+    /// </summary>
+    private void OpenChangeJobScreen(int nStage)
+    {
+        UIManager.CloseUI(UIInfo.TipsBtnItem);
+        if (nStage > 0 && GameManager.gameManager.PlayerDataPool.ChangeJobId % 10 >= nStage)
+        {
+            MessageTipManager.ShowTips(98245);
+            return;
+        }
+        UIManager.AddCacheUIInfoToUI((int)EUIID.PlayerDiamond, 0);
+        UIManager.ShowUI((int)EUIID.PlayerDiamond, (bSucc, param) =>
+        {
+            CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 0);
+        });
+    }
 }

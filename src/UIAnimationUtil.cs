@@ -8,6 +8,35 @@ using UnityEngine;
 /// </summary>
 public class UIAnimationUtil
 {
+    // Names the callers give the opening animations; each value is the nType of
+    // AddPopUIAnimation (0 fade in, 1 and 2 pop out of the centre).
+    public enum UiPopAnimationType
+    {
+        Center = 2,
+    }
+
+    public enum UIType
+    {
+        UI = 0,
+        UIT_FromMiddle = 2,
+    }
+
+    public enum UIShowType
+    {
+        POP_IN_CENTER = 2,
+    }
+
+    public enum AnimationType
+    {
+        CenterPopType = 2,
+    }
+
+    /// <summary>Opens the window with the animation the enum value names.</summary>
+    public static void AddPopUIAnimation(Enum eType, GameObject vCurWindow, bool isUseComponBaseSetActive = false, EventDelegate.Callback callback = null, EventDelegate.Callback OnLoadOverCallback = null)
+    {
+        AddPopUIAnimation(Convert.ToInt32(eType), vCurWindow, isUseComponBaseSetActive, callback, OnLoadOverCallback);
+    }
+
     /// <summary>
     /// 窗口打开方式
     /// </summary>

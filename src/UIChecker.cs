@@ -176,7 +176,7 @@ public static class UIChecker
         }
     }
 
-    public static void SetLabel(UILabel label, string content)
+    public static void SetLabel(this UILabel label, string content)
     {
         if (label == null)
         {

@@ -862,4 +862,99 @@ public partial class UpAndRedPointManager
             DelUpAndRedPoint(EUpAndRedPointType.Type_XiLian);
         }
     }
+
+    /// <summary>
+    /// The origin (BenYuan) points: the top-left entry while anything can be done, and the
+    /// equip, level-up and step-up points of its screen.
+    /// </summary>
+    public void CheckBenYuanRedPoint()
+    {
+        BenYuanData data = GameManager.gameManager.PlayerDataPool.BenYuanData;
+        if (data == null)
+        {
+            return;
+        }
+        if (data.CheckRedPoint())
+        {
+            AddOtherRedPoint(ETopLeftRedPointType.Type_BenYuan);
+        }
+        else
+        {
+            DelOtherRedPoint(ETopLeftRedPointType.Type_BenYuan);
+        }
+        CEventManager.Instance.FireEvent(EEventType.Event_UpdateBottomMenuRedPoint);
+
+        if (data.CheckEquipRedPoint()) AddUpAndRedPoint(EUpAndRedPointType.Type_BenYuanEquip);
+        else DelUpAndRedPoint(EUpAndRedPointType.Type_BenYuanEquip);
+
+        if (data.CheckLevelUpByItemCount()) AddUpAndRedPoint(EUpAndRedPointType.Type_BenYuanLevelUp);
+        else DelUpAndRedPoint(EUpAndRedPointType.Type_BenYuanLevelUp);
+
+        if (data.CheckStepUpRedPoint()) AddUpAndRedPoint(EUpAndRedPointType.Type_BenYuanStepUp);
+        else DelUpAndRedPoint(EUpAndRedPointType.Type_BenYuanStepUp);
+    }
+
+    /// <summary>
+    /// The equipment spirit (FuLing) point: a worn piece whose spirit can be opened or raised,
+    /// or the spirit halls (HuLing) can be raised.
+    /// </summary>
+    public bool CheckEquipGhostRedPoint()
+    {
+        Games.Item.CItemContainer equipPack = GameManager.gameManager.PlayerDataPool.EquipPack;
+        if (equipPack == null || equipPack.ItemList == null)
+        {
+            return false;
+        }
+        for (int i = 0; i < equipPack.ItemList.Count; i++)
+        {
+            Games.Item.CItem item = equipPack.ItemList[i];
+            if (item == null)
+            {
+                continue;
+            }
+            int nComponent = equipPack.GetEquipComponetByGuId(item.ItemGuid);
+            if (nComponent < 0)
+            {
+                continue;
+            }
+            if (EquipGhostData.CheckEquipGhostCanOpen(nComponent) || EquipGhostData.CheckFuLingLevelUp(nComponent))
+            {
+                return true;
+            }
+        }
+        return EquipGhostData.CheckHuLingLevelUp();
+    }
+
+    /// <summary>
+    /// The artifact (ShenQi) point: once the system is open, until the artifact screen has been
+    /// opened once, and whenever an artifact can be raised or unlocked.
+    /// </summary>
+    public void CheckArtifactRedPoint()
+    {
+        ArtifactData data = GameManager.gameManager.PlayerDataPool.ArtifactData;
+        bool bShow = false;
+        if (data != null && BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)EFunctionOpenType.EFO_ShenQi))
+        {
+            bShow = !data.FirstOpenArtifactUI;
+            if (!bShow)
+            {
+                foreach (var pair in DataInstance<Tab_ArtifactBase>.Instance.GetData())
+                {
+                    if (data.CanShowRedPoint(pair.Key, true))
+                    {
+                        bShow = true;
+                        break;
+                    }
+                }
+            }
+        }
+        if (bShow)
+        {
+            AddUpAndRedPoint(EUpAndRedPointType.Type_ShenQiQiangHua);
+        }
+        else
+        {
+            DelUpAndRedPoint(EUpAndRedPointType.Type_ShenQiQiangHua);
+        }
+    }
 }

@@ -117,7 +117,7 @@ public partial class UpAndRedPointManager
     {
         // Nothing is cleared when the feature is locked, so any points already set stay as they
         // were.
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_lingbao_suipian))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_lingbao_suipian))
         {
             return;
         }
@@ -169,7 +169,7 @@ public partial class UpAndRedPointManager
     public bool CheckEquipZhuHun()
     {
         //暂未开启
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_zhu_hun))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_zhu_hun))
         {
             return false;
         }
@@ -296,7 +296,7 @@ public partial class UpAndRedPointManager
     public void CheckEquipCollectBool()
     {
         //暂未开启
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.m_FunctionOpen, (int)FunctionOpenDefine.en_zhanhun))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, (int)FunctionOpenDefine.en_zhanhun))
         {
             return;
         }
@@ -319,7 +319,7 @@ public partial class UpAndRedPointManager
     public bool CheckShenZhuangEquipBool()
     {
         //暂未开启
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_shenzhuang))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_shenzhuang))
         {
             return false;
         }
@@ -650,7 +650,7 @@ public partial class UpAndRedPointManager
 
     public void CheckLingGangRedPoint()
     {
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.m_FunctionOpen, (int)FunctionOpenDefine.en_gangbang))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, (int)FunctionOpenDefine.en_gangbang))
         {
             return;
         }
@@ -906,7 +906,7 @@ public partial class UpAndRedPointManager
     public void CheckMarryBtnRedPoint()
     {
         //暂未开启
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_marry_xinwu))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_marry_xinwu))
         {
             return;
         }
@@ -925,7 +925,7 @@ public partial class UpAndRedPointManager
 
     public void CheckWarPetBtnRedPoint()
     {
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_war_pet))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_war_pet))
         {
             return;
         }
@@ -1048,7 +1048,7 @@ public partial class UpAndRedPointManager
     /// <returns></returns>
     public bool CheckRedPoint_Wish()
     {
-        if (!BitOperator.GetBitFlag((uint)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_wish))
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)FunctionOpenDefine.en_wish))
         {
             return false;
         }

@@ -909,7 +909,7 @@ public partial class UpAndRedPointManager
 
     public bool CheckBossGBRedPoint()
     {
-        int open = GameManager.gameManager.PlayerDataPool.FunctionOpen;
+        byte[] open = GameManager.gameManager.PlayerDataPool.FunctionOpen;
         bool bOpen = BitOperator.GetBitFlag(open, (int)FunctionSwitch.FunctionSwitch_WorldMap);
         if (!bOpen)
             return false;

@@ -230,8 +230,8 @@ public class WarPetSkillLevelUpPanel : ComponentBase
         UpdatePanel();
         if (this.gameObject.activeSelf)
         {            
-            EffectManager.Instance.CreateEffect("WSUIEffect/WS_UI_ZC_jnpy_01", m_SkillIcon.gameObject, groupName: "jnpy", depth: 1000, playEndCallBack: null, showUI: false);
-            EffectManager.Instance.CreateEffect("WSUIEffect/WS_UI_djshiyong_01_Tip", m_SquareItem, groupName: "djshiyong", depth: 1000, playEndCallBack: null, showUI: false);
+            EffectManager.Instance.CreateEffect("WSUIEffect/WS_UI_ZC_jnpy_01", m_SkillIcon.gameObject, strGroupName: "jnpy");
+            EffectManager.Instance.CreateEffect("WSUIEffect/WS_UI_djshiyong_01_Tip", m_SquareItem, strGroupName: "djshiyong");
         }
     }
 

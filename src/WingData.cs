@@ -60,6 +60,27 @@ public class WingData
     }
 
     /// <summary>
+    /// A wing not owned yet can be unlocked: the bag holds its Tab_WingTransmog unlock items.
+    /// </summary>
+    public bool CheckUnLockWingBtnHint()
+    {
+        List<Tab_WingTransmog> rows = DataInstance<Tab_WingTransmog>.Instance.ListData;
+        for (int i = 0; i < rows.Count; i++)
+        {
+            Tab_WingTransmog row = rows[i];
+            if (row.UnLockItemId <= 0 || WingUnits.ContainsKey(row.ID))
+            {
+                continue;
+            }
+            if (GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(row.UnLockItemId) >= row.UnLockItemNum)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
     /// The wing worn can break through: it is owned and has reached the top small level of its
     /// level-up row (Tab_WingBase row of the next level exists).
     /// </summary>

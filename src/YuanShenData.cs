@@ -186,7 +186,7 @@ public class YuanShenData
     public bool CanShowShenZhiTelvarelRedPoint() {
         // Orb hints stay off until the orb feature bit is set in the player's unlocked-function
         // flags.
-        if(BitOperator.GetBitFlag((int)GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)(FunctionOpenTab.UnitBall))==false) {
+        if(BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)(FunctionOpenTab.UnitBall))==false) {
             return false;
         }
         List<Tab_ShenZhiTelvarelBase> shenZhiTelvarelBaseList = DataInstance<Tab_ShenZhiTelvarelBase>.Instance.ListData;

@@ -346,7 +346,7 @@ private  UIGrid m_BtnGrid=null;
 
     List<GameObject> goList = new List<GameObject>();
     // A message without a type is treated as a normal box.
-    EItemBoxType nBoxType = (vMsg.TypeSpecified ? vMsg.Type : EItemBoxType.GiftBoxType_Normal);
+    EItemBoxType nBoxType = (vMsg.TypeSpecified ? (EItemBoxType)vMsg.Type : EItemBoxType.GiftBoxType_Normal);
     UIGrid parent = (count >= 10 ? m_AwardGrid2 : m_AwardGrid);
     if(nBoxType == EItemBoxType.GiftBoxType_ShenShou || nBoxType == EItemBoxType.GiftBoxType_BenYuan)
     {

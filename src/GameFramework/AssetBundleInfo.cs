@@ -14,6 +14,10 @@ namespace GameFramework
         public Object mainObject;
         public OnUnloadedHandler onUnloaded;
         public bool isUnloaded = false;
+        /// <summary>Seconds the bundle stays loaded after its last use.</summary>
+        public float minLifeTime = 5f;
+        /// <summary>The bundles this one depends on.</summary>
+        public System.Collections.Generic.List<AssetBundleInfo> children = new System.Collections.Generic.List<AssetBundleInfo>();
 
         private int m_RefCount = 0;
 
@@ -26,6 +30,15 @@ namespace GameFramework
         public int RefCount
         {
             get { return m_RefCount; }
+        }
+
+        /// <summary>After a preload, lets the dependencies go after fLifeTime seconds too.</summary>
+        public void ResetChildLifeTimeAfterPreload(float fLifeTime)
+        {
+            for (int i = 0; i < children.Count; i++)
+            {
+                children[i].minLifeTime = fLifeTime;
+            }
         }
 
         public void Retain()

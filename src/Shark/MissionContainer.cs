@@ -206,6 +206,11 @@ namespace Shark
             return result;
         }
 
+        public int GetMissionDataById(int nMDId)
+        {
+            return GetMissionDataById((EMissionDataId)nMDId);
+        }
+
         public void SetMissionDataById(EMissionDataId eMDId, int nData)
         {
             if (null != m_MissionData)
@@ -230,6 +235,11 @@ namespace Shark
                 result = BitOperator.GetBitFlag(m_MissionFlag, (int)eMFId);
             }
             return result;
+        }
+
+        public bool GetMissionFlagById(int nMFId)
+        {
+            return GetMissionFlagById((EMissionFlagId)nMFId);
         }
 
         public void SetMissionFlagById(EMissionFlagId eMFId, bool bFlag)

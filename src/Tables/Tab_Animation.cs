@@ -11,7 +11,7 @@ namespace Shark
         public string AinmName = "";
         public int CloseUpShot;
         public int SoundID;
-        public string StartEffectList = "";
+        public List<int> StartEffectList = new List<int>();
         public int UISpecialHideId;
 
         public int GetId()
@@ -26,7 +26,7 @@ namespace Shark
             AinmName = DataProvider.ToStr(cells, 1);
             CloseUpShot = DataProvider.ToInt(cells, 2);
             SoundID = DataProvider.ToInt(cells, 3);
-            StartEffectList = DataProvider.ToStr(cells, 4);
+            StartEffectList = DataProvider.ToIntList(cells, 4);
             UISpecialHideId = DataProvider.ToInt(cells, 5);
         }
     }

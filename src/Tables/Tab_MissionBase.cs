@@ -15,8 +15,8 @@ namespace Shark
         public int FailedID;
         public bool IsAutoAptMission;
         public bool IsCanUseShoe;
-        public string IsUseFlyPath = "";
-        public int IsUseMount;
+        public bool IsUseFlyPath;
+        public bool IsUseMount;
         public int LimitID;
         public int LogicType;
         public int MissionType;
@@ -41,8 +41,8 @@ namespace Shark
             FailedID = DataProvider.ToInt(cells, 5);
             IsAutoAptMission = DataProvider.ToBool(cells, 6);
             IsCanUseShoe = DataProvider.ToBool(cells, 7);
-            IsUseFlyPath = DataProvider.ToStr(cells, 8);
-            IsUseMount = DataProvider.ToInt(cells, 9);
+            IsUseFlyPath = DataProvider.ToBool(cells, 8);
+            IsUseMount = DataProvider.ToBool(cells, 9);
             LimitID = DataProvider.ToInt(cells, 10);
             LogicType = DataProvider.ToInt(cells, 11);
             MissionType = DataProvider.ToInt(cells, 12);

@@ -10,6 +10,7 @@ namespace Shark
         public enum EBossType
         {
             RefreshAlways = 1,
+            Group = 2,
         }
 
         public enum EAwardGenerateType

@@ -65,7 +65,7 @@ public static class NGUITools
         return comp;
     }
 
-    public static T GetAndAddComponent<T>(GameObject go) where T : Component { return AddMissingComponent<T>(go); }
+    public static T GetAndAddComponent<T>(this GameObject go) where T : Component { return AddMissingComponent<T>(go); }
 
     public static T GetAndAddComponent<T>(Component comp) where T : Component { return AddMissingComponent<T>(comp.gameObject); }
 

@@ -1,3 +1,6 @@
+// Some callers name AnimationLogic without importing Games.Animation_Modle.
+global using AnimationLogic = Games.Animation_Modle.AnimationLogic;
+using System.Collections.Generic;
 using Shark;
 using UnityEngine;
 
@@ -14,6 +17,8 @@ namespace Games.Animation_Modle
         public string AnimResFilePath = string.Empty;
         public EffectLogic ObjEffectLogic = null;
         public bool IsUIModel = false;
+        /// <summary>The Tab_CharModel row of the model, -1 when not set.</summary>
+        public int CharModelId = -1;
 
         private Animation m_Animation = null;
         private int m_CurAnimId = -1;
@@ -30,7 +35,7 @@ namespace Games.Animation_Modle
         }
 
         /// <summary>Binds to the model's Animation and effect logic (made on the model when none is given).</summary>
-        public void InitState(GameObject animObj, EffectLogic effectLogic, bool bUIModel)
+        public void InitState(GameObject animObj, EffectLogic effectLogic = null, bool bUIModel = false)
         {
             IsUIModel = bUIModel;
             if (animObj != null)
@@ -62,16 +67,32 @@ namespace Games.Animation_Modle
             {
                 m_Animation.Play(row.AinmName);
             }
-            if (ObjEffectLogic != null && row.StartEffectList != null)
+            if (ObjEffectLogic != null)
             {
-                for (int i = 0; i < row.StartEffectList.Count; i++)
+                List<int> effects = GetStartEffects(row);
+                for (int i = 0; i < effects.Count; i++)
                 {
-                    if (row.StartEffectList[i] > 0)
-                    {
-                        ObjEffectLogic.PlayEffect(row.StartEffectList[i], m_AnimEffectCallBack);
-                    }
+                    ObjEffectLogic.PlayEffect(effects[i], m_AnimEffectCallBack);
                 }
             }
+        }
+
+        /// <summary>The row's start effect ids: the positive numbers in its StartEffectList column.</summary>
+        private static List<int> GetStartEffects(Tab_Animation row)
+        {
+            List<int> list = new List<int>();
+            if (row.StartEffectList == null)
+            {
+                return list;
+            }
+            foreach (int id in row.StartEffectList)
+            {
+                if (id > 0)
+                {
+                    list.Add(id);
+                }
+            }
+            return list;
         }
 
         public void StopAnimation(int nAnimId)
@@ -89,16 +110,14 @@ namespace Games.Animation_Modle
 
         public void StopAnimEffect(Tab_Animation row)
         {
-            if (row == null || ObjEffectLogic == null || row.StartEffectList == null)
+            if (row == null || ObjEffectLogic == null)
             {
                 return;
             }
-            for (int i = 0; i < row.StartEffectList.Count; i++)
+            List<int> effects = GetStartEffects(row);
+            for (int i = 0; i < effects.Count; i++)
             {
-                if (row.StartEffectList[i] > 0)
-                {
-                    ObjEffectLogic.StopEffect(row.StartEffectList[i]);
-                }
+                ObjEffectLogic.StopEffect(effects[i]);
             }
         }
     }

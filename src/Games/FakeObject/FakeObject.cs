@@ -92,7 +92,7 @@ namespace Games.FakeObject
             HideFakeObj(false);
         }
 
-        public void HideFakeObj(bool bHide)
+        public void HideFakeObj(bool bHide = true)
         {
             m_bHide = bHide;
             if (m_FakeObjNode != null)

@@ -31,7 +31,7 @@ namespace Games.LogicObj
             }
         }
 
-        protected GameDefine_Globe.OBJ_TYPE m_ObjType = GameDefine_Globe.OBJ_TYPE.OBJ;
+        public GameDefine_Globe.OBJ_TYPE m_ObjType = GameDefine_Globe.OBJ_TYPE.OBJ;
         public GameDefine_Globe.OBJ_TYPE ObjType
         {
             get { return m_ObjType; }

@@ -17,7 +17,7 @@ namespace Games.LogicObj
         // Distance at which a move counts as arrived.
         protected const float MoveStopDistance = 0.2f;
 
-        protected BaseAttr m_BaseAttr = null;
+        public BaseAttr m_BaseAttr = null;
         public virtual BaseAttr BaseAttr
         {
             get { return m_BaseAttr; }
@@ -349,6 +349,25 @@ namespace Games.LogicObj
         {
             IsFlyMoving = false;
             StopMove();
+        }
+
+        /// <summary>Leaves the flying move; the move itself is stopped only with bStopMove.</summary>
+        public void ResetToFlyIdle(bool bStopMove)
+        {
+            IsFlyMoving = false;
+            if (bStopMove)
+            {
+                StopMove();
+            }
+        }
+
+        /// <summary>
+        /// Whether the wing may follow the clip animId: on the ground every clip, in the air
+        /// only the flying clips (200 to 299).
+        /// </summary>
+        public bool IsFlyAnimationLimit(CharacterDefine.CharacterAnimId animId)
+        {
+            return !IsFlying || ((int)animId >= 200 && (int)animId < 300);
         }
 
         #endregion
@@ -729,6 +748,16 @@ namespace Games.LogicObj
             }
         }
 
+        /// <summary>Hides the name board; with bForever it stays hidden until ShowNameBoard.</summary>
+        public void CloseNameBoard(bool bForever)
+        {
+            if (bForever)
+            {
+                m_bShowNameBoard = false;
+            }
+            CloseNameBoard();
+        }
+
         public virtual Color GetNameBoardColor()
         {
             return m_NameBoardColor;
@@ -737,6 +766,12 @@ namespace Games.LogicObj
         public void SetNameBoardColor(Color color)
         {
             m_NameBoardColor = color;
+        }
+
+        /// <summary>Colours the name board by the relation to the main player: red for an enemy, else white.</summary>
+        public void SetNameBoardColor()
+        {
+            m_NameBoardColor = Reputation.IsEnemy(this) ? Color.red : Color.white;
         }
 
         public void SetNormalNameBoard()

@@ -1062,7 +1062,7 @@ namespace Games.LogicObj
             return (_skillBase.TargetType & 1) == 0 && (_skillBase.SelLogic == 0 || _skillBase.IsAutoSelectTar);
         }
 
-        public void UseSkillOpt(int nSkillId, GameObject skillBtn)
+        public void UseSkillOpt(int nSkillId, GameObject skillBtn = null)
         {
             // A real button press cancels any pending switch into auto combat.
             if (skillBtn != null)

@@ -39,7 +39,7 @@ namespace Games.LogicObj
             set { m_ModelVisualID = value; }
         }
         public int StarCount = 0;
-        private List<AvatarColorInfo> m_AvatarColorInfos = new List<AvatarColorInfo>();
+        protected List<AvatarColorInfo> m_AvatarColorInfos = new List<AvatarColorInfo>();
         public virtual List<AvatarColorInfo> AvatarColorInfos
         {
             get { return m_AvatarColorInfos; }
@@ -122,6 +122,9 @@ namespace Games.LogicObj
 
         private bool m_IsGZLYEffectShown = false;
         private bool m_IsActivityAvatarShown = false;
+        private int m_GZLYEffectId = -1;
+        private int m_ActivityAvatarId = -1;
+        private int m_ActivityAvatarAniIndex = -1;
 
         public Obj_OtherPlayer()
         {
@@ -206,6 +209,12 @@ namespace Games.LogicObj
             ShowWeaponModelId = nWeaponModelId;
         }
 
+        // 按当前武器编号重建武器
+        public void ChangePlayerWeaponModel()
+        {
+            ChangePlayerWeaponModel(CurWeaponModelID);
+        }
+
         public void ShowGZLYEffect()
         {
             m_IsGZLYEffectShown = true;
@@ -224,6 +233,37 @@ namespace Games.LogicObj
         public void HideActivityAvatar()
         {
             m_IsActivityAvatarShown = false;
+        }
+
+        // 显示某个活动外观 (动作序号 nAniIndex)
+        public void ShowAvtivityAvatar(int nAvatarId, int nAniIndex)
+        {
+            m_ActivityAvatarId = nAvatarId;
+            m_ActivityAvatarAniIndex = nAniIndex;
+            ShowAvtivityAvatar();
+        }
+
+        public void HideActivityAvatar(int nAvatarId, int nAniIndex)
+        {
+            if (m_ActivityAvatarId == nAvatarId)
+            {
+                HideActivityAvatar();
+            }
+        }
+
+        // 显示某套规则领域/龙魂特效
+        public void ShowGZLYEffect(int nEffectId)
+        {
+            m_GZLYEffectId = nEffectId;
+            ShowGZLYEffect();
+        }
+
+        public void HideGZLYEffect(int nEffectId)
+        {
+            if (m_GZLYEffectId == nEffectId)
+            {
+                HideGZLYEffect();
+            }
         }
 
         public void InitWingModel()
@@ -289,18 +329,21 @@ namespace Games.LogicObj
 
         #region fighting and flying
 
-        public bool IsWildEnemyForMainPlayer()
+        public bool IsWildEnemyForMainPlayer
         {
-            Obj_MainPlayer mainPlayer = Singleton<ObjManager>.Instance.MainPlayer;
-            if (mainPlayer == null || mainPlayer == this)
+            get
             {
-                return false;
+                Obj_MainPlayer mainPlayer = Singleton<ObjManager>.Instance.MainPlayer;
+                if (mainPlayer == null || mainPlayer == this)
+                {
+                    return false;
+                }
+                if (PvpCamp >= 0 && PvpCamp == mainPlayer.PvpCamp)
+                {
+                    return false;
+                }
+                return m_nPkModle != 0 || mainPlayer.m_nPkModle != 0;
             }
-            if (PvpCamp >= 0 && PvpCamp == mainPlayer.PvpCamp)
-            {
-                return false;
-            }
-            return m_nPkModle != 0 || mainPlayer.m_nPkModle != 0;
         }
 
         public void SetSpeedUpResponse(bool bSpeedUp)

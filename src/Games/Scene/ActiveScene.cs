@@ -21,6 +21,7 @@ namespace Games.Scene
         private Transform m_OfflineCompetitionFakeObjTrans = null;
         private GameObject m_PostProcess = null;
         private Transform m_GroupPoints = null;
+        private GameObject m_NameBoardRoot = null;
         private ArtifactUICameraLogic m_ArtifactCameraLogic = null;
         private DamageBoardManager m_DamageBoardManager = new DamageBoardManager();
         private FakeObjHelper m_FakeObjHelper = new FakeObjHelper();
@@ -128,6 +129,20 @@ namespace Games.Scene
                     m_PostProcess.transform.parent = Root.transform;
                 }
                 return m_PostProcess;
+            }
+        }
+
+        /// <summary>The parent of the characters' name boards; hidden to hide them all.</summary>
+        public GameObject NameBoardRoot
+        {
+            get
+            {
+                if (m_NameBoardRoot == null)
+                {
+                    m_NameBoardRoot = new GameObject("NameBoardRoot");
+                    m_NameBoardRoot.transform.parent = Root.transform;
+                }
+                return m_NameBoardRoot;
             }
         }
 
