@@ -72,7 +72,7 @@ public class AccountSetLogic : ComponentBase
             uiAttr.m_lstUIButton[15].onClick.Add(new EventDelegate(OnPrivacyBtnClick));
         }
 
-        if (GfxLogicBrige.GfxLogicBrige.Instance.IsTiShenFu() && EnvUtils.IsUNITY_IOS())
+        if (GfxLogicBrige.Instance.IsTiShenFu() && EnvUtils.IsUNITY_IOS())
         {
             uiAttr.m_lstUIButton[14].gameObject.SetActive(false);
         }

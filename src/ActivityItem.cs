@@ -2169,7 +2169,7 @@ public class ActivityItem : ComponentBase
             {
                 string strNo = StrDictionary.GetClientDictionaryString_WithNameSex(11415);
                 string strYes = StrDictionary.GetClientDictionaryString_WithNameSex(24013);
-                MessageBoxLogic.OpenOptionOkCancelBox(strYes, null, OnOptionOkClick, null, strNo, clearWhenSearch: false);
+                MessageBoxLogic.OpenOptionOkCancelBox(strYes, null, OnOptionOkClick, null, strNo);
             }
             else
             {

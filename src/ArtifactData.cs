@@ -74,7 +74,7 @@ public class ArtifactData
         return first;
     }
 
-    public bool CheckArtifactConditionOK(int nGoalType, int nGoalNum, int nParam = -1)
+    public static bool CheckArtifactConditionOK(int nGoalType, int nGoalNum, int nParam = -1)
     {
         PlayerData pool = GameManager.gameManager.PlayerDataPool;
         switch (nGoalType)
@@ -84,11 +84,27 @@ public class ArtifactData
             case GoalType_Combat:
                 return pool.AttrData != null && pool.AttrData.CombatValue >= nGoalNum;
             case GoalType_Artifact:
-                SMDArtifactUnit unit = GetArtifactUnitById(nParam > 0 ? nParam : nGoalNum);
+                SMDArtifactUnit unit = pool.ArtifactData != null ? pool.ArtifactData.GetArtifactUnitById(nParam > 0 ? nParam : nGoalNum) : null;
                 return unit != null;
             default:
                 return false;
         }
+    }
+
+    /// <summary>The row's level conditions as numbers (goal type, goal number, ...), read from its text.</summary>
+    private static List<int> Conditions(Tab_ArtifactBase tab)
+    {
+        List<int> list = new List<int>();
+        string text = tab != null ? tab.LevelConditionList.ToString() : string.Empty;
+        foreach (string part in text.Split(new char[] { '|', ';', ',', ' ', '#' }, System.StringSplitOptions.RemoveEmptyEntries))
+        {
+            int v;
+            if (int.TryParse(part, out v))
+            {
+                list.Add(v);
+            }
+        }
+        return list;
     }
 
     public bool CanLevelUp(SMDArtifactUnit unit)
@@ -102,12 +118,13 @@ public class ArtifactData
         {
             return false;
         }
+        List<int> conds = Conditions(tab);
         int i = unit.Level * 2;
-        if (tab.LevelConditionList == null || i + 1 >= tab.LevelConditionList.Count)
+        if (i + 1 >= conds.Count)
         {
             return true;
         }
-        return CheckArtifactConditionOK(tab.LevelConditionList[i], tab.LevelConditionList[i + 1]);
+        return CheckArtifactConditionOK(conds[i], conds[i + 1]);
     }
 
     /// <summary>Power of an artifact at a level: its score grown by a tenth per level.</summary>
@@ -131,8 +148,8 @@ public class ArtifactData
             return false;
         }
         Tab_ArtifactBase tab = DataInstance<Tab_ArtifactBase>.Instance.GetDataById(nId);
-        return tab != null && tab.LevelConditionList != null && tab.LevelConditionList.Count >= 2
-            && CheckArtifactConditionOK(tab.LevelConditionList[0], tab.LevelConditionList[1]);
+        List<int> conds = Conditions(tab);
+        return conds.Count >= 2 && CheckArtifactConditionOK(conds[0], conds[1]);
     }
 
     public bool CanClassShowRedPoint(int nClass)

@@ -1,7 +1,7 @@
 using Shark;
 using UnityEngine;
 using System.Collections;
-using EEventType = Shark.EEventType;
+using EEventType = EEventType;
 using System.Collections.Generic;
 using Object = UnityEngine.Object;
 using Animation = UnityEngine.Animation;

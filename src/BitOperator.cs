@@ -14,6 +14,11 @@ public static class BitOperator
         return (bits[nIndex / 8] & (1 << (nIndex % 8))) != 0;
     }
 
+    public static bool GetBitFlag(this byte[] bits, uint nIndex)
+    {
+        return nIndex <= int.MaxValue && GetBitFlag(bits, (int)nIndex);
+    }
+
     public static bool GetBitFlag(int nValue, int nIndex)
     {
         return GetBitFlag((long)(uint)nValue, nIndex);

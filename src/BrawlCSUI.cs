@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Events;
 using System.Text;
 using Shark;
 using System.Collections.Generic;

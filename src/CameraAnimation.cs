@@ -135,7 +135,7 @@ public class CameraAnimation
 		Singleton<DialogCore>.Instance.IsShow = true;
 		Obj_MainPlayer mainPlayer = Singleton<ObjManager>.GetInstance().MainPlayer;
 		CameraLogic.Instance.SetTarget(mainPlayer.ObjTransform);
-		CameraLogic.Instance.ResetCameraPosition(mainPlayer.ObjTransform.position, parallelXY: true, m_Distance);
+		CameraLogic.Instance.ResetCameraPosition(mainPlayer.ObjTransform.position, true, m_Distance);
 	}
 
 	public bool IsPlaying()

@@ -158,6 +158,11 @@ public class CardGameData
         return !IsLightened(nPictureId) && GetCardCount(nCardId) > 0;
     }
 
+    public bool IsCardNowNeedForLightenStarPicture(Tab_StarmapBase picture, int nCardId)
+    {
+        return picture != null && IsCardNowNeedForLightenStarPicture(picture.ID, nCardId);
+    }
+
     public bool CheckCardRedPointById(int nCardId)
     {
         return CanCardActive(nCardId) || (!IsCardMaxLevel(nCardId) && GetCardCount(nCardId) > 1);

@@ -281,14 +281,14 @@ public class CardItem : ComponentBase
         m_notOwnedIcon.SetActive(isShow);
         if (isShow)
         {
-            Color color = Shark.Utils.GetColorByString("000000");
+            Color color = Utils.GetColorByString("000000");
             m_CardIconSprite.color = color;
             m_QualitySpr1.color = color;
             m_QualitySpr2.color = color;
             m_CardKuang.color = color;
         }
         else {
-            Color color = Shark.Utils.GetColorByString("FFFFFF");
+            Color color = Utils.GetColorByString("FFFFFF");
             m_CardIconSprite.color = color;
             m_QualitySpr1.color = color;
             m_QualitySpr2.color = color;

@@ -358,7 +358,7 @@ public class CardTrainPanel : ComponentBase
             // The level row shows the current level and the next one (level + 1).
             var wingLine = CheckAndAddComp<WingPropertyLine>(m_levelupSubRoot);
             var msg = StrDictionary.GetClientDictionaryString(1663117);
-            wingLine.Init(msg, level.ToString(), (level + 1).ToString());
+            wingLine.Init(msg, level.ToString(), (level + 1).ToString(), true);
             m_levelupSubRoot.SetActive(true);
             m_maxLevelIconObj.SetActive(false);
             m_levelUpBtnObj.SetActive(true);

@@ -1352,6 +1352,12 @@ public class ChanConnector : MonoBehaviour
         return false;
     }
 
+    // Like the English group, this build has no channel id of the IxviVex group.
+    public static bool IsIxviVexAnyChannel()
+    {
+        return false;
+    }
+
     public static bool IsChuJianAnyChannel()
     {
         if (m_PlatformWrapper != null)
@@ -2075,6 +2081,13 @@ public class ChanConnector : MonoBehaviour
     }
 
     // SDK调用----------------------------------
+    /// <summary>A tracking event: the track name goes with the payload.</summary>
+    public static void GameEvent(LitJson.JsonData jsonData, string trackName)
+    {
+        jsonData["track_name"] = trackName;
+        GameEvent(jsonData);
+    }
+
     public static void GameEvent(LitJson.JsonData jsonData)
     {
         // The payload is cleared even when it was empty and nothing was sent. The caller's object,

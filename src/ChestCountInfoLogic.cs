@@ -43,16 +43,16 @@ public class ChestCountInfoLogic : ComponentBase
 
     public override void OnEnable()
     {
-        CEventManager.Instance.RegisterEvent<Shark.GC_SyncAllGroupPointObjPos>(Games.Events.EEventType.Event_SyncAllGroupPointObjPos, OnEvent_SyncAllGroupPointObjPos);
-        CEventManager.Instance.RegisterEvent<int>(Games.Events.EEventType.Event_SmallChestCollectComplete, OnEvent_SmallChestCollectComplete);
-        CEventManager.Instance.RegisterEvent<int>(Games.Events.EEventType.Event_BigChestCollectComplete, OnEvent_BigChestCollectComplete);
+        CEventManager.Instance.RegisterEvent<Shark.GC_SyncAllGroupPointObjPos>(EEventType.Event_SyncAllGroupPointObjPos, OnEvent_SyncAllGroupPointObjPos);
+        CEventManager.Instance.RegisterEvent<int>(EEventType.Event_SmallChestCollectComplete, OnEvent_SmallChestCollectComplete);
+        CEventManager.Instance.RegisterEvent<int>(EEventType.Event_BigChestCollectComplete, OnEvent_BigChestCollectComplete);
     }
 
     public override void OnDisable()
     {
-        CEventManager.Instance.UnRegisterEvent<Shark.GC_SyncAllGroupPointObjPos>(Games.Events.EEventType.Event_SyncAllGroupPointObjPos, OnEvent_SyncAllGroupPointObjPos);
-        CEventManager.Instance.UnRegisterEvent<int>(Games.Events.EEventType.Event_SmallChestCollectComplete, OnEvent_SmallChestCollectComplete);
-        CEventManager.Instance.UnRegisterEvent<int>(Games.Events.EEventType.Event_BigChestCollectComplete, OnEvent_BigChestCollectComplete);
+        CEventManager.Instance.UnRegisterEvent<Shark.GC_SyncAllGroupPointObjPos>(EEventType.Event_SyncAllGroupPointObjPos, OnEvent_SyncAllGroupPointObjPos);
+        CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_SmallChestCollectComplete, OnEvent_SmallChestCollectComplete);
+        CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_BigChestCollectComplete, OnEvent_BigChestCollectComplete);
     }
 
     /// <summary>

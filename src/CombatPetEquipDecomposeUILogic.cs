@@ -595,7 +595,7 @@ public class CombatPetEquipDecomposeUILogic : ComponentBase
                 {
                     comp.SetSelect(!isSelected);
                     m_SelectStateDic[index] = !isSelected;
-                    SMDWarPetEquipData item = comp.Item;
+                    SMDWarPetEquipData item = comp.EquipData;
                     if (m_SelectStateDic[index])
                     {
                         m_SelectItemList.Add(item);

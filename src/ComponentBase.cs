@@ -394,10 +394,32 @@ public class ComponentBase
         return gameObject.GetComponent<T>();
     }
 
+    /// <summary>A copy of the object (a prefab or an object of the scene), as the engine makes it.</summary>
+    public static T Instantiate<T>(T original) where T : UnityEngine.Object
+    {
+        return UnityEngine.Object.Instantiate(original);
+    }
+
+    public static T Instantiate<T>(T original, Transform parent) where T : UnityEngine.Object
+    {
+        return UnityEngine.Object.Instantiate(original, parent);
+    }
+
+    public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : UnityEngine.Object
+    {
+        return UnityEngine.Object.Instantiate(original, position, rotation);
+    }
+
     /// <summary>The engine component of type T on this component's GameObject.</summary>
     public T GetComponent<T>()
     {
         return gameObject != null ? gameObject.GetComponent<T>() : default(T);
+    }
+
+    /// <summary>The engine components of type T on this component's GameObject and its active children.</summary>
+    public T[] GetComponentsInChildren<T>()
+    {
+        return gameObject != null ? gameObject.GetComponentsInChildren<T>() : new T[0];
     }
 
     public T CreateComponent<T>(T cl, GameObject obj) where T : new()
@@ -645,7 +667,7 @@ public class ComponentBase
     /// <summary>
     /// 删除对象
     /// </summary>
-    public void DeleteChildObj(GameObject go, bool bImmediate)
+    public void DeleteChildObj(GameObject go, bool bImmediate = false)
     {
         // Components are unregistered first, while their gameObject is still set.
         RemoveChildObj(go);

@@ -14,6 +14,10 @@ public class DestinyCamera : MonoBehaviour
         FreeSupplement = 4,
         FixedSupplement = 5,
         FreeExtraSupplement = 6,
+        // The natal chart's names: the free view with nothing chosen, and the view fixed on the
+        // chosen node.
+        Normal = Free,
+        MainViewSelect = Fixed,
     }
 
     public Camera m_Camera;

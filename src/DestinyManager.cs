@@ -121,7 +121,7 @@ public class DestinyManager
         m_PreviousTemperData[nId] = data != null ? new List<int>(data) : new List<int>();
     }
 
-    public SMDNewBloodData GetBloodData(int nId)
+    public Shark.SMDNewBloodData GetBloodData(int nId)
     {
         if (destinyServerData != null)
         {
@@ -133,7 +133,7 @@ public class DestinyManager
                 }
             }
         }
-        SMDNewBloodData empty = new SMDNewBloodData();
+        Shark.SMDNewBloodData empty = new Shark.SMDNewBloodData();
         empty.Id = nId;
         return empty;
     }

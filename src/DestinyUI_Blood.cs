@@ -53,4 +53,28 @@ public class DestinyUI_Blood : ComponentBase
         int type;
         return IsMeetCondition(out type) >= 0;
     }
+
+    /// <summary>
+    /// True when this blood node can go up a level: the node it waits on (LimitBloodId) has reached
+    /// LimitLevel, and a level-up row (node ID * 10000 + next level) exists.
+    /// </summary>
+    public static bool IsMeetCondition(Tab_DestinyBloodBase bloodBase)
+    {
+        if (bloodBase == null)
+        {
+            return false;
+        }
+        DestinyManager manager = GameManager.gameManager.TheDestinyManager;
+        if (bloodBase.LimitBloodId > 0)
+        {
+            SMDNewBloodData limitData = manager.GetBloodData(bloodBase.LimitBloodId);
+            if (limitData == null || limitData.Level < bloodBase.LimitLevel)
+            {
+                return false;
+            }
+        }
+        SMDNewBloodData data = manager.GetBloodData(bloodBase.ID);
+        int level = data != null ? data.Level : 0;
+        return DataInstance<Tab_DestinyBloodLevelUp>.Instance.GetDataById(bloodBase.ID * 10000 + level + 1) != null;
+    }
 }

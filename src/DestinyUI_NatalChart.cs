@@ -1849,7 +1849,7 @@ public class DestinyUI_NatalChart : ComponentBase
 
     private void CloseCommonItemTips()
     {
-        UIManager.CloseUI(UINameConst.CommonItemTips, isCludeUsed: false);
+        UIManager.CloseUI(UINameConst.CommonItemTips);
     }
 
     void ShowMingPanPanel()

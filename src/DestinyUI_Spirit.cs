@@ -53,4 +53,10 @@ public class DestinyUI_Spirit : ComponentBase
         int type;
         return IsMeetCondition(out type);
     }
+
+    /// <summary>True when node id has something to do, as DestinyUI_NatalChart judges it.</summary>
+    public static bool IsMeetCondition(int id)
+    {
+        return DestinyUI_NatalChart.IsMeetCondition(id);
+    }
 }

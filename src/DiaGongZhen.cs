@@ -632,7 +632,7 @@ public class DiaGongZhen : ComponentBase
 
     public void HelpTipsBtnOnClick()
     {
-        HelpTipsUI.OpenWaitBox(StrDictionary.GetClientDictionaryString(1601).Replace("\\n", "\n"), StrDictionary.GetClientDictionaryString(1600), NGUIText.Alignment.Left, HelpTipsUI.CloseMode.CAN_CLOSE_BY_BUTTON);
+        HelpTipsUI.OpenWaitBox(StrDictionary.GetClientDictionaryString(1601).Replace("\\n", "\n"), StrDictionary.GetClientDictionaryString(1600), NGUIText.Alignment.Left);
     }
 
     // 取得格子的排序

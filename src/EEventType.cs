@@ -3128,4 +3128,17 @@ public enum EEventType : int
     Event_RequestBuyGoods,
     //VIP界面
     Event_SwitchVipMainPanelTab,
+
+    // Event-queue types (EventUnit.EventType, FuncEventManager): given their numbers explicitly,
+    // at the end so no number above moves. Nothing fires them as messages.
+    Event_Flags = 0,              //死亡复活
+    Event_Mail = 5,               //邮件
+    Event_Activity = 6,           //活动 (AcitivityID)
+    Event_TunBag = 7,             //挂机吞噬
+    Event_GuaJi = 8,              //挂机时间不足
+    Event_Medicine = 9,           //药品不足
+    Event_ShouHu = 10,            //守护到期 (nIndexShouhu)
+    Event_ActivityFind = 11,      //活动找回
+    Event_KnowledgeQuestion = 12, //答题
+    Event_IsVipExpires = 14,      //VIP过期
 }

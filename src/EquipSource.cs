@@ -1,6 +1,5 @@
 using Shark;
 using UnityEngine;
-using Utils = GameUtils.Utils;
 
 
 public class EquipSource : ComponentBase

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Shark;
-using Utils = GameUtils.Utils;
 
 public class EquipTag : ComponentBase
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using static MessageBoxLogic;
-using Utils = Games.Utils;
 
 public class EquipXiLianPanel : ComponentBase
 {

@@ -650,7 +650,7 @@ public class EventQueueUILogic : ComponentBase
             if (GameManager.gameManager.PlayerDataPool.GuildId > 0)
             {
                 if (vUnit.AcitivityID == GUILD_BATTLE_ACTIVITY_ID)
-                    UIManager.ShowUI((int)UIWindowID.GuildBattlePanel, (bSync, vParam) => CEventManager.Instance.FireEvent(Games.GlobeDefine.EEventType.Event_ShowGuildBattleUI));
+                    UIManager.ShowUI((int)UIWindowID.GuildBattlePanel, (bSync, vParam) => CEventManager.Instance.FireEvent(EEventType.Event_ShowGuildBattleUI));
                 else
                     UIManager.ShowUI(ACTIVITY_WND_ID, (bSynv, vParam) => CEventManager.Instance.FireEvent<int>(EEventType.Event_ActivityJump, vUnit.AcitivityID));
             }

@@ -291,7 +291,7 @@ public class FestivalMonster : ComponentBase
 		this.InitIconAndDic();
 		this.InitReward();
 		base.OnEnable();
-		base.CreateUpdateTimer(ComponentBase.UpdateTimerType.OneThousand);
+		base.CreateUpdateTimer(UpdateTimerType.OneThousand);
 	}
 
 	public void InitReward()

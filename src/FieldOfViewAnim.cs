@@ -68,7 +68,7 @@ public class FieldOfViewAnim : MonoBehaviour
             }
             if (dealy > 0)
             {
-                yield return GfxLogicBrige.GfxLogicBrige.Instance.GetWaitForSecondsByTime(dealy);
+                yield return GfxLogicBrige.Instance.GetWaitForSecondsByTime(dealy);
             }
             velocity = 0;
             t = 0;
@@ -78,7 +78,7 @@ public class FieldOfViewAnim : MonoBehaviour
                 // Lerping from the current value with a growing t / duration reaches the target
                 // within about the duration, easing out as it goes.
                 cam.fieldOfView = Mathf.Lerp(cam.fieldOfView, targetFov, t / duration);
-                yield return GfxLogicBrige.GfxLogicBrige.Instance.GetWaitForEndOfFrame();
+                yield return GfxLogicBrige.Instance.GetWaitForEndOfFrame();
             }
         }
         isPlaying = false;
@@ -91,7 +91,7 @@ public class FieldOfViewAnim : MonoBehaviour
         {
             t += Time.deltaTime;
             cam.fieldOfView = Mathf.Lerp(cam.fieldOfView, targetFov, t / duration);
-            yield return GfxLogicBrige.GfxLogicBrige.Instance.GetWaitForEndOfFrame();
+            yield return GfxLogicBrige.Instance.GetWaitForEndOfFrame();
         }
         Stop();
     }

@@ -20,7 +20,7 @@ public class FindExpBallBtn : ComponentBase
     }
     public override void OnEnable()
     {
-        CEventManager.Instance.RegisterEvent(Games.Events.EEventType.Event_SetFindExpBallActive, SetObjActive); 
+        CEventManager.Instance.RegisterEvent(EEventType.Event_SetFindExpBallActive, SetObjActive); 
     }
 
     void SetObjActive()
@@ -29,7 +29,7 @@ public class FindExpBallBtn : ComponentBase
 
     public override void OnDisable()
     {
-        CEventManager.Instance.UnRegisterEvent(Games.Events.EEventType.Event_SetFindExpBallActive, SetObjActive);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_SetFindExpBallActive, SetObjActive);
     }
 
     void ShowPanel()

@@ -57,13 +57,13 @@ public class FindExpBallPanel : ComponentBase
     }
     public override void OnEnable()
     {
-        CEventManager.Instance.RegisterEvent(Games.Events.EEventType.Event_GetFindExpBallData, UpdatePanelData);
+        CEventManager.Instance.RegisterEvent(EEventType.Event_GetFindExpBallData, UpdatePanelData);
     }
 
 
     public override void OnDisable()
     {
-        CEventManager.Instance.UnRegisterEvent(Games.Events.EEventType.Event_GetFindExpBallData, UpdatePanelData);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_GetFindExpBallData, UpdatePanelData);
     }
 
     /// <summary>

@@ -94,9 +94,9 @@ public class FlyRootLogic : ComponentBase
 
     public override void OnEnable()
     {
-        CEventManager.Instance.RegisterEvent(Games.Events.EEventType.Event_FlyShowSkyUI, ShowSkyUI);
-        CEventManager.Instance.RegisterEvent<bool>(Games.Events.EEventType.Event_UpdateFlySpeedup, UpdateSpeedUp);
-        CEventManager.Instance.RegisterEvent(Games.Events.EEventType.Event_CloseProgresSlider, CloseProgresSlider);
+        CEventManager.Instance.RegisterEvent(EEventType.Event_FlyShowSkyUI, ShowSkyUI);
+        CEventManager.Instance.RegisterEvent<bool>(EEventType.Event_UpdateFlySpeedup, UpdateSpeedUp);
+        CEventManager.Instance.RegisterEvent(EEventType.Event_CloseProgresSlider, CloseProgresSlider);
         // When already airborne on enable, shows the sky controls right away instead of waiting
         // for the event.
         if (Singleton<ObjManager>.Instance.MainPlayer.IsFlying)
@@ -107,9 +107,9 @@ public class FlyRootLogic : ComponentBase
 
     public override void OnDisable()
     {
-        CEventManager.Instance.UnRegisterEvent(Games.Events.EEventType.Event_FlyShowSkyUI, ShowSkyUI);
-        CEventManager.Instance.UnRegisterEvent<bool>(Games.Events.EEventType.Event_UpdateFlySpeedup, UpdateSpeedUp);
-        CEventManager.Instance.UnRegisterEvent(Games.Events.EEventType.Event_CloseProgresSlider, CloseProgresSlider);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_FlyShowSkyUI, ShowSkyUI);
+        CEventManager.Instance.UnRegisterEvent<bool>(EEventType.Event_UpdateFlySpeedup, UpdateSpeedUp);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_CloseProgresSlider, CloseProgresSlider);
     }
 
     public override void OnDestroy()
@@ -121,8 +121,8 @@ public class FlyRootLogic : ComponentBase
     {
         landButton.gameObject.SetActive(true);
         landDownButton.gameObject.SetActive(false);
-        CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_CloseFlyTakeOff);
-        CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_CloseSkillRoot);
+        CEventManager.Instance.FireEvent(EEventType.Event_CloseFlyTakeOff);
+        CEventManager.Instance.FireEvent(EEventType.Event_CloseSkillRoot);
         UpdateSpeedUp(Singleton<ObjManager>.GetInstance().MainPlayer.IsSpeedup);
         ClearPress();//清空按压
     }
@@ -279,7 +279,7 @@ public class FlyRootLogic : ComponentBase
         {
             if(transform.localPosition.x != 400f)
             {
-                CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_CloseFlyRoot);
+                CEventManager.Instance.FireEvent(EEventType.Event_CloseFlyRoot);
             }
         }
         UpdateProgressBar();

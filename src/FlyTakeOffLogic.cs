@@ -24,8 +24,8 @@ public class FlyTakeOffLogic : ComponentBase
 
     public override void OnEnable()
     {
-        CEventManager.Instance.RegisterEvent<bool>(Games.Events.EEventType.Event_IsOpenlyBtn, IsCloseFlyBtn);
-        CEventManager.Instance.RegisterEvent(Games.Events.EEventType.Event_FlyShowLandUI, ShowLandUI);
+        CEventManager.Instance.RegisterEvent<bool>(EEventType.Event_IsOpenlyBtn, IsCloseFlyBtn);
+        CEventManager.Instance.RegisterEvent(EEventType.Event_FlyShowLandUI, ShowLandUI);
         // While grounded on enable, the ground UI is shown at once.
         if (!Singleton<ObjManager>.Instance.MainPlayer.IsFlying)
         {
@@ -35,8 +35,8 @@ public class FlyTakeOffLogic : ComponentBase
 
     public override void OnDisable()
     {
-        CEventManager.Instance.UnRegisterEvent(Games.Events.EEventType.Event_FlyShowLandUI, ShowLandUI);
-        CEventManager.Instance.UnRegisterEvent<bool>(Games.Events.EEventType.Event_IsOpenlyBtn, IsCloseFlyBtn);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_FlyShowLandUI, ShowLandUI);
+        CEventManager.Instance.UnRegisterEvent<bool>(EEventType.Event_IsOpenlyBtn, IsCloseFlyBtn);
     }
 
     public override void OnDestroy()
@@ -49,20 +49,20 @@ public class FlyTakeOffLogic : ComponentBase
         if (!GameManager.gameManager.GuideManager.ShowNeedUI())
         {
             if(!Singleton<ObjManager>.Instance.MainPlayer.IsFlying)
-                CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_ShowSkillRoot);
+                CEventManager.Instance.FireEvent(EEventType.Event_ShowSkillRoot);
         }
         // Running scene 57 hides both skills and joystick; every other scene shows the joystick.
         if (GameManager.gameManager.RunningScene == 57)
         {
-            CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_CloseSkillRoot);
-            CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_CloseJoyStickRoot);
+            CEventManager.Instance.FireEvent(EEventType.Event_CloseSkillRoot);
+            CEventManager.Instance.FireEvent(EEventType.Event_CloseJoyStickRoot);
         }
         else
         {
-            CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_ShowJoyStickRoot);
+            CEventManager.Instance.FireEvent(EEventType.Event_ShowJoyStickRoot);
         }
         if(!Singleton<ObjManager>.Instance.MainPlayer.IsFlying)
-            CEventManager.Instance.FireEvent(Games.Events.EEventType.Event_CloseFlyRoot);
+            CEventManager.Instance.FireEvent(EEventType.Event_CloseFlyRoot);
     }
 
     /// <summary>

@@ -262,7 +262,7 @@ public class GCBroadCastAttrHandler
                             // otherwise keep a mount tied to the old model.
                             if (objOtherPlayerFirst.MountObj != null)
                             {
-                                ComponentFactory.Inst.RemoveComponent(objOtherPlayerFirst.MountObj);
+                                ObjFactory.Inst.RemoveComponent(objOtherPlayerFirst.MountObj);
                                 objOtherPlayerFirst.MountObj = null;
                             }
 
@@ -304,7 +304,7 @@ public class GCBroadCastAttrHandler
                             objOtherPlayerFirst.ShowHairId = BCAttrMsg.HairId;
                             if (objOtherPlayerFirst.MountObj != null)
                             {
-                                ComponentFactory.Inst.RemoveComponent(objOtherPlayerFirst.MountObj);
+                                ObjFactory.Inst.RemoveComponent(objOtherPlayerFirst.MountObj);
                                 objOtherPlayerFirst.MountObj = null;
                             }
 

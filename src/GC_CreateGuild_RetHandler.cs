@@ -26,7 +26,7 @@ public class GC_CreateGuild_RetHandler
 			}
 			// Member data is stored before the red-point check so that check sees the new guild.
 			GameManager.gameManager.GuildManager.SetGuildMemberData(gc_CreateGuild_Ret.GuildData);
-			GameManager.gameManager.UpAndRedPointManager.CheckUpAndRedPointData(false);
+			GameManager.gameManager.UpAndRedPointManager.CheckUpAndRedPointData();
 			GameManager.gameManager.PlayerDataPool.GuildBossId = gc_CreateGuild_Ret.GuildData.GuildBossId;
 		}
 		CEventManager.Instance.FireEvent<int>(EEventType.Event_CreateGuild, gc_CreateGuild_Ret.Result, null);

@@ -11,6 +11,7 @@ public class GC_HunJiangJuHun_Ret_Handler
         Shark.GC_HunJiangJuHun_Ret vMsg = msg as Shark.GC_HunJiangJuHun_Ret;
         if (vMsg == null)
             return;
-        GameManager.gameManager.PlayerDataPool.StarSoulData.AddSoulItem((int)vMsg.ItemId, (int)vMsg.ItemCount);
+        for (int i = 0; i < vMsg.ItemId.Count && i < vMsg.ItemCount.Count; i++)
+            GameManager.gameManager.PlayerDataPool.StarSoulData.AddSoulItem(vMsg.ItemId[i], vMsg.ItemCount[i]);
     }
 }

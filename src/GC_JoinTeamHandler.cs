@@ -77,7 +77,7 @@ class GC_JoinTeamHandler
             }
 		}
 
-        UIInfo info = UIInfo.TeamRoot;
+        int info = UIInfo.TeamRoot;
         if (UIManager.GetUIByUIInfo(info) == null)
         {
             // Positive target opens the window; the shout flag is consumed once.

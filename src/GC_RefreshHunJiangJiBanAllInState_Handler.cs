@@ -11,6 +11,6 @@ public class GC_RefreshHunJiangJiBanAllInState_Handler
         Shark.GC_RefreshHunJiangJiBanAllInState vMsg = msg as Shark.GC_RefreshHunJiangJiBanAllInState;
         if (vMsg == null)
             return;
-        GameManager.gameManager.PlayerDataPool.StarSoulData.AddYokeData((int)vMsg.Id, (int)vMsg.State);
+        GameManager.gameManager.PlayerDataPool.StarSoulData.AddYokeData((int)vMsg.Id, vMsg.State ? 1 : 0);
     }
 }

@@ -2057,28 +2057,28 @@ public class GameManager
                     }
                     else
                     {
-                        Obj_StarSoul obj_starSoul = ComponentFactory.Inst.GetComponent<Obj_StarSoul>(bill.m_BindObj);
+                        Obj_StarSoul obj_starSoul = ObjFactory.Inst.GetComponent<Obj_StarSoul>(bill.m_BindObj);
                         if (obj_starSoul != null)
                         {
                             bill.fDeltaHeight = obj_starSoul.GetDeltaHeight();
                         }
                         else
                         {
-                            Obj_MaiDianStarSoul obj_maidianStarSoul = ComponentFactory.Inst.GetComponent<Obj_MaiDianStarSoul>(bill.m_BindObj);
+                            Obj_MaiDianStarSoul obj_maidianStarSoul = ObjFactory.Inst.GetComponent<Obj_MaiDianStarSoul>(bill.m_BindObj);
                             if (obj_maidianStarSoul != null)
                             {
                                 bill.fDeltaHeight = obj_maidianStarSoul.GetDeltaHeight();
                             }
                             else
                             {
-                                Obj_WarPet obj_warPet = ComponentFactory.Inst.GetComponent<Obj_WarPet>(bill.m_BindObj);
+                                Obj_WarPet obj_warPet = ObjFactory.Inst.GetComponent<Obj_WarPet>(bill.m_BindObj);
                                 if(obj_warPet != null)
                                 {
                                     bill.fDeltaHeight = obj_warPet.GetDeltaHeight();
                                 }
                                 else
                                 {
-                                    Obj_XingHun obj_xinghun = ComponentFactory.Inst.GetComponent<Obj_XingHun>(bill.m_BindObj);
+                                    Obj_XingHun obj_xinghun = ObjFactory.Inst.GetComponent<Obj_XingHun>(bill.m_BindObj);
                                     if(obj_xinghun != null)
                                     {
                                         bill.fDeltaHeight = obj_xinghun.GetDeltaHeight(); 

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Common;
 using Shark;
-using Shark.Utils;
 
 /// <summary>
 /// Category header row. It can expand to show sub-entries, with an arrow showing whether it is open

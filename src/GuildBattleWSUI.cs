@@ -265,15 +265,15 @@ public class GuildBattleWSUI : ComponentBase
             for (int i = 0; i < member.Count; i++)
             {
                 var Member = member[i];
-                GameObject go                           = NGUITools.GetChild(m_GuildBattleMemberGrid.gameObject, itemRoot02, m_PrefGuildBattleMemberUnit);
-                GuildBattleMemberUnit cmp               = CheckAndAddComp<GuildBattleMemberUnit>(go);
+                GameObject memberGo                           = NGUITools.GetChild(m_GuildBattleMemberGrid.gameObject, itemRoot02, m_PrefGuildBattleMemberUnit);
+                GuildBattleMemberUnit cmp               = CheckAndAddComp<GuildBattleMemberUnit>(memberGo);
                 cmp.SetGuildBattleMember(Member.CharName, Member.GuildPosition, Member.CharGuid);
-                UIEventListener.Get(go).onClick         = OnClickGuildMember;
+                UIEventListener.Get(memberGo).onClick         = OnClickGuildMember;
 
                 // The first member in sorted order is auto-selected, so a target guid is always
                 // set.
                 if (i == 0)
-                    OnClickGuildMember(go);
+                    OnClickGuildMember(memberGo);
             }
 
             m_GuildBattleMemberGrid.transform.GetComponent<UIGrid>().Reposition();

@@ -13,7 +13,7 @@ public class GuildDefenceBattleData
     public long NextTime = -1;
     public float[] FlagPosX = new float[FlagCount];
     public float[] FlagPosZ = new float[FlagCount];
-    public int[] FlagHp = new int[FlagCount];
+    public System.Collections.Generic.List<int> FlagHp = new System.Collections.Generic.List<int>(new int[FlagCount]);
 
     public void OnEnd()
     {

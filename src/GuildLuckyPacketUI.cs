@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Shark;
 using System.Collections.Generic;
-using EasyTouch = HedgehogTeam.EasyTouch.EasyTouch;
 
 public class GuildLuckyPacketUI : ComponentBase
 {

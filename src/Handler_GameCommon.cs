@@ -488,7 +488,7 @@ public class GC_Player_Relive_Handler
                 Singleton<ObjManager>.Instance.MainPlayer.HideSelectedTargetBoardWhenTargetDead(targetID);
             }
            
-            Singleton<ObjManager>.Instance.MainPlayer.PlayEffect(12,null,null,null);
+            Singleton<ObjManager>.Instance.MainPlayer.PlayEffect(12,null,null);
             //死亡音效
             GameManager.gameManager.SoundManager.PlaySoundEffect(30005, 1f);
             UIManager.ClearAllCacheUI();
@@ -510,7 +510,7 @@ public class GC_Player_Relive_Handler
                 GameManager.gameManager.ChatManager.AddPersonMessage(ESystemMessageType.DEATH_ON, cmd.KillerName, cmd.KillerGuid, -1);
  
             }
-            Singleton<ObjManager>.Instance.MainPlayer.PlayEffect(11,null,null,null);
+            Singleton<ObjManager>.Instance.MainPlayer.PlayEffect(11,null,null);
             //死亡音效
             GameManager.gameManager.SoundManager.PlaySoundEffect(30005, 1f);
         }

@@ -69,7 +69,7 @@ public class HoleItem : ComponentBase
     /// <param name="vHole">宝石数据</param>
     /// <param name="nIndex">宝石序号</param>
     /// <param name="locked">是否上锁</param>
-    public void InitHole(EquipSetStone vHole, int nIndex, bool locked,int nComponent)
+    public void InitHole(EquipSetStone vHole, int nIndex, bool locked,int nComponent = 0)
     {
         // Awake runs first so the fields are set even when InitHole is called before Unity has run
         // Awake on this object.

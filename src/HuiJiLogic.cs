@@ -615,7 +615,7 @@ public class HuiJiLogic : ComponentBase
         string title = StrDictionary.GetClientDictionaryString(2030153);
 
 
-        Games.GlobalData.TipsManager.Instance.ShowAttrTips(new Vector3(-380, -130, 0), attrList, valueStrList, title);
+        TipsManager.Instance.ShowAttrTips(new Vector3(-380, -130, 0), attrList, valueStrList, title);
 
     }
 

@@ -179,8 +179,8 @@ public class InviteItem : ComponentBase
         if (gameObject != null && gameObject.activeSelf == true)
             gameObject.SetActive(false);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        CEventManager.Instance.FireEvent(Games.GlobeDefine.EEventType.Event_CheckTipInvite);
-        CEventManager.Instance.FireEvent(Games.GlobeDefine.EEventType.Event_UpdateTipInviteList);
+        CEventManager.Instance.FireEvent(EEventType.Event_CheckTipInvite);
+        CEventManager.Instance.FireEvent(EEventType.Event_UpdateTipInviteList);
     }
     public void CanelBtnOnClick()
     {
@@ -189,8 +189,8 @@ public class InviteItem : ComponentBase
         {
             MessageTipManager.ShowTips(1060);
         }
-        CEventManager.Instance.FireEvent(Games.GlobeDefine.EEventType.Event_CheckTipInvite);
-        CEventManager.Instance.FireEvent(Games.GlobeDefine.EEventType.Event_UpdateTipInviteList);
+        CEventManager.Instance.FireEvent(EEventType.Event_CheckTipInvite);
+        CEventManager.Instance.FireEvent(EEventType.Event_UpdateTipInviteList);
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using Games;
 using Games.Item;
 using Shark;
-using Games.GlobalData;
 using Common;
 
 public class ItemButtonLogic : ComponentBase

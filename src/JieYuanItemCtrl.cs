@@ -75,8 +75,14 @@ public class JieYuanItemCtrl : ComponentBase
         return m_Item;
     }
 
-    /// <summary>Shows unit; bShowBtn puts buttons on its tip, bShowNew its "new" title.</summary>
-    public void ChangeItem(SMDJieYuanItemUnit unit, bool bShowBtn, bool bShowNew = false)
+    /// <summary>Shows an empty slot.</summary>
+    public void ChangeItem()
+    {
+        ChangeItem(null, false);
+    }
+
+    /// <summary>Shows unit; bShowBtn puts buttons on its tip (a bag slot has them), bShowNew its "new" title.</summary>
+    public void ChangeItem(SMDJieYuanItemUnit unit, bool bShowBtn = true, bool bShowNew = false)
     {
         Init();
         m_Item = unit;

@@ -152,7 +152,7 @@ public class JieYuanSuitUI : ComponentBase
 
     private void ShowSuitPanel(int nId)
     {
-        m_SuitAttrTip.InitSuitAttr(nId);
+        m_SuitAttrTip.InitSuitAttr(nId, false);
 
         ShowSuitInfo(nId);
 

@@ -146,7 +146,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
         }
 
         //检测是否可以进入扫荡副本
-        Tab_ActivityBase tab_ActivityBase = DataInstance<Tab_ActivityBase>.Instance.GetDataById((int)EActivityType.Sacred);
+        Tab_ActivityBase tab_ActivityBase = DataInstance<Tab_ActivityBase>.Instance.GetDataById((int)Games.GlobeDefine.EActivityType.Sacred);
 
         if (tab_ActivityBase == null)
         {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Shark;
-using LuaBehaviour = UIControllers.LuaBehaviour;
 
 
 /// <summary>

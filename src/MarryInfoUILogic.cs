@@ -457,7 +457,7 @@ public class MarryInfoUILogic : ComponentBase
             int marryFake = (GameManager.gameManager.MarryManager.GetParnetMenPai() / 10 - 1) * 2 + 2 + 92000 - 1; // 登仙道恋人、 伏魔道恋人、 驭兽道恋人、 幽冥道恋人、 天音道恋人、 化香道恋人、 神爱道恋人
             if (m_FakeObj.FakeObjectById == null || m_FakeObj.FakeObjectById.Id != marryFake)
             {
-                m_FakeObj.initFakeObject(marryFake, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MarryModel, fashionId: -1, roleBaseId: -1, myMenPai: GameManager.gameManager.MarryManager.GetParnetMenPai(),
+                m_FakeObj.initFakeObject(marryFake, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MarryModel, myMenPai: GameManager.gameManager.MarryManager.GetParnetMenPai(),
                     maInfos: GameManager.Instance.PlayerDataPool.PartnerKneadfaceData, vHairId: GameManager.Instance.PlayerDataPool.PartnerHairId);
             }
 
@@ -475,7 +475,7 @@ public class MarryInfoUILogic : ComponentBase
             int marryFake = (vPlayData.AttrData.MenPai / 10 - 1) * 2 + 2 + 92000 - 1; // 登仙道恋人、 伏魔道恋人、 驭兽道恋人、 幽冥道恋人、 天音道恋人、 化香道恋人、 神爱道恋人
             if (m_FakeObj.FakeObjectById == null || m_FakeObj.FakeObjectById.Id != marryFake)
             {
-                m_FakeObj.initFakeObject(marryFake, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MarryModel, fashionId: -1, roleBaseId: -1, myMenPai: vPlayData.AttrData.MenPai / 10 * 10,
+                m_FakeObj.initFakeObject(marryFake, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MarryModel, myMenPai: vPlayData.AttrData.MenPai / 10 * 10,
                 maInfos: GameManager.Instance.PlayerDataPool.PartnerKneadfaceData, vHairId: GameManager.Instance.PlayerDataPool.PartnerHairId);
             }
 

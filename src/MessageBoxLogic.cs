@@ -196,7 +196,7 @@ public class MessageBoxLogic : ComponentBase
     }
 
     public static void OpenOKCancelBox(string text, string title = null, OnOKClick onOkClick = null, OnCancelClick onCancelClick = null,
-        NGUIText.Alignment align = NGUIText.Alignment.Center, int okCountDown = -1, int cancelCountDown = -1, string okText = null,
+        NGUIText.Alignment alignment = NGUIText.Alignment.Center, int okCountDown = -1, int cancelCountDown = -1, string okText = null,
         string cancelText = null, OnExitlClick onExitClick = null, bool bShowClose = false)
     {
         BoxData data = new BoxData();
@@ -205,7 +205,7 @@ public class MessageBoxLogic : ComponentBase
         data.HasCancel = true;
         data.Ok = onOkClick;
         data.Cancel = onCancelClick;
-        data.Align = align;
+        data.Align = alignment;
         data.OkCountDown = okCountDown;
         data.CancelCountDown = cancelCountDown;
         data.OkText = okText;

@@ -7,6 +7,35 @@ public class MessageTipManager
 {
     private Queue<CacheTipInfo> m_CachedTips = new Queue<CacheTipInfo>();
 
+    /// <summary>Items that fly to the bag, waiting for the fly effect UI (Event_CreateItemFlyEffect adds one).</summary>
+    private Queue<Games.Item.CItem> m_ItemFlyEffects = new Queue<Games.Item.CItem>();
+
+    public MessageTipManager()
+    {
+        CEventManager.Instance.RegisterEvent<Games.Item.CItem>(EEventType.Event_CreateItemFlyEffect, AddItemFlyEffect);
+    }
+
+    /// <summary>Queues the item for the fly effect and wakes the effect UI.</summary>
+    public void AddItemFlyEffect(Games.Item.CItem item)
+    {
+        if (item == null)
+        {
+            return;
+        }
+        m_ItemFlyEffects.Enqueue(item);
+        CEventManager.Instance.FireEvent(EEventType.Event_PlayItemFlyEffect);
+    }
+
+    public bool ContainItemFlyEffect()
+    {
+        return m_ItemFlyEffects.Count > 0;
+    }
+
+    public Games.Item.CItem DequeueItemFlyEffect()
+    {
+        return m_ItemFlyEffects.Count > 0 ? m_ItemFlyEffects.Dequeue() : null;
+    }
+
     /// <summary>Seconds each floating tip takes to fade.</summary>
     public float TipsIntervalTime = 1.5f;
 
@@ -27,6 +56,7 @@ public class MessageTipManager
     {
         m_CachedTips.Clear();
         CacheEquipTips.Clear();
+        m_ItemFlyEffects.Clear();
     }
 
     private static MessageTipManager Current

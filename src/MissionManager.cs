@@ -329,6 +329,25 @@ namespace Shark
 
         #region accept, submit and path search
 
+        /// <summary>
+        /// The mission can be accepted now: it is neither held nor done (unless its limit row
+        /// loops) and the player's level reaches its limit row.
+        /// </summary>
+        public bool CanAcceptMission(int nMissionId)
+        {
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (tab == null || IsHaveMission(nMissionId))
+            {
+                return false;
+            }
+            Tab_MissionLimit limit = DataInstance<Tab_MissionLimit>.Instance.GetDataById(tab.LimitID);
+            if (IsMissionHaveDone(nMissionId) && (limit == null || !limit.IsLoop))
+            {
+                return false;
+            }
+            return limit == null || GameManager.gameManager.PlayerDataPool.AttrData.Level >= limit.LowLevel;
+        }
+
         public void Mission_Accept(int nNpcServerId, object npc, int nMissionId, int nType = 0)
         {
             CG_ACCEPTMISSION msg = new CG_ACCEPTMISSION();

@@ -8,7 +8,7 @@ public class MissionSectionData
     public int MissionSectionId = 1;
     public int MissionSectionProc = 0;
     public int MissionSectionPercent = 0;
-    public int MissionSectionReward = 0;
+    public byte[] MissionSectionReward = null;
     public bool IsAllSectionComplete = false;
 
     public void ClearData()
@@ -16,7 +16,7 @@ public class MissionSectionData
         MissionSectionId = 1;
         MissionSectionProc = 0;
         MissionSectionPercent = 0;
-        MissionSectionReward = 0;
+        MissionSectionReward = null;
         IsAllSectionComplete = false;
     }
 

@@ -120,7 +120,7 @@ internal class MoXiangYaPanelUILogic : ComponentBase
         // model animation.
         OnEnable(); 
         Start();
-        CreateUpdateTimer(ComponentBase.UpdateTimerType.OneThousand);
+        CreateUpdateTimer(UpdateTimerType.OneThousand);
     }
 
     private void InitAttribute()

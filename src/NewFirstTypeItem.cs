@@ -53,17 +53,17 @@ public class NewFirstTypeItem : ComponentBase
 		if (NewFirstTypeItem.selectItem != null && NewFirstTypeItem.selectItem.m_SelectBg != null)
 		{
 			NewFirstTypeItem.selectItem.m_SelectBg.SetActive(false);
-			NewFirstTypeItem.selectItem.m_TypeName.color = Utils.GetColorByString("B8D7FF", false, 1, true);
+			NewFirstTypeItem.selectItem.m_TypeName.color = Utils.GetColorByString("B8D7FF", false, 1);
 		}
 		this.m_SelectBg.SetActive(true);
-		this.m_TypeName.color = Utils.GetColorByString("2d303c", false, 1, true);
+		this.m_TypeName.color = Utils.GetColorByString("2d303c", false, 1);
 		NewFirstTypeItem.selectItem = this;
 	}
 
 	public void ItemSetUnSelect()
 	{
 		this.m_SelectBg.SetActive(false);
-		this.m_TypeName.color = Utils.GetColorByString("B8D7FF", false, 1, true);
+		this.m_TypeName.color = Utils.GetColorByString("B8D7FF", false, 1);
 		this.m_Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 180f);
 	}
 

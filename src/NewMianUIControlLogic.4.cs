@@ -7,7 +7,7 @@ using UnityEngine;
  
 public partial class NewMianUIControlLogic : ComponentBase
 {
-    private CItem GetCItemById(int id, bool isEquiped)
+    private CItem GetCItemById(int id, bool isEquiped = false)
     {
         // find
         if (isEquiped)

@@ -5,7 +5,6 @@ using DG.Tweening;
 using System.Diagnostics;
 
 using Debug = UnityEngine.Debug;
-using UnityEngine.Profiling;
 using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Common;
-using Common.Utils;
-using Common.Global;
 
     //-----------NEW---------------
 

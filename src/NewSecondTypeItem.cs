@@ -100,9 +100,9 @@ public class NewSecondTypeItem : ComponentBase
 		GameManager.gameManager.AuctionManager.SearchItemByItemId(-1, 1, GameManager.gameManager.AuctionManager.CacheSearchChannel, false, GameManager.gameManager.AuctionManager.CacheSearchMenpai, GameManager.gameManager.AuctionManager.CacheSearchComponent, GameManager.gameManager.AuctionManager.CacheSearchQuality, GameManager.gameManager.AuctionManager.CacheSearchJieLvl, GameManager.gameManager.AuctionManager.CacheAuctionTypeId, GameManager.gameManager.AuctionManager.CacheSearchStarCount, GameManager.gameManager.AuctionManager.CacheSearchAuctionItemType);
 	}
 
-	private Color32 m_SelectCol = Utils.GetColorByString("2D303C", false, 1, true);
+	private Color32 m_SelectCol = Utils.GetColorByString("2D303C", false, 1);
 
-	private Color32 m_UnSelectCol = Utils.GetColorByString("B8D7FF", false, 1, true);
+	private Color32 m_UnSelectCol = Utils.GetColorByString("B8D7FF", false, 1);
 
 	private UILabel m_ItemName;
 

@@ -33,4 +33,61 @@ public class ObjAnimModel : ComponentBase
             AnimLogic.AnimResFilePath = model.AnimPath;
         }
     }
+
+    /// <summary>Seconds the wing effect waits after the model is shown before it plays.</summary>
+    public const float WING_EFFECT_DELAY = 0.5f;
+    private float m_WingDelay = 0f;
+
+    private GameObject WingEffectNode
+    {
+        get
+        {
+            Transform t = gameObject != null ? gameObject.transform.Find("WingEffect") : null;
+            return t != null ? t.gameObject : null;
+        }
+    }
+
+    /// <summary>The model wears this wing (Tab_WingTransmog / wing id); its effect starts over.</summary>
+    public void InitWing(int nWingId)
+    {
+        WingId = nWingId;
+        ResetWingCurrentDelay();
+        StopWingEffect();
+    }
+
+    /// <summary>The wing effect waits WING_EFFECT_DELAY again before playing.</summary>
+    public void ResetWingCurrentDelay()
+    {
+        m_WingDelay = WING_EFFECT_DELAY;
+    }
+
+    public void PlayWingEffect()
+    {
+        GameObject node = WingEffectNode;
+        if (node != null && WingId > 0)
+        {
+            node.SetActive(true);
+        }
+    }
+
+    public void StopWingEffect()
+    {
+        GameObject node = WingEffectNode;
+        if (node != null)
+        {
+            node.SetActive(false);
+        }
+    }
+
+    public override void Update()
+    {
+        if (m_WingDelay > 0f)
+        {
+            m_WingDelay -= Time.deltaTime;
+            if (m_WingDelay <= 0f)
+            {
+                PlayWingEffect();
+            }
+        }
+    }
 }

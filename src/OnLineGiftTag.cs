@@ -142,9 +142,9 @@ public class OnLineGiftTag : ComponentBase
             m_FixedTime = 0;
 
             // Tells the red points and the gift list to refresh now that this tier is claimable.
-            CEventManager.Instance.FireEvent(Shark.EEventType.Event_UpdateOperationActivityRedPoint, null);
-            CEventManager.Instance.FireEvent(Shark.EEventType.Event_CheckAllRedPoint, null);
-            CEventManager.Instance.FireEvent(Shark.EEventType.Event_UpdateOnLineGiftList, null);
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateOperationActivityRedPoint, null);
+            CEventManager.Instance.FireEvent(EEventType.Event_CheckAllRedPoint, null);
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateOnLineGiftList, null);
         }
 
         string strTime = "";

@@ -34,9 +34,9 @@ class PaintRewardPreview : ComponentBase
         // The empty nodes act as the pools that NGUITools.HideChildren and GetChild use for this
         // panel's rows, so they must exist before Init runs.
         if (itemRoot01 == null)
-            itemRoot01 = Shark.UIManager.CreateEmptyNode(gameObject);
+            itemRoot01 = UIManager.CreateEmptyNode(gameObject);
         if (itemRoot02 == null)
-            itemRoot02 = Shark.UIManager.CreateEmptyNode(gameObject);
+            itemRoot02 = UIManager.CreateEmptyNode(gameObject);
         // InitAttr must run before Init, because Init uses the grids, prefabs and label it
         // fetches.
         InitAttr();

@@ -24,7 +24,7 @@ class PaintShowPanel : ComponentBase
     public override void Awake()
     {
         if (itemRoot01 == null)
-            itemRoot01 = Shark.UIManager.CreateEmptyNode(gameObject);
+            itemRoot01 = UIManager.CreateEmptyNode(gameObject);
 
         vItemIdList = new List<int>();
         vItemNumList = new List<int>();

@@ -14,6 +14,25 @@ public class PetSoulStoneData
         m_Levels[nId] = nLevel;
     }
 
+    /// <summary>The soul stones the player has, with their levels, in id order.</summary>
+    public List<SMDPetSoulStoneUnit> PetSoulStoneList
+    {
+        get
+        {
+            List<int> ids = new List<int>(m_Levels.Keys);
+            ids.Sort();
+            List<SMDPetSoulStoneUnit> list = new List<SMDPetSoulStoneUnit>();
+            for (int i = 0; i < ids.Count; i++)
+            {
+                SMDPetSoulStoneUnit unit = new SMDPetSoulStoneUnit();
+                unit.Id = ids[i];
+                unit.Level = m_Levels[ids[i]];
+                list.Add(unit);
+            }
+            return list;
+        }
+    }
+
     public int GetPetSoulStoneLevel(int nId)
     {
         int level;

@@ -3496,7 +3496,7 @@ public class PlayerData
             }
         }
 
-        private long GetMoneyByType(MONEYTYPE nType)
+        public long GetMoneyByType(MONEYTYPE nType)
         {
             if ((int)nType > -1 && (int)nType < 85)
                 return m_nMoney[(int)nType];

@@ -57,15 +57,21 @@ public class PlayerHeadInfo : ComponentBase
 
     /// <summary>
     /// A player in another world (cross server) shows the server's name with the guild.
+    /// Returns whether the guild line shows anything (callers place the partner line by it).
     /// </summary>
-    public void UpdateGuildName(string guildName, int position, string serverName, bool isInOtherWorld)
+    public bool UpdateGuildName(string guildName, int position, string serverName, bool isInOtherWorld)
     {
+        string text;
         if (string.IsNullOrEmpty(guildName))
         {
-            Show(m_GuildLabel, isInOtherWorld ? serverName : "");
-            return;
+            text = isInOtherWorld ? serverName : "";
         }
-        Show(m_GuildLabel, isInOtherWorld ? serverName + " " + guildName : guildName);
+        else
+        {
+            text = isInOtherWorld ? serverName + " " + guildName : guildName;
+        }
+        Show(m_GuildLabel, text);
+        return !string.IsNullOrEmpty(text);
     }
 
     public void UpdateTitle(Tab_TitleBase titleData, string titleName, int quality)

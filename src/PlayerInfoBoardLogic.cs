@@ -67,7 +67,7 @@ public class PlayerInfoBoardLogic : ComponentBase
         m_PvpBtn = gos[10];
         if (m_PvpBtn)
         {
-            CheckAndAddComp<Shark.PvpModelUILogic>(m_PvpBtn, true);
+            CheckAndAddComp<PvpModelUILogic>(m_PvpBtn, true);
         }
         m_CombatEffectRoot = gos[11];
         m_CombatEffect = gos[12];
@@ -758,7 +758,7 @@ public class PlayerInfoBoardLogic : ComponentBase
         List<int> lstRedPoint = GameManager.gameManager.UpAndRedPointManager.UpAndRedPointList;
         // When the list is empty or holds only HeGui, this goes to the dedicate panel. Otherwise
         // it opens the activity panel.
-        if (lstRedPoint.Count == 0 || (lstRedPoint.Count == 1 && lstRedPoint[0] == (int)UpAndRedPointManager.ERedPointType.HeGui))
+        if (lstRedPoint.Count == 0 || (lstRedPoint.Count == 1 && lstRedPoint[0] == (int)ERedPointType.HeGui))
         {
             UIManager.ShowUI(UIInfo.MainDedicatePanel, (b, o) =>
                 {
@@ -772,13 +772,13 @@ public class PlayerInfoBoardLogic : ComponentBase
             // list is changed in place.
             if (GameManager.gameManager.PlayerDataPool.AttrData.Level >= 50)
             {
-                if (lstRedPoint.Contains((int)UpAndRedPointManager.ERedPointType.HeGui))
+                if (lstRedPoint.Contains((int)ERedPointType.HeGui))
                 {
-                    lstRedPoint.Remove((int)UpAndRedPointManager.ERedPointType.HeGui);
+                    lstRedPoint.Remove((int)ERedPointType.HeGui);
                 }
-                if (!lstRedPoint.Contains((int)UpAndRedPointManager.ERedPointType.HeGui))
+                if (!lstRedPoint.Contains((int)ERedPointType.HeGui))
                 {
-                    lstRedPoint.Add((int)UpAndRedPointManager.ERedPointType.HeGui);
+                    lstRedPoint.Add((int)ERedPointType.HeGui);
                 }
             }
             UIManager.ShowUI(UIInfo.ActiveDegreePanel);

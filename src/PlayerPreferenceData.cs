@@ -1502,6 +1502,14 @@ public class PlayerPreferenceData
         }
     }
 
+    /// <summary>
+    /// Bits of AutoCombatSkillUseDrug beyond the skill toggles 1 to 7 that CombatSetLogic shows.
+    /// </summary>
+    public enum EAutoCombatType
+    {
+        ST_XingHunTelvarelYan = 8,
+    }
+
     public static int AutoCombatSkillUseDrug
     {
         set

@@ -184,7 +184,7 @@ public class PoseUILogic : ComponentBase
 
         if (PoseBase != null && PoseBase.AchievementID != -1)
         {
-            UIManager.ShowUI(UIInfo.AchievementPanel.eUIID, (bSuccess, objs) =>
+            UIManager.ShowUI(UIInfo.AchievementPanel, (bSuccess, objs) =>
             {
                 // The achievement panel is told which entry to open; without a returned argument
                 // it gets -1.

@@ -91,6 +91,6 @@ public class QianFaMoKu : ComponentBase
 
     private void OnGotoBtnClick()
     {
-        BossData.RequestGotoWorldBoss(1000);
+        GameManager.gameManager.PlayerDataPool.WorldBossData.RequestGotoWorldBoss(1000);
     }
 }

@@ -4,7 +4,6 @@ using Games.Item;
 using Games.Mission;
 using Shark;
 using UnityEngine;
-using UnityEngine.TextCore;
 using Random = UnityEngine.Random;
 
 /// <summary>

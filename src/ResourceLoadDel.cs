@@ -65,9 +65,13 @@ public class ResourceLoadDel
         }
     }
 
-    public static void OnLoadStoryAnimation(StoryAnimationLoadTask task)
+    /// <summary>A story animation that has been loaded is shown, so that it plays.</summary>
+    public static void OnLoadStoryAnimation(GameObject go)
     {
-        task.InstGO = LoadAsset(task.Path) as GameObject;
+        if (go != null)
+        {
+            go.SetActive(true);
+        }
     }
 
     public static void OnLoadSound(SoundLoadtask task)

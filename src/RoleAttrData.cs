@@ -17,6 +17,7 @@ public class RoleAttrData
     public long ExHpMax {set;get;}
 
     public int ExPMAttack { get; set; }
+    public int ReliveHp { get; set; }
     public int ExPMDefence { get; set; }
 
     public int ExHit { get; set; }

@@ -26,7 +26,7 @@ public class SectionRewardItem : ComponentBase
     /// The bNeedGetPath argument is not used. The bit number is re-read here because Init can run
     /// before Awake when the component is added to an inactive object.
     /// </summary>
-    public void Init(CItem nCItem, bool bNeedGetPath)
+    public void Init(CItem nCItem, bool bNeedGetPath = false)
     {
         m_ItemCtrlBitNum = Utils.GetBitNumOfItemShowTypeList(3201);
         if (m_itemCtrl != null)

@@ -34,7 +34,7 @@ public class SelectGiftsResultTip: ComponentBase
 
     public override void OnEnable()
     {
-        CEventManager.Instance.RegisterEvent<List<int>, List<int>>(Shark.EEventType.Event_InitSelectGiftResultTip, this.InitBaoXiang);
+        CEventManager.Instance.RegisterEvent<List<int>, List<int>>(EEventType.Event_InitSelectGiftResultTip, this.InitBaoXiang);
     }
 
     public override void OnDisable()

@@ -1,5 +1,4 @@
 using Common;
-using Common.Utils;
 using Games.FakeObject;
 using Games.GlobeDefine;
 using Games.Item;
@@ -8,7 +7,6 @@ using Shark;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.iOS;
 class SevenGiftPanel : ComponentBase
 {
     public List<GameObject> LabelList = new List<GameObject>();

@@ -215,7 +215,7 @@ public class ShenWangAttrLogic : ComponentBase
             else
             {
                 GameObject t_obj = CommonItemManager.Instacne.GetCommonItemByCommonItemType(CommonItemType.Square_Big);
-                ItemUIScript = Singleton<GameObjPool>.Instance.AddChild<UIItemCtrl>("SquareItemBig", m_Panel_ConsumeRoot, item:t_obj);
+                ItemUIScript = Singleton<GameObjPool>.Instance.AddChild<UIItemCtrl>("SquareItemBig", m_Panel_ConsumeRoot, prefab:t_obj);
             }
             UIChecker.SetActive(ItemUIScript.gameObject, true);
             Games.Item.CItem itemInfo = new Games.Item.CItem();

@@ -53,8 +53,14 @@ public class ShenWangDianData
 
     public int GetGroupFetterLevel(int nFetterId)
     {
-        SMDDreamlandFetter fetter;
-        return m_Fetters.TryGetValue(nFetterId, out fetter) ? fetter.Level : 0;
+        // Active fetter rows have the id base + level (Tab_HuanTelvarelJiBan), so the level is the
+        // count of consecutive active rows after the base.
+        int level = 0;
+        while (m_Fetters.ContainsKey(nFetterId + level + 1))
+        {
+            level++;
+        }
+        return level;
     }
 
     public List<Tab_HuanTelvarelBase> GetHerosByType(int nType)
@@ -128,19 +134,27 @@ public class ShenWangDianData
         return HasItems(next.CostItemIdList, next.CostItemCountList) ? 0 : 1;
     }
 
-    public bool CheckShenWangHeroLegendSkillHint(int nHeroId)
+    /// <summary>
+    /// 0 when the hero's next legend skill level can be learned now; 1 when the hero is not
+    /// active, 2 when the skill is at its top level, 3 when the cost items are lacking.
+    /// </summary>
+    public int CheckShenWangHeroLegendSkillHint(int nHeroId)
     {
         if (!CheckShenWangHeroIsActive(nHeroId))
         {
-            return false;
+            return 1;
         }
         Tab_HuanTelvarelSkill next = DataInstance<Tab_HuanTelvarelSkill>.Instance.GetDataById(nHeroId * 1000 + GetGroupHeroBaseSkillLevel(nHeroId) + 1);
-        return next != null && HasItems(next.CostItemIdList, next.CostItemCountList);
+        if (next == null)
+        {
+            return 2;
+        }
+        return HasItems(next.CostItemIdList, next.CostItemCountList) ? 0 : 3;
     }
 
     public bool CheckOneHeroRedPoint(int nHeroId)
     {
-        return CheckShenWangHeroUpHint(nHeroId) == 0 || CheckShenWangHeroLegendSkillHint(nHeroId);
+        return CheckShenWangHeroUpHint(nHeroId) == 0 || CheckShenWangHeroLegendSkillHint(nHeroId) == 0;
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ public class ShenYuData
     public int Camp = 0;
     public int ShenYuMatchTime = 0;
     public int LastWeekPoint = 0;
-    public List<int> LastWeekResult = new List<int>();
+    public int LastWeekResult = 0;
     public int RedPoint = 0;
     public int BluePoint = 0;
     public int YellowPoint = 0;

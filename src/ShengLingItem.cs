@@ -44,6 +44,12 @@ public class ShengLingItem : ComponentBase
         SetSelect(true);
     }
 
+    /// <summary>The click on the spirit: selects it.</summary>
+    public void ItemBtnOnClick()
+    {
+        ItemBtnOnClick2();
+    }
+
     public void PlayJHEffect()
     {
         ShowChild("JHEffect", true);

@@ -412,7 +412,7 @@ public class SkillBarLogic : ComponentBase
 	private Games.LogicObj.Obj_MainPlayer vMainPlayer 
 	{
 		get {
-			return GameFramework.Singleton<ObjManager>.Instance.MainPlayer;
+			return Singleton<ObjManager>.Instance.MainPlayer;
 		}
 	}
 
@@ -649,7 +649,7 @@ public class SkillBarLogic : ComponentBase
 		InitSkillCoolDownData();
 		if (GameManager.gameManager.IsAutoCombat)
 		{
-			GameFramework.Singleton<ObjManager>.Instance.MainPlayer.EnterAutoCombat();
+			Singleton<ObjManager>.Instance.MainPlayer.EnterAutoCombat();
 		}
 
 		vShouHuStr = StrDictionary.GetClientDictionaryString(1662378);
@@ -1101,7 +1101,7 @@ public class SkillBarLogic : ComponentBase
 		// Shows auto-combat, the ultimate and the awakening and pet buttons again. The transformed
 		// form hides them.
 		SetSpecialSkill(true);
-		Games.LogicObj.Obj_MainPlayer player = GameFramework.Singleton<ObjManager>.Instance.MainPlayer;
+		Games.LogicObj.Obj_MainPlayer player = Singleton<ObjManager>.Instance.MainPlayer;
 		if (player != null)
 		{
 			if (player.BloodAwakenId >= 0)
@@ -1502,7 +1502,7 @@ public class SkillBarLogic : ComponentBase
 			if (nIndex == 4)
 			{
 				PlayerPreferenceData.AutoCombatSkillUseDrug = (int)EPlayerPreferenceFlag.AutoCombatSkillUseDrug_100;
-				GameFramework.Singleton<ObjManager>.GetInstance().MainPlayer.ResetAutoCombat();
+				Singleton<ObjManager>.GetInstance().MainPlayer.ResetAutoCombat();
 				m_bIsFirstBigSkill = true;
 				if (!m_BigSkillYinDao.activeSelf)
 				{

@@ -14,6 +14,12 @@ public class SoundLoadtask : LoadTask
     public object ClipParam;
     public GetSoundClipDelegate DelFun;
 
+    /// <summary>A bare request for the sound at path; table row, play parameters and receiver are set afterwards.</summary>
+    public SoundLoadtask(string path)
+    {
+        Path = path;
+    }
+
     public SoundLoadtask(string path, object tabInfo, object clipParam, GetSoundClipDelegate delFun)
     {
         Path = path;

@@ -81,11 +81,18 @@ public class SoundManager
         }
     }
 
-    public void PlaySoundEffect(int nSoundId, float volumeFactor = 1f, bool bLoop = false)
+    /// <summary>The loop flag given as a number: non-zero loops.</summary>
+    public bool PlaySoundEffect(int nSoundId, float volumeFactor, int nLoop)
+    {
+        return PlaySoundEffect(nSoundId, volumeFactor, nLoop != 0);
+    }
+
+    /// <summary>Starts loading and playing a sound effect; false when effects are off or there is no root.</summary>
+    public bool PlaySoundEffect(int nSoundId, float volumeFactor = 1f, bool bLoop = false)
     {
         if (!EnableSFX || m_Root == null)
         {
-            return;
+            return false;
         }
         LoadClip(nSoundId, (clip, param) =>
         {
@@ -100,6 +107,7 @@ public class SoundManager
             }
             m_Playing.Add(new KeyValuePair<int, AudioSource>(nSoundId, src));
         }, volumeFactor);
+        return true;
     }
 
     public void StopSoundEffect(int nSoundId)

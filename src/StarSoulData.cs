@@ -210,6 +210,20 @@ public class StarSoulData
         return m_StarSkySkillLevel.TryGetValue(nSkinId, out level) ? level : 0;
     }
 
+    /// <summary>The level of the star sky skill whose current skill ex id is nSkillExId; 0 when none has it.</summary>
+    public int GetSkillLevel(int nSkillExId)
+    {
+        foreach (KeyValuePair<int, int> pair in m_StarSkySkillEx)
+        {
+            if (pair.Value == nSkillExId)
+            {
+                int level;
+                return m_StarSkySkillLevel.TryGetValue(pair.Key, out level) ? level : 0;
+            }
+        }
+        return 0;
+    }
+
     /// <summary>
     /// The highest level of the star sky skill (its skin row's MaxAP).
     /// </summary>

@@ -161,13 +161,13 @@ internal class StarSoulSelectPanel : ComponentBase
 	public override void OnEnable()
 	{
 		base.OnEnable();
-		CEventManager.Instance.RegisterEvent(EEventType.Event_SelectStarSoulSZId, SetSZId);
+		CEventManager.Instance.RegisterEvent<int>(EEventType.Event_SelectStarSoulSZId, SetSZId);
 	}
 
 	public override void OnDisable()
 	{
 		base.OnDisable();
-		CEventManager.Instance.UnRegisterEvent(EEventType.Event_SelectStarSoulSZId, SetSZId);
+		CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_SelectStarSoulSZId, SetSZId);
 	}
 
 	public override void OnDestroy()

@@ -66,13 +66,13 @@ internal class StarSoulUnlockPanel : ComponentBase
 	public override void OnEnable()
 	{
 		base.OnEnable();
-		CEventManager.Instance.RegisterEvent(EEventType.Event_SendParamToStarSoulUnlockPanel, SetItemUnlockPanel);
+		CEventManager.Instance.RegisterEvent<int>(EEventType.Event_SendParamToStarSoulUnlockPanel, SetItemUnlockPanel);
 	}
 
 	public override void OnDisable()
 	{
 		base.OnDisable();
-		CEventManager.Instance.UnRegisterEvent(EEventType.Event_SendParamToStarSoulUnlockPanel, SetItemUnlockPanel);
+		CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_SendParamToStarSoulUnlockPanel, SetItemUnlockPanel);
 	}
 
 }

@@ -1,11 +1,13 @@
 using System;
+using UnityEngine;
 
 /// <summary>
-/// A request to load a story animation asset; _actExecute is the loader the script layer hooks in.
+/// A request to load a story animation asset; _actExecute is the script layer's hook that gets the
+/// animation's instance once it is loaded.
 /// </summary>
 public class StoryAnimationLoadTask : LoadTask
 {
-    public static Action<StoryAnimationLoadTask> _actExecute;
+    public static Action<GameObject> _actExecute;
 
     public StoryAnimationLoadTask(string path)
     {

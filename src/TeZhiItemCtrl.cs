@@ -44,7 +44,7 @@ public class TeZhiItemCtrl : ComponentBase
             m_QualityEffectPrefab = m_AttriList.m_lstGameObj[5];
         }
     }
-    public void ChangeItem(int nItemId,bool bIshowBtn,bool bIsBetter)
+    public void ChangeItem(int nItemId,bool bIshowBtn,bool bIsBetter = false)
     {
         InitAttr();
         m_TeZhiData = DataInstance<Tab_XingHunItemBase>.Instance.GetDataById(nItemId);

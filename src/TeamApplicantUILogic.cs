@@ -33,7 +33,7 @@ public class TeamApplicantUILogic : ComponentBase
     {
         get
         {
-            return Singleton<Games.GlobeDefine.ObjManager>.Instance.MainPlayer;
+            return Singleton<ObjManager>.Instance.MainPlayer;
         }
     }
 
@@ -388,7 +388,7 @@ public class TeamApplicantUILogic : ComponentBase
             if (ttrans != null)
             {
                 UISprite usTem = ttrans.GetComponent<UISprite>();
-                UIManager.SetSprite(usTem, Games.GlobeDefine.Utils.GetTeamMemPaiSprite(nInfo.MenPai));
+                UIManager.SetSprite(usTem, Utils.GetTeamMemPaiSprite(nInfo.MenPai));
             }
             ttrans.gameObject.SetActive(false);
             // The combat widget follows the same create-once, reuse-later rule as the level

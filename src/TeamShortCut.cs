@@ -899,7 +899,7 @@ public class TeamShortCut : ComponentBase
             if (trans != null)
             {
                 var data = GameManager.gameManager.PlayerDataPool.QQGameData;
-                data.SetDaWanKaIcon(trans.GetComponent<UISprite>(), (int)member.QQDaWanKaInfo);
+                data.SetDaWanKaIcon(trans.GetComponent<UISprite>(), member.QQDaWanKaInfo);
             }
 
             //Near

@@ -55,6 +55,31 @@ public class TipsManager : Singleton<TipsManager>
         UIManager.ShowUI(UIInfo.CommonItemTips);
     }
 
+    /// <summary>The item tips with the reserved argument of the other forms; it is not used.</summary>
+    public void ShowCommonItemTips(CItem item, bool isLeft, Vector3 pos, bool bShowBtn, object reserve)
+    {
+        ShowCommonItemTips(item, isLeft, pos, bShowBtn);
+    }
+
+    public void ShowCommonItemTips(CItem item, bool isLeft, Vector3 pos, bool bShowBtn, bool bShowGetPath, int nType, object reserve)
+    {
+        ShowCommonItemTips(item, isLeft, pos, bShowBtn, bShowGetPath, nType);
+    }
+
+    /// <summary>
+    /// The tips of an item in the warehouse: equipment shows the warehouse buttons of
+    /// warehouseList; any other item the plain item tips.
+    /// </summary>
+    public void ShowCommonItemTips(CItem item, bool isLeft, Vector3 pos, bool bShowBtn, bool bShowGetPath, bool bWarehouse, List<WarehouseBtnType> warehouseList, object reserve = null)
+    {
+        if (item != null && item.IsEquipMent() && bWarehouse)
+        {
+            ShowCommonEquipTips(pos, !isLeft, item, bShowBtn, null, false, true, null, warehouseList);
+            return;
+        }
+        ShowCommonItemTips(item, isLeft, pos, bShowBtn, bShowGetPath);
+    }
+
     public void ShowCommonEquipTips(Vector3 pos, bool isRight, CItem item, bool bNeedBtn = true, object reserve = null, bool isCollect = false,
         bool bWarehouse = false, ShowItem otherItem = null, List<WarehouseBtnType> warehouseList = null)
     {
@@ -71,6 +96,16 @@ public class TipsManager : Singleton<TipsManager>
                 logic.InitCommoneEquip(pos, isRight, null, item, bNeedBtn, isCollect);
             }
         });
+    }
+
+    /// <summary>
+    /// The form that names the warehouse flag and its buttons right after bNeedBtn (warehouse
+    /// equipment), or shows another player's equipment through otherItem (chat links).
+    /// </summary>
+    public void ShowCommonEquipTips(Vector3 pos, bool isRight, CItem item, bool bNeedBtn, bool bWarehouse, List<WarehouseBtnType> warehouseList,
+        object reserve = null, ShowItem otherItem = null, object reserve2 = null)
+    {
+        ShowCommonEquipTips(pos, isRight, item, bNeedBtn, reserve, false, bWarehouse, otherItem, warehouseList);
     }
 
     public void ShowCustomPosCommonEquipTips(Vector3 pos, bool isRight, CItem item, List<int> attrTypeList)
@@ -156,12 +191,18 @@ public class TipsManager : Singleton<TipsManager>
         });
     }
 
+    /// <summary>The skill tips with the text argument of the other form; the text is not shown.</summary>
+    public void ShowCommonSkillTips(SkillTipType type, Vector3 pos, int nSkillId, int nParam, int nParam2, bool bParam, string strParam)
+    {
+        ShowCommonSkillTips(type, pos, nSkillId, nParam, nParam2, bParam);
+    }
+
     public void ShowChickenLittleSkillTips(SkillTipType type, Vector3 pos, int nSkillId)
     {
         ShowCommonSkillTips(SkillTipType.ChickenLittleSkill, pos, nSkillId);
     }
 
-    public void ShowWarPetSkillTips(SkillTipType type, Vector3 pos, int nSkillId, int nParam = -1, int nParam2 = -1, bool bParam = false)
+    public void ShowWarPetSkillTips(SkillTipType type, Vector3 pos, int nSkillId, int nParam = -1, int nParam2 = -1, bool bParam = false, string strParam = null)
     {
         WithLogic<SkillTips>(UIInfo.SkillTips, logic =>
         {

@@ -7,7 +7,7 @@ public class TitleWarePanel : ComponentBase
 {
     private TitlePanel m_TitlePanel;
 
-    public void Init(TitlePanel titlePanel)
+    public void Init(TitlePanel titlePanel = null)
     {
         m_TitlePanel = titlePanel;
     }

@@ -1116,7 +1116,12 @@ public class UIInfo
 	public const int HuiXinShuoPanel = 2105;
 	public const int HunLiGongGao = 2106;
 	public const int IapGift2Panel = 2107;
-	public const int IntensifyEquipPageType = 2108;
+	/// <summary>The pages of IntensifyEquipUI, the page to open given as its cache info.</summary>
+	public enum IntensifyEquipPageType
+	{
+		IntensifyEquipPage_EquipSet = 0,
+		IntensifyEquipPage_Faction = 1,
+	}
 	public const int IntensifyEquipUI = 2109;
 	public const int IntoBattle_TreasureBox = 2110;
 	public const int ItemTipUI = 2111;

@@ -39,7 +39,7 @@ public class UIItemCtrl : ComponentBase
     public bool m_IsNeedSound = false;
     public bool m_isPopTipActivity = false;
     public long FakeComabtValue = 0;
-    public int OtherEquipPoint = -1;
+    public EEquipPoint OtherEquipPoint = (EEquipPoint)(-1);
 
     private CItem m_Item = null;
     private int m_BitNum = -1;

@@ -643,6 +643,11 @@ public class UIManager
         }
     }
 
+    public static void LoadUISubPanel(global::System.Enum eUIId, UILoadTask.OnLoadUIItemDelegate delLoad, object param = null)
+    {
+        LoadUISubPanel(global::System.Convert.ToInt32(eUIId), delLoad, param);
+    }
+
     public static GameObject CreateEmptyNode(GameObject parent)
     {
         GameObject go = new GameObject("EmptyNode");

@@ -302,11 +302,16 @@ public class URLConfig
         }
     }
 
+    /// <summary>
+    /// The CDN root. The setting GAME_CDN (an environment variable) names it; without it the CDN's
+    /// files are read from the copy shipped in StreamingAssets/CDN on this machine.
+    /// </summary>
     public static string CDN_ORGIN
     {
         get
         {
-            return "https://cdn.example/game/client";
+            string cdn = Environment.GetEnvironmentVariable("GAME_CDN");
+            return string.IsNullOrEmpty(cdn) ? new Uri(UnityEngine.Application.streamingAssetsPath + "/CDN").AbsoluteUri : cdn;
         }
     }
     /// <summary>

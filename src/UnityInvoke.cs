@@ -66,7 +66,7 @@ public class UnityInvoke : MonoBehaviour
         }
         // Runs after the registered late-update handlers each frame, so they see state from before
         // this YGame update.
-        YGame.Inst.Update();
+        JGGame.YGame.Inst.Update();
     }
 
     [Beebyte.Obfuscator.SkipRename]

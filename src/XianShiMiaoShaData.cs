@@ -142,7 +142,7 @@ public class XianShiMiaoShaData
         {
             return;
         }
-        bool num = ActivityUtils.IsXianshiActOopen(EActivityType.EActivityType_DirectBuyItem, 21);
+        bool num = ActivityUtils.IsXianshiActOopen((int)Games.GlobeDefine.EActivityType.EActivityType_DirectBuyItem, 21);
         if (num)
         {
             bool flag = GameManager.gameManager.PlayerDataPool.XianShiMiaoShaData.IsBought();

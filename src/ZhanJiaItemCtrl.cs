@@ -50,6 +50,12 @@ public class ZhanJiaItemCtrl : ComponentBase
         UpdateCombat();
     }
 
+    /// <summary>The same, with a click on the empty slot that does not need the slot's component.</summary>
+    public void SetItem(SMDShenWangEquip item, int nComponent, Action onNullClick, int nSeasonId = -1)
+    {
+        SetItem(item, nComponent, onNullClick != null ? (Action<int>)(c => onNullClick()) : null, nSeasonId);
+    }
+
     public void SetItem(int nComponent, SMDShenWangEquip item)
     {
         SetItem(item, nComponent);
@@ -57,7 +63,7 @@ public class ZhanJiaItemCtrl : ComponentBase
 
     public void SetItemWithSeason(SMDShenWangEquip item, int nSeasonId)
     {
-        SetItem(item, item != null ? item.Component : -1, null, nSeasonId);
+        SetItem(item, item != null ? item.Component : -1, (Action<int>)null, nSeasonId);
     }
 
     /// <summary>
@@ -79,9 +85,9 @@ public class ZhanJiaItemCtrl : ComponentBase
         UIManager.SetLabel(combat.GetComponent<UILabel>(), tab != null ? ((long)value).ToString() : "");
     }
 
-    public void IsShowBtn(bool bShow) { m_ShowBtn = bShow; }
-    public void IsEquiped(bool bEquiped) { m_IsEquiped = bEquiped; ShowChild("Equiped", bEquiped); }
-    public void IsShowCombat(bool bShow) { ShowChild("Combat", bShow); }
+    public void IsShowBtn(bool bIsShow) { m_ShowBtn = bIsShow; }
+    public void IsEquiped(bool bIsEquiped) { m_IsEquiped = bIsEquiped; ShowChild("Equiped", bIsEquiped); }
+    public void IsShowCombat(bool bIsShow) { ShowChild("Combat", bIsShow); }
     public void IsShowRedPoint(bool bShow) { ShowChild("RedPoint", bShow); }
 
     public void SetSelect(bool bSelect)

@@ -87,7 +87,7 @@ public class ZhanJiaSellUI : ComponentBase
 		m_DecomposeBtn = lstUIButton[0];
 		if (itemRoot01 == null)
 		{
-			itemRoot01 = UIManager.CreateEmptyNode(gameObject);
+			itemRoot01 = UIManager.CreateEmptyNode(this.gameObject);
 		}
 		lstUIButton[0].onClick.Add(new EventDelegate(OnDecomposeBtnClick));
 		lstUIButton[1].onClick.Add(new EventDelegate(OnCloseBtnClick));

@@ -28,17 +28,35 @@ public static class Program
         {
             line = line.Trim();
             if (line.Length == 0 || line.StartsWith("#")) continue;
-            string[] parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = line.Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+            string rest = parts.Length > 1 ? parts[1].Trim() : "";
             Console.WriteLine("> " + line);
-            switch (parts[0])
+            try
             {
-                case "frames": EngineHost.RunFrames(int.Parse(parts[1])); break;
-                case "click": EngineHost.Click(parts[1]); EngineHost.RunFrames(1); break;
-                case "type": EngineHost.Type(parts[1], parts.Length > 2 ? parts[2] : ""); EngineHost.RunFrames(1); break;
-                case "screen": Console.Write(EngineHost.Screen()); break;
-                case "quit": return 0;
-                default: Console.WriteLine("unknown action: " + parts[0]); break;
+                switch (parts[0])
+                {
+                    case "frames": EngineHost.RunFrames(int.Parse(rest)); break;
+                    case "click": EngineHost.Click(rest); EngineHost.RunFrames(1); break;
+                    case "type":
+                        // Paths may hold spaces ("UI Root/..."): the path is the shortest start of the
+                        // rest that names an object, the text what follows it.
+                        int cut = rest.IndexOf(' ');
+                        while (cut > 0 && EngineHost.Find(rest.Substring(0, cut)) == null) cut = rest.IndexOf(' ', cut + 1);
+                        if (cut < 0) cut = rest.Length;
+                        EngineHost.Type(rest.Substring(0, cut), rest.Substring(Math.Min(cut + 1, rest.Length)));
+                        EngineHost.RunFrames(1);
+                        break;
+                    case "screen": Console.Write(EngineHost.Screen()); break;
+                    case "quit": return 0;
+                    default: Console.WriteLine("unknown action: " + parts[0]); break;
+                }
             }
+            catch (ArgumentException e)
+            {
+                // A path that names no object: the person is told and the game runs on.
+                Console.WriteLine(e.Message);
+            }
+            if (Application.quitRequested) return 0;
         }
         return 0;
     }

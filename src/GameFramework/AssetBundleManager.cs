@@ -169,8 +169,8 @@ namespace GameFramework
             loader.isComplete = true;
             task.ABLoader = loader;
 
-            // The script layer's loaders (UI, models, sounds, story animations) make their own
-            // instance; prefab and effect tasks get one made here.
+            // The script layer's loaders (UI, models, sounds) make their own
+            // instance; prefab, effect and story animation tasks get one made here.
             if (task is UILoadTask)
             {
                 ((UILoadTask)task).Execute();
@@ -182,10 +182,6 @@ namespace GameFramework
             else if (task is SoundLoadtask)
             {
                 if (SoundLoadtask._actExecute != null) SoundLoadtask._actExecute((SoundLoadtask)task);
-            }
-            else if (task is StoryAnimationLoadTask)
-            {
-                if (StoryAnimationLoadTask._actExecute != null) StoryAnimationLoadTask._actExecute((StoryAnimationLoadTask)task);
             }
             else
             {
@@ -202,6 +198,10 @@ namespace GameFramework
                 else
                 {
                     task.InstGO = inst;
+                    if (task is StoryAnimationLoadTask && StoryAnimationLoadTask._actExecute != null)
+                    {
+                        StoryAnimationLoadTask._actExecute(inst);
+                    }
                 }
             }
         }

@@ -65,7 +65,7 @@ namespace Shark
             {
                 return;
             }
-            string[] lines = text.Split('\n');
+            string[] lines = DataProvider.ExpandSettings(text).Split('\n');
             for (int i = 1; i < lines.Length; i++)
             {
                 string line = lines[i].TrimEnd('\r');

@@ -74,7 +74,16 @@ namespace Shark
             {
                 return null;
             }
-            return Regex.Replace(File.ReadAllText(path), @"\$\{(\w+)(?::-([^}]*))?\}", m =>
+            return ExpandSettings(File.ReadAllText(path));
+        }
+
+        /// <summary>
+        /// The text with ${NAME} or ${NAME:-default} replaced by the environment setting NAME (a
+        /// table file, or the same table's text fetched from the CDN).
+        /// </summary>
+        public static string ExpandSettings(string text)
+        {
+            return Regex.Replace(text, @"\$\{(\w+)(?::-([^}]*))?\}", m =>
             {
                 string value = Environment.GetEnvironmentVariable(m.Groups[1].Value);
                 return string.IsNullOrEmpty(value) ? m.Groups[2].Value : value;

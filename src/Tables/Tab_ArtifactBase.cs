@@ -17,7 +17,7 @@ namespace Shark
         public string GetpathName = "";
         public int Index;
         public List<int> LevelAddPassiveSkillList = new List<int>();
-        public string LevelConditionList = "";
+        public List<int> LevelConditionList = new List<int>();
         public int LevelLimit;
         public int LevelUpType;
         public int MissionID;
@@ -45,7 +45,7 @@ namespace Shark
             GetpathName = DataProvider.ToStr(cells, 7);
             Index = DataProvider.ToInt(cells, 8);
             LevelAddPassiveSkillList = DataProvider.ToIntList(cells, 9);
-            LevelConditionList = DataProvider.ToStr(cells, 10);
+            LevelConditionList = DataProvider.ToIntList(cells, 10);
             LevelLimit = DataProvider.ToInt(cells, 11);
             LevelUpType = DataProvider.ToInt(cells, 12);
             MissionID = DataProvider.ToInt(cells, 13);

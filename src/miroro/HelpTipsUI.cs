@@ -1,3 +1,4 @@
+global using HelpTipsUI = miroro.HelpTipsUI;
 namespace miroro
 {
     using UnityEngine;

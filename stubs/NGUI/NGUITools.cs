@@ -27,7 +27,7 @@ public static class NGUITools
         return go;
     }
 
-    public static GameObject AddChild(GameObject parent, GameObject prefab) { return AddChild(parent, prefab, true); }
+    public static GameObject AddChild(this GameObject parent, GameObject prefab) { return AddChild(parent, prefab, true); }
 
     /// A copy of prefab under parent, with the prefab's name, reset local transform and, when
     /// setLayer is true, the parent's layer.

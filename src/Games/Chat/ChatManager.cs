@@ -292,7 +292,7 @@ using Games.Chat;
         }
 
         // 添加消息到Cache
-        public void AddChatMessageToCache(GC_ChatGetMsg vMsg, bool vIsMainPlayerSend,bool isRobot = false)
+        public void AddChatMessageToCache(GC_ChatGetMsg vMsg, bool vIsMainPlayerSend = false,bool isRobot = false)
         {
             long nTargetId = -1;
             if (vMsg.RecIdSpecified)

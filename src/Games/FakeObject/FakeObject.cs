@@ -41,10 +41,10 @@ namespace Games.FakeObject
         /// </summary>
         public bool initFakeObject(int nFakeObjId, Transform parent,
             GameDefine_Globe.EFakeObjType eType = GameDefine_Globe.EFakeObjType.MainPlayer,
-            int nParam1 = -1, int nWingId = -1, int nMenPai = -1, int nStarNum = -1,
+            int nParam1 = -1, int nWingId = -1, int myMenPai = -1, int nStarNum = -1,
             int nParam5 = -1, int nParam6 = -1, int nParam7 = -1,
             EFakeObjActivityAvatarType eAvatarType = EFakeObjActivityAvatarType.Type_UIShow,
-            object avatarInfo = null, object kneadFaceData = null, int nParam11 = -1, int nParam12 = -1,
+            object avatarInfo = null, object maInfos = null, int vHairId = -1, int nParam12 = -1,
             MODEL_BG_TYPE eBgType = MODEL_BG_TYPE.NONE, RENDER_MODE eRenderMode = RENDER_MODE.RDTEX,
             ROTATE_TYPE eRotateType = ROTATE_TYPE.NONE)
         {
@@ -67,7 +67,7 @@ namespace Games.FakeObject
             m_FakeObjectById = tab;
             m_FakeObjType = eType;
             WingId = nWingId;
-            MenPai = nMenPai;
+            MenPai = myMenPai;
             BgType = eBgType;
             RenderMode = eRenderMode;
             RotateType = eRotateType;

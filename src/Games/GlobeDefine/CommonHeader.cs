@@ -36,6 +36,10 @@ namespace Games.GlobeDefine
         Type_ChiJi = 18,
         BullFight = 19,
         Palace = 20,
+        /// <summary>Activity row of the sacred (JuHun) sweep; the number follows on from Palace, unverified.</summary>
+        Sacred = 21,
+        /// <summary>Activity row of the flash-sale direct purchase; the number follows on from Sacred, unverified.</summary>
+        EActivityType_DirectBuyItem = 22,
     };
 
     public enum EActivityStateType
@@ -101,6 +105,9 @@ namespace Games.GlobeDefine
     {
         Opt_MainChatBtn = 0,
         Pot_LimitActivity = 1,
-        Pot_BossFirstKill = 2
+        Pot_BossFirstKill = 2,
+        Pot_WorldBoos = 3,
+        // The main chat button under the name CenterMarryUI gives it.
+        eChat = Opt_MainChatBtn,
     }
 }

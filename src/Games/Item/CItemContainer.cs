@@ -865,6 +865,23 @@ namespace Games.Item
         }
 
         /// <summary>
+        /// Equipment component of the rings (the soul slots): GetEquipedRings collects component 8.
+        /// </summary>
+        public enum m_EquipSlot
+        {
+            EquipSoul = 8,
+        }
+
+        /// <summary>
+        /// A ring's place as GetEquipRingIdx gives it: the first worn ring, then the second.
+        /// </summary>
+        public enum m_EquipSlotType
+        {
+            LeftUpRing = 0,
+            RightUpRing = 1,
+        }
+
+        /// <summary>
         /// Returns 0 both for the first ring and for an item that is not among the rings. The
         /// pooled ring list is recycled here.
         /// </summary>

@@ -5,7 +5,6 @@ namespace Games.LogicObj
     using UnityEngine;
     using Games.GlobeDefine;
     using Shark;
-    using Games.Events;
 
     #region Define MainPlayer
     public partial class Obj_MainPlayer : Obj_OtherPlayer

@@ -245,7 +245,7 @@ namespace Games.LogicObj
             GameManager.gameManager.PlayerDataPool.MiniMapData.m_isRequestWorldTrans = false;
 
             CancelAllMoveOpt();
-            Games.GameManager.Instance.ReleaseTouch();
+            GameManager.Instance.ReleaseTouch();
             LogModule.DebugLog(GameManager.gameManager.RunningScene);
             // This assumes the running scene has a scene class row; a missing row would fail here
             // with a null dereference.
@@ -536,7 +536,7 @@ namespace Games.LogicObj
 
             // The auto search path is cleared unless the caller is the auto search itself, which
             // would otherwise erase its own route.
-            if (!bAutoSearch && Games.GameManager.Instance.AutoSearch.IsAutoSearching) Games.GameManager.Instance.AutoSearch.ClearData();
+            if (!bAutoSearch && GameManager.Instance.AutoSearch.IsAutoSearching) GameManager.Instance.AutoSearch.ClearData();
 
             // A flying character is put back into a flying idle state instead of stopping; when a
             // scene change is about to happen, the false argument is passed on.

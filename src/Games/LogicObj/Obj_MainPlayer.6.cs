@@ -5,7 +5,6 @@ using UnityEngine;
 using GfxModule;
 using Games.GlobeDefine;
 using UnityEngine.EventSystems;
-using GameMessage = GameMessage_Scheme;
 using GlobeDefine = Games.GlobeDefine.GameDefine_Globe;
 using Games.Mission;
 using Games.Item;
@@ -191,7 +190,7 @@ namespace Games.LogicObj
                 OnBeginAutoCombat();
                 ClearTempManualTime();
                 MessageTipManager.ShowTips(3801);
-                GfxModule.GfxLogicBrige.Instance.IsAutocombat = true;
+                GfxLogicBrige.Instance.IsAutocombat = true;
             }
             if (GameManager.gameManager.AutoSearch.IsAutoSearching)
             {
@@ -200,7 +199,7 @@ namespace Games.LogicObj
                 {
                     ClearTempManualTime();
                     MessageTipManager.ShowTips(3801);
-                    GfxModule.GfxLogicBrige.Instance.IsAutocombat = true;
+                    GfxLogicBrige.Instance.IsAutocombat = true;
                 }
                 // When patrol-monster auto missions apply, pathing is handed back via
                 // LeaveTempManual instead of being stopped. bSearchPath keeps the current path in
@@ -634,7 +633,7 @@ namespace Games.LogicObj
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_ShowMineCountInfo);
                 }
-                else if (Common.Utils.IsInPiaoMiao((int)GameManager.gameManager.RunningScene))
+                else if (Utils.IsInPiaoMiao((int)GameManager.gameManager.RunningScene))
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_ShowChestCountInfo);
                 }
@@ -712,7 +711,7 @@ namespace Games.LogicObj
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_ShowMineCountInfo);
             }
-            else if (Common.Utils.IsInPiaoMiao((int)GameManager.gameManager.RunningScene))
+            else if (Utils.IsInPiaoMiao((int)GameManager.gameManager.RunningScene))
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_ShowChestCountInfo);
             }

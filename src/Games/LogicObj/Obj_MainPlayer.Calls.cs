@@ -73,6 +73,12 @@ namespace Games.LogicObj
             NetworkSystem.Instance.SendMessage(new CG_OnceReceiveTmpItem_Ask());
         }
 
+        /// <summary>A pose is played standing on the ground: alive, not moving, not flying and not mounted.</summary>
+        public bool IsCanPlayPose()
+        {
+            return !IsDie() && !IsMoving && !IsFlying && MountID < 0;
+        }
+
         /// <summary>Only a team member who is not the leader and is alive can follow the leader.</summary>
         public bool CanFollowLeader()
         {

@@ -13,6 +13,8 @@ namespace Games.LogicObj
         public int RoleBaseId = -1;
         public SMDKingAvatarData m_KingAvatarData = null;
         public int WorldBossRewardObjId = -1;
+        /// <summary>Animation the monster starts with when it is shown (-1: its idle).</summary>
+        public int StartAnimaId = -1;
         public GameObject NPCHeadInfo = null;
 
         public Obj_NPC()
@@ -37,6 +39,13 @@ namespace Games.LogicObj
         /// <summary>
         /// The boss died and its reward object takes its place: the NPC's head board goes.
         /// </summary>
+        /// <summary>The king statue's look (avatar) changed: keeps the new data and refreshes the name board.</summary>
+        public void UpdateKingData(SMDKingAvatarData data)
+        {
+            m_KingAvatarData = data;
+            ResetNameBoard();
+        }
+
         public void ChangeDropObj()
         {
             if (NPCHeadInfo != null)

@@ -351,6 +351,17 @@ namespace Games.LogicObj
             SetSpeedUp(bSpeedUp);
         }
 
+        // 服务器回复加速时带上当前翅膀能量, 主角据此更新
+        public void SetSpeedUpResponse(bool bSpeedUp, int nWingPow)
+        {
+            SetSpeedUp(bSpeedUp);
+            Obj_MainPlayer mainPlayer = this as Obj_MainPlayer;
+            if (mainPlayer != null)
+            {
+                mainPlayer.CurWingPower = nWingPow;
+            }
+        }
+
         public void ChangeFlyModeResponse(bool bFly)
         {
             IsFlying = bFly;

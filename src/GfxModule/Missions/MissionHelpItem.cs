@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.LogicObj;
 using GfxModule;
-using CSharpLib;
 using ProtoTable;
 using Common;
 using Games;

@@ -1,5 +1,4 @@
 using System;
-using UnityEngine.Playables;
 
 using System.Reflection;
 using Beebyte.Obfuscator;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using UnityEngine.Playables;
 
 using System.Reflection;
 using Beebyte.Obfuscator;
