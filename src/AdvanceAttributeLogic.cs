@@ -90,7 +90,7 @@ public class AdvanceAttributeLogic : ComponentBase
 
         for (int i = 0; i < propertyTypes.Count; i++)
         {
-            if (propertyTypes[i].Type == (int)Shark.PropertyIntroType.Advance)
+            if (propertyTypes[i].Type == (int)Shark.EPropertyIntroType.Advance)
             {
                 uiTypes.Add((EPropertyType)propertyTypes[i].ID);
             }

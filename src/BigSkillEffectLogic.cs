@@ -1,7 +1,6 @@
 using Shark;
 using UnityEngine;
 using System.Collections;
-using EEventType = EEventType;
 using System.Collections.Generic;
 using Object = UnityEngine.Object;
 using Animation = UnityEngine.Animation;

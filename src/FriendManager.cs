@@ -243,11 +243,11 @@ public class FriendManager
 
                 if (InitiativeOrPassive)
                 {
-                    _CG_UpdateFriendList.type = (int)Shark.EFriendUpdateOptType.EFUOT_Active;
+                    _CG_UpdateFriendList.type = (int)EFriendUpdateOptType.EFUOT_Active;
                 }
                 else
                 {
-                    _CG_UpdateFriendList.type = (int)Shark.EFriendUpdateOptType.EFUOT_Passive;
+                    _CG_UpdateFriendList.type = (int)EFriendUpdateOptType.EFUOT_Passive;
                 }
 
                 NetworkSystem.Instance.SendMessage(_CG_UpdateFriendList);

@@ -7,6 +7,12 @@ using Shark;
 /// </summary>
 public class FunctionOpen : ComponentBase
 {
+    // Bits of PlayerData.FunctionOpen for the four ShenShi categories, after EFunctionOpenType's.
+    public const int Open_ShenShi_Attack = 13;
+    public const int Open_ShenShi_Defence = 14;
+    public const int Open_ShenShi_Universal = 15;
+    public const int Open_ShenShi_Standby = 16;
+
     public List<GameObject> m_LockObjList;
     public List<GameObject> m_HideObjList;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Shark;
 using System;
 using Games.Item;
+using Games.ImpactModle;
 
 /// <summary>
 /// Guild panel with three tabs: open requests (list), starting a new request (a choice per

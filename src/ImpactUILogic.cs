@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Shark;
 using UnityEngine;
+using Games.ImpactModle;
 
 /// <summary>
 /// 主角头像下的状态（Buff）栏：每个客户端状态（PlayerData.ClientImpactInfo）一格，显示

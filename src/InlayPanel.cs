@@ -542,7 +542,7 @@ public class InlayPanel : ComponentBase
     SlotCheckResult SelectChangableSlot(Qian_item_1 equip = null)
     {
         int minDiamondLvl = 999;
-        Shark.eDiamondSetType setType = 0;
+        eDiamondSetType setType = 0;
         SlotCheckResult res = SlotCheckResult.NoCanInlay;
 
         if (equip != null)
@@ -551,7 +551,7 @@ public class InlayPanel : ComponentBase
             List<int> slots = m_inlayData.m_Data[equipPos].SlotArray;
             Shark.Tab_DiamondSet customSet = Shark.DataInstance<Shark.Tab_DiamondSet>.Instance.GetDataById(equipPos);
 
-            setType = (Shark.eDiamondSetType)customSet.SlotTypeList[0];
+            setType = (eDiamondSetType)customSet.SlotTypeList[0];
             for (int i = 0; i < slots.Count; i++)
             {
                 Shark.Tab_DiamondBase data = Shark.DataInstance<Shark.Tab_DiamondBase>.Instance.GetDataById(slots[i]);
@@ -939,7 +939,7 @@ public class InlayPanel : ComponentBase
             SlotItemInfo slotitemInfo = m_slotItemInfoList[i];
 
             Shark.Tab_DiamondSet customSet = global::Shark.DataInstance<Shark.Tab_DiamondSet>.Instance.GetDataById(EquipPoint);
-            slotitemInfo.DiamondSetType = (Shark.eDiamondSetType)customSet.SlotTypeList[i];
+            slotitemInfo.DiamondSetType = (eDiamondSetType)customSet.SlotTypeList[i];
             slotitemInfo.m_equipInfo = vEquip;
             slotitemInfo.SlotIndex = i;
 
@@ -1626,7 +1626,7 @@ public class InlayPanel : ComponentBase
         for (int i = 0; i < giftTables.Count; ++i)
         {
             Shark.Tab_IapGift2 giftTable = giftTables[i];
-            if (giftTable.Type == (int)Shark.GiftType.CARD)
+            if (giftTable.Type == (int)GiftType.CARD)
             {
                 vGiftData = giftTable;
                 break;

@@ -486,7 +486,7 @@ public class JiLingData
         List<bool> mtemperMaxBool = MyListPool<bool>.Get(); // 雷劫bool
 
         List<Tab_DestinyTemperBase> tamperBaseList = DataInstance<Tab_DestinyTemperBase>.Instance.ListData; // 天命雷劫categroy
-        CDestiny destiny = GameManager.gameManager.TheDestinyManager.destinyServerData;
+        SMDDestinyData destiny = GameManager.gameManager.TheDestinyManager.destinyServerData;
         for (int i = 0; i < tamperBaseList.Count; i++)  // 天命雷劫 cost
         {
             if (tamperBaseList[i].CostItemId == 102600020)  // 背包能提升几个雷劫
@@ -537,7 +537,7 @@ public class JiLingData
         List<bool> mtemperMaxBool = MyListPool<bool>.Get();
 
         List<Tab_DestinyTemperBase> tamperBaseList = DataInstance<Tab_DestinyTemperBase>.Instance.ListData;
-        CDestiny destiny = GameManager.gameManager.TheDestinyManager.destinyServerData;
+        SMDDestinyData destiny = GameManager.gameManager.TheDestinyManager.destinyServerData;
         for (int i = 0; i < tamperBaseList.Count; i++)
         {
             if (tamperBaseList[i].CostItemId == 102600021)
@@ -580,7 +580,7 @@ public class JiLingData
         List<bool> mtemperMaxBool = MyListPool<bool>.Get();
 
         List<Tab_DestinyTemperBase> tamperBaseList = DataInstance<Tab_DestinyTemperBase>.Instance.ListData;
-        CDestiny destiny = GameManager.gameManager.TheDestinyManager.destinyServerData;
+        SMDDestinyData destiny = GameManager.gameManager.TheDestinyManager.destinyServerData;
         for (int i = 0; i < tamperBaseList.Count; i++)
         {
             if (tamperBaseList[i].CostItemId == 102600022)

@@ -85,6 +85,13 @@ public class LoadingWindow : ComponentBase
         }
         else
         {
+            // The scene's art is not shipped: the main camera the scene holds is made here.
+            if (Camera.main == null)
+            {
+                GameObject camera = new GameObject("Main Camera");
+                camera.tag = "MainCamera";
+                camera.AddComponent<Camera>();
+            }
             Singleton<ObjManager>.Instance.CreateMainPlayer();
             GameManager.gameManager.OnSceneLoadEnd();
             UIManager.CloseUI(UIInfo.UILoginInfo);

@@ -14,7 +14,10 @@ namespace Shark
     public class MissionManager
     {
         public MissionContainer Missions = new MissionContainer();
-        public MissionCache MissionCache = new MissionCache();
+        // Built on first use: the cache reads the player data, which GameManager.Awake makes after
+        // this manager.
+        private MissionCache m_MissionCache = null;
+        public MissionCache MissionCache { get { return m_MissionCache ?? (m_MissionCache = new MissionCache()); } }
 
         public bool IsStopAutoOnAccept = false;
         public bool IsBagfullTipsShow = false;

@@ -43,6 +43,8 @@ public class ObjManager : Singleton<ObjManager>
             GameObject go = new GameObject("MainPlayer");
             m_MainPlayer = ObjFactory.Inst.CheckAndCreateObj<Obj_MainPlayer>(go);
         }
+        // The main layer (camera, projector, input) follows the main player through this object.
+        GfxLogicBrige.Instance.GoMainPlayer = m_MainPlayer.gameObject;
         m_MainPlayer.ServerID = GameManager.gameManager.PlayerDataPool.EnterSceneCache.EnterSceneServerID;
         m_MainPlayer.Position = GameManager.gameManager.PlayerDataPool.EnterSceneCache.EnterScenePos;
         AddObj(m_MainPlayer);

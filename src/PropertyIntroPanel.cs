@@ -202,7 +202,7 @@ public class PropertyIntroPanel : ComponentBase {
                 // or its type is not magic, the row is labelled and formatted as PMAttackIndentity
                 // even when the table lists PMAttackEx.
                 Tab_RoleBaseAttr baseAttrInfo = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(ObjManager.GetInstance().MainPlayer.BaseAttr.RoleBaseID);
-                if (baseAttrInfo != null && baseAttrInfo.AttackType == (int)Shark.ERoleAttackType.eATT_TYPE_MAGIC) {
+                if (baseAttrInfo != null && baseAttrInfo.AttackType == (int)Race.Magic) {
                     sContent = UIManager.GetAttrValueTxt(m_roleAttrData.PMAttack, EPropertyType.PMAttackEx);
                     nameStringBuilder.Remove(0, nameStringBuilder.Length);
                     nameStringBuilder.Append("#{").Append((int)typeEnum).Append("}");
@@ -414,7 +414,7 @@ public class PropertyIntroPanel : ComponentBase {
                 // The magic check reads the main player's base attributes, not the inspected
                 // player's, so the label choice follows the local character.
                 Tab_RoleBaseAttr baseAttrInfo = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(ObjManager.GetInstance().MainPlayer.BaseAttr.RoleBaseID);
-                if (baseAttrInfo != null && baseAttrInfo.AttackType == (int)Shark.ERoleAttackType.eATT_TYPE_MAGIC) {
+                if (baseAttrInfo != null && baseAttrInfo.AttackType == (int)Race.Magic) {
                     sContent = UIManager.GetAttrValueTxt(m_OtherRoleAttrData.PMAttack, EPropertyType.PMAttackEx);
                     nameStringBuilder.Remove(0, nameStringBuilder.Length);
                     nameStringBuilder.Append("#{").Append((int)typeEnum).Append("}");

@@ -8,7 +8,7 @@ using UnityEngine;
 /// persistent data path). The shot is the screen's size; the raw bytes are its RGBA pixels and the
 /// PNG bytes the same pixels as a PNG file.
 /// </summary>
-public class TakePhotoConnector
+public class TakePhotoConnector : ITakePhotoWrapper
 {
     private static TakePhotoConnector m_Instance = null;
     public static TakePhotoConnector Instance

@@ -687,8 +687,8 @@ public partial class UpAndRedPointManager
         int day = -1;
         int buyMaxTimes = 0;
         int nowValue = 0;
-        eRefreshType refreshType = vCurTab.RefreshType;
-        switch (vCurTab.RefreshType)
+        eRefreshType refreshType = (eRefreshType)vCurTab.RefreshType;
+        switch (refreshType)
         {
             case Shark.eRefreshType.Refresh_None: //没有就是无限
                 break;

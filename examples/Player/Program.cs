@@ -11,6 +11,9 @@ public static class Program
     public static int Main(string[] args)
     {
         TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+        // Frames pass at the wall clock's pace, as in a player, so the server's replies arrive
+        // within the frames asked for.
+        EngineHost.RealTime = true;
         // The first scene is not shipped: its objects are scene placeholders, wired up as the
         // scene would have them, with UpdateUILogic's fields set before its Awake.
         GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");

@@ -8,7 +8,7 @@ namespace Shark
     public class Tab_HuanTelvarelBase : ITableData
     {
         public int Id;
-        public List<int> IconButtonList = new List<int>();
+        public List<string> IconButtonList = new List<string>();
         public string Name = "";
         public string StoryInfo = "";
         public string StoryTitle = "";
@@ -23,7 +23,7 @@ namespace Shark
         {
             string[] cells = line.Split('\t');
             Id = DataProvider.ToInt(cells, 0);
-            IconButtonList = DataProvider.ToIntList(cells, 1);
+            IconButtonList = DataProvider.ToStrList(cells, 1);
             Name = DataProvider.ToStr(cells, 2);
             StoryInfo = DataProvider.ToStr(cells, 3);
             StoryTitle = DataProvider.ToStr(cells, 4);

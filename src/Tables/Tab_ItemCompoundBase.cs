@@ -15,7 +15,7 @@ namespace Shark
         public int LevelVisible;
         public string Name = "";
         public int Rate;
-        public string RequireIDList = "";
+        public List<int> RequireIDList = new List<int>();
         public List<int> RequireNumList = new List<int>();
         public int Type;
         public int WuHunCostType;
@@ -37,7 +37,7 @@ namespace Shark
             LevelVisible = DataProvider.ToInt(cells, 5);
             Name = DataProvider.ToStr(cells, 6);
             Rate = DataProvider.ToInt(cells, 7);
-            RequireIDList = DataProvider.ToStr(cells, 8);
+            RequireIDList = DataProvider.ToIntList(cells, 8);
             RequireNumList = DataProvider.ToIntList(cells, 9);
             Type = DataProvider.ToInt(cells, 10);
             WuHunCostType = DataProvider.ToInt(cells, 11);

@@ -15,7 +15,7 @@ namespace Games.LogicObj
         public int WorldBossRewardObjId = -1;
         /// <summary>Animation the monster starts with when it is shown (-1: its idle).</summary>
         public int StartAnimaId = -1;
-        public GameObject NPCHeadInfo = null;
+        public NPCHeadInfo NPCHeadInfo = null;
 
         public Obj_NPC()
         {
@@ -50,7 +50,7 @@ namespace Games.LogicObj
         {
             if (NPCHeadInfo != null)
             {
-                NPCHeadInfo.SetActive(false);
+                NPCHeadInfo.gameObject.SetActive(false);
             }
             SetDie(true);
         }
