@@ -265,6 +265,8 @@ public class MainCamera : MonoBehaviour
         // 10-unit limit.
         initCamFar = cam.farClipPlane;
         fovAnim = cam.GetComponent<FieldOfViewAnim>();
+        blurEff = cam.GetComponent<UnityStandardAssets.ImageEffects.BlurOptimized>();
+        radialBlurEff = cam.GetComponent<RadialBlurEffect1>();
     }
 
     public void PlayFovAnim(float dealy, float duration, float fov)

@@ -36,6 +36,8 @@ using Common;
             // can already find the widget in the dictionary. Dictionary.Add throws
             // ArgumentException on a key that is already present, so one id can be registered only
             // once per dictionary.
+            // The callbacks waiting for each widget's load (AddCallBackFunc, InvokeLoadCallBack).
+            mUIDictFunc = new Dictionary<int, List<LoadCallBack>>();
             mUIDict = new Dictionary<int, System.Action<LoadCallBack>>(){
                 {LEFT_CHATROOM_CAMERA,(delfunc)=>{//聊天室组件
                 // Only a false result from AddCallBackFunc starts a prefab load. A true result

@@ -42,6 +42,7 @@ public class ObjManager : Singleton<ObjManager>
         {
             GameObject go = new GameObject("MainPlayer");
             m_MainPlayer = ObjFactory.Inst.CheckAndCreateObj<Obj_MainPlayer>(go);
+            m_MainPlayer.Awake();
         }
         // The main layer (camera, projector, input) follows the main player through this object.
         GfxLogicBrige.Instance.GoMainPlayer = m_MainPlayer.gameObject;

@@ -8,8 +8,8 @@ public class ILRuntimeBindingTests
     public void RegisteredMyTimerRedirectionsRunTheBoundMethodsOnTheStack()
     {
         var app = new ILRuntime.Runtime.Enviorment.AppDomain();
-        typeof(MyTimer).Assembly.GetType("ILRuntime.Runtime.Generated.MyTimer_Binding")
-            .GetMethod("Register", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { app });
+        typeof(MyTimer).Assembly.GetType("ILRuntime.Runtime.Generated.CLRBindings")
+            .GetMethod("Initialize", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { app });
         var intp = new ILIntepreter(app);
         var timer = new MyTimer();
         var isSet = app.GetCLRMethod(typeof(MyTimer).GetMethod("IsSetTimer"));
