@@ -2,6 +2,7 @@ using System;
 using Shark;
 using Xunit;
 
+[Collection("engine")]
 public class DataInstanceTests
 {
     [Fact]
