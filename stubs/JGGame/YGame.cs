@@ -35,7 +35,6 @@ namespace JGGame
         readonly List<Action<float, float, float>> sizeProgress = new List<Action<float, float, float>>();
         readonly List<Action<JG_STEP>> stepChange = new List<Action<JG_STEP>>();
         JG_STEP step = JG_STEP.NONE;
-        Func<string, bool> isPackAsset;
 
         public bool IsInit { get; private set; }
         public bool IsInUpdate { get; private set; }
@@ -47,7 +46,7 @@ namespace JGGame
         public void RegProgressChangeEvent(Action<float, float, float> act, bool add) { if (add) sizeProgress.Add(act); else sizeProgress.Remove(act); }
         public void RegStepChangeEvent(Action<JG_STEP> act, bool add) { if (add) stepChange.Add(act); else stepChange.Remove(act); }
 
-        public void SetPackAssetAction(Func<string, bool> act) { isPackAsset = act; }
+        public void SetPackAssetAction(Func<string, bool> act) { }
 
         public void Init(string updateServerUrl, string updateCacheDir, string pkgInfoUrl, string pkgBundleCacheDir)
         {

@@ -13,12 +13,5 @@ namespace ProtoBuf
         {
             types[metaName] = type;
         }
-
-        /// <summary>The type registered under metaName, or null.</summary>
-        public static Type FindType(string metaName)
-        {
-            Type t;
-            return types.TryGetValue(metaName, out t) ? t : null;
-        }
     }
 }

@@ -264,30 +264,6 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Calls the static [RuntimeInitializeOnLoadMethod] methods of an assembly, as Unity does at start (before-scene ones first).</summary>
-        public static void RunInitializeOnLoadMethods(Assembly assembly)
-        {
-            var found = new List<KeyValuePair<MethodInfo, RuntimeInitializeLoadType>>();
-            Type[] types;
-            try { types = assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(x => x != null).ToArray(); }
-            foreach (var t in types)
-                foreach (var m in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    var a = m.GetCustomAttribute<RuntimeInitializeOnLoadMethodAttribute>();
-                    if (a != null && m.GetParameters().Length == 0) found.Add(new KeyValuePair<MethodInfo, RuntimeInitializeLoadType>(m, a.loadType));
-                }
-            foreach (var kind in new[] { RuntimeInitializeLoadType.BeforeSceneLoad, RuntimeInitializeLoadType.AfterSceneLoad })
-                foreach (var p in found)
-                    if (p.Value == kind) Invoke(null, p.Key, null);
-        }
-
-        /// <summary>Destroys the root objects not marked DontDestroyOnLoad (a scene load).</summary>
-        public static void UnloadSceneObjects()
-        {
-            foreach (var root in s_Roots.ToArray())
-                if (!root.m_DontDestroyOnLoad) DestroyNow(root);
-        }
-
         // ================= components and lifecycle =================
 
         internal static Component AddComponent(GameObject go, Type type, bool fill)
