@@ -1,4 +1,5 @@
 using Shark;
+using Games.Animation_Modle;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,3 @@
-// Some callers name AnimationLogic without importing Games.Animation_Modle.
-global using AnimationLogic = Games.Animation_Modle.AnimationLogic;
 using System.Collections.Generic;
 using Shark;
 using UnityEngine;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Shark;
+using Games.Animation_Modle;
 using UnityEngine;
 using Games.GlobeDefine;
 using UnityEngine.AI;
