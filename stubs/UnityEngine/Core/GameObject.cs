@@ -109,16 +109,19 @@ namespace UnityEngine
         }
         public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
 
+        // On a placeholder, none of the type asked for adds one, as GetComponent does; a prefab that holds more says so
+        // in its view data (ViewData.cs: "Type[i]").
         public T[] GetComponents<T>() { var l = new List<T>(); GetComponents(l); return l.ToArray(); }
         public void GetComponents<T>(List<T> results)
         {
             results.Clear();
-            foreach (var c in m_Components.ToArray()) if (!c.m_Destroyed && c is T t) results.Add(t);
+            foreach (var c in GetComponents(typeof(T))) if (c is T t) results.Add(t);
         }
         public Component[] GetComponents(Type type)
         {
             var l = new List<Component>();
             foreach (var c in m_Components.ToArray()) if (!c.m_Destroyed && type.IsInstanceOfType(c)) l.Add(c);
+            if (l.Count == 0 && EngineHost.IsPlaceholder(this) && EngineHost.AddMissing(this, type) is Component added) l.Add(added);
             return l.ToArray();
         }
 

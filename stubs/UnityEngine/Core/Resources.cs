@@ -1,5 +1,6 @@
 // Stand-in for Unity's UnityEngine.Resources, TextAsset and ResourceRequest (not the real engine):
-// a file shipped under the Resources folder beside src/ is read; anything else loads as a blank placeholder
+// a file shipped under the Resources folder beside src/ is read; anything else loads as a blank placeholder,
+// given the values of its view-data file (Resources/<path>.view.txt, see ViewData.cs) when one is shipped
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,7 +56,7 @@ namespace UnityEngine
         {
             if (path == null) return null;
             lock (s_Loaded)
-                return AssetFiles.Load(path, systemTypeInstance, s_Loaded, p => AssetFiles.FindFile(Root, p));
+                return AssetFiles.Load(path, systemTypeInstance, s_Loaded, p => AssetFiles.FindFile(Root, p), Path.Combine(Root, path + ViewData.Extension));
         }
 
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
@@ -119,22 +120,22 @@ namespace UnityEngine
             return cur;
         }
 
-        internal static Object Load(string path, Type type, Dictionary<string, Object> cache, Func<string, byte[]> read, string fileName)
+        internal static Object Load(string path, Type type, Dictionary<string, Object> cache, Func<string, byte[]> read, string fileName, string viewFile = null)
         {
             string key = path + "|" + type.FullName;
             if (cache.TryGetValue(key, out var hit) && hit) return hit;
-            Object result = Make(path, type, cache, read, fileName);
+            Object result = Make(path, type, cache, read, fileName, viewFile);
             if (result != null) cache[key] = result;
             return result;
         }
 
-        internal static Object Load(string path, Type type, Dictionary<string, Object> cache, Func<string, string> find)
+        internal static Object Load(string path, Type type, Dictionary<string, Object> cache, Func<string, string> find, string viewFile = null)
         {
             string file = find(path);
-            return Load(path, type, cache, p => File.ReadAllBytes(file), file);
+            return Load(path, type, cache, p => File.ReadAllBytes(file), file, viewFile);
         }
 
-        static Object Make(string path, Type type, Dictionary<string, Object> cache, Func<string, byte[]> read, string fileName)
+        static Object Make(string path, Type type, Dictionary<string, Object> cache, Func<string, byte[]> read, string fileName, string viewFile)
         {
             string name = path.Substring(path.LastIndexOfAny(new[] { '/', '\\' }) + 1);
             bool textFile = fileName != null && !s_ImageExt.Contains(Path.GetExtension(fileName));
@@ -148,6 +149,7 @@ namespace UnityEngine
                 {
                     prefab = EngineHost.CreatePlaceholder(name);
                     cache[goKey] = prefab;
+                    ViewData.Apply(prefab, viewFile);
                 }
                 if (type == typeof(Object) || type == typeof(GameObject)) return prefab;
                 return prefab.GetComponent(type);
