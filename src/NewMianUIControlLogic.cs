@@ -81,7 +81,9 @@ public partial class NewMianUIControlLogic : ComponentBase
     private static NewMianUIControlLogic m_Singleton;
     private bool m_bIsShow;
     private Dictionary<int, List<LoadCallBack>> mUIDictFunc;
-    private bool defaultVisible;
+    // The parts load shown, as the main UI that loads them is: closing it slides the roots out (m_bIsClose) and
+    // leaves the parts active.
+    private bool defaultVisible = true;
     private Dictionary<int, Action<LoadCallBack>> mUIDict;
 
     #region Unity内置函数
