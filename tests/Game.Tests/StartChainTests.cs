@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using Shark;
 using UnityEngine;
@@ -10,6 +11,7 @@ public class StartChainTests
     const string LoginUI = "UI Root/BaseUIRoot/LoginUI";
     const string AccountInput = LoginUI + "/m_lstGameObj/0";
     const string LoginButton = LoginUI + "/m_lstUIButton/0";
+    const string MainUIParts = "UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/";
 
     static void RunUntil(Func<bool> cond, int maxFrames)
     {
@@ -21,7 +23,9 @@ public class StartChainTests
     public void TheStartRunsFromTheFirstSceneThroughLoginToTheMainUI()
     {
         EngineHost.Reset();
-        var server = new GameServer.Server(0, null);
+        string script = Path.GetTempFileName();
+        File.WriteAllText(script, "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n");
+        var server = new GameServer.Server(0, script);
         server.Start();
         Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
         try
@@ -52,12 +56,21 @@ public class StartChainTests
             }
             Assert.Null(UIManager.GetUIByUIInfo(UIInfo.UILoginInfo));
             Assert.Contains("UI Root/BaseUIRoot/NewMianUIControlLogic", EngineHost.Screen());
+
+            // The main UI's parts are shown, the skill bar with its view data, and the money synced is kept.
+            foreach (var part in new[] { "1/MiniMapRoot", "2/PlayerInfoBoard", "3/SkillRoot", "3/PlayerExpRoot", "5/BottomRightMenu", "7/MissionShortCut" })
+                Assert.True(EngineHost.Find(MainUIParts + part).activeInHierarchy, part);
+            Assert.Contains(MainUIParts + "3/SkillRoot/m_lstGameObj/18/FunctionId  [UILabel: ", EngineHost.Screen());
+            var money = GameManager.gameManager.PlayerDataPool.Money;
+            RunUntil(() => money.GetMoney_Money() == 1000, 300);
+            Assert.Equal(20, money.GetMoney_YuanBao());
         }
         finally
         {
             NetworkSystem.Instance.Reset(true);
             server.Stop();
             Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
+            File.Delete(script);
         }
     }
 }
