@@ -1,4 +1,4 @@
 public enum EBackPackType
 {
-    WarPetCompund = 0,
+    WarPetCompund = 3000,
 }

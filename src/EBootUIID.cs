@@ -1,4 +1,4 @@
 public enum EBootUIID
 {
-    BOOTUIID_Vip_Info = 0,
+    BOOTUIID_Vip_Info = 3004,
 }

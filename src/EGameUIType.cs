@@ -1,4 +1,4 @@
 public enum EGameUIType
 {
-    PlayerInfoSettings = 0,
+    PlayerInfoSettings = 3030,
 }

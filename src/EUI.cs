@@ -1,18 +1,18 @@
 /// <summary>
-/// UI ids: a name that UIInfo also has keeps UIInfo's number; the others count up from 10000.
+/// UI ids: a window that already has a number (a UIInfo constant or a Tab_UIInfo row) keeps it; the others have numbers no other window uses.
 /// </summary>
 public enum EUI
 {
     JianBaoGePanel = 819,
-    PaintRewardPreviewUI = 10000,
-    PaintBuyConfirmUI = 10001,
-    PaintShowUI = 10002,
+    PaintRewardPreviewUI = 598,
+    PaintBuyConfirmUI = 3032,
+    PaintShowUI = 599,
     SelectGiftsNumTip = 901,
     SelectGiftPanel = 291,
     SelectGiftsPanelNew = 900,
-    StarSoulRongLianResultInfo = 10003,
-    TipQingXuanCtrl = 10004,
-    TipQingXuanSubmit = 10005,
+    StarSoulRongLianResultInfo = 3033,
+    TipQingXuanCtrl = 3034,
+    TipQingXuanSubmit = 3035,
     TipWorldServer = 386,
-    HeroPanel = 10006,
+    HeroPanel = 3036,
 }

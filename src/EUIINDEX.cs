@@ -1,4 +1,4 @@
 public enum EUIINDEX
 {
-    SGuildMemberTip = 0,
+    SGuildMemberTip = 3087,
 }

@@ -1,10 +1,10 @@
 /// <summary>
-/// UI ids: a name that UIInfo also has keeps UIInfo's number; the others count up from 10000.
+/// UI ids: a window that already has a number (a UIInfo constant or a Tab_UIInfo row) keeps it; the others have numbers no other window uses.
 /// </summary>
 public enum EUIInfo
 {
     ExitUI = 905,
     TipInvite = 166,
     TipPkState = 167,
-    ExShopBuyPanel = 10000,
+    ExShopBuyPanel = 3088,
 }

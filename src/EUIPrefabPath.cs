@@ -1,8 +1,8 @@
 public enum EUIPrefabPath
 {
-    ChiJiSun_PingJia = 0,
-    FL2_MysteriousGiftHistoryRecordTips,
-    YQS_UI_ChiJiSun_DailyMission,
-    GameHelp,
-    YQS_UI_ChiJiSun,
+    ChiJiSun_PingJia = 442,
+    FL2_MysteriousGiftHistoryRecordTips = 3089,
+    YQS_UI_ChiJiSun_DailyMission = 3090,
+    GameHelp = 3091,
+    YQS_UI_ChiJiSun = 529,
 }

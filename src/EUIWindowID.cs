@@ -1,4 +1,4 @@
 public enum EUIWindowID
 {
-    MyPlayerInfoFrame = 0,
+    MyPlayerInfoFrame = 3138,
 }

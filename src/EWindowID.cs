@@ -1,6 +1,6 @@
 public enum EWindowID
 {
-    eWID_ChongZhi = 0,
-    WD_VIP,
-    eWID_OpActivityUI,
+    eWID_ChongZhi = 3139,
+    WD_VIP = 398,
+    eWID_OpActivityUI = 3140,
 }

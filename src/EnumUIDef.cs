@@ -1,4 +1,4 @@
 public enum EnumUIDef
 {
-    V3_JiLingExploreMapTip = 0,
+    V3_JiLingExploreMapTip = 622,
 }

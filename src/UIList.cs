@@ -11,7 +11,7 @@ public class UIList
         ArenaPanel = 2326,
         ComPayPanel = 2327,
         EquipForgePanel = 2328,
-        FirstRechargePanel = 2074,
+        FirstRechargePanel = 320,
         GoldHandsPanel = 2329,
         SpLotteryPanel = 2330,
         TipTreasurePlace = 2331,

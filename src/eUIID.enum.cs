@@ -1,5 +1,5 @@
 public enum eUIID
 {
-    DiaGongZhenAttrDetailUI = 0,
-    Auspicious_UI,
+    DiaGongZhenAttrDetailUI = 3145,
+    Auspicious_UI = 3146,
 }
