@@ -56,6 +56,8 @@ public class LoginUI : ComponentBase
         m_AccountInput.value = PlayerPreferenceData.LastAccount;
         SelectServer(FindServer(PlayerPreferenceData.LastServer));
         CloseServerList();
+        // The notice comes up over the login screen at the start.
+        UIManager.ShowUI(UIInfo.PlacardUI);
     }
 
     public override void OnEnable()

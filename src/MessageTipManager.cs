@@ -69,7 +69,17 @@ public class MessageTipManager
         MessageTipManager mgr = Current;
         if (mgr != null)
         {
-            mgr.m_CachedTips.Enqueue(info);
+            mgr.Add(info);
+        }
+    }
+
+    // The window of the floating tips (MessageTips) opens with the first tip, and again after a close.
+    private void Add(CacheTipInfo info)
+    {
+        m_CachedTips.Enqueue(info);
+        if (UIManager.Instance() != null && UIManager.GetUIByUIInfo((int)EUIType.MessageTip) == null)
+        {
+            UIManager.ShowUI((int)EUIType.MessageTip);
         }
     }
 
@@ -121,7 +131,7 @@ public class MessageTipManager
             CacheTipInfo info = new CacheTipInfo();
             info.Type = TipType.NotFrequency;
             info.Message = message;
-            m_CachedTips.Enqueue(info);
+            Add(info);
         }
     }
 

@@ -535,6 +535,8 @@ public class UIManager
         }
         for (int i = 0; i < ids.Count; i++)
         {
+            // The window's logic is disposed: its object goes with it.
+            GameObject.Destroy(m_OpenedUI[ids[i]]);
             m_OpenedUI.Remove(ids[i]);
             m_OpenedPath.Remove(ids[i]);
         }

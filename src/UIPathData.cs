@@ -53,6 +53,7 @@ public class UIPathData
     }
 
     // Tips and message boxes go over the pop-ups, which go over the full windows.
+    // The notice (PlacardUI) pops up over the current window.
     private static UIType TypeOfName(string name)
     {
         if (name.Contains("Tip"))
@@ -63,7 +64,7 @@ public class UIPathData
         {
             return UIType.TYPE_MESSAGE;
         }
-        if (name.Contains("Pop"))
+        if (name.Contains("Pop") || name == "PlacardUI")
         {
             return UIType.TYPE_POP;
         }
