@@ -1,4 +1,4 @@
 public enum EUIINDEX
 {
-    SGuildMemberTip = 3087,
+    SGuildMemberTip = 3085,
 }

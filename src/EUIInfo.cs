@@ -6,5 +6,5 @@ public enum EUIInfo
     ExitUI = 905,
     TipInvite = 166,
     TipPkState = 167,
-    ExShopBuyPanel = 3088,
+    ExShopBuyPanel = 3086,
 }

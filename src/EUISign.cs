@@ -1,4 +1,4 @@
 public enum EUISign
 {
-    Combat_PetEvolve = 3092,
+    Combat_PetEvolve = 3090,
 }

@@ -1,4 +1,4 @@
 public enum EUIWindowID
 {
-    MyPlayerInfoFrame = 3138,
+    MyPlayerInfoFrame = 3136,
 }

@@ -1,6 +1,6 @@
 public enum EWindowID
 {
-    eWID_ChongZhi = 3139,
+    eWID_ChongZhi = 3137,
     WD_VIP = 398,
-    eWID_OpActivityUI = 3140,
+    eWID_OpActivityUI = 3138,
 }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class LevelSealCopySceneEnterPanelLogic : EnterModelPanelLogic
 {
-    public const int UIId = 3141;
+    public const int UIId = 3139;
 
     public override void Awake()
     {

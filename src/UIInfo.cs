@@ -1053,7 +1053,7 @@ public class UIInfo
 	public const int ComatPetStarUpgradePanel = 602;
 	public const int CombatSetPanel = 2043;
 	public const int ConfirmJianBaoLogic = 2044;
-	public const int ConnectOffLink = 3142;
+	public const int ConnectOffLink = 3140;
 	public const int DaWanKaPanel = 2046;
 	public const int DanMuTouMingUI = 2047;
 	public const int DealRecordPanel = 124;
@@ -1079,7 +1079,7 @@ public class UIInfo
 	public const int ExchangeShopPanelItem = 2068;
 	public const int ExpBtnPanelID = 2069;
 	public const int ExpCopySceneStageUI = 2070;
-	public const int ExpEndUI = 2071;
+	public const int ExpEndUI = 241;
 	public const int ExpRankPanel = 2072;
 	public const int FirstRechargeGiftUI = 2073;
 	public const int FirstRechargePanel = 320;
@@ -1154,7 +1154,7 @@ public class UIInfo
 	public const int MaiDianStarSoulBreak = 2138;
 	public const int MaiDianStarSoulSetUp = 2139;
 	public const int MailUI = 2140;
-	public const int MainCityScene = 2141;
+	public const int MainCityScene = 28;
 	public const int MainDedicatePanel = 2142;
 	public const int MarryAnniversary = 406;
 	public const int MarryAsk = 2144;

@@ -223,8 +223,8 @@ public class UIManager
         m_OpenedUI[pathData.Id] = go;
         m_OpenedPath[pathData.Id] = pathData;
 
-        Type compType = typeof(UIManager).Assembly.GetType(pathData.Name);
-        if (compType != null && typeof(ComponentBase).IsAssignableFrom(compType))
+        Type compType = GetWindowClass(pathData.Name);
+        if (compType != null)
         {
             ComponentBase comp = ComponentFactory.Inst.CheckAndCreateComponent(go, compType, false);
             comp.IsPanel = true;
@@ -244,6 +244,30 @@ public class UIManager
                 OpenLoadedUI(pathData.Id, pathData, waiting[i]);
             }
         }
+    }
+
+    private static Dictionary<string, Type> m_WindowClasses = null;
+
+    /// <summary>
+    /// The logic class of a window by its name (the last part of its Path): the ComponentBase class
+    /// of that name, in any namespace (one without a namespace first). Null if there is none.
+    /// </summary>
+    public static Type GetWindowClass(string name)
+    {
+        if (m_WindowClasses == null)
+        {
+            m_WindowClasses = new Dictionary<string, Type>();
+            foreach (Type t in typeof(UIManager).Assembly.GetTypes())
+            {
+                if (typeof(ComponentBase).IsAssignableFrom(t) && !t.IsAbstract && !t.IsNested
+                    && (!m_WindowClasses.ContainsKey(t.Name) || t.Namespace == null))
+                {
+                    m_WindowClasses[t.Name] = t;
+                }
+            }
+        }
+        Type type;
+        return name != null && m_WindowClasses.TryGetValue(name, out type) ? type : null;
     }
 
     private void OpenLoadedUI(int nUIId, UIPathData pathData, UILoadTask task)

@@ -47,26 +47,49 @@ public class UIPathData
         data.Path = info.Path;
         int slash = info.Path.LastIndexOf('/');
         data.Name = slash >= 0 ? info.Path.Substring(slash + 1) : info.Path;
-        data.uiType = TypeOfName(data.Name);
+        data.uiType = TypeOfClass(id, data.Name);
         m_Cache[id] = data;
         return data;
     }
 
-    // Tips and message boxes go over the pop-ups, which go over the full windows.
-    private static UIType TypeOfName(string name)
+    // The kind of window as its logic class says: a PopUIControl is a pop-up and a tip or a message
+    // box is named so (these go over the full windows); a window with its own title bar (a
+    // UICommonTitle) is a full window, as are the start's screens (login, loading, role selection,
+    // the main UI); any other window stands over the full window as a pop-up.
+    private static UIType TypeOfClass(int id, string name)
     {
+        System.Type type = UIManager.GetWindowClass(name);
+        if (type != null && typeof(PopUIControl).IsAssignableFrom(type))
+        {
+            return UIType.TYPE_POP;
+        }
         if (name.Contains("Tip"))
         {
             return UIType.TYPE_TIP;
         }
-        if (name.Contains("Message") || name.Contains("MsgBox") || name.Contains("MessageBox"))
+        if (name.Contains("Message") || name.Contains("MsgBox"))
         {
             return UIType.TYPE_MESSAGE;
         }
-        if (name.Contains("Pop"))
+        if (id == UIInfo.UILoginInfo || id == UIInfo.UILoadingInfo || id == UIInfo.SelectRoleRoot || id == UIInfo.MainUI || HasTitleBar(type))
         {
-            return UIType.TYPE_POP;
+            return UIType.TYPE_BASE;
         }
-        return UIType.TYPE_BASE;
+        return UIType.TYPE_POP;
+    }
+
+    private static bool HasTitleBar(System.Type type)
+    {
+        for (; type != null; type = type.BaseType)
+        {
+            foreach (System.Reflection.FieldInfo field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            {
+                if (field.FieldType == typeof(UICommonTitle))
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
     }
 }

@@ -6,6 +6,6 @@ public enum UIWindowID
     VipExpirePopup = UIInfo.VIPExpires,
     StarSoulPanelWnd = UIInfo.StarSoulRoot,
     CouncilInfoWnd = UIInfo.ShouHuRenewUI,
-    GuildBattlePanel = UIInfo.GuildBattleUI,
+    GuildBattlePanel = 100,
     FactionWnd = UIInfo.GuildChooseTabUI,
 }

@@ -6,7 +6,7 @@ public enum UI_INFO
 {
     GUILD = UIInfo.GuildChooseTabUI,
     GUILD_BOSS = UIInfo.GuildBoss,
-    PLAYER_EQUIP_INFO = 3143,
+    PLAYER_EQUIP_INFO = 3141,
     ROLEINFO = UIInfo.MainPlayerPropertyRoot,
     // The guild window the guild pages sit in.
     ROOTFRAME = UIInfo.GuildChooseTabUI,

@@ -1,5 +1,5 @@
 public enum eUIID
 {
-    DiaGongZhenAttrDetailUI = 3145,
-    Auspicious_UI = 3146,
+    DiaGongZhenAttrDetailUI = 3143,
+    Auspicious_UI = 860,
 }
