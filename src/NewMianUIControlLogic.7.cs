@@ -215,6 +215,22 @@ using Common;
                     },m_BottomRoot);
 
                 }}},
+                {UIInfo.TopSystemShoutMessageUI,(delfunc)=>{//system shouts
+                    if(!AddCallBackFunc(UIInfo.TopSystemShoutMessageUI,delfunc)){
+                UIManager.LoadUIPrefab("NewUI/MainUIControl/Top/SystemShoutUI",(GameObject instGo,object b,object c,object d)=>{
+                        Transform systemShoutTransform =  instGo.transform;
+                        systemShoutTransform.parent =  m_TopRoot.transform;
+                        systemShoutTransform.localPosition = Vector3.zero;
+                        systemShoutTransform.localRotation =  Quaternion.identity;
+                        systemShoutTransform.localScale = Vector3.one;
+                        instGo.SetActive(defaultVisible);
+                        CheckAndAddComp<SystemShoutChatWindow>(instGo,true);
+                        ResetObjName(instGo);
+                        m_TopDict.Add(UIInfo.TopSystemShoutMessageUI, instGo);
+                    InvokeLoadCallBack(UIInfo.TopSystemShoutMessageUI, instGo);
+                    },m_TopRoot);
+
+                }}},
                 {199, (delfunc)=>{//自动寻路UI
                     if(!AddCallBackFunc(199,delfunc)){
                         // The load and attach root is m_BottomRoot, and the entry is recorded in

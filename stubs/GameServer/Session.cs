@@ -117,6 +117,24 @@ namespace GameServer
                 ret.OrderId = "";
                 Send(ret);
             }
+            else if (msg is CG_ChatSendMsg)
+            {
+                // The chat goes back to the sender as to every member of the channel; no other
+                // player is online here.
+                CG_ChatSendMsg ask = (CG_ChatSendMsg)msg;
+                GC_ChatGetMsg chat = new GC_ChatGetMsg();
+                chat.Message = ask.Message;
+                chat.MsgType = ask.MsgType;
+                chat.url.AddRange(ask.UrlData);
+                chat.SenderId = m_Role.Guid;
+                chat.SenderName = m_Role.Name;
+                chat.MenPai = m_Role.MenPai;
+                chat.Level = m_Role.Level;
+                chat.Sex = m_Role.Sex;
+                chat.Result = (int)EChatSendResult.ECHAT_SUCCESS;
+                chat.SendTime = DateTime.Now.Ticks;
+                Send(chat);
+            }
             else if (msg is CG_RequestBuyGoods_Ask)
             {
                 // Nothing is offered for sale.
