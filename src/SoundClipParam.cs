@@ -7,4 +7,20 @@ public class SoundClipParam
     public float m_fadeOutTime;
     public float m_fadeInTime;
     public float m_volumeFactor = 1f;
+
+    public SoundClipParam()
+    {
+    }
+
+    public SoundClipParam(int id, float fadeIn, float fadeOut)
+    {
+        m_clipID = id;
+        m_fadeInTime = fadeIn;
+        m_fadeOutTime = fadeOut;
+    }
+
+    public SoundClipParam(float volumeFactor)
+    {
+        m_volumeFactor = volumeFactor;
+    }
 }

@@ -11,7 +11,7 @@ namespace GameFramework
         public delegate void OnUnloadedHandler(AssetBundleInfo abi);
 
         public string bundleName;
-        public Object mainObject;
+        public Object mainObject { get; private set; }
         public OnUnloadedHandler onUnloaded;
         public bool isUnloaded = false;
         /// <summary>Seconds the bundle stays loaded after its last use.</summary>

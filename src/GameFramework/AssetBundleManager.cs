@@ -9,7 +9,8 @@ namespace GameFramework
     /// Loads the game's assets for the load tasks (UI windows, prefabs, sounds, story animations,
     /// effects, models) a few at a time each frame, as the bundle loader would: each task's asset
     /// is loaded by its Path, an instance is made and handed to the task. At most _requestRemain
-    /// tasks are served a frame (MAX_REQUEST by default); PreLoadTask only warms the asset.
+    /// tasks are served a frame (MAX_REQUEST by default); PreLoadTask only warms the asset. A DLL task
+    /// gets the bytes of the script layer.
     /// </summary>
     public class AssetBundleManager : MonoBehaviour
     {
@@ -182,6 +183,11 @@ namespace GameFramework
             else if (task is SoundLoadtask)
             {
                 if (SoundLoadtask._actExecute != null) SoundLoadtask._actExecute((SoundLoadtask)task);
+            }
+            else if (task is DllLoadTask)
+            {
+                // The script layer is built into this assembly: its file stands as dll/hotfix.dll.
+                ((DllLoadTask)task).OnLoadFinish(System.IO.File.ReadAllBytes(typeof(DllLoadTask).Assembly.Location));
             }
             else
             {

@@ -1,7 +1,8 @@
 // Stand-in for ILRuntime (not the real library): the domain that keeps the CLR bindings (method
 // redirections, field accessors, value creators, delegate registrations) and the loaded script
-// assembly. The IL interpreter is not rebuilt: a loaded assembly is loaded into the CLR, and Invoke
-// runs a method through its registered redirection on the evaluation stack, else through reflection.
+// assembly. The IL interpreter is not rebuilt: a loaded assembly is loaded into the CLR (or found there
+// when the program already runs that build), and Invoke runs a method through its registered
+// redirection on the evaluation stack, else through reflection.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -103,7 +104,17 @@ namespace ILRuntime.Runtime.Enviorment
         {
             byte[] raw = ReadAll(stream);
             byte[] pdb = symbol != null ? ReadAll(symbol) : null;
-            Assembly asm = pdb != null ? Assembly.Load(raw, pdb) : Assembly.Load(raw);
+            // An assembly that the program already runs (the same build) is not loaded a second time:
+            // its types are listed as the program's own CLR types.
+            Assembly asm = FindLoaded(raw);
+            if (asm != null)
+            {
+                loadedAssemblies.Add(asm);
+                foreach (Type t in asm.GetTypes())
+                    loadedTypes[t.FullName] = GetType(t);
+                return;
+            }
+            asm = pdb != null ? Assembly.Load(raw, pdb) : Assembly.Load(raw);
             loadedAssemblies.Add(asm);
             foreach (Type t in asm.GetTypes())
             {
@@ -112,6 +123,22 @@ namespace ILRuntime.Runtime.Enviorment
                 clrTypeMapping[t] = it;
                 mapTypeToken[it.GetHashCode()] = it;
             }
+        }
+
+        static Assembly FindLoaded(byte[] raw)
+        {
+            Guid mvid;
+            using (var pe = new System.Reflection.PortableExecutable.PEReader(new MemoryStream(raw)))
+            {
+                var md = System.Reflection.Metadata.PEReaderExtensions.GetMetadataReader(pe);
+                mvid = md.GetGuid(md.GetModuleDefinition().Mvid);
+            }
+            foreach (Assembly asm in System.AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.ManifestModule.ModuleVersionId == mvid)
+                    return asm;
+            }
+            return null;
         }
 
         static byte[] ReadAll(Stream s)

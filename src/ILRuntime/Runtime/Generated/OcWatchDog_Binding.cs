@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "OcWatchDog");
+            ReflectionBinding.Register(app, "Shark_OcWatchDog");
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "PostProcessMono");
+            // The build holds no PostProcessMono and nothing in it uses one: nothing to bind.
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "ProUIButton_Binding_VoidDelegate");
+            // The build holds no ProUIButton_Binding_VoidDelegate and nothing in it uses one: nothing to bind.
         }
     }
 }

@@ -25,9 +25,7 @@ namespace ILRuntime.Runtime.Generated
             ptr_of_this_method = ILIntepreter.Minus(__esp, 3);
             System.Int32 @id = ptr_of_this_method->Value;
 
-            // SoundClipParam declares no such constructor, so Register only binds this when one exists;
-            // it is called through the method the stack names.
-            var result_of_this_method = (global::SoundClipParam)((System.Reflection.ConstructorInfo)__method.MethodBase).Invoke(new object[] { @id, @fadeIn, @fadeOut });
+            var result_of_this_method = new global::SoundClipParam(@id, @fadeIn, @fadeOut);
 
             return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
@@ -41,7 +39,7 @@ namespace ILRuntime.Runtime.Generated
             ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
             System.Single @volumeFactor = *(float*)&ptr_of_this_method->Value;
 
-            var result_of_this_method = (global::SoundClipParam)((System.Reflection.ConstructorInfo)__method.MethodBase).Invoke(new object[] { @volumeFactor });
+            var result_of_this_method = new global::SoundClipParam(@volumeFactor);
 
             return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }

@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "System_Collections_Generic_Dictionary_2_Int32_CoroutineAdapter_Binding_Adaptor_Binding_ValueCollection_Binding_Enumerator");
+            // The build holds no System_Collections_Generic_Dictionary_2_Int32_CoroutineAdapter_Binding_Adaptor_Binding_ValueCollection_Binding_Enumerator and nothing in it uses one: nothing to bind.
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "System_Collections_Generic_List_1_CombineInstance");
+            // The build holds no System_Collections_Generic_List_1_CombineInstance and nothing in it uses one: nothing to bind.
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "USSetLabel");
+            // The build holds no USSetLabel and nothing in it uses one: nothing to bind.
         }
     }
 }

@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "UnityEngine_Events_UnityAction_1_List_1_CoroutineAdapter_Binding_Adaptor");
+            // The build holds no UnityEngine_Events_UnityAction_1_List_1_CoroutineAdapter_Binding_Adaptor and nothing in it uses one: nothing to bind.
         }
     }
 }

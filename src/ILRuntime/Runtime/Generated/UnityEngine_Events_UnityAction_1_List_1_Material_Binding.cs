@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "UnityEngine_Events_UnityAction_1_List_1_Material");
+            // The build holds no UnityEngine_Events_UnityAction_1_List_1_Material and nothing in it uses one: nothing to bind.
         }
     }
 }

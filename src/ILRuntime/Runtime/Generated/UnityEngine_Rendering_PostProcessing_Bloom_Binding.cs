@@ -4,7 +4,7 @@ namespace ILRuntime.Runtime.Generated
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "UnityEngine_Rendering_PostProcessing_Bloom");
+            // The build holds no UnityEngine_Rendering_PostProcessing_Bloom and nothing in it uses one: nothing to bind.
         }
     }
 }
