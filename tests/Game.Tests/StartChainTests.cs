@@ -57,10 +57,10 @@ public class StartChainTests
             Assert.Null(UIManager.GetUIByUIInfo(UIInfo.UILoginInfo));
             Assert.Contains("UI Root/BaseUIRoot/NewMianUIControlLogic", EngineHost.Screen());
 
-            // The main UI's parts are shown, the skill bar with its view data, and the money synced is kept.
+            // The main UI's parts are shown, the skill bar's buttons wired (its view data), and the money synced is kept.
             foreach (var part in new[] { "1/MiniMapRoot", "2/PlayerInfoBoard", "3/SkillRoot", "3/PlayerExpRoot", "5/BottomRightMenu", "7/MissionShortCut" })
                 Assert.True(EngineHost.Find(MainUIParts + part).activeInHierarchy, part);
-            Assert.Contains(MainUIParts + "3/SkillRoot/m_lstGameObj/18/FunctionId  [UILabel: ", EngineHost.Screen());
+            Assert.NotEmpty(EngineHost.Find(MainUIParts + "3/SkillRoot/m_lstUIButton/7").GetComponent<UIButton>().onClick);
             var money = GameManager.gameManager.PlayerDataPool.Money;
             RunUntil(() => money.GetMoney_Money() == 1000, 300);
             Assert.Equal(20, money.GetMoney_YuanBao());
