@@ -559,6 +559,11 @@ public class UIManager
         }
         for (int i = 0; i < ids.Count; i++)
         {
+            // The window's logic is disposed: its object goes with it.
+            if (m_OpenedUI[ids[i]] != null)
+            {
+                GameObject.Destroy(m_OpenedUI[ids[i]]);
+            }
             m_OpenedUI.Remove(ids[i]);
             m_OpenedPath.Remove(ids[i]);
         }
@@ -614,8 +619,9 @@ public class UIManager
 
     public static bool IsFilterInput()
     {
-        // Clicks in the scene are not taken while a pop-up, tip or message window is up.
-        return m_Instance != null && (IsHavePopUI() || CheckIsHasTipUI() || m_Instance.OpenedOfType(UIPathData.UIType.TYPE_MESSAGE).Count > 0);
+        // Clicks in the scene are not taken while a pop-up or tip window is up (the floating
+        // messages stay up all the time).
+        return m_Instance != null && (IsHavePopUI() || CheckIsHasTipUI());
     }
 
     public static void AddMask(UIPathData data)

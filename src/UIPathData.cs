@@ -63,13 +63,13 @@ public class UIPathData
         {
             return UIType.TYPE_POP;
         }
-        if (name.Contains("Tip"))
-        {
-            return UIType.TYPE_TIP;
-        }
         if (name.Contains("Message") || name.Contains("MsgBox"))
         {
             return UIType.TYPE_MESSAGE;
+        }
+        if (name.Contains("Tip"))
+        {
+            return UIType.TYPE_TIP;
         }
         if (id == UIInfo.UILoginInfo || id == UIInfo.UILoadingInfo || id == UIInfo.SelectRoleRoot || id == UIInfo.MainUI || HasTitleBar(type))
         {
