@@ -94,6 +94,14 @@ public class LoadingWindow : ComponentBase
             }
             Singleton<ObjManager>.Instance.CreateMainPlayer();
             GameManager.gameManager.OnSceneLoadEnd();
+            // The main player's GC_CREATE_PLAYER (its name, level, MenPai) waits in the queue; it is
+            // handled before the main UI reads the role. A scene change it brings ends this load.
+            NetworkSystem.Instance.CanProcessMsg = true;
+            yield return null;
+            if (LoadingSceneId != nSceneId)
+            {
+                yield break;
+            }
             UIManager.CloseUI(UIInfo.UILoginInfo);
             UIManager.ShowUI(UIInfo.MainUI);
             CG_ENTER_SCENE_OK msg = new CG_ENTER_SCENE_OK();
