@@ -22,7 +22,7 @@ public class GCCreatePlayerHandler
             return;
         }
 
-        // Another player of the scene.
+        // Another player of the scene: made and shown by the scene's objects (ObjManager).
     }
 
     static void InitMainPlayer(Obj_MainPlayer mainPlayer, GC_CREATE_PLAYER rec)
