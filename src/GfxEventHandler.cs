@@ -4,7 +4,7 @@ using Games.LogicObj;
 /// <summary>
 /// The script layer's side of the main layer's input and events: what a joystick drag does to the
 /// main player (HotFixStart hands these to JoyStickLogic), and the handlers RegistEvent puts on the
-/// main layer's event manager.
+/// main layer's event manager (auto combat, a tap on the ground).
 /// </summary>
 public static class GfxEventHandler
 {
@@ -14,6 +14,29 @@ public static class GfxEventHandler
     public static void RegistEvent()
     {
         GfxLogicBrige.GfxEventManager.RegisterEvent(GfxEventType.Gfx_BeginAutoCombat, OnBeginAutoCombat);
+        GfxLogicBrige.GfxEventManager.RegisterEvent<Vector3>(GfxEventType.Gfx_GestureMouseUp, OnGestureMouseUp);
+    }
+
+    // A tap on the world (GuestureHandler, screen pixels): the main player walks to the point of
+    // the ground under it, where the click effect shows. The ground is level at the player's feet.
+    private static void OnGestureMouseUp(Vector3 vScreenPos)
+    {
+        Obj_MainPlayer player = Singleton<ObjManager>.Instance.MainPlayer;
+        if (player == null || player.ObjTransform == null || Camera.main == null)
+        {
+            return;
+        }
+        Ray ray = Camera.main.ScreenPointToRay(vScreenPos);
+        float fDist = Mathf.Abs(ray.direction.y) > 0.0001f ? (player.ObjTransform.position.y - ray.origin.y) / ray.direction.y : -1f;
+        if (fDist <= 0f)
+        {
+            return;
+        }
+        Vector3 target = Games.Scene.ActiveScene.GetTerrainPosition(ray.origin + ray.direction * fDist);
+        if (player.RequestMoveTo(target) && GuestureHandler.instance != null)
+        {
+            GuestureHandler.instance.SetEffect(target);
+        }
     }
 
     private static void OnBeginAutoCombat()

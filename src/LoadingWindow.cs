@@ -85,12 +85,14 @@ public class LoadingWindow : ComponentBase
         }
         else
         {
-            // The scene's art is not shipped: the main camera the scene holds is made here.
+            // The scene's art is not shipped: the main camera the scene holds, with its gesture
+            // input, is made here.
             if (Camera.main == null)
             {
                 GameObject camera = new GameObject("Main Camera");
                 camera.tag = "MainCamera";
                 camera.AddComponent<Camera>();
+                camera.AddComponent<GuestureHandler>();
             }
             Singleton<ObjManager>.Instance.CreateMainPlayer();
             GameManager.gameManager.OnSceneLoadEnd();

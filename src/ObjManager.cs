@@ -4,6 +4,7 @@ using Games.GlobeDefine;
 using Shark;
 using UnityEngine;
 using Games.LogicObj;
+using Games.Scene;
 
 /// <summary>
 /// The objects of the current scene by server id: the main player, other players, NPCs and group
@@ -51,6 +52,49 @@ public class ObjManager : Singleton<ObjManager>
         AddObj(m_MainPlayer);
         m_MainPlayer.OnPlayerEnterScene();
         return m_MainPlayer;
+    }
+
+    /// <summary>
+    /// Makes the object of a character the server announced (an NPC or another player): T's logic
+    /// on a copy of the root object of its kind (NPCRoot, OtherPlayerRoot, the templates parked
+    /// under GameManagerObject), named by its server id as ProcessInput reads a clicked character's
+    /// id, with a collider to be clicked, placed and set up from its init data, and a name board
+    /// with its name. An object with the same id is replaced.
+    /// </summary>
+    public T CreateCharacter<T>(Obj_Init_Data initData, string strName) where T : Obj_Character
+    {
+        RemoveObj(initData.m_ServerID);
+        GameObject root = typeof(T) == typeof(Obj_NPC) ? GameManager.NpcRootPrefab : GameManager.OtherPlayerRootPrefab;
+        GameObject go = root != null ? Object.Instantiate(root) : new GameObject();
+        go.name = initData.m_ServerID.ToString();
+        go.AddComponent<CapsuleCollider>();
+        T obj = ObjFactory.Inst.CheckAndCreateObj<T>(go);
+        obj.BaseAttr = new BaseAttr();
+        obj.BaseAttr.RoleName = strName;
+        obj.Init(initData);
+        obj.Position = ActiveScene.GetTerrainPosition(new Vector3(initData.m_fX, 0f, initData.m_fZ));
+        obj.ObjTransform.rotation = Quaternion.Euler(0f, initData.m_fFaceDir, 0f);
+
+        GameObject board = new GameObject("HeadInfo");
+        board.transform.parent = go.transform;
+        UILabel nameLabel = board.AddComponent<UILabel>();
+        nameLabel.text = strName;
+        obj.HeadInfoBoard = board;
+        Obj_NPC npc = obj as Obj_NPC;
+        if (npc != null)
+        {
+            npc.NPCHeadInfo = npc.CheckAndAddComp<NPCHeadInfo>(npc, board);
+            npc.NPCHeadInfo.m_LabelName = nameLabel;
+        }
+        Obj_OtherPlayer player = obj as Obj_OtherPlayer;
+        if (player != null)
+        {
+            player.m_playerHeadInfo = player.CheckAndAddComp<PlayerHeadInfo>(player, board);
+        }
+        AddObj(obj);
+        go.SetActive(CanShowObj(obj));
+        obj.InitNameBoard();
+        return obj;
     }
 
     public void AddObj(Obj obj)
@@ -193,6 +237,80 @@ public class ObjManager : Singleton<ObjManager>
         point.Init(initData);
         AddObj(point);
         return go;
+    }
+
+    /// <summary>
+    /// Another player comes into view (GC_CREATE_PLAYER of another role): its object under
+    /// OtherPlayerRoot with what the server says of it: name, level, MenPai, looks, PK mode and
+    /// camps, guild, team and partner, mount, speed and a walk under way.
+    /// </summary>
+    public Obj_OtherPlayer CreateOtherPlayer(GC_CREATE_PLAYER data)
+    {
+        Obj_Init_Data initData = new Obj_Init_Data();
+        initData.m_ServerID = data.serverId;
+        initData.m_CharModelID = data.ClothModelID;
+        initData.m_fX = data.posX;
+        initData.m_fZ = data.posZ;
+        initData.m_fFaceDir = data.facedir;
+        initData.m_nPkValue = data.PkValue;
+        initData.m_IsDie = data.isDie;
+        Obj_OtherPlayer player = CreateCharacter<Obj_OtherPlayer>(initData, data.name);
+        player.GUID = data.guid;
+        player.MenPai = data.nMenPai;
+        player.Sex = data.Sex;
+        player.BaseAttr.Level = data.nLevel;
+        player.BaseAttr.PkValue = data.PkValue;
+        player.BaseAttr.WingId = data.WingId;
+        player.BaseAttr.TitleId = data.TitleId;
+        player.BaseAttr.ServerName = data.ServerName ?? "";
+        player.BaseAttr.IsInOtherWorld = data.IsInOtherWorld;
+        player.BaseAttr.ChangeJobLevel = data.ChangeJobLevel;
+        player.ChangeModel(data.ClothModelID);
+        player.ChangePlayerWeaponModel(data.WeaponModelID);
+        player.ShowHairId = data.HairModelID;
+        player.AvatarColorInfos = data.AvatarColorInfo;
+        player.m_KneadFaceData = data.KneadFaceFinalData;
+        player.QQData = data.QQData;
+        player.StarCount = data.StarCount;
+        player.PkModle = data.PKModle;
+        player.PvpCamp = data.PvpCamp;
+        player.BattleCamp = data.BattleCamp;
+        player.IsEnemyUser = data.isEnemy2Self;
+        player.CombatState = (ECombatState)data.CombatState;
+        player.m_GuildGuid = data.GuildGuid;
+        player.GuildName = data.GuildName ?? "";
+        player.GuildPosition = data.GuildPosition;
+        player.TeamId = data.TeamId;
+        player.TeamShipId = data.TeamShipId;
+        player.m_bInTeamShipNotCanAttacked = data.InTeamShipNotCanAttacked;
+        player.PartnerName = data.PartnerName ?? "";
+        player.PartnerGuid = data.PartnerGuid;
+        player.XingHunSelectId = data.XingHunSelectId;
+        player.LingGangStepLevel = data.LingGangStepLevel;
+        player.IsLingGangValueCD = data.IsLingGangValueCD;
+        player.QXSubmitType = data.SubmitType;
+        player.BianShenId = data.BianShenId;
+        player.RideOrUnMount(data.MountID);
+        player.InitWingModel();
+        if (data.MoveSpeed > 0)
+        {
+            player.MoveSpeed = data.MoveSpeed;
+            player.BaseAttr.MoveSpeed = data.MoveSpeed;
+        }
+        if (!data.isDie && data.MoveTargetPosXSpecified && data.MoveTargetPosZSpecified)
+        {
+            player.MoveTo(new Vector3(data.MoveTargetPosX, player.Position.y, data.MoveTargetPosZ));
+        }
+        return player;
+    }
+
+    public Obj_Trap CreateTrap(Obj_Trap_Init_Data initData)
+    {
+        GameObject go = new GameObject("Trap_" + initData.m_ServerID);
+        Obj_Trap trap = ObjFactory.Inst.CheckAndCreateObj<Obj_Trap>(go);
+        trap.Init(initData);
+        AddObj(trap);
+        return trap;
     }
 
     #endregion

@@ -1,6 +1,6 @@
 // The host's part of the start: makes the first scene's object (UpdateUILogic and the UI root it
 // needs), runs the engine stand-in's frames and takes a person's typed actions:
-//   frames N | click PATH | type PATH TEXT | screen | quit
+//   frames N | click PATH | drag PATH DX DY FRAMES | tap X Z | type PATH TEXT | screen | pos PATH | quit
 // from standard input, or from the file named on the command line.
 using System;
 using System.IO;
@@ -40,6 +40,19 @@ public static class Program
                 {
                     case "frames": EngineHost.RunFrames(int.Parse(rest)); break;
                     case "click": EngineHost.Click(rest); EngineHost.RunFrames(1); break;
+                    case "drag":
+                        // Press PATH, move the finger by DX DY pixels, hold it FRAMES frames, release.
+                        string[] d = rest.Split(' ');
+                        int n = d.Length;
+                        EngineHost.Drag(string.Join(" ", d, 0, n - 3), new Vector2(float.Parse(d[n - 3]), float.Parse(d[n - 2])), int.Parse(d[n - 1]));
+                        EngineHost.RunFrames(1);
+                        break;
+                    case "tap":
+                        // A tap on the screen where the main camera sees the ground point X Z.
+                        string[] xz = rest.Split(' ');
+                        if (Camera.main == null) throw new ArgumentException("no main camera");
+                        EngineHost.Tap(Camera.main.WorldToScreenPoint(new Vector3(float.Parse(xz[0]), 0f, float.Parse(xz[1]))));
+                        break;
                     case "type":
                         // Paths may hold spaces ("UI Root/..."): the path is the shortest start of the
                         // rest that names an object, the text what follows it.
@@ -50,6 +63,11 @@ public static class Program
                         EngineHost.RunFrames(1);
                         break;
                     case "screen": Console.Write(EngineHost.Screen()); break;
+                    case "pos":
+                        GameObject at = EngineHost.Find(rest);
+                        if (at == null) throw new ArgumentException("no object at " + rest);
+                        Console.WriteLine(rest + " at " + at.transform.position);
+                        break;
                     case "quit": return 0;
                     default: Console.WriteLine("unknown action: " + parts[0]); break;
                 }

@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -164,7 +165,8 @@ namespace GameServer
 
         /// <summary>
         /// The script's messages, one a line: a message class name of the Shark namespace, then its
-        /// fields as JSON. Blank lines and lines starting with # are skipped.
+        /// fields as JSON; "wait SECONDS" holds the rest back that long (a TimeSpan in the list).
+        /// Blank lines and lines starting with # are skipped.
         /// </summary>
         public List<object> ReadScript()
         {
@@ -179,6 +181,11 @@ namespace GameServer
                 int sp = line.IndexOfAny(new char[] { ' ', '\t' });
                 string name = sp < 0 ? line : line.Substring(0, sp);
                 string json = sp < 0 ? "{}" : line.Substring(sp + 1).Trim();
+                if (name == "wait")
+                {
+                    list.Add(TimeSpan.FromSeconds(double.Parse(json, System.Globalization.CultureInfo.InvariantCulture)));
+                    continue;
+                }
                 Type type = typeof(NetworkSystem).Assembly.GetType("Shark." + name);
                 if (type == null || !ProtoNetSerializeHelper.s_DicIDName.ContainsKey(type))
                 {
@@ -198,20 +205,56 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Id, Entry_x, Entry_z and PkDefault of the first row of the shipped Tab_SceneClass.
+        /// The shipped table file Resources/Tables/NAME.txt, or null.
         /// </summary>
-        static int[] FirstScene()
+        static string TableFile(string name)
         {
             string file = null;
             foreach (string start in new string[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
             {
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null && file == null; d = d.Parent)
                 {
-                    string f = Path.Combine(d.FullName, "Resources", "Tables", "Tab_SceneClass.txt");
+                    string f = Path.Combine(d.FullName, "Resources", "Tables", name + ".txt");
                     if (File.Exists(f))
                         file = f;
                 }
             }
+            return file;
+        }
+
+        /// <summary>
+        /// The function-open bits (bit ID of each Tab_FunctionBase row) of the functions that a role
+        /// of this level has: those whose UnlockParam (the level they open at) it has reached.
+        /// </summary>
+        public static byte[] FunctionsOpenAt(int level)
+        {
+            List<int> open = new List<int>();
+            string file = TableFile("Tab_FunctionBase");
+            string[] lines = file != null ? File.ReadAllLines(file) : new string[0];
+            int unlockParam = lines.Length > 0 ? new List<string>(lines[0].Split('\t')).IndexOf("UnlockParam") : -1;
+            for (int i = 1; i < lines.Length; i++)
+            {
+                string[] row = lines[i].Split('\t');
+                int id, param = 0;
+                if (!int.TryParse(row[0], out id))
+                    continue;
+                if (unlockParam >= 0 && unlockParam < row.Length)
+                    int.TryParse(row[unlockParam], out param);
+                if (param <= level)
+                    open.Add(id);
+            }
+            byte[] bits = new byte[open.Count > 0 ? open.Max() / 8 + 1 : 0];
+            foreach (int id in open)
+                bits[id / 8] |= (byte)(1 << (id % 8));
+            return bits;
+        }
+
+        /// <summary>
+        /// Id, Entry_x, Entry_z and PkDefault of the first row of the shipped Tab_SceneClass.
+        /// </summary>
+        static int[] FirstScene()
+        {
+            string file = TableFile("Tab_SceneClass");
             int[] scene = new int[] { 1, 0, 0, 0 };
             if (file == null)
             {

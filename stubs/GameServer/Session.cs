@@ -128,7 +128,8 @@ namespace GameServer
 
         /// <summary>
         /// Accepts any account that is not empty and puts its role into its scene: GC_LOGIN_RET,
-        /// GC_ENTER_SCENE, the main player and its attributes and money, then the script.
+        /// GC_ENTER_SCENE, the main player and its attributes and money, its open functions, then the
+        /// script.
         /// </summary>
         void OnLogin(Msg_CS_Ask_Login ask)
         {
@@ -170,8 +171,18 @@ namespace GameServer
             coin.m_ObjId = m_Role.ServerId;
             Send(coin);
 
+            // The role's functions of its level are open.
+            GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
+            functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
+            Send(functions);
+
             foreach (object msg in m_Server.ReadScript())
-                Send(msg);
+            {
+                if (msg is TimeSpan)
+                    System.Threading.Thread.Sleep((TimeSpan)msg);
+                else
+                    Send(msg);
+            }
         }
 
         GC_CREATE_PLAYER CreatePlayer()

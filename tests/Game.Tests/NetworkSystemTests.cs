@@ -18,7 +18,7 @@ public class NetworkSystemTests
         return buf;
     }
 
-    static void WriteFrame(NetworkStream s, object msg)
+    internal static void WriteFrame(NetworkStream s, object msg)
     {
         byte[] payload = ProtoNetSerializeHelper.Encode(msg);
         var ms = new MemoryStream();

@@ -1,5 +1,5 @@
 // Stand-in for Unity's player loop (not the real engine). EngineHost is the stand-in's own API, not Unity's:
-// the host program and the tests run frames, click, type and read the screen through it.
+// the host program and the tests run frames, click, drag, tap, type and read the screen through it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -172,6 +172,33 @@ namespace UnityEngine
             if (ClickHandler == null || !ClickHandler(go))
                 go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
             return go;
+        }
+
+        /// <summary>
+        /// A finger's drag on the object at path (NGUI's OnPress and OnDrag messages): pressed, moved
+        /// by delta (screen pixels), held for holdFrames frames, released. Throws when there is no such object.
+        /// </summary>
+        public static GameObject Drag(string path, Vector2 delta, int holdFrames)
+        {
+            GameObject go = Find(path);
+            if (go == null) throw new ArgumentException("no object at " + path);
+            go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+            go.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
+            RunFrames(holdFrames);
+            go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+            return go;
+        }
+
+        /// <summary>
+        /// A tap with the mouse at a point of the screen (pixels), as the game reads Input: the left
+        /// button goes down in one frame and up in the next.
+        /// </summary>
+        public static void Tap(Vector3 screenPos)
+        {
+            Input.SetMouseButton(true, screenPos);
+            RunFrames(1);
+            Input.SetMouseButton(false, screenPos);
+            RunFrames(1);
         }
 
         /// <summary>Types text into the object at path (its components' OnHostType(string)).</summary>

@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine.Input (not the real engine): no device, so nothing is pressed or touched
+// Stand-in for Unity's UnityEngine.Input (not the real engine): no keyboard or touch screen; the mouse is the
+// host's (EngineHost.Tap presses and releases its left button at a point of the screen)
 namespace UnityEngine
 {
     public enum TouchPhase
@@ -55,9 +56,22 @@ namespace UnityEngine
 
     public class Input
     {
-        public static bool anyKey { get { return false; } }
-        public static bool anyKeyDown { get { return false; } }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        // The frames in which the host pressed and released the left mouse button, and where.
+        static int s_MouseDownFrame = -1;
+        static int s_MouseUpFrame = -1;
+        static Vector3 s_MousePosition = Vector3.zero;
+
+        /// <summary>The host presses (or releases) the left button at pos: the next frame reads it.</summary>
+        internal static void SetMouseButton(bool bPressed, Vector3 pos)
+        {
+            s_MousePosition = pos;
+            if (bPressed) s_MouseDownFrame = Time.frameCount + 1;
+            else s_MouseUpFrame = Time.frameCount + 1;
+        }
+
+        public static bool anyKey { get { return GetMouseButton(0); } }
+        public static bool anyKeyDown { get { return GetMouseButtonDown(0); } }
+        public static Vector3 mousePosition { get { return s_MousePosition; } }
         public static int touchCount { get { return 0; } }
         public static Touch[] touches { get { return new Touch[0]; } }
         public static IMECompositionMode imeCompositionMode { get; set; }
@@ -69,9 +83,9 @@ namespace UnityEngine
         public static bool GetKeyDown(string name) { return false; }
         public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetKeyUp(string name) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && s_MouseDownFrame > s_MouseUpFrame && Time.frameCount >= s_MouseDownFrame; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == s_MouseDownFrame; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && Time.frameCount == s_MouseUpFrame; }
         public static float GetAxis(string axisName) { return 0f; }
     }
 }
