@@ -23,6 +23,7 @@ public class GCCreatePlayerHandler
         }
 
         // Another player of the scene.
+        ObjManager.Instance.CreateOtherPlayer(rec);
     }
 
     static void InitMainPlayer(Obj_MainPlayer mainPlayer, GC_CREATE_PLAYER rec)
@@ -36,5 +37,8 @@ public class GCCreatePlayerHandler
         pool.AttrData.Level = rec.nLevel;
         pool.MainPlayerBaseAttr.ChangeJobLevel = rec.ChangeJobLevel;
         pool.FlyData.Init(rec);
+        // The skill bar's skills are the MenPai's (Tab_OccupationBase).
+        pool.UpdateMenPaiSkills();
+        CEventManager.Instance.FireEvent(EEventType.Event_UpdateSkillInfo, false);
     }
 }

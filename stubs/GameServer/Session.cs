@@ -177,6 +177,12 @@ namespace GameServer
             enter.Hp = m_Role.Hp;
             Send(enter);
 
+            // The role's skill plan (one, nothing upgraded), which the skill bar reads with its
+            // MenPai's skills; the client takes plans through this message's handler.
+            GC_ChangeActiveChangeShenTong plans = new GC_ChangeActiveChangeShenTong();
+            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            Send(plans);
+
             Send(CreatePlayer());
 
             GC_DetailAttribute attr = new GC_DetailAttribute();
