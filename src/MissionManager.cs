@@ -25,6 +25,8 @@ namespace Shark
         public int LastItemMissionId = -1;
 
         private MissionUnit m_PathSearchMission = null;
+        // The NPC the last mission was handed in at: the complete window and the chapter pass it on.
+        private Obj_NPC m_SubmitNpc = null;
 
         /// <summary>The item that stands for experience in reward lists.</summary>
         public const int EXP_ITEM_ID = 150000003;
@@ -57,6 +59,21 @@ namespace Shark
                 Missions.DelMissionUnit(nMissionId);
             }
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateMissionList);
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (bCommited && bShowDialogue && tab != null)
+            {
+                // The complete window closes itself and goes on to the chapter window (72) and the
+                // next mission's story.
+                Obj_NPC npc = m_SubmitNpc;
+                UIManager.ShowUI(UIInfo.MissionCompleteUI, (bSucc, param) =>
+                {
+                    GameObject go = UIManager.GetUIByUIInfo(UIInfo.MissionCompleteUI);
+                    if (bSucc && go != null)
+                    {
+                        ComponentFactory.Inst.GetComponent<MissionCompleteLogic>(go).InitMissionComplete(tab, bShowDialogue, npc);
+                    }
+                });
+            }
         }
 
         public void OnMissionAbandon(int nMissionId)
@@ -102,6 +119,8 @@ namespace Shark
         public void OnChangeScene()
         {
             m_PathSearchMission = null;
+            // The story listeners live while the player is in the game.
+            Singleton<StoryManager>.GetInstance();
         }
 
         #endregion
@@ -405,13 +424,15 @@ namespace Shark
 
         public void Mission_Submit(int nMissionId, object npc = null, long itemGuid = -1, bool bShowDialogue = false, int nType = 0)
         {
+            m_SubmitNpc = npc as Obj_NPC;
             CG_COMPLETEMISSION msg = new CG_COMPLETEMISSION();
             msg.MissionID = nMissionId;
             NetworkSystem.Instance.SendMessage(msg);
         }
 
         /// <summary>
-        /// Sets the mission the main player now walks for.
+        /// Sets the mission the main player now walks for and walks to its NPC (the Tab_SceneNpc row
+        /// of its CompleteDataID); there the mission is taken or handed in.
         /// </summary>
         public void OnMissionPathSearch(MissionUnit unit, bool bCheck = false, bool bByClick = false)
         {
@@ -421,6 +442,46 @@ namespace Shark
             }
             m_PathSearchMission = unit;
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateMissionList);
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(unit.MissionId);
+            Tab_SceneNpc npc = tab != null ? DataInstance<Tab_SceneNpc>.Instance.GetDataById(tab.CompleteDataID) : null;
+            if (npc == null)
+            {
+                return;
+            }
+            AutoSearchPoint point = new AutoSearchPoint(npc.SceneID, npc.PosX, npc.PosZ);
+            GameManager.gameManager.AutoSearch.BuildPath(point, tab.IsUseMount, tab.IsUseFlyPath, 2f, OnMissionNpcArrive, unit.MissionId, npc.DataID);
+        }
+
+        /// <summary>
+        /// At the mission's NPC (params: mission id, NPC role base id): a mission waiting to be
+        /// taken is taken after its story (PreMissionStoryID), any other is handed in there.
+        /// </summary>
+        private void OnMissionNpcArrive(params object[] param)
+        {
+            int nMissionId = (int)param[0];
+            MissionUnit unit = GetMissionUnit(nMissionId);
+            Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
+            if (unit == null || tab == null)
+            {
+                return;
+            }
+            Obj_NPC npc = ObjManager.GetInstance().FindObjCharacterInSceneByRoleBaseId((int)param[1]) as Obj_NPC;
+            if (npc != null)
+            {
+                ObjManager.GetInstance().MainPlayer.OnSelectTarget(npc);
+            }
+            if (unit.State != EMission_State.eMS_WaitedAccept)
+            {
+                Mission_Submit(nMissionId, npc, -1, true);
+            }
+            else if (tab.PreMissionStoryID != -1)
+            {
+                CEventManager.Instance.FireEvent<Obj_NPC, int, System.Action<object>, object>(EEventType.Event_OpenMissionStory, npc, tab.PreMissionStoryID, Mission_Accept_Auto, nMissionId, null);
+            }
+            else
+            {
+                Mission_Accept(-1, npc, nMissionId);
+            }
         }
 
         public void OnMainMissionPathSearch()

@@ -5,8 +5,9 @@ using UnityEngine;
 
 /// <summary>
 /// The mission list of the main UI: one MissionShortCutItem a mission of the player, the help
-/// marker, which mission is selected, and the highlighted missions already clicked. With
-/// m_bNeedReposition set the list is laid out again on the next update.
+/// marker, which mission is selected, and the highlighted missions already clicked. The rows are
+/// copies of the row template (AttributeList object 0) under the grid, made again whenever the
+/// mission list changes. With m_bNeedReposition set the list is laid out again on the next update.
 /// </summary>
 public class MissionShortCut : ComponentBase
 {
@@ -15,6 +16,8 @@ public class MissionShortCut : ComponentBase
     public int m_bNeedReposition = 0;
 
     private UIGrid m_Grid;
+    private GameObject m_ItemTemplate;
+    private GameObject m_ItemRoot;
     private List<MissionShortCutItem> m_Items = new List<MissionShortCutItem>();
     private HashSet<int> m_ClickedHLMissions = new HashSet<int>();
 
@@ -23,12 +26,27 @@ public class MissionShortCut : ComponentBase
         Transform help = transform.Find("MissionHelpItem");
         m_MissionHelpItem = this.CheckAndAddComp<MissionHelpItem>(help != null ? help.gameObject : gameObject);
         m_Grid = gameObject.GetComponentInChildren<UIGrid>();
+        m_ItemTemplate = GetAttrList().m_lstGameObj[0];
+        m_ItemTemplate.SetActive(false);
+        m_ItemRoot = UIManager.CreateEmptyNode(gameObject);
+        m_ItemRoot.SetActive(false);
         CreateUpdateTimer(UpdateTimerType.FRAME);
     }
 
     public override void OnEnable()
     {
+        CEventManager.Instance.RegisterEvent(EEventType.Event_UpdateMissionList, RefreshItems);
         RefreshItems();
+    }
+
+    public override void OnDisable()
+    {
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_UpdateMissionList, RefreshItems);
+    }
+
+    public override void OnDestroy()
+    {
+        OnDisable();
     }
 
     /// <summary>
@@ -36,24 +54,16 @@ public class MissionShortCut : ComponentBase
     /// </summary>
     private void RefreshItems()
     {
-        Transform parent = m_Grid != null ? m_Grid.transform : transform;
+        GameObject parent = m_Grid != null ? m_Grid.gameObject : gameObject;
         List<MissionUnit> units = new List<MissionUnit>(GameManager.gameManager.MissionManager.Missions.MissionDict.Values);
+        NGUITools.HideChildren(parent, m_ItemRoot);
         m_Items.Clear();
         for (int i = 0; i < units.Count; i++)
         {
-            Transform row = i < parent.childCount ? parent.GetChild(i) : null;
-            if (row == null)
-            {
-                break;
-            }
-            row.gameObject.SetActive(true);
-            MissionShortCutItem item = this.CheckAndAddComp<MissionShortCutItem>(row.gameObject);
+            GameObject row = NGUITools.GetChild(parent, m_ItemRoot, m_ItemTemplate);
+            MissionShortCutItem item = this.CheckAndAddComp<MissionShortCutItem>(row);
             item.InitShortCutItem(this, units[i], i);
             m_Items.Add(item);
-        }
-        for (int i = units.Count; i < parent.childCount; i++)
-        {
-            parent.GetChild(i).gameObject.SetActive(false);
         }
         m_bNeedReposition = 1;
     }

@@ -65,12 +65,13 @@ public class ResourceLoadDel
         }
     }
 
-    /// <summary>A story animation that has been loaded is shown, so that it plays.</summary>
+    /// <summary>A story animation that has been loaded is shown and played.</summary>
     public static void OnLoadStoryAnimation(GameObject go)
     {
         if (go != null)
         {
             go.SetActive(true);
+            Singleton<StoryManager>.Instance.OnStoryAnimationLoad(go);
         }
     }
 

@@ -164,9 +164,10 @@ namespace GameServer
 
         /// <summary>
         /// The script's messages, one a line: a message class name of the Shark namespace, then its
-        /// fields as JSON. Blank lines and lines starting with # are skipped.
+        /// fields as JSON. Blank lines and lines starting with # are skipped. A line "on CG_Xxx ..."
+        /// is a reply: it is read only for the client's message named (reply), the others only without.
         /// </summary>
-        public List<object> ReadScript()
+        public List<object> ReadScript(string reply = null)
         {
             List<object> list = new List<object>();
             if (string.IsNullOrEmpty(m_ScriptFile))
@@ -175,6 +176,15 @@ namespace GameServer
             {
                 string line = raw.Trim();
                 if (line.Length == 0 || line.StartsWith("#"))
+                    continue;
+                if (line.StartsWith("on "))
+                {
+                    string[] on = line.Split(new char[] { ' ', '\t' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                    if (on.Length < 3 || on[1] != reply)
+                        continue;
+                    line = on[2];
+                }
+                else if (reply != null)
                     continue;
                 int sp = line.IndexOfAny(new char[] { ' ', '\t' });
                 string name = sp < 0 ? line : line.Substring(0, sp);

@@ -1,5 +1,6 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
-// message and answers it: login, ping, reconnect, and billing asks (always unpaid).
+// message and answers it: login, ping, reconnect, billing asks (always unpaid), and the script's
+// replies ("on CG_Xxx ..." lines).
 using System;
 using System.IO;
 using System.Net.Sockets;
@@ -124,6 +125,9 @@ namespace GameServer
                 ret.GoodsParam = "";
                 Send(ret);
             }
+            // The script's replies to this message.
+            foreach (object reply in m_Server.ReadScript(msg.GetType().Name))
+                Send(reply);
         }
 
         /// <summary>

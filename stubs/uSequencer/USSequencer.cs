@@ -21,6 +21,11 @@ namespace JaltaVan
 
     public class USSequencer : MonoBehaviour
     {
+        public delegate void PlaybackDelegate(USSequencer sequencer);
+
+        // Raised when a sequence that does not loop has played to its end.
+        public event PlaybackDelegate PlaybackFinished;
+
         [SerializeField] private float duration = 10f;
         [SerializeField] private bool isLoopingSequence;
 
@@ -101,7 +106,11 @@ namespace JaltaVan
             if (m_RunningTime >= duration)
             {
                 if (isLoopingSequence) SkipTimelineTo(0f);
-                else m_Playing = false;
+                else
+                {
+                    m_Playing = false;
+                    if (PlaybackFinished != null) PlaybackFinished(this);
+                }
             }
         }
     }
