@@ -85,15 +85,25 @@ public class LoadingWindow : ComponentBase
         }
         else
         {
-            // The scene's art is not shipped: the main camera the scene holds is made here.
+            // The scene's art is not shipped: the main camera the scene holds, with its gesture
+            // input, is made here.
             if (Camera.main == null)
             {
                 GameObject camera = new GameObject("Main Camera");
                 camera.tag = "MainCamera";
                 camera.AddComponent<Camera>();
+                camera.AddComponent<GuestureHandler>();
             }
             Singleton<ObjManager>.Instance.CreateMainPlayer();
             GameManager.gameManager.OnSceneLoadEnd();
+            // The main player's GC_CREATE_PLAYER (its name, level, MenPai) waits in the queue; it is
+            // handled before the main UI reads the role. A scene change it brings ends this load.
+            NetworkSystem.Instance.CanProcessMsg = true;
+            yield return null;
+            if (LoadingSceneId != nSceneId)
+            {
+                yield break;
+            }
             UIManager.CloseUI(UIInfo.UILoginInfo);
             UIManager.ShowUI(UIInfo.MainUI);
             CG_ENTER_SCENE_OK msg = new CG_ENTER_SCENE_OK();

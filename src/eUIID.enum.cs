@@ -1,5 +1,5 @@
 public enum eUIID
 {
-    DiaGongZhenAttrDetailUI = 0,
-    Auspicious_UI,
+    DiaGongZhenAttrDetailUI = 3143,
+    Auspicious_UI = 860,
 }

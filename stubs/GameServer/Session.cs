@@ -1,5 +1,6 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
-// message and answers it: login, ping, reconnect, and billing asks (always unpaid).
+// message and answers it: login, ping, reconnect, billing asks (always unpaid), and the script's
+// replies ("on CG_Xxx ..." lines).
 using System;
 using System.IO;
 using System.Net.Sockets;
@@ -142,11 +143,15 @@ namespace GameServer
                 ret.GoodsParam = "";
                 Send(ret);
             }
+            // The script's replies to this message.
+            foreach (object reply in m_Server.ReadScript(msg.GetType().Name))
+                Send(reply);
         }
 
         /// <summary>
         /// Accepts any account that is not empty and puts its role into its scene: GC_LOGIN_RET,
-        /// GC_ENTER_SCENE, the main player and its attributes and money, then the script.
+        /// GC_ENTER_SCENE, the main player and its attributes and money, its open functions, then the
+        /// script.
         /// </summary>
         void OnLogin(Msg_CS_Ask_Login ask)
         {
@@ -176,6 +181,12 @@ namespace GameServer
             enter.Hp = m_Role.Hp;
             Send(enter);
 
+            // The role's skill plan (one, nothing upgraded), which the skill bar reads with its
+            // MenPai's skills; the client takes plans through this message's handler.
+            GC_ChangeActiveChangeShenTong plans = new GC_ChangeActiveChangeShenTong();
+            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            Send(plans);
+
             Send(CreatePlayer());
 
             GC_DetailAttribute attr = new GC_DetailAttribute();
@@ -188,8 +199,18 @@ namespace GameServer
             coin.m_ObjId = m_Role.ServerId;
             Send(coin);
 
+            // The role's functions of its level are open.
+            GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
+            functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
+            Send(functions);
+
             foreach (object msg in m_Server.ReadScript())
-                Send(msg);
+            {
+                if (msg is TimeSpan)
+                    System.Threading.Thread.Sleep((TimeSpan)msg);
+                else
+                    Send(msg);
+            }
         }
 
         GC_CREATE_PLAYER CreatePlayer()
