@@ -15,10 +15,9 @@ public class GCCreatePlayerHandler
             return;
         }
 
-        Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
-        if (mainPlayer != null && rec.serverId == mainPlayer.ServerID)
+        if (rec.serverId == GameManager.gameManager.PlayerDataPool.EnterSceneCache.EnterSceneServerID)
         {
-            InitMainPlayer(mainPlayer, rec);
+            InitMainPlayer(rec);
             return;
         }
 
@@ -26,12 +25,21 @@ public class GCCreatePlayerHandler
         ObjManager.Instance.CreateOtherPlayer(rec);
     }
 
-    static void InitMainPlayer(Obj_MainPlayer mainPlayer, GC_CREATE_PLAYER rec)
+    /// <summary>
+    /// The main player's object may not be made yet (it is made when the scene has loaded, from
+    /// EnterSceneCache); once made, it reads its MenPai, sex and base attributes from PlayerDataPool.
+    /// </summary>
+    static void InitMainPlayer(GC_CREATE_PLAYER rec)
     {
         PlayerData pool = GameManager.gameManager.PlayerDataPool;
-        mainPlayer.GUID = rec.guid;
-        mainPlayer.MenPai = rec.nMenPai;
-        mainPlayer.Sex = rec.Sex;
+        pool.EnterSceneCache.EnterSceneGuid = rec.guid;
+        Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
+        if (mainPlayer != null)
+        {
+            mainPlayer.GUID = rec.guid;
+        }
+        pool.AttrData.MenPai = rec.nMenPai;
+        pool.AttrData.m_Sex = rec.Sex;
         pool.MainPlayerBaseAttr.RoleName = rec.name;
         pool.MainPlayerBaseAttr.Level = rec.nLevel;
         pool.AttrData.Level = rec.nLevel;

@@ -94,16 +94,17 @@ public class LoadingWindow : ComponentBase
                 camera.AddComponent<Camera>();
                 camera.AddComponent<GuestureHandler>();
             }
-            Singleton<ObjManager>.Instance.CreateMainPlayer();
-            GameManager.gameManager.OnSceneLoadEnd();
-            // The main player's GC_CREATE_PLAYER (its name, level, MenPai) waits in the queue; it is
-            // handled before the main UI reads the role. A scene change it brings ends this load.
+            // The main player's GC_CREATE_PLAYER (its GUID, name, level, MenPai) waits in the queue:
+            // it is handled before the player is made, whose start shows the main UI that reads the
+            // role. A scene change it brings ends this load.
             NetworkSystem.Instance.CanProcessMsg = true;
             yield return null;
             if (LoadingSceneId != nSceneId)
             {
                 yield break;
             }
+            Singleton<ObjManager>.Instance.CreateMainPlayer();
+            GameManager.gameManager.OnSceneLoadEnd();
             UIManager.CloseUI(UIInfo.UILoginInfo);
             UIManager.ShowUI(UIInfo.MainUI);
             CG_ENTER_SCENE_OK msg = new CG_ENTER_SCENE_OK();

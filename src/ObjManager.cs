@@ -43,6 +43,7 @@ public class ObjManager : Singleton<ObjManager>
         {
             GameObject go = new GameObject("MainPlayer");
             m_MainPlayer = ObjFactory.Inst.CheckAndCreateObj<Obj_MainPlayer>(go);
+            m_MainPlayer.GUID = GameManager.gameManager.PlayerDataPool.EnterSceneCache.EnterSceneGuid;
             m_MainPlayer.Awake();
         }
         // The main layer (camera, projector, input) follows the main player through this object.

@@ -10,6 +10,8 @@ public class PlayerEnterSceneCache
     public int EnterSceneServerID = -1;
     public int EnterSceneSceneID = -1;
     public int EnterSceneRoleBaseID = -1;
+    // The role's GUID, from the main player's GC_CREATE_PLAYER.
+    public long EnterSceneGuid = -1;
     public bool IsFlying = false;
     public int m_PkModelId = 0;
 
