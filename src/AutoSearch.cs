@@ -5,9 +5,10 @@ using Games.LogicObj;
 
 /// <summary>
 /// The main player's auto path: walking (or riding, or flying) to a point, then calling back.
-/// A point in the running scene is walked to at once; a point in another scene is kept in
-/// SceneCached until the player is in that scene (by a teleporter, a fly shoe or the server),
-/// and the walk then goes on by itself. Arriving within the stop range ends the search and
+/// A point in the running scene is walked to at once (the server told of each move); for a point in
+/// another scene the server is asked to take the player there, the scene is kept in SceneCached
+/// until the player is in it, and the walk then goes on by itself. The main UI's auto-find-way part
+/// shows while a search runs. Arriving within the stop range ends the search and
 /// runs the callback with its parameters. A manual move pauses it; LeaveTempManual resumes it.
 /// </summary>
 public class AutoSearch
@@ -73,14 +74,37 @@ public class AutoSearch
         m_Callback = callback;
         m_CallbackParam = param;
         IsAutoSearching = true;
+        CEventManager.Instance.FireEvent(EEventType.Event_ShowAutoFindWay);
         if (endPoint.SceneID != GameManager.gameManager.RunningScene)
         {
             SceneCached.Set(endPoint.SceneID);
+            RequestChangeScene();
         }
         else
         {
             StartWalk();
         }
+    }
+
+    /// <summary>
+    /// Asks the server to take the player into the target's scene, changed into as the point says
+    /// (and by fly shoe if flying is wanted); the walk goes on there.
+    /// </summary>
+    private void RequestChangeScene()
+    {
+        Obj_MainPlayer player = MainPlayer;
+        if (player == null)
+        {
+            return;
+        }
+        CG_AutoSearchChangeScene ask = new CG_AutoSearchChangeScene();
+        ask.ChangeType = m_EndPoint.ChangeSenceType;
+        ask.ChangeBindId = m_EndPoint.ChangeBindId;
+        ask.SceneId = m_EndPoint.SceneID;
+        ask.UseFlyShoe = m_bUseFly;
+        ask.ShoeType = 0;
+        ask.InstId = m_EndPoint.InstId;
+        player.ChangeScene(ask);
     }
 
     private Obj_MainPlayer MainPlayer
@@ -101,7 +125,7 @@ public class AutoSearch
             return;
         }
         m_bWalking = true;
-        player.MoveTo(TargetPos(), null, m_fStopRange);
+        player.RequestMoveTo(TargetPos(), m_fStopRange, true);
     }
 
     private bool IsArrived()
@@ -201,6 +225,10 @@ public class AutoSearch
     /// <summary>Forgets the path without touching the player's movement.</summary>
     public void ClearData()
     {
+        if (IsAutoSearching)
+        {
+            CEventManager.Instance.FireEvent(EEventType.Event_CloseAutoFindWay);
+        }
         IsAutoSearching = false;
         m_EndPoint = null;
         m_Callback = null;

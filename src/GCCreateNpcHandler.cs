@@ -3,8 +3,9 @@ using UnityEngine;
 using Games.LogicObj;
 
 /// <summary>
-/// An NPC or monster comes into view: its object is made under NPCRoot from its Tab_RoleBaseAttr
-/// row (dataId) and what the server says of it now (place, hp, camp, death, a walk under way).
+/// An NPC or monster comes into view: its object is made (from the NPCRoot template) with its
+/// Tab_RoleBaseAttr row (dataId) and what the server says of it now (place, hp, camp, death, a
+/// walk under way).
 /// </summary>
 public class GCCreateNpcHandler
 {

@@ -240,9 +240,9 @@ public class ObjManager : Singleton<ObjManager>
     }
 
     /// <summary>
-    /// Another player comes into view (GC_CREATE_PLAYER of another role): its object under
-    /// OtherPlayerRoot with what the server says of it: name, level, MenPai, looks, PK mode and
-    /// camps, guild, team and partner, mount, speed and a walk under way.
+    /// Another player comes into view (GC_CREATE_PLAYER of another role): its object (from the
+    /// OtherPlayerRoot template) with what the server says of it: name, level, MenPai, looks, PK
+    /// mode and camps, guild, team and partner, mount, speed and a walk under way.
     /// </summary>
     public Obj_OtherPlayer CreateOtherPlayer(GC_CREATE_PLAYER data)
     {

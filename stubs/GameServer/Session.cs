@@ -1,6 +1,7 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
 // message and answers it: login, ping, reconnect, and billing asks (always unpaid).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using Shark;
@@ -200,13 +201,27 @@ namespace GameServer
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
             Send(functions);
 
-            foreach (object msg in m_Server.ReadScript())
+            // The script goes on by itself (its waits hold back only its own messages).
+            List<object> script = m_Server.ReadScript();
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
             {
-                if (msg is TimeSpan)
-                    System.Threading.Thread.Sleep((TimeSpan)msg);
-                else
-                    Send(msg);
-            }
+                try
+                {
+                    foreach (object msg in script)
+                    {
+                        if (msg is TimeSpan)
+                            System.Threading.Thread.Sleep((TimeSpan)msg);
+                        else
+                            Send(msg);
+                    }
+                }
+                catch (IOException)
+                {
+                    // The client has gone.
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
         }
 
         GC_CREATE_PLAYER CreatePlayer()
