@@ -199,6 +199,11 @@ namespace GameServer
             coin.m_ObjId = m_Role.ServerId;
             Send(coin);
 
+            // The role's VIP level (none); the client sets its chat timers from it.
+            GC_VipLevel vip = new GC_VipLevel();
+            vip.VipInfo = new SMDVIPInfo();
+            Send(vip);
+
             // The role's functions of its level are open.
             GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
