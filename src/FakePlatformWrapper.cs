@@ -4,8 +4,8 @@ using UnityEngine;
 /// <summary>
 /// The channel SDK on the desktop player: there is no channel, so login is the account the player
 /// types (ChanConnector marks the SDK side as logged in), payments are never made (pay answers
-/// unpaid with an empty result), and every call is only written to the log. Device facts come
-/// from this machine.
+/// through its callback into UnityInvoke, as the SDK does, that the order is not paid), and every
+/// call is written to the log. Device facts come from this machine.
 /// </summary>
 public class FakePlatformWrapper : IPlatformWrapper
 {
@@ -215,8 +215,18 @@ public class FakePlatformWrapper : IPlatformWrapper
 
     public string pay(string orderData)
     {
-        // Nothing is ever charged here: the order is answered as unpaid.
+        // Nothing is ever charged here: the SDK's order is answered as not paid.
         Log("pay", orderData);
+        LitJson.JsonData order = LitJson.JsonMapper.ToObject(orderData);
+        LitJson.JsonData channelParams = new LitJson.JsonData();
+        channelParams["productId"] = order["productId"];
+        channelParams["result"] = "not paid";
+        LitJson.JsonData payResult = new LitJson.JsonData();
+        payResult["orderId"] = DateTime.UtcNow.Ticks;
+        payResult["channelType"] = getPlatformId();
+        payResult["channelParams"] = channelParams.ToJson();
+        Log("pay", "answered " + payResult.ToJson());
+        UnityInvoke.Instance.gameObject.SendMessage("OnPayCallBack", payResult.ToJson());
         return string.Empty;
     }
 

@@ -127,6 +127,8 @@ public partial class NewMianUIControlLogic : ComponentBase
         QKDot.Instance.RecordDot("ShowMainUI");     //QKDot定制打点，保证高优先级信息
         //批量订单-订单校验
         BillingManager.Instance.BatchPaymentVerify();
+        // Orders the server never acknowledged are sent again.
+        BillingManager.Instance.InitBillingOnLogin();
         // 因为UI会最先加载，Awake会早于OnEnable先执行，所以将OnEable函数提前到Awake。
         OnEnable();
         // Start is also called by hand, so m_Panel is set before the first Update reads

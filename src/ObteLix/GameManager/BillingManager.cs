@@ -6,6 +6,32 @@ namespace ObteLix.GameManager
 public  partial class BillingManager : Singleton<BillingManager>
 {
 	/// <summary>
+	/// The SDK's pay callbacks reach the game through UnityInvoke's events; the manager listens to
+	/// them for as long as it lives.
+	/// </summary>
+	public BillingManager()
+	{
+		GfxLogicBrige.GfxEventManager.RegisterEvent(GfxEventType.Gfx_OnRequestOrderId, RequestOrderId);
+		GfxLogicBrige.GfxEventManager.RegisterEvent<string>(GfxEventType.Gfx_OnPayCallBack, OnPayCallBack);
+		GfxLogicBrige.GfxEventManager.RegisterEvent<string>(GfxEventType.Gfx_OnRequestPaymentVerify, OnRequestPaymentVerify);
+	}
+
+	/// <summary>
+	/// The SDK's pay result: its order id, its channel type and the channel's own parameters.
+	/// </summary>
+	private void OnPayCallBack(string payResultJson)
+	{
+		LitJson.JsonData jd = LitJson.JsonMapper.ToObject(payResultJson);
+		BillingCallBack(System.Convert.ToInt64(jd["orderId"].ToString()), System.Convert.ToInt32(jd["channelType"].ToString()), jd["channelParams"].ToString());
+	}
+
+	private void OnRequestPaymentVerify(string payInfoJson)
+	{
+		LitJson.JsonData jd = LitJson.JsonMapper.ToObject(payInfoJson);
+		RequestPaymentVerify(jd["productId"].ToString(), jd["orderId"].ToString(), jd["receipt"].ToString(), System.Convert.ToInt32(jd["platformId"].ToString()));
+	}
+
+	/// <summary>
 	/// The unit is stored and saved so that it outlives this session until the server acknowledges
 	/// it. Dictionary.Add throws if this order id is already pending.
 	/// </summary>
