@@ -48,6 +48,8 @@ public class StoryManager
         {
             return;
         }
+        // The dialog is a pop-up: the complete window (71) hides the pop-up root for the chapter.
+        UIManager.ShowPopUIRoot();
         UIManager.ShowUI(EUIID.UI_Mission_Story, delOpen);
     }
 
