@@ -1053,7 +1053,7 @@ public class UIInfo
 	public const int ComatPetStarUpgradePanel = 602;
 	public const int CombatSetPanel = 2043;
 	public const int ConfirmJianBaoLogic = 2044;
-	public const int ConnectOffLink = 3140;
+	public const int ConnectOffLink = 2045;
 	public const int DaWanKaPanel = 2046;
 	public const int DanMuTouMingUI = 2047;
 	public const int DealRecordPanel = 124;
