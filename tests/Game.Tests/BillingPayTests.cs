@@ -19,7 +19,7 @@ public class BillingPayTests
     [Fact]
     public void AFlashSaleBuyIsAnsweredUnpaidAndGivesNothing()
     {
-        EngineHost.Reset();
+        GameStart.Reset();
         string script = Path.GetTempFileName();
         File.WriteAllText(script, "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n");
         var server = new GameServer.Server(0, script);

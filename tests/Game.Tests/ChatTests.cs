@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using Shark;
 using UnityEngine;
@@ -32,14 +31,7 @@ public class ChatTests
         Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
         try
         {
-            EngineHost.Reset();
-            // A new process: the first screen's setup runs once a process, a button takes no click
-            // within 0.3 s of the last one, and the last game's windows neither listen nor update;
-            // another test may have run a game before.
-            typeof(UpdateUILogic).GetField("m_bVideoFinished", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            UIButton.lastClickTime = -1000f;
-            CEventManager.Instance.Clear();
-            typeof(TimerManager).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            GameStart.Reset();
             GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
             uiRoot.AddComponent<UIRoot>();
             GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");

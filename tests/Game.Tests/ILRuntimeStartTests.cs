@@ -10,11 +10,7 @@ public class ILRuntimeStartTests
     [Fact]
     public void TheILRuntimeStartReachesTheLoginUI()
     {
-        EngineHost.Reset();
-        // A start run before this one in the process leaves its once-only flag, its timers and its last click time.
-        UIButton.lastClickTime = -1000f;
-        typeof(UpdateUILogic).GetField("m_bVideoFinished", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(TimerManager).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        GameStart.Reset();
         Environment.SetEnvironmentVariable(GameLoadBase.UseILRuntimeSetting, "1");
         try
         {

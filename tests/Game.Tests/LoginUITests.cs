@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using Shark;
 using UnityEngine;
@@ -17,11 +16,7 @@ public class LoginUITests
     [Fact]
     public void AnEmptyAccountShowsItsMessageOnScreen()
     {
-        EngineHost.Reset();
-        // A start run before this one in the process leaves its once-only flag, its timers and its last click time.
-        UIButton.lastClickTime = -1000f;
-        typeof(UpdateUILogic).GetField("m_bVideoFinished", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(TimerManager).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        GameStart.Reset();
         GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
         uiRoot.AddComponent<UIRoot>();
         GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
