@@ -15,7 +15,7 @@ namespace UnityEngine
 
         /// <summary>Children made for each list or array field of a placeholder's component.</summary>
         public static int PlaceholderListCount = 100;
-        /// <summary>How deep placeholder objects made to fill fields are themselves filled.</summary>
+        /// <summary>How deep placeholder objects made to fill fields are themselves filled, counted from the component the code asks for.</summary>
         public static int PlaceholderFillDepth = 2;
         /// <summary>When true RunFrames sleeps so that frames pass at 30 a second of wall-clock time.</summary>
         public static bool RealTime;
@@ -31,6 +31,10 @@ namespace UnityEngine
 
         static readonly List<GameObject> s_Roots = new List<GameObject>();
         static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
+        // The behaviours whose class has a FixedUpdate, Update or LateUpdate with a body, in the order they were added.
+        static readonly List<MonoBehaviour>[] s_Frame = { new List<MonoBehaviour>(), new List<MonoBehaviour>(), new List<MonoBehaviour>() };
+        static readonly string[] s_FrameMessages = { "FixedUpdate", "Update", "LateUpdate" };
+        static readonly Dictionary<Type, MethodInfo[]> s_FrameMethods = new Dictionary<Type, MethodInfo[]>();
         static readonly List<MonoBehaviour> s_PendingStart = new List<MonoBehaviour>();
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
@@ -59,6 +63,7 @@ namespace UnityEngine
             var watch = System.Diagnostics.Stopwatch.StartNew();
             NoteMainThread();
             s_Behaviours.RemoveAll(b => b.m_Destroyed);
+            foreach (var l in s_Frame) l.RemoveAll(b => b.m_Destroyed);
             Application.FlushPendingLogs();
             Time.BeginFrame(FrameTime);
             s_Phase = Phase.Frame;
@@ -69,15 +74,15 @@ namespace UnityEngine
                     Time.fixedTime += Time.fixedDeltaTime;
                     s_FixedSteps++;
                     Time.inFixedTimeStep = true;
-                    CallAll("FixedUpdate");
+                    CallAll(0);
                     Time.inFixedTimeStep = false;
                     RunCoroutines(2);
                 }
                 RunStarts();
-                CallAll("Update");
+                CallAll(1);
                 RunInvokes();
                 RunCoroutines(0);
-                CallAll("LateUpdate");
+                CallAll(2);
                 s_Phase = Phase.EndOfFrame;
                 RunCoroutines(1);
                 ProcessDestroyQueue();
@@ -116,14 +121,35 @@ namespace UnityEngine
                 if (!mb.m_Destroyed && mb.m_Awoken) Call(mb, message);
         }
 
-        static void CallAll(string message)
+        static void CallAll(int message)
         {
-            foreach (var mb in s_Behaviours.ToArray())
+            foreach (var mb in s_Frame[message].ToArray())
             {
                 if (mb.m_Destroyed || !mb.m_Started || !mb.m_EnabledCalled) continue;
-                MethodInfo m = FindMessage(mb.GetType(), message);
-                if (m != null) Invoke(mb, m, null);
+                Invoke(mb, FrameMethods(mb.GetType())[message], null);
             }
+        }
+
+        // A behaviour joins the frame's lists of the messages its class has; a message whose body is empty is not run.
+        static void Register(MonoBehaviour mb)
+        {
+            s_Behaviours.Add(mb);
+            MethodInfo[] ms = FrameMethods(mb.GetType());
+            for (int i = 0; i < ms.Length; i++) if (ms[i] != null) s_Frame[i].Add(mb);
+        }
+
+        static MethodInfo[] FrameMethods(Type type)
+        {
+            if (s_FrameMethods.TryGetValue(type, out var ms)) return ms;
+            ms = new MethodInfo[s_FrameMessages.Length];
+            for (int i = 0; i < ms.Length; i++)
+            {
+                MethodInfo m = FindMessage(type, s_FrameMessages[i]);
+                byte[] il = m?.GetMethodBody()?.GetILAsByteArray();
+                bool empty = il != null && il.Length > 0 && il[il.Length - 1] == 0x2A && Array.TrueForAll(il, b => b == 0x00 || b == 0x2A) && il.Length <= 2;
+                ms[i] = empty ? null : m;
+            }
+            return s_FrameMethods[type] = ms;
         }
 
         // ================= reset / host actions =================
@@ -135,6 +161,7 @@ namespace UnityEngine
             Resources.Clear();
             s_Roots.Clear();
             s_Behaviours.Clear();
+            foreach (var l in s_Frame) l.Clear();
             s_PendingStart.Clear();
             s_Coroutines.Clear();
             s_Invokes.Clear();
@@ -293,7 +320,11 @@ namespace UnityEngine
 
         // ================= components and lifecycle =================
 
-        internal static Component AddComponent(GameObject go, Type type, bool fill)
+        internal static Component AddComponent(GameObject go, Type type, bool fill) { return AddComponent(go, type, fill ? 0 : -1); }
+
+        // fillLevel: -1 leaves the fields as they are; 0 for a component the code asks for; one more for each object
+        // made to fill a field, down to PlaceholderFillDepth.
+        static Component AddComponent(GameObject go, Type type, int fillLevel)
         {
             if (go.m_Destroyed) return null;
             if (type == null || !typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type.IsInterface)
@@ -304,16 +335,16 @@ namespace UnityEngine
             if (type == typeof(Transform)) return go.m_Transform;
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var t in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (t != null && !t.IsAbstract && go.FindComponent(t) == null) AddComponent(go, t, fill);
+                    if (t != null && !t.IsAbstract && go.FindComponent(t) == null) AddComponent(go, t, fillLevel);
             Component c;
             try { c = (Component)Activator.CreateInstance(type, true); }
             catch (Exception e) { Debug.LogException(e is TargetInvocationException && e.InnerException != null ? e.InnerException : e); return null; }
             c.m_GameObject = go;
             go.m_Components.Add(c);
-            if (fill && IsPlaceholder(go)) FillFields(c, go);
+            if (fillLevel >= 0 && IsPlaceholder(go)) FillFields(c, go, fillLevel);
             if (c is MonoBehaviour mb)
             {
-                s_Behaviours.Add(mb);
+                Register(mb);
                 if (go.activeInHierarchy) Wake(mb);
             }
             return c;
@@ -489,7 +520,7 @@ namespace UnityEngine
                 if (pair.Key is Component sc && !(sc is Transform))
                     CopySerialized(sc, (Component)pair.Value, map);
             foreach (var v in map.Values)
-                if (v is MonoBehaviour mb) s_Behaviours.Add(mb);
+                if (v is MonoBehaviour mb) Register(mb);
 
             clone.name = src.name + "(Clone)";
             clone.m_IsAsset = false;
@@ -524,7 +555,6 @@ namespace UnityEngine
             dst.m_ActiveSelf = src.m_ActiveSelf;
             dst.m_Placeholder = EngineHostIsPlaceholderSelfOrUp(src);
             dst.m_AutoFilled = src.m_AutoFilled;
-            dst.m_FillDepth = src.m_FillDepth;
             Transform st = src.m_Transform, dt = dst.m_Transform;
             dt.localPosition = st.localPosition;
             dt.localRotation = st.localRotation;
@@ -683,32 +713,31 @@ namespace UnityEngine
             return cur;
         }
 
-        static GameObject MakeChild(GameObject parent, string name, bool autoFilled)
+        internal static GameObject MakeChild(GameObject parent, string name, bool autoFilled)
         {
             var go = new GameObject(name, true);
             go.m_Placeholder = true;
             go.m_AutoFilled = autoFilled;
-            go.m_FillDepth = parent.m_FillDepth + (autoFilled ? 1 : 0);
             go.m_IsAsset = false;
             go.m_Transform.m_Parent = parent.m_Transform;
             parent.m_Transform.m_Children.Add(go.m_Transform);
             return go;
         }
 
-        static void FillFields(Component c, GameObject go)
+        static void FillFields(Component c, GameObject go, int level)
         {
             foreach (var f in SerializedFields(c.GetType()))
             {
                 if (f.GetValue(c) != null) continue;
-                object v = MakeFill(f.FieldType, f.Name, go);
+                object v = MakeFill(f.FieldType, f.Name, go, level);
                 if (v != null) f.SetValue(c, v);
             }
         }
 
-        static object MakeFill(Type type, string name, GameObject go)
+        static object MakeFill(Type type, string name, GameObject go, int level)
         {
             if (type == typeof(string)) return "";
-            if (typeof(Object).IsAssignableFrom(type)) return MakeObject(type, name, go);
+            if (typeof(Object).IsAssignableFrom(type)) return MakeObject(type, name, go, level);
             Type elem = type.IsArray ? type.GetElementType()
                 : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
             if (elem != null && !typeof(Object).IsAssignableFrom(elem) && !IsSerializableType(elem)) return null;
@@ -719,13 +748,13 @@ namespace UnityEngine
                 GameObject holder = null;
                 if (sceneElem)
                 {
-                    if (n > 0 && go.m_FillDepth < PlaceholderFillDepth) holder = MakeChild(go, name, true);
+                    if (n > 0 && level < PlaceholderFillDepth) holder = MakeChild(go, name, true);
                     else n = 0;
                 }
                 var items = new List<object>();
                 for (int i = 0; i < n; i++)
                 {
-                    if (sceneElem) items.Add(MakeObject(elem, i.ToString(), holder, go.m_FillDepth));
+                    if (sceneElem) items.Add(MakeObject(elem, i.ToString(), holder, level));
                     else if (elem == typeof(string)) items.Add("");
                     else if (typeof(Object).IsAssignableFrom(elem)) items.Add(MakeAsset(elem, name + i));
                     else items.Add(Activator.CreateInstance(elem, true));
@@ -761,19 +790,16 @@ namespace UnityEngine
                 && elem.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null) != null;
         }
 
-        static object MakeObject(Type type, string name, GameObject go) { return MakeObject(type, name, go, go.m_FillDepth); }
-
-        static object MakeObject(Type type, string name, GameObject go, int depth)
+        static object MakeObject(Type type, string name, GameObject go, int level)
         {
             bool scene = type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
             if (scene)
             {
-                if (depth >= PlaceholderFillDepth || type.IsAbstract || type.IsInterface) return null;
+                if (level >= PlaceholderFillDepth || type.IsAbstract || type.IsInterface) return null;
                 GameObject child = MakeChild(go, name, true);
-                child.m_FillDepth = depth + 1;
                 if (type == typeof(GameObject)) return child;
                 if (type == typeof(Transform)) return child.m_Transform;
-                return AddComponent(child, type, true);
+                return AddComponent(child, type, level + 1);
             }
             return MakeAsset(type, name);
         }

@@ -178,8 +178,11 @@ namespace UnityEngine
 
         public int childCount { get { return m_Children.Count; } }
 
+        /// <summary>The child at index. Under a placeholder prefab the children up to index are made, as Find makes the child asked for.</summary>
         public Transform GetChild(int index)
         {
+            if (index >= m_Children.Count && EngineHost.IsPlaceholder(m_GameObject))
+                while (m_Children.Count <= index) EngineHost.MakeChild(m_GameObject, m_Children.Count.ToString(), false);
             if (index < 0 || index >= m_Children.Count) throw new UnityException("Transform child out of bounds");
             return m_Children[index];
         }

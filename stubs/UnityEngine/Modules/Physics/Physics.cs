@@ -52,9 +52,10 @@ namespace UnityEngine
         static List<RaycastHit> All(Ray ray, float maxDistance, int layerMask)
         {
             List<RaycastHit> hits = new List<RaycastHit>();
-            foreach (Collider c in Object.FindObjectsOfType<Collider>())
+            Collider.s_All.RemoveAll(c => c.m_Destroyed);
+            foreach (Collider c in Collider.s_All.ToArray())
             {
-                if (!c.enabled || !c.gameObject.activeInHierarchy) continue;
+                if (c.m_GameObject == null || !c.enabled || !c.gameObject.activeInHierarchy) continue;
                 if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 RaycastHit h;
                 if (Hit(c, ray, maxDistance, out h)) hits.Add(h);
