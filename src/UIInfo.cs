@@ -1009,9 +1009,9 @@ public class UIInfo
 	// number above takes that number; the others are numbered from 2000 on, one number a window.
 	// Each needs a Tab_UIInfo row with the same Id (Path: the screen's logic class) to open.
 	public const int AS_FogLandUI = 2000;
-	public const int AchievementPanel = 2001;
+	public const int AchievementPanel = 2350;
 	public const int AchvItemClickMenu = 311;
-	public const int ActiveDegreePanel = 2003;
+	public const int ActiveDegreePanel = 2351;
 	public const int ActiveShop3 = 340;
 	public const int ActivityCollectPanel = 2005;
 	public const int ActivityFuliBussiness = 2006;
@@ -1109,9 +1109,9 @@ public class UIInfo
 	public const int GuildPanel = 2098;
 	public const int GuildTemporaryAttrItemsTip = 2099;
 	public const int HallPrizeHuntUI = 2100;
-	public const int HeroFullScreenPanel = 2101;
-	public const int HomePanel = 2102;
-	public const int HongNiangPanel = 2103;
+	public const int HeroFullScreenPanel = 2352;
+	public const int HomePanel = 2353;
+	public const int HongNiangPanel = 2354;
 	public const int HuanMoUI = 2104;
 	public const int HuiXinShuoPanel = 2105;
 	public const int HunLiGongGao = 2106;
