@@ -1018,7 +1018,7 @@ public class UIInfo
 	public const int ActivityListTablePage = 209;
 	public const int ActivityPanel = 142;
 	public const int ActivityXiangQingDialog = 2009;
-	public const int AiXinHuiJiPanel = 2010;
+	public const int AiXinHuiJiPanel = 825;
 	public const int ArtifactStarUI = 2011;
 	public const int AskMarriPanel = 2012;
 	public const int AuctionPanel = 2013;
@@ -1195,7 +1195,7 @@ public class UIInfo
 	public const int QQDaTingPanel = 2179;
 	public const int QQDaWanKaUpgradeUI = 2180;
 	public const int QiYuanResultUI = 653;
-	public const int RankUpPanel = 2182;
+	public const int RankUpPanel = 422;
 	public const int RechageMallUI = 2183;
 	public const int Recharge11111 = 2184;
 	public const int RechargePanel = 2185;
@@ -1218,7 +1218,7 @@ public class UIInfo
 	public const int SelectGiftResultTip = 2202;
 	public const int SelectGiftUINPC = 2203;
 	public const int ShenWangZhanJia = 586;
-	public const int ShenWangZhanJiaDecompose = 2205;
+	public const int ShenWangZhanJiaDecompose = 588;
 	public const int ShenWangZhanJiaObtain = 2206;
 	public const int ShenWangZhanLing = 631;
 	public const int ShenWangZhanLingBuyLogic = 632;
@@ -1258,12 +1258,12 @@ public class UIInfo
 	public const int TreasureFindPanel = 2242;
 	public const int TreasureResultUI = 2243;
 	public const int TrialTreasure = 2244;
-	public const int UDPAttributePanel = 2245;
+	public const int UDPAttributePanel = 861;
 	public const int UIDZGOperatePanel = 2246;
 	public const int UIDZGPanel = 2247;
 	public const int UIFlowerPanel = 2248;
 	public const int UIForm_211 = 2249;
-	public const int UIForm_604 = 2250;
+	public const int UIForm_604 = 604;
 	public const int UIForm_608 = 2251;
 	public const int UIForm_612 = 612;
 	public const int UIForm_618 = 2253;
@@ -1277,7 +1277,7 @@ public class UIInfo
 	public const int UIShouHuRenewPanel = 2261;
 	public const int UIZhiyuandanDuihuan = 2262;
 	public const int UnLockActUI = 2263;
-	public const int UnLockFuWen = 2264;
+	public const int UnLockFuWen = 267;
 	public const int Vip = 877;
 	public const int VipCorpDiscountChocolateMilkMarry = 2266;
 	public const int VipDesInfo = 2267;
@@ -1285,13 +1285,13 @@ public class UIInfo
 	public const int VipLuxuryGiftsPage = 834;
 	public const int VipLxuryGiftAcquirePage = 2270;
 	public const int VipRenewUI = 289;
-	public const int WarPetDecomposeSelect = 2272;
+	public const int WarPetDecomposeSelect = 593;
 	public const int WarPetEquipListPanel = 2273;
-	public const int WarPetMainUI = 602;
+	public const int WarPetMainUI = 585;
 	public const int WorldCupLastWeekUI = 363;
 	public const int WorldCupShopRankRewardUI = 2276;
 	public const int XianShiMiaoShaLogic = 816;
-	public const int XingGeTeZhiQiangHua = 2278;
+	public const int XingGeTeZhiQiangHua = 430;
 	public const int XingHunFenJieUI = 2279;
 	public const int XingHunLevelUpPanel = 2280;
 	public const int XingHunMainPanel = 2281;
@@ -1302,7 +1302,7 @@ public class UIInfo
 	public const int YuanFenMap = 2286;
 	public const int ZhanJiaCSNext_Panel = 2287;
 	public const int ZhanJiaShop_Panel = 2288;
-	public const int ZhenChongQuanPanel = 2289;
+	public const int ZhenChongQuanPanel = 898;
 	public const int ZhuHeChengGongPanel = 2290;
 	public const int ZhuHeTopPanel = 2291;
 }

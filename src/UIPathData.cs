@@ -55,7 +55,7 @@ public class UIPathData
     // The kind of window as its logic class says: a PopUIControl is a pop-up and a tip or a message
     // box is named so (these go over the full windows); a window with its own title bar (a
     // UICommonTitle) is a full window, as are the start's screens (login, loading, role selection,
-    // the main UI); any other window stands over the full window as a pop-up.
+    // the main UI) and the chapter card; any other window stands over the full window as a pop-up.
     private static UIType TypeOfClass(int id, string name)
     {
         System.Type type = UIManager.GetWindowClass(name);
@@ -63,7 +63,9 @@ public class UIPathData
         {
             return UIType.TYPE_POP;
         }
-        if (name.Contains("Message") || name.Contains("MsgBox"))
+        // The attribute-change board (opened at login, never closed) floats its lines over the
+        // scene as the floating messages do.
+        if (name.Contains("Message") || name.Contains("MsgBox") || id == UIInfo.LeftPropertyChangeUI)
         {
             return UIType.TYPE_MESSAGE;
         }
@@ -71,7 +73,9 @@ public class UIPathData
         {
             return UIType.TYPE_TIP;
         }
-        if (id == UIInfo.UILoginInfo || id == UIInfo.UILoadingInfo || id == UIInfo.SelectRoleRoot || id == UIInfo.MainUI || HasTitleBar(type))
+        // The chapter card stands in for the main UI: it opens after the pop-ups' root is hidden
+        // and puts the main UI back when it goes (EndStoryUILogic.OnDestroy).
+        if (id == UIInfo.UILoginInfo || id == UIInfo.UILoadingInfo || id == UIInfo.SelectRoleRoot || id == UIInfo.MainUI || id == UIInfo.MissionChapUI || HasTitleBar(type))
         {
             return UIType.TYPE_BASE;
         }
