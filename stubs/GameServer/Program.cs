@@ -53,6 +53,12 @@ namespace GameServer
         public float PosX;
         public float PosZ;
         public int PkMode;
+        // The role's base data (GC_UserBaseData): its bag, realm and one of each growth system's
+        // pieces; no guild (-1).
+        public int BagSize = 100;
+        public int RealmBigLevel = 1;
+        public int RealmSmallLevel = 1;
+        public long GuildId = -1;
     }
 
     public class Server
@@ -191,6 +197,8 @@ namespace GameServer
                 int sp = line.IndexOfAny(new char[] { ' ', '\t' });
                 string name = sp < 0 ? line : line.Substring(0, sp);
                 string json = sp < 0 ? "{}" : line.Substring(sp + 1).Trim();
+                if (name == "GC_UserBaseData" && reply == null)
+                    continue;
                 if (name == "wait")
                 {
                     list.Add(TimeSpan.FromSeconds(double.Parse(json, System.Globalization.CultureInfo.InvariantCulture)));
@@ -212,6 +220,22 @@ namespace GameServer
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// The script's own lines "GC_UserBaseData {fields}" (not "on" lines) are not sent by
+        /// themselves: their fields go into the role's base data sent at login (a guild id, ...).
+        /// </summary>
+        public void ApplyScriptBaseData(GC_UserBaseData data)
+        {
+            if (string.IsNullOrEmpty(m_ScriptFile))
+                return;
+            foreach (string raw in File.ReadAllLines(m_ScriptFile))
+            {
+                string line = raw.Trim();
+                if (line.StartsWith("GC_UserBaseData "))
+                    JsonConvert.PopulateObject(line.Substring("GC_UserBaseData ".Length), data);
+            }
         }
 
         /// <summary>

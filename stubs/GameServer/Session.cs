@@ -182,6 +182,19 @@ namespace GameServer
             enter.Hp = m_Role.Hp;
             Send(enter);
 
+            // The role's base data, its soul powers and its friends (none).
+            GC_UserBaseData baseData = BaseData();
+            m_Server.ApplyScriptBaseData(baseData);
+            Send(baseData);
+            GC_UnlockingSoulPower soulPower = new GC_UnlockingSoulPower();
+            soulPower.SoulPowerData = new SMDSoulPowerData();
+            soulPower.SoulPowerData.PowerDataUnit.Add(new SoulPowerDataUnit { Id = 1, Level = 1 });
+            Send(soulPower);
+            GC_SyncFriends friends = new GC_SyncFriends();
+            friends.Friends = new SMDFriend();
+            friends.Guid = m_Role.Guid;
+            Send(friends);
+
             // The role's skill plan (one, nothing upgraded), which the skill bar reads with its
             // MenPai's skills; the client takes plans through this message's handler.
             GC_ChangeActiveChangeShenTong plans = new GC_ChangeActiveChangeShenTong();
@@ -231,6 +244,33 @@ namespace GameServer
             });
             thread.IsBackground = true;
             thread.Start();
+        }
+
+        /// <summary>
+        /// GC_UserBaseData from the role: its bag size, realm level and guild, and one piece of each
+        /// growth system (pet, rune, blood, BenYuan, JiLing, artifact, ...) at level 1.
+        /// </summary>
+        GC_UserBaseData BaseData()
+        {
+            GC_UserBaseData data = new GC_UserBaseData();
+            data.Guid = m_Role.Guid;
+            data.BagSizeDefault = m_Role.BagSize;
+            data.m_RealmBigLevel = m_Role.RealmBigLevel;
+            data.m_RealmSmallLevel = m_Role.RealmSmallLevel;
+            data.GuildId = m_Role.GuildId;
+            data.CurHp = m_Role.Hp;
+            data.VipInfo = new SMDVIPInfo();
+            data.PetData = new SMDPetData { Level = 1, SmallLevel = 1 };
+            data.RuneData = new SMDRuneData();
+            data.RuneData.RuneBagList.Add(new SMDRuneDataUnit { Guid = 1, Id = 1, Level = 1 });
+            data.BloodData = new SMDBloodData { Level = 1 };
+            data.BenYuanData = new SMDBenYuanData();
+            data.BenYuanData.BagList.Add(new SMDBenYuanItemUnit { Guid = 1, Id = 1, Level = 1 });
+            data.JiLingData = new SMDJiLingData { JiLingAttrPercent = 1, WuHunJiLingData = new SMDWuHunJiLingData { WuHunLevel = 1 } };
+            data.ArtifactData = new SMDArtifactData();
+            data.ArtifactData.ArtifactList.Add(new SMDArtifactUnit { Id = 1, Level = 1 });
+            data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            return data;
         }
 
         GC_CREATE_PLAYER CreatePlayer()
