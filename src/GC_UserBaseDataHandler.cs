@@ -27,6 +27,10 @@ public class GC_UserBaseDataHandler
             pool.RealmData.UpdateRealmPracticeData(data.RealmPracticeDataList[i].RealmPracticeId, data.RealmPracticeDataList[i].RealmPracticeLevel);
         pool.RealmAddAttributeID = data.RealmAddAttributeID;
 
+        // Experience
+        pool.AttrData.CurExp = data.Exp;
+        pool.AttrData.OffLineExp = data.OffLineExp;
+
         // Body, equipment and skills
         pool.CuiTiLvl = data.CuiTiLvl;
         pool.CuiTiExp = data.CuiTiExp;
@@ -52,10 +56,24 @@ public class GC_UserBaseDataHandler
         pool.ProcessingChangeJobStage = data.ProcessingChangeJobStage;
         pool.ChangeJobEightUserData = data.ChangeJobEightUserData;
         pool.StarSoulData.SetLevelAnExp(data.StarSoulLevel, data.StarSoulCurExp);
+        for (int i = 0; i < data.StarSoulData.Count; i++)
+            pool.StarSoulData.SetStarSoulLevel(data.StarSoulData[i].Id, data.StarSoulData[i].Level);
+        if (data.StarSoulAndHunJiangDataSpecified)
+            pool.StarSoulData.AddYokeData(data.StarSoulAndHunJiangData.HunJiangJiBanList);
+        for (int i = 0; i < data.EquipActiveData.Count; i++)
+            pool.SuitEquipData.AddEquipSuitEquipData(data.EquipActiveData[i]);
+        for (int i = 0; i < data.EquipFavActiveData.Count; i++)
+            pool.SuitEquipData.AddCollectionSuitEquipData(data.EquipFavActiveData[i]);
+        pool.SuitEquipData.CurrentEquipIndex = data.CurrentEquipIndex;
+        pool.SuitEquipData.CurrentFavIndex = data.CurrentFavIndex;
+        if (data.FanLiFuDataSpecified)
+            pool.CollectSuitData = data.FanLiFuData;
         pool.SelStarSkyIndex = data.SelStarSkyIndex;
         pool.LifeSkillData.Vitality = data.Vitality;
 
         // Wings
+        if (data.WingIdSpecified)
+            pool.WingData.WingId = data.WingId;
         for (int i = 0; i < data.WingUnits.Count; i++)
             pool.WingData.SetWingUnit(data.WingUnits[i]);
 
@@ -158,6 +176,8 @@ public class GC_UserBaseDataHandler
         pool.PurchaseInfo = data.PurchaseInfo;
         pool.LimitShopInfo = data.LimitItemInfo;
         pool.TelvarelXiXianGouData = data.TelvarelXiXianGouData;
+        pool.ZheKouShangDianData.Clear();
+        pool.ZheKouShangDianData.AddRange(data.ZheKouShangDianData);
         pool.QiYuanBaoGeFreeEndTime = data.QiYuanBaoGeFreeEndTime;
 
         // Mails and the rest
