@@ -248,7 +248,8 @@ namespace GameServer
 
         /// <summary>
         /// GC_UserBaseData from the role: its bag size, realm level and guild, and one piece of each
-        /// growth system (pet, rune, blood, BenYuan, JiLing, artifact, ...) at level 1.
+        /// growth system (pet, rune, blood, BenYuan, JiLing, artifact, LingBao, JuHun, wing, ...) at
+        /// level 1, and a welcome mail.
         /// </summary>
         GC_UserBaseData BaseData()
         {
@@ -269,6 +270,15 @@ namespace GameServer
             data.JiLingData = new SMDJiLingData { JiLingAttrPercent = 1, WuHunJiLingData = new SMDWuHunJiLingData { WuHunLevel = 1 } };
             data.ArtifactData = new SMDArtifactData();
             data.ArtifactData.ArtifactList.Add(new SMDArtifactUnit { Id = 1, Level = 1 });
+            data.LingBaoData = new SMDLingBaoData();
+            data.LingBaoData.LingBaoList.Add(new SMDLingBaoUnit { Id = 1, Level = 1 });
+            data.JuHunData = new SMDJuHunData();
+            data.JuHunData.JuHunBagList.Add(new SMDJuHunDataUnit { Guid = 1, Id = 1, Level = 1 });
+            data.XingHunData = new SMDXingHunData { Level = 1 };
+            data.LingGangData = new SMDLingGangData { LingGangLevel = 1 };
+            data.YuanShenData = new SMDYuanShenData { YuanShenLevel = 1 };
+            data.WingUnits.Add(new SMDWingUnit { Id = 1, SmallLevel = 1 });
+            data.Mails.Add(new SMDMailData { MailGuid = 1, ReceiverGuid = m_Role.Guid, SendTime = DateTime.Now.Ticks, Title = "Welcome", Content = "Welcome to the local server" });
             data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
             return data;
         }
