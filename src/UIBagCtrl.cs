@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// The bag window's logic: each time it shows, one BagItem a bag item (a click on it shows the
 /// item's tips); button 0 closes it. It keeps the item a second-password request was made for, so
-/// the action can go on when the reply comes; ShowItem, as the callback of opening the bag, shows
+/// the action can go on when the reply comes; the cells follow the bag as items come and go; ShowItem, as the callback of opening the bag, shows
 /// the tips of the item passed (an equipment's with its buttons).
 /// AttributeList: object 0 the grid, object 1 the BagItem template; button 0 the close button.
 /// </summary>
@@ -27,6 +27,32 @@ public class UIBagCtrl : ComponentBase
     }
 
     public override void OnEnable()
+    {
+        CEventManager.Instance.RegisterEvent<bool>(EEventType.Event_UpdateAutoEquipUIAfterDeletItem, OnItemDeleted);
+        CEventManager.Instance.RegisterEvent<CItem>(EEventType.Event_AddItem, OnItemAdded);
+        CEventManager.Instance.RegisterEvent(EEventType.Event_SplitItem, Refresh);
+        Refresh();
+    }
+
+    public override void OnDisable()
+    {
+        CEventManager.Instance.UnRegisterEvent<bool>(EEventType.Event_UpdateAutoEquipUIAfterDeletItem, OnItemDeleted);
+        CEventManager.Instance.UnRegisterEvent<CItem>(EEventType.Event_AddItem, OnItemAdded);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_SplitItem, Refresh);
+    }
+
+    private void OnItemDeleted(bool bParam)
+    {
+        Refresh();
+    }
+
+    private void OnItemAdded(CItem item)
+    {
+        Refresh();
+    }
+
+    /// <summary>One BagItem a bag item, in the bag's order; the rest of the cells are hidden.</summary>
+    private void Refresh()
     {
         List<CItem> items = GameManager.gameManager.PlayerDataPool.BackPack.m_Items;
         int shown = 0;
