@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The target panel of a selected player on the main UI: name (label 0), level (label 1) and HP
-/// as current/max (label 2), refreshed every frame while a player is selected.
+/// as current/max (label 2), refreshed every frame (its own update timer) while a player is selected.
 /// </summary>
 public class TargetInfoBoardLogic_Other : ComponentBase
 {
@@ -17,6 +17,8 @@ public class TargetInfoBoardLogic_Other : ComponentBase
         m_NameLabel = attr.m_lstLabel[0];
         m_LevelLabel = attr.m_lstLabel[1];
         m_HpLabel = attr.m_lstLabel[2];
+        // The main UI runs on an update timer and does not update its parts, so the panel has its own.
+        CreateUpdateTimer(UpdateTimerType.FRAME);
     }
 
     public override void Update()

@@ -72,6 +72,11 @@ namespace Games.LogicObj
                     SelectTarget.StopEffect(301, true);
                 }
             }
+            if (null == objNew)
+            {
+                CEventManager.Instance.FireEvent(EEventType.Event_CloseTargetInfoBoard_Player);
+                CEventManager.Instance.FireEvent(EEventType.Event_CloseTargetBossBoard);
+            }
             if (null != objNew)
             {
                 // Picks the selection effect: 301 for enemies and any other default, 305 for
@@ -118,6 +123,12 @@ namespace Games.LogicObj
                 {
                     return;
                 }
+
+                // The target frame: a player's board (203) for another player, the monster's
+                // board (219) for an NPC or a monster.
+                bool isPlayer = objNew.ObjType == GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER;
+                CEventManager.Instance.FireEvent(isPlayer ? EEventType.Event_CloseTargetBossBoard : EEventType.Event_CloseTargetInfoBoard_Player);
+                CEventManager.Instance.FireEvent(isPlayer ? EEventType.Event_ShowTargetInfoBoard_Player : EEventType.Event_ShowTargetBossBoard);
 
                 Obj_NPC npcTemp = objNew as Obj_NPC;
                 // Traps and transmitters keep their own name board; all other targets get theirs
