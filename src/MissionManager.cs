@@ -273,7 +273,8 @@ namespace Shark
         public string GetParamString(int nMissionId)
         {
             Tab_MissionDictionary dict = DataInstance<Tab_MissionDictionary>.Instance.GetDataById(nMissionId);
-            if (dict == null)
+            // -1: the mission has no guide text (as MissionShortCutItem reads it).
+            if (dict == null || dict.GuideText == -1)
             {
                 return string.Empty;
             }

@@ -60,9 +60,14 @@ public class MissionShortCut : ComponentBase
         m_Items.Clear();
         for (int i = 0; i < units.Count; i++)
         {
+            // A mission without its table row has nothing to show (the row would keep another's text).
+            if (DataInstance<Tab_MissionBase>.Instance.GetDataById(units[i].MissionId) == null)
+            {
+                continue;
+            }
             GameObject row = NGUITools.GetChild(parent, m_ItemRoot, m_ItemTemplate);
             MissionShortCutItem item = this.CheckAndAddComp<MissionShortCutItem>(row);
-            item.InitShortCutItem(this, units[i], i);
+            item.InitShortCutItem(this, units[i], m_Items.Count);
             m_Items.Add(item);
         }
         m_bNeedReposition = 1;

@@ -311,6 +311,7 @@ public partial class NewMianUIControlLogic : ComponentBase
 
     private void InitTop()
     {
+        OnDemandLoading(EMainUIAchorType.Type_Top, UIInfo.TopShouMessageUI);
         OnDemandLoading(EMainUIAchorType.Type_Top, UIInfo.TopSystemShoutMessageUI);
     }
 

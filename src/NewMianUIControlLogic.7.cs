@@ -215,6 +215,22 @@ using Common;
                     },m_BottomRoot);
 
                 }}},
+                {UIInfo.TopShouMessageUI,(delfunc)=>{//players' shouts
+                    if(!AddCallBackFunc(UIInfo.TopShouMessageUI,delfunc)){
+                UIManager.LoadUIPrefab("NewUI/MainUIControl/Top/ShoutUI",(GameObject instGo,object b,object c,object d)=>{
+                        Transform shoutTransform =  instGo.transform;
+                        shoutTransform.parent =  m_TopRoot.transform;
+                        shoutTransform.localPosition = Vector3.zero;
+                        shoutTransform.localRotation =  Quaternion.identity;
+                        shoutTransform.localScale = Vector3.one;
+                        instGo.SetActive(defaultVisible);
+                        CheckAndAddComp<ShoutChatWindow>(instGo,true);
+                        ResetObjName(instGo);
+                        m_TopDict.Add(UIInfo.TopShouMessageUI, instGo);
+                    InvokeLoadCallBack(UIInfo.TopShouMessageUI, instGo);
+                    },m_TopRoot);
+
+                }}},
                 {UIInfo.TopSystemShoutMessageUI,(delfunc)=>{//system shouts
                     if(!AddCallBackFunc(UIInfo.TopSystemShoutMessageUI,delfunc)){
                 UIManager.LoadUIPrefab("NewUI/MainUIControl/Top/SystemShoutUI",(GameObject instGo,object b,object c,object d)=>{
