@@ -755,6 +755,8 @@ public class GameManager
         // switch from the user center is carried forward, as an SDK login.
         if (UIManager.GetUIByUIInfo(31))
         {
+            // The connection-failure window that asked for it goes; the login UI stays alone.
+            UIManager.CloseUI(UIInfo.ConnectOffLink);
             if (IsSwitchAccountByUserCenter)
             {
                 IsSwitchAccountByUserCenter = false;

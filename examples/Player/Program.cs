@@ -68,7 +68,12 @@ public static class Program
                         if (at == null) throw new ArgumentException("no object at " + rest);
                         Console.WriteLine(rest + " at " + at.transform.position);
                         break;
-                    case "quit": return 0;
+                    case "quit":
+                        // As closing the player's window: the game is asked (Application.wantsToQuit) and
+                        // may refuse, showing its exit window; the play ends once it agrees.
+                        Application.Quit();
+                        EngineHost.RunFrames(1);
+                        break;
                     default: Console.WriteLine("unknown action: " + parts[0]); break;
                 }
             }
