@@ -23,7 +23,8 @@ public class CEventManager
         }
     }
 
-    private Dictionary<EEventType, Delegate> m_Events = new Dictionary<EEventType, Delegate>();
+    // Handlers of one event kept in a list, since one event may get handlers of different types.
+    private Dictionary<EEventType, List<Delegate>> m_Events = new Dictionary<EEventType, List<Delegate>>();
     private HashSet<EEventType> m_ResidentEvents = new HashSet<EEventType>();
 
     public void AddResidentEventList(EEventType eType)
@@ -50,37 +51,41 @@ public class CEventManager
         {
             return;
         }
-        Delegate cur;
-        m_Events.TryGetValue(eType, out cur);
-        m_Events[eType] = Delegate.Combine(cur, handler);
+        List<Delegate> cur;
+        if (!m_Events.TryGetValue(eType, out cur))
+        {
+            cur = new List<Delegate>();
+            m_Events[eType] = cur;
+        }
+        cur.Add(handler);
     }
 
     private void Remove(EEventType eType, Delegate handler)
     {
-        Delegate cur;
+        List<Delegate> cur;
         if (handler == null || !m_Events.TryGetValue(eType, out cur))
         {
             return;
         }
-        cur = Delegate.Remove(cur, handler);
-        if (cur == null)
+        int index = cur.LastIndexOf(handler);
+        if (index >= 0)
+        {
+            cur.RemoveAt(index);
+        }
+        if (cur.Count == 0)
         {
             m_Events.Remove(eType);
-        }
-        else
-        {
-            m_Events[eType] = cur;
         }
     }
 
     private void Fire(EEventType eType, object[] args)
     {
-        Delegate cur;
-        if (!m_Events.TryGetValue(eType, out cur) || cur == null)
+        List<Delegate> cur;
+        if (!m_Events.TryGetValue(eType, out cur))
         {
             return;
         }
-        Delegate[] handlers = cur.GetInvocationList();
+        Delegate[] handlers = cur.ToArray();
         for (int i = 0; i < handlers.Length; i++)
         {
             int nParams = handlers[i].Method.GetParameters().Length;
@@ -89,7 +94,14 @@ public class CEventManager
             {
                 callArgs[j] = args[j];
             }
-            handlers[i].DynamicInvoke(callArgs);
+            try
+            {
+                handlers[i].DynamicInvoke(callArgs);
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
         }
     }
 
@@ -97,12 +109,6 @@ public class CEventManager
     public void UnRegisterEvent(EEventType eType, Action handler) { Remove(eType, handler); }
     public void FireEvent(EEventType eType, object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action)
-        {
-            ((Action)cur)();
-            return;
-        }
         Fire(eType, new object[0]);
     }
 
@@ -110,12 +116,6 @@ public class CEventManager
     public void UnRegisterEvent<T1>(EEventType eType, Action<T1> handler) { Remove(eType, handler); }
     public void FireEvent<T1>(EEventType eType, T1 arg1 = default(T1), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1>)
-        {
-            ((Action<T1>)cur)(arg1);
-            return;
-        }
         Fire(eType, new object[] { arg1 });
     }
 
@@ -123,12 +123,6 @@ public class CEventManager
     public void UnRegisterEvent<T1, T2>(EEventType eType, Action<T1, T2> handler) { Remove(eType, handler); }
     public void FireEvent<T1, T2>(EEventType eType, T1 arg1 = default(T1), T2 arg2 = default(T2), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1, T2>)
-        {
-            ((Action<T1, T2>)cur)(arg1, arg2);
-            return;
-        }
         Fire(eType, new object[] { arg1, arg2 });
     }
 
@@ -136,12 +130,6 @@ public class CEventManager
     public void UnRegisterEvent<T1, T2, T3>(EEventType eType, Action<T1, T2, T3> handler) { Remove(eType, handler); }
     public void FireEvent<T1, T2, T3>(EEventType eType, T1 arg1 = default(T1), T2 arg2 = default(T2), T3 arg3 = default(T3), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1, T2, T3>)
-        {
-            ((Action<T1, T2, T3>)cur)(arg1, arg2, arg3);
-            return;
-        }
         Fire(eType, new object[] { arg1, arg2, arg3 });
     }
 
@@ -149,12 +137,6 @@ public class CEventManager
     public void UnRegisterEvent<T1, T2, T3, T4>(EEventType eType, Action<T1, T2, T3, T4> handler) { Remove(eType, handler); }
     public void FireEvent<T1, T2, T3, T4>(EEventType eType, T1 arg1 = default(T1), T2 arg2 = default(T2), T3 arg3 = default(T3), T4 arg4 = default(T4), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1, T2, T3, T4>)
-        {
-            ((Action<T1, T2, T3, T4>)cur)(arg1, arg2, arg3, arg4);
-            return;
-        }
         Fire(eType, new object[] { arg1, arg2, arg3, arg4 });
     }
 
@@ -162,12 +144,6 @@ public class CEventManager
     public void UnRegisterEvent<T1, T2, T3, T4, T5>(EEventType eType, Action<T1, T2, T3, T4, T5> handler) { Remove(eType, handler); }
     public void FireEvent<T1, T2, T3, T4, T5>(EEventType eType, T1 arg1 = default(T1), T2 arg2 = default(T2), T3 arg3 = default(T3), T4 arg4 = default(T4), T5 arg5 = default(T5), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1, T2, T3, T4, T5>)
-        {
-            ((Action<T1, T2, T3, T4, T5>)cur)(arg1, arg2, arg3, arg4, arg5);
-            return;
-        }
         Fire(eType, new object[] { arg1, arg2, arg3, arg4, arg5 });
     }
 
@@ -175,12 +151,6 @@ public class CEventManager
     public void UnRegisterEvent<T1, T2, T3, T4, T5, T6>(EEventType eType, Action<T1, T2, T3, T4, T5, T6> handler) { Remove(eType, handler); }
     public void FireEvent<T1, T2, T3, T4, T5, T6>(EEventType eType, T1 arg1 = default(T1), T2 arg2 = default(T2), T3 arg3 = default(T3), T4 arg4 = default(T4), T5 arg5 = default(T5), T6 arg6 = default(T6), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1, T2, T3, T4, T5, T6>)
-        {
-            ((Action<T1, T2, T3, T4, T5, T6>)cur)(arg1, arg2, arg3, arg4, arg5, arg6);
-            return;
-        }
         Fire(eType, new object[] { arg1, arg2, arg3, arg4, arg5, arg6 });
     }
 
@@ -188,12 +158,6 @@ public class CEventManager
     public void UnRegisterEvent<T1, T2, T3, T4, T5, T6, T7>(EEventType eType, Action<T1, T2, T3, T4, T5, T6, T7> handler) { Remove(eType, handler); }
     public void FireEvent<T1, T2, T3, T4, T5, T6, T7>(EEventType eType, T1 arg1 = default(T1), T2 arg2 = default(T2), T3 arg3 = default(T3), T4 arg4 = default(T4), T5 arg5 = default(T5), T6 arg6 = default(T6), T7 arg7 = default(T7), object sender = null)
     {
-        Delegate cur;
-        if (m_Events.TryGetValue(eType, out cur) && cur is Action<T1, T2, T3, T4, T5, T6, T7>)
-        {
-            ((Action<T1, T2, T3, T4, T5, T6, T7>)cur)(arg1, arg2, arg3, arg4, arg5, arg6, arg7);
-            return;
-        }
         Fire(eType, new object[] { arg1, arg2, arg3, arg4, arg5, arg6, arg7 });
     }
 }
