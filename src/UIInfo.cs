@@ -1016,7 +1016,7 @@ public class UIInfo
 	public const int ActivityCollectPanel = 2005;
 	public const int ActivityFuliBussiness = 2006;
 	public const int ActivityListTablePage = 209;
-	public const int ActivityPanel = 142;
+	public const int ActivityPanel = 2008;
 	public const int ActivityXiangQingDialog = 2009;
 	public const int AiXinHuiJiPanel = 2010;
 	public const int ArtifactStarUI = 2011;
@@ -1078,7 +1078,7 @@ public class UIInfo
 	public const int ExchangeBackPoint = 2067;
 	public const int ExchangeShopPanelItem = 2068;
 	public const int ExpBtnPanelID = 2069;
-	public const int ExpCopySceneStageUI = 2070;
+	public const int ExpCopySceneStageUI = 241;
 	public const int ExpEndUI = 241;
 	public const int ExpRankPanel = 2072;
 	public const int FirstRechargeGiftUI = 2073;
