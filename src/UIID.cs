@@ -7,5 +7,5 @@ public static class UIID
     public const int PURCHASE_AND_RESTITUT = UIInfo.PurchaseAndRestitutUI;
     public const int RECHARGE_REQUESTTIP = UIInfo.TipRecharge;
     public const int UI_JILINGTIANMINGVIEW = UIInfo.JLTianMingPanel;
-    public const int UI_JILINGTIANMINGBAG = 3003;
+    public const int UI_JILINGTIANMINGBAG = 2357;
 }

@@ -203,15 +203,16 @@ namespace Games.GlobeDefine
             JiFenTab,
         }
 
+        // The cross-server window's tabs, in the order of its pages (WorldServerUIControlcs.InitPageOfCommond).
         public enum WorldServerUITag
         {
-            Notice = 0,
-            XianYu,
-            QingXuanBattle,
-            QianFaMoKu,
-            TaiChuGuKuang,
+            XianYu = 0,
             WanMoDao,
             YiLuoZhanTelvarel,
+            QingXuanBattle,
+            TaiChuGuKuang,
+            Notice,
+            QianFaMoKu,
         }
 
         public enum EMergePanelTag
