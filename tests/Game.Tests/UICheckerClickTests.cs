@@ -7,7 +7,7 @@ public class UICheckerClickTests
     [Fact]
     public void ButtonWiredByAddBtnAndClickRunsOnlyItsLastHandlerWhenClicked()
     {
-        EngineHost.Reset();
+        GameStart.Reset();
         var root = new GameObject("UIRoot");
         var ok = new GameObject("OkButton");
         ok.transform.SetParent(root.transform);

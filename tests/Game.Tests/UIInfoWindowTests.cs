@@ -8,7 +8,7 @@ public class UIInfoWindowTests
     [Fact]
     public void AWindowOpenedByItsIdClosesByItsOwnCloseButton()
     {
-        EngineHost.Reset();
+        GameStart.Reset();
         DataInstance<Tab_UIInfo>.Instance.Load(DataProvider.ReadTableText("Tab_UIInfo"));
         new UIManager().Awake();
 
