@@ -33,10 +33,14 @@ public class GCCreatePlayerHandler
     {
         PlayerData pool = GameManager.gameManager.PlayerDataPool;
         pool.EnterSceneCache.EnterSceneGuid = rec.guid;
+        // The role's Tab_RoleBaseAttr row, as an NPC's is its dataId.
+        pool.EnterSceneCache.EnterSceneRoleBaseID = rec.dataId;
+        pool.MainPlayerBaseAttr.RoleBaseID = rec.dataId;
         Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
         if (mainPlayer != null)
         {
             mainPlayer.GUID = rec.guid;
+            mainPlayer.BaseAttr.RoleBaseID = rec.dataId;
         }
         pool.AttrData.MenPai = rec.nMenPai;
         pool.AttrData.m_Sex = rec.Sex;

@@ -46,6 +46,7 @@ class GC_JoinTeamHandler
         team.UserAutoMatchTargetId = -1;
 		team.TeamShipId = vMsg.TeamShipId;
 		team.OnJoinTeam(vMsg.TeamId, vMsg.LeaderGuid, vMsg.TeamMemData);
+        CEventManager.Instance.FireEvent(EEventType.Event_JointTeam);
 
         // Auto-match is turned off at three or more members; a world-target party of two asks the
         // server to change target.

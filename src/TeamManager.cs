@@ -174,6 +174,7 @@ public class TeamManager
         Obj_MainPlayer player = Singleton<ObjManager>.Instance.MainPlayer;
         if (player != null)
         {
+            player.m_nTeamId = nTeamId;
             player.OnJoinOrQuitTeam();
             player.UpdatePlayerTeamInfo(true);
         }
@@ -221,6 +222,7 @@ public class TeamManager
         Obj_MainPlayer vMainPlayer = Singleton<ObjManager>.Instance.MainPlayer;
         CEventManager.Instance.FireEvent(EEventType.Event_HideAllMiniMapTeamerPoints, null);
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateChatTeam);
+        vMainPlayer.m_nTeamId = -1;
         vMainPlayer.OnJoinOrQuitTeam();
         vMainPlayer.LeaveTeamFollow();
 

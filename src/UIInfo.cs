@@ -1020,7 +1020,7 @@ public class UIInfo
 	public const int ActivityXiangQingDialog = 2009;
 	public const int AiXinHuiJiPanel = 2010;
 	public const int ArtifactStarUI = 2011;
-	public const int AskMarriPanel = 2012;
+	public const int AskMarriPanel = 389;
 	public const int AuctionPanel = 2013;
 	public const int AuctionPanelTow = 2014;
 	public const int AuracleUI = 2015;
@@ -1106,7 +1106,7 @@ public class UIInfo
 	public const int GuildMember = 102;
 	public const int GuildMemberPopTip = 105;
 	public const int GuildMemberUI = 102;
-	public const int GuildPanel = 2098;
+	public const int GuildPanel = 100;
 	public const int GuildTemporaryAttrItemsTip = 2099;
 	public const int HallPrizeHuntUI = 2100;
 	public const int HeroFullScreenPanel = 2101;
@@ -1130,8 +1130,8 @@ public class UIInfo
 	public const int JieHunBanFa = 2114;
 	public const int JieSoulStone = 415;
 	public const int JieSoulStoneUI = 415;
-	public const int JieYuanAttrInfoUI = 2117;
-	public const int JieYuanStrengthenUI = 2118;
+	public const int JieYuanAttrInfoUI = 420;
+	public const int JieYuanStrengthenUI = 421;
 	public const int KuaFuChiJiMiniMapUI = 2119;
 	public const int KuaFuChiJiPingJiaUI = 2120;
 	public const int KuaFuChiJiRenWuUI = 2121;
@@ -1158,13 +1158,13 @@ public class UIInfo
 	public const int MainDedicatePanel = 2142;
 	public const int MarryAnniversary = 406;
 	public const int MarryAsk = 2144;
-	public const int MarryConveyGiftMoney = 2145;
-	public const int MarryInvitationListUI = 2146;
-	public const int MarryInviteUI = 2147;
+	public const int MarryConveyGiftMoney = 389;
+	public const int MarryInvitationListUI = 394;
+	public const int MarryInviteUI = 392;
 	public const int MarryMainBaseUI = 2148;
 	public const int MarryMatchPanel = 2149;
 	public const int MarryProcessUI = 2150;
-	public const int MarryStandUI = 2151;
+	public const int MarryStandUI = 396;
 	public const int MarryTestIconPanel = 2152;
 	public const int MingHunUI = 2153;
 	public const int MissionPanel = 82;
@@ -1190,7 +1190,7 @@ public class UIInfo
 	public const int PkModeChangeUI = 295;
 	public const int PlayerAttributePanel = 2175;
 	public const int PlayerDetail = 67;
-	public const int PlayerDiffch = 2177;
+	public const int PlayerDiffch = 68;
 	public const int PlayerInfoPanel = 2178;
 	public const int QQDaTingPanel = 2179;
 	public const int QQDaWanKaUpgradeUI = 2180;

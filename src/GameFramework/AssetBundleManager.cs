@@ -170,7 +170,7 @@ namespace GameFramework
             loader.isComplete = true;
             task.ABLoader = loader;
 
-            // The script layer's loaders (UI, models, sounds) make their own
+            // The script layer's loaders (UI, models, textures, sounds) make their own
             // instance; prefab, effect and story animation tasks get one made here.
             if (task is UILoadTask)
             {
@@ -179,6 +179,10 @@ namespace GameFramework
             else if (task is CharModelLoadTask)
             {
                 ((CharModelLoadTask)task).Execute();
+            }
+            else if (task is TexutrueLoadTask)
+            {
+                ((TexutrueLoadTask)task).Execute();
             }
             else if (task is SoundLoadtask)
             {

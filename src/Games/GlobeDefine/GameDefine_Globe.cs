@@ -178,7 +178,7 @@ namespace Games.GlobeDefine
 
         public enum GuildPanelTabType
         {
-            GUILD_INFO_TYPE = 0,
+            GUILD_INFO_TYPE = 1,
             GUILD_MEMBER_TYPE,
             GUILD_ACTIVE_TYPE,
             GUILD_SKILL_TYPE,
