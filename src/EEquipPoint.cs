@@ -17,7 +17,8 @@ namespace Shark
         CommonRingOne,
         CommonRingTwo,
         eEquipPoint_Max,
-        EquipPoint_Weapon,
+        // The worn slots 0 to 10 (EquipPoint.cs), as another player's equipment lists them.
+        EquipPoint_Weapon = 0,
         EquipPoint_Clothes,
         EquipPoint_Neclace,
         EquipPoint_ViceWeapon,
