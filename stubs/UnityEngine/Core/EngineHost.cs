@@ -40,6 +40,7 @@ namespace UnityEngine
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_DestroyQueue = new List<KeyValuePair<Object, float>>();
         static Phase s_Phase = Phase.Idle;
+        static bool s_DestroyedSince;   // a behaviour was destroyed since the lists were last cleaned
         static int s_FixedSteps;
 
         class InvokeEntry
@@ -62,8 +63,12 @@ namespace UnityEngine
         {
             var watch = System.Diagnostics.Stopwatch.StartNew();
             NoteMainThread();
-            s_Behaviours.RemoveAll(b => b.m_Destroyed);
-            foreach (var l in s_Frame) l.RemoveAll(b => b.m_Destroyed);
+            if (s_DestroyedSince)
+            {
+                s_DestroyedSince = false;
+                s_Behaviours.RemoveAll(b => b.m_Destroyed);
+                foreach (var l in s_Frame) l.RemoveAll(b => b.m_Destroyed);
+            }
             Application.FlushPendingLogs();
             Time.BeginFrame(FrameTime);
             s_Phase = Phase.Frame;
@@ -493,6 +498,7 @@ namespace UnityEngine
             if (c.m_Destroyed) return;
             if (c is MonoBehaviour mb)
             {
+                s_DestroyedSince = true;
                 Sleep(mb);
                 if (mb.m_Awoken) Call(mb, "OnDestroy");
                 StopCoroutines(mb, co => true);

@@ -62,9 +62,13 @@ namespace UnityEngine
         {
             get
             {
-                if (!m_ActiveSelf) return false;
-                Transform p = m_Transform.m_Parent;
-                return p == null ? !m_IsAsset : p.m_GameObject.activeInHierarchy;
+                for (GameObject g = this; ; )
+                {
+                    if (!g.m_ActiveSelf) return false;
+                    Transform p = g.m_Transform.m_Parent;
+                    if (ReferenceEquals(p, null) || p.m_Destroyed) return !g.m_IsAsset;
+                    g = p.m_GameObject;
+                }
             }
         }
 

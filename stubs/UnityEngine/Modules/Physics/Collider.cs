@@ -17,9 +17,10 @@ namespace UnityEngine
     {
         public bool enabled = true;
 
-        // Every collider made, so that rays need not walk the whole scene; destroyed ones are dropped as rays meet them.
+        // Every collider with a shape made, so that rays need not walk the whole scene (a plain Collider has none and
+        // is never hit); destroyed ones are dropped as rays meet them.
         internal static readonly System.Collections.Generic.List<Collider> s_All = new System.Collections.Generic.List<Collider>();
-        public Collider() { s_All.Add(this); }
+        public Collider() { if (GetType() != typeof(Collider)) s_All.Add(this); }
 
         // The local box the shape fits in; the ray test is done against it.
         internal virtual void LocalBox(out Vector3 center, out Vector3 size)

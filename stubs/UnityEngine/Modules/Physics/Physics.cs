@@ -53,10 +53,13 @@ namespace UnityEngine
         {
             List<RaycastHit> hits = new List<RaycastHit>();
             Collider.s_All.RemoveAll(c => c.m_Destroyed);
-            foreach (Collider c in Collider.s_All.ToArray())
+            foreach (Collider c in Collider.s_All)
             {
-                if (c.m_GameObject == null || !c.enabled || !c.gameObject.activeInHierarchy) continue;
-                if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if (ReferenceEquals(c.m_GameObject, null) || !c.enabled || (layerMask & (1 << c.m_GameObject.layer)) == 0) continue;
+                // A collider with no shape (a point) is never hit: it is passed before its hierarchy is walked.
+                Vector3 center, size;
+                c.LocalBox(out center, out size);
+                if (size == Vector3.zero || !c.m_GameObject.activeInHierarchy) continue;
                 RaycastHit h;
                 if (Hit(c, ray, maxDistance, out h)) hits.Add(h);
             }
