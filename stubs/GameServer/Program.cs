@@ -149,6 +149,15 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// The role with this guid, or null.
+        /// </summary>
+        public Role RoleOfGuid(long guid)
+        {
+            lock (m_Roles)
+                return m_Roles.Values.FirstOrDefault(r => r.Guid == guid);
+        }
+
         public string NewSession(string account)
         {
             lock (m_Sessions)

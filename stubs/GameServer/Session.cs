@@ -1,6 +1,6 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
-// message and answers it: login, ping, reconnect, billing asks (always unpaid), and the script's
-// replies ("on CG_Xxx ..." lines).
+// message and answers it: login, ping, reconnect, billing asks (always unpaid), another role's
+// detail, and the script's replies ("on CG_Xxx ..." lines).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -136,6 +136,28 @@ namespace GameServer
                 chat.Result = (int)EChatSendResult.ECHAT_SUCCESS;
                 chat.SendTime = DateTime.Now.Ticks;
                 Send(chat);
+            }
+            else if (msg is CG_CheckOtherPlayerInfo)
+            {
+                // The detail of another account's role kept here; a player whom only the script
+                // names is answered by the script's "on CG_CheckOtherPlayerInfo" lines.
+                CG_CheckOtherPlayerInfo ask = (CG_CheckOtherPlayerInfo)msg;
+                Role other = m_Server.RoleOfGuid(ask.Guid);
+                if (other != null)
+                {
+                    GC_DetailAttribute_Other detail = new GC_DetailAttribute_Other();
+                    detail.Guid = other.Guid;
+                    detail.ObjId = other.ServerId;
+                    detail.UserName = other.Name;
+                    detail.Level = other.Level;
+                    detail.MenPai = other.MenPai;
+                    detail.Sex = other.Sex;
+                    detail.HpMax = other.HpMax;
+                    detail.GuildMemberRequest = ask.GuildRequest;
+                    if (ask.isRightSpecified)
+                        detail.IsRight = ask.isRight;
+                    Send(detail);
+                }
             }
             else if (msg is CG_RequestBuyGoods_Ask)
             {
