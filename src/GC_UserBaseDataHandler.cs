@@ -54,7 +54,8 @@ public class GC_UserBaseDataHandler
             pool.AddShenTongId(data.ActiveShenTongId[i]);
         pool.ProcessingChangeJobLevel = data.ProcessingChangeJobLevel;
         pool.ProcessingChangeJobStage = data.ProcessingChangeJobStage;
-        pool.ChangeJobEightUserData = data.ChangeJobEightUserData;
+        if (data.ChangeJobEightUserDataSpecified)
+            pool.ChangeJobEightUserData = data.ChangeJobEightUserData;
         pool.StarSoulData.SetLevelAnExp(data.StarSoulLevel, data.StarSoulCurExp);
         for (int i = 0; i < data.StarSoulData.Count; i++)
             pool.StarSoulData.SetStarSoulLevel(data.StarSoulData[i].Id, data.StarSoulData[i].Level);
@@ -150,7 +151,8 @@ public class GC_UserBaseDataHandler
         // Guild
         pool.GuildId = data.GuildId;
         pool.GuildSceneInstId = data.GuildSceneInstId;
-        pool.GuildAlert = data.GuildAlert;
+        if (data.GuildAlertSpecified)
+            pool.GuildAlert = data.GuildAlert;
         pool.CurrentGuildContribute = data.CurContribute;
         pool.FrozenContribute = data.FrozenContribute;
         pool.ApplyGuildId = data.ApplyGuildId;
@@ -175,6 +177,7 @@ public class GC_UserBaseDataHandler
         pool.RandomShopData = data.RandomShopInfo;
         pool.PurchaseInfo = data.PurchaseInfo;
         pool.LimitShopInfo = data.LimitItemInfo;
+        pool.CurPur = data.CurRandomPurchaseInfo;
         pool.TelvarelXiXianGouData = data.TelvarelXiXianGouData;
         pool.ZheKouShangDianData.Clear();
         pool.ZheKouShangDianData.AddRange(data.ZheKouShangDianData);
@@ -182,7 +185,8 @@ public class GC_UserBaseDataHandler
 
         // Mails and the rest
         pool.Mails = data.Mails;
-        pool.OffLineReward = data.OffLineData;
+        if (data.OffLineDataSpecified)
+            pool.OffLineReward = data.OffLineData;
         pool.NextFreeWishTick = data.NextFreeWishTick;
         pool.LastDeathTime = data.LastDeathTime;
         pool.SilenceTime = data.SilenceTime;
