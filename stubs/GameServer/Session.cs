@@ -220,7 +220,7 @@ namespace GameServer
             // The role's skill plan (one, nothing upgraded), which the skill bar reads with its
             // MenPai's skills; the client takes plans through this message's handler.
             GC_ChangeActiveChangeShenTong plans = new GC_ChangeActiveChangeShenTong();
-            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo { Name = "1" });
             Send(plans);
 
             Send(CreatePlayer());
@@ -301,7 +301,7 @@ namespace GameServer
             data.YuanShenData = new SMDYuanShenData { YuanShenLevel = 1 };
             data.WingUnits.Add(new SMDWingUnit { Id = 1, SmallLevel = 1 });
             data.Mails.Add(new SMDMailData { MailGuid = 1, ReceiverGuid = m_Role.Guid, SendTime = DateTime.Now.Ticks, Title = "Welcome", Content = "Welcome to the local server" });
-            data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo { Name = "1" });
             return data;
         }
 
