@@ -59,6 +59,8 @@ public class UserBaseDataTests
             Assert.True(pool.ArtifactData.IsArtifactActivated(1));
             Assert.Single(pool.RuneData.RuneDataBag);
             Assert.Single(pool.BenYuanData.BagList);
+            Assert.Equal(1, pool.JiLingData.Attrper);
+            Assert.NotNull(pool.SoulPowerData.GetDataUnitById(1));
             // The script's line gives the role a guild.
             Assert.Equal(7, pool.GuildId);
         });
