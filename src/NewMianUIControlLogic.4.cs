@@ -615,6 +615,7 @@ public partial class NewMianUIControlLogic : ComponentBase
         PreLoad(EMainUIAchorType.Type_BottomLeft, 184);
         PreLoad(EMainUIAchorType.TYpe_BottomRight, 190);
         PreLoad(EMainUIAchorType.Type_TopRight, 207);
+        PreLoad(EMainUIAchorType.Type_TopRight, UIInfo.TopRightMenu);
         PreLoad(EMainUIAchorType.TYpe_BottomRight, 189);
         InitLeft();
         InitBottom();

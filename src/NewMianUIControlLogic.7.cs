@@ -563,6 +563,21 @@ using Common;
                     InvokeLoadCallBack(207, instGo);
                     },m_TopRightRoot);
                 }}},
+                {UIInfo.TopRightMenu,(delfunc)=>{//the top-right menu (Tab_TopRightMenu)
+                    if(!AddCallBackFunc(UIInfo.TopRightMenu,delfunc)){
+                UIManager.LoadUIPrefab("NewUI/MainUIControl/TopRight/TopRightMenu",(GameObject instGo,object b,object c,object d)=>{
+                        Transform menuTransform =  instGo.transform;
+                        menuTransform.parent =  m_TopRightRoot.transform;
+                        menuTransform.localPosition =  Vector3.zero;
+                        menuTransform.localRotation = Quaternion.identity;
+                        menuTransform.localScale = Vector3.one;
+                        instGo.SetActive(defaultVisible);
+                        ResetObjName(instGo);
+                        CheckAndAddComp<TopRightMenuLogic>(instGo,true);
+                        m_TopRightDict.Add(UIInfo.TopRightMenu, instGo);
+                    InvokeLoadCallBack(UIInfo.TopRightMenu, instGo);
+                    },m_TopRightRoot);
+                }}},
                 {205,(delfunc)=>{//手机信息
                     if(!AddCallBackFunc(205,delfunc)){
                 UIManager.LoadUIPrefab("NewUI/MainUIControl/BottomLeft/PhoneInfo",(GameObject instGo,object b,object c,object d)=>{

@@ -1004,6 +1004,8 @@ public class UIInfo
 	public const int ExitUI = 905;
 	// 底部右侧菜单
 	public const int BottomRightMenu = 906;
+	// The top-right menu: a part of the main UI (not a window), no number in the code; ours.
+	public const int TopRightMenu = 2292;
 
 	// Screens the code opens whose numbers are not in this file. A name for a window that has a
 	// number above takes that number; the others are numbered from 2000 on, one number a window.
