@@ -232,7 +232,9 @@ public class FakePlatformWrapper : IPlatformWrapper
 
     public void exitGame()
     {
+        // The channel's exit ends the application.
         Log("exitGame", "");
+        UnityEngine.Application.Quit();
     }
 
     public string GetDeviceId()

@@ -1053,7 +1053,7 @@ public class UIInfo
 	public const int ChickenLittleMysteriousGift = 531;
 	public const int CodexBossEquipSelfCompare = 294;
 	public const int ComatPetStarUpgradePanel = 602;
-	public const int CombatSetPanel = SystemInstallUI;  // the settings window (CombatSetLogic), opened as 73 by the function menu
+	public const int CombatSetPanel = 2043;
 	public const int ConfirmJianBaoLogic = 2044;
 	public const int ConnectOffLink = 2045;
 	public const int DaWanKaPanel = 2046;

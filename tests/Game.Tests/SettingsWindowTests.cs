@@ -47,20 +47,20 @@ public class SettingsWindowTests
             RunUntil(() => GameManager.gameManager.PlayerDataPool.GetShenTongList() != null, 600);
             int before = PlayerPreferenceData.CombatShakeCamera;
 
-            // As the function menu's settings button does (FunctionSetLogic.OnShowGameSetUI).
-            UIManager.ShowUI(UIInfo.SystemInstallUI);
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.SystemInstallUI) != null, 300);
-            string shake = PathOf(UIManager.GetUIByUIInfo(UIInfo.SystemInstallUI)) + "/m_lstGameObj/27";
+            // As the offline reward window opens it (UIOfflineReward.cs:573).
+            UIManager.ShowUI(UIInfo.CombatSetPanel);
+            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.CombatSetPanel) != null, 300);
+            string shake = PathOf(UIManager.GetUIByUIInfo(UIInfo.CombatSetPanel)) + "/m_lstGameObj/27";
             Assert.Equal(before > 0, EngineHost.Find(shake).transform.GetChild(0).gameObject.activeSelf);
             EngineHost.RunFrames(20);
             EngineHost.Click(shake);
             EngineHost.RunFrames(2);
-            UIManager.CloseUI(UIInfo.SystemInstallUI);
+            UIManager.CloseUI(UIInfo.CombatSetPanel);
             EngineHost.RunFrames(2);
-            Assert.Null(UIManager.GetUIByUIInfo(UIInfo.SystemInstallUI));
+            Assert.Null(UIManager.GetUIByUIInfo(UIInfo.CombatSetPanel));
 
-            UIManager.ShowUI(UIInfo.SystemInstallUI);
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.SystemInstallUI) != null, 300);
+            UIManager.ShowUI(UIInfo.CombatSetPanel);
+            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.CombatSetPanel) != null, 300);
             Assert.Equal(before <= 0, EngineHost.Find(shake).transform.GetChild(0).gameObject.activeSelf);
             Assert.Equal(before > 0 ? 0 : 1, PlayerPreferenceData.CombatShakeCamera);
         }
