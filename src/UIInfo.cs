@@ -1004,6 +1004,8 @@ public class UIInfo
 	public const int ExitUI = 905;
 	// 底部右侧菜单
 	public const int BottomRightMenu = 906;
+	// The top-right menu: a part of the main UI (not a window), no number in the code; ours.
+	public const int TopRightMenu = 2292;
 
 	// Screens the code opens whose numbers are not in this file. A name for a window that has a
 	// number above takes that number; the others are numbered from 2000 on, one number a window.
@@ -1051,7 +1053,7 @@ public class UIInfo
 	public const int ChickenLittleMysteriousGift = 531;
 	public const int CodexBossEquipSelfCompare = 294;
 	public const int ComatPetStarUpgradePanel = 602;
-	public const int CombatSetPanel = SystemInstallUI;  // the settings window (CombatSetLogic), opened as 73 by the function menu
+	public const int CombatSetPanel = 2043;
 	public const int ConfirmJianBaoLogic = 2044;
 	public const int ConnectOffLink = 2045;
 	public const int DaWanKaPanel = 2046;
