@@ -1,6 +1,6 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
-// message and answers it: login, ping, reconnect, billing asks (always unpaid), and the script's
-// replies ("on CG_Xxx ..." lines).
+// message and answers it: login, ping, reconnect, billing asks (always unpaid), another role's
+// detail, and the script's replies ("on CG_Xxx ..." lines).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -137,6 +137,28 @@ namespace GameServer
                 chat.SendTime = DateTime.Now.Ticks;
                 Send(chat);
             }
+            else if (msg is CG_CheckOtherPlayerInfo)
+            {
+                // The detail of another account's role kept here; a player whom only the script
+                // names is answered by the script's "on CG_CheckOtherPlayerInfo" lines.
+                CG_CheckOtherPlayerInfo ask = (CG_CheckOtherPlayerInfo)msg;
+                Role other = m_Server.RoleOfGuid(ask.Guid);
+                if (other != null)
+                {
+                    GC_DetailAttribute_Other detail = new GC_DetailAttribute_Other();
+                    detail.Guid = other.Guid;
+                    detail.ObjId = other.ServerId;
+                    detail.UserName = other.Name;
+                    detail.Level = other.Level;
+                    detail.MenPai = other.MenPai;
+                    detail.Sex = other.Sex;
+                    detail.HpMax = other.HpMax;
+                    detail.GuildMemberRequest = ask.GuildRequest;
+                    if (ask.isRightSpecified)
+                        detail.IsRight = ask.isRight;
+                    Send(detail);
+                }
+            }
             else if (msg is CG_RequestBuyGoods_Ask)
             {
                 // Nothing is offered for sale.
@@ -198,7 +220,7 @@ namespace GameServer
             // The role's skill plan (one, nothing upgraded), which the skill bar reads with its
             // MenPai's skills; the client takes plans through this message's handler.
             GC_ChangeActiveChangeShenTong plans = new GC_ChangeActiveChangeShenTong();
-            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo { Name = "1" });
             Send(plans);
 
             Send(CreatePlayer());
@@ -279,7 +301,7 @@ namespace GameServer
             data.YuanShenData = new SMDYuanShenData { YuanShenLevel = 1 };
             data.WingUnits.Add(new SMDWingUnit { Id = 1, SmallLevel = 1 });
             data.Mails.Add(new SMDMailData { MailGuid = 1, ReceiverGuid = m_Role.Guid, SendTime = DateTime.Now.Ticks, Title = "Welcome", Content = "Welcome to the local server" });
-            data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo { Name = "1" });
             return data;
         }
 
