@@ -215,6 +215,22 @@ using Common;
                     },m_BottomRoot);
 
                 }}},
+                {UIInfo.TopShouMessageUI,(delfunc)=>{//players' shouts
+                    if(!AddCallBackFunc(UIInfo.TopShouMessageUI,delfunc)){
+                UIManager.LoadUIPrefab("NewUI/MainUIControl/Top/ShoutUI",(GameObject instGo,object b,object c,object d)=>{
+                        Transform shoutTransform =  instGo.transform;
+                        shoutTransform.parent =  m_TopRoot.transform;
+                        shoutTransform.localPosition = Vector3.zero;
+                        shoutTransform.localRotation =  Quaternion.identity;
+                        shoutTransform.localScale = Vector3.one;
+                        instGo.SetActive(defaultVisible);
+                        CheckAndAddComp<ShoutChatWindow>(instGo,true);
+                        ResetObjName(instGo);
+                        m_TopDict.Add(UIInfo.TopShouMessageUI, instGo);
+                    InvokeLoadCallBack(UIInfo.TopShouMessageUI, instGo);
+                    },m_TopRoot);
+
+                }}},
                 {UIInfo.TopSystemShoutMessageUI,(delfunc)=>{//system shouts
                     if(!AddCallBackFunc(UIInfo.TopSystemShoutMessageUI,delfunc)){
                 UIManager.LoadUIPrefab("NewUI/MainUIControl/Top/SystemShoutUI",(GameObject instGo,object b,object c,object d)=>{
@@ -545,6 +561,21 @@ using Common;
                         CheckAndAddComp<MiniMapControlLogic>(instGo,true);
                         m_TopRightDict.Add(207, instGo);
                     InvokeLoadCallBack(207, instGo);
+                    },m_TopRightRoot);
+                }}},
+                {UIInfo.TopRightMenu,(delfunc)=>{//the top-right menu (Tab_TopRightMenu)
+                    if(!AddCallBackFunc(UIInfo.TopRightMenu,delfunc)){
+                UIManager.LoadUIPrefab("NewUI/MainUIControl/TopRight/TopRightMenu",(GameObject instGo,object b,object c,object d)=>{
+                        Transform menuTransform =  instGo.transform;
+                        menuTransform.parent =  m_TopRightRoot.transform;
+                        menuTransform.localPosition =  Vector3.zero;
+                        menuTransform.localRotation = Quaternion.identity;
+                        menuTransform.localScale = Vector3.one;
+                        instGo.SetActive(defaultVisible);
+                        ResetObjName(instGo);
+                        CheckAndAddComp<TopRightMenuLogic>(instGo,true);
+                        m_TopRightDict.Add(UIInfo.TopRightMenu, instGo);
+                    InvokeLoadCallBack(UIInfo.TopRightMenu, instGo);
                     },m_TopRightRoot);
                 }}},
                 {205,(delfunc)=>{//手机信息
