@@ -293,6 +293,30 @@ namespace GameServer
         }
 
         /// <summary>
+        /// The skills (SkillEx ids) of the occupation's Tab_OccupationBase row: its SkillList.
+        /// </summary>
+        public static List<int> OccupationSkills(int menPai)
+        {
+            List<int> skills = new List<int>();
+            string file = TableFile("Tab_OccupationBase");
+            string[] lines = file != null ? File.ReadAllLines(file) : new string[0];
+            int col = lines.Length > 0 ? new List<string>(lines[0].Split('\t')).IndexOf("SkillList") : -1;
+            for (int i = 1; i < lines.Length && col >= 0; i++)
+            {
+                string[] row = lines[i].Split('\t');
+                if (row[0] != menPai.ToString() || col >= row.Length)
+                    continue;
+                foreach (string id in row[col].Split('|'))
+                {
+                    int n;
+                    if (int.TryParse(id, out n) && n > 0)
+                        skills.Add(n);
+                }
+            }
+            return skills;
+        }
+
+        /// <summary>
         /// Id, Entry_x, Entry_z and PkDefault of the first row of the shipped Tab_SceneClass.
         /// </summary>
         static int[] FirstScene()

@@ -225,6 +225,13 @@ namespace GameServer
 
             Send(CreatePlayer());
 
+            // The role's own skills: its occupation's, at level 1.
+            GC_RefreshSkillList skills = new GC_RefreshSkillList();
+            skills.MenPaiId = m_Role.MenPai;
+            foreach (int id in Server.OccupationSkills(m_Role.MenPai))
+                skills.OwnSkills.Add(new SMDSkill { ExId = id, Level = 1 });
+            Send(skills);
+
             GC_DetailAttribute attr = new GC_DetailAttribute();
             attr.HpMax = m_Role.HpMax;
             attr.CurHp = m_Role.Hp;
