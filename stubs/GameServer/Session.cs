@@ -17,6 +17,8 @@ namespace GameServer
         TcpClient m_Client;
         NetworkStream m_Stream;
         Role m_Role;
+        // While the login's messages are made, their frames gather here and go out together.
+        MemoryStream m_Batch;
 
         public Session(Server server, TcpClient client)
         {
@@ -202,6 +204,9 @@ namespace GameServer
             enter.posY = 0;
             enter.defaultpkmode = m_Role.PkMode;
             enter.Hp = m_Role.Hp;
+            // The role's start messages go out together behind GC_ENTER_SCENE, as the client
+            // reads them in the frame that takes GC_ENTER_SCENE.
+            m_Batch = new MemoryStream();
             Send(enter);
 
             // The role's base data, its soul powers and its friends (none).
@@ -251,6 +256,9 @@ namespace GameServer
             GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
             Send(functions);
+            lock (m_Stream)
+                m_Stream.Write(m_Batch.GetBuffer(), 0, (int)m_Batch.Length);
+            m_Batch = null;
 
             // The script goes on by itself (its waits hold back only its own messages).
             List<object> script = m_Server.ReadScript();
@@ -346,8 +354,11 @@ namespace GameServer
             }
             ms.WriteByte((byte)len);
             ms.Write(payload, 0, payload.Length);
-            lock (m_Stream)
-                m_Stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
+            if (m_Batch != null)
+                m_Batch.Write(ms.GetBuffer(), 0, (int)ms.Length);
+            else
+                lock (m_Stream)
+                    m_Stream.Write(ms.GetBuffer(), 0, (int)ms.Length);
             m_Server.Log("send " + msg.GetType().Name);
         }
 
