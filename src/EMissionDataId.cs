@@ -317,8 +317,8 @@ namespace Shark
         EMDI_Equip_XiLianPosInfo = 10288,
         EMDI_Affirm_EquipIndex_Front = 10289,
         EMDI_Equip_ChangeCount_Daily = 10290,
-        EMD_XianShiMiaoSaEndTime = 10291,
-        EMD_XianShiMiaoSaBuy = 10292,
+        EMD_XianShiMiaoSaEndTime = 4000, // chosen within the 0..4095 that GetMissionDataById reads
+        EMD_XianShiMiaoSaBuy = 4001, // chosen within 0..4095 as well
         EMDI_XianShiQiangGou_Action = 10293,
         Festival = 10294,
         Festival2 = 10295,

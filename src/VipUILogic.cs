@@ -1,9 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// Logic of the VIP page; jumpTargetVipLv is the VIP level the page opens at (set before opening).
+/// The VIP page (VIPMainPanel's VIP tab and window 877): the first commit's VIP page logic,
+/// SVIPLogic (the VIP levels, their gifts and the gift buy); jumpTargetVipLv is the VIP level the
+/// page opens at (set before opening).
 /// </summary>
-public class VipUILogic : ComponentBase
+public class VipUILogic : SVIPLogic
 {
     public static int jumpTargetVipLv = -1;
 }
