@@ -80,6 +80,29 @@ public class UIBagCtrl : ComponentBase
         m_Grid.Reposition();
     }
 
+    /// <summary>
+    /// The server let the bag's second-password request through: the kept item is sold (a stack
+    /// through the count popup, a single item at once), as the tips' sell button asked.
+    /// </summary>
+    public void OnLevel2PwdPassed()
+    {
+        CItem item = m_curSelectCitemForLevel2PwdUnLock;
+        m_curSelectCitemForLevel2PwdUnLock = null;
+        Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.Instance.MainPlayer;
+        if (item == null || mainPlayer == null)
+        {
+            return;
+        }
+        if (item.GetCommonItemTab.MaxStackSize > 1)
+        {
+            PopBatchUsed.OpenPopBatchUsedUI(item, mainPlayer.SellItem, PopBatchUsed.BatchTipType.Sell);
+        }
+        else
+        {
+            mainPlayer.SellItem(item, 1);
+        }
+    }
+
     private void OnCloseBtnClick()
     {
         UIManager.CloseUI(UIInfo.UIBag);
