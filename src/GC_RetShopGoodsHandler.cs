@@ -1,7 +1,8 @@
 using Shark;
 
 /// <summary>
-/// A shop's goods and refresh state, for the open points shop.
+/// A shop's goods and refresh state, for the open shop: the goods list for the shop pages
+/// (ShopChengPanel, ShopJiFenOnlyPanel), the whole message for the points shop.
 /// </summary>
 public class GC_RetShopGoodsHandler
 {
@@ -11,6 +12,7 @@ public class GC_RetShopGoodsHandler
         if (vMsg == null)
             return;
 
+        CEventManager.Instance.FireEvent<System.Collections.Generic.List<ShopGoodsInfo>>(EEventType.Event_ShopCheng, vMsg.GoodsList);
         CEventManager.Instance.FireEvent<GC_RetShopGoods>(EEventType.Event_UpdateCardShopRefreshInfo, vMsg);
     }
 }
