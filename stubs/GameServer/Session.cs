@@ -1,6 +1,6 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
-// message and answers it: login, ping, reconnect, billing asks (always unpaid), and the script's
-// replies ("on CG_Xxx ..." lines).
+// message and answers it: login, ping, reconnect, billing asks (always unpaid), another role's
+// detail, and the script's replies ("on CG_Xxx ..." lines).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -137,6 +137,28 @@ namespace GameServer
                 chat.SendTime = DateTime.Now.Ticks;
                 Send(chat);
             }
+            else if (msg is CG_CheckOtherPlayerInfo)
+            {
+                // The detail of another account's role kept here; a player whom only the script
+                // names is answered by the script's "on CG_CheckOtherPlayerInfo" lines.
+                CG_CheckOtherPlayerInfo ask = (CG_CheckOtherPlayerInfo)msg;
+                Role other = m_Server.RoleOfGuid(ask.Guid);
+                if (other != null)
+                {
+                    GC_DetailAttribute_Other detail = new GC_DetailAttribute_Other();
+                    detail.Guid = other.Guid;
+                    detail.ObjId = other.ServerId;
+                    detail.UserName = other.Name;
+                    detail.Level = other.Level;
+                    detail.MenPai = other.MenPai;
+                    detail.Sex = other.Sex;
+                    detail.HpMax = other.HpMax;
+                    detail.GuildMemberRequest = ask.GuildRequest;
+                    if (ask.isRightSpecified)
+                        detail.IsRight = ask.isRight;
+                    Send(detail);
+                }
+            }
             else if (msg is CG_RequestBuyGoods_Ask)
             {
                 // Nothing is offered for sale.
@@ -182,10 +204,23 @@ namespace GameServer
             enter.Hp = m_Role.Hp;
             Send(enter);
 
+            // The role's base data, its soul powers and its friends (none).
+            GC_UserBaseData baseData = BaseData();
+            m_Server.ApplyScriptBaseData(baseData);
+            Send(baseData);
+            GC_UnlockingSoulPower soulPower = new GC_UnlockingSoulPower();
+            soulPower.SoulPowerData = new SMDSoulPowerData();
+            soulPower.SoulPowerData.PowerDataUnit.Add(new SoulPowerDataUnit { Id = 1, Level = 1 });
+            Send(soulPower);
+            GC_SyncFriends friends = new GC_SyncFriends();
+            friends.Friends = new SMDFriend();
+            friends.Guid = m_Role.Guid;
+            Send(friends);
+
             // The role's skill plan (one, nothing upgraded), which the skill bar reads with its
             // MenPai's skills; the client takes plans through this message's handler.
             GC_ChangeActiveChangeShenTong plans = new GC_ChangeActiveChangeShenTong();
-            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo());
+            plans.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo { Name = "1" });
             Send(plans);
 
             Send(CreatePlayer());
@@ -231,6 +266,43 @@ namespace GameServer
             });
             thread.IsBackground = true;
             thread.Start();
+        }
+
+        /// <summary>
+        /// GC_UserBaseData from the role: its bag size, realm level and guild, and one piece of each
+        /// growth system (pet, rune, blood, BenYuan, JiLing, artifact, LingBao, JuHun, wing, ...) at
+        /// level 1, and a welcome mail.
+        /// </summary>
+        GC_UserBaseData BaseData()
+        {
+            GC_UserBaseData data = new GC_UserBaseData();
+            data.Guid = m_Role.Guid;
+            data.BagSizeDefault = m_Role.BagSize;
+            data.m_RealmBigLevel = m_Role.RealmBigLevel;
+            data.m_RealmSmallLevel = m_Role.RealmSmallLevel;
+            data.GuildId = m_Role.GuildId;
+            data.CurHp = m_Role.Hp;
+            data.VipInfo = new SMDVIPInfo();
+            data.PetData = new SMDPetData { Level = 1, SmallLevel = 1 };
+            data.RuneData = new SMDRuneData();
+            data.RuneData.RuneBagList.Add(new SMDRuneDataUnit { Guid = 1, Id = 1, Level = 1 });
+            data.BloodData = new SMDBloodData { Level = 1 };
+            data.BenYuanData = new SMDBenYuanData();
+            data.BenYuanData.BagList.Add(new SMDBenYuanItemUnit { Guid = 1, Id = 1, Level = 1 });
+            data.JiLingData = new SMDJiLingData { JiLingAttrPercent = 1, WuHunJiLingData = new SMDWuHunJiLingData { WuHunLevel = 1 } };
+            data.ArtifactData = new SMDArtifactData();
+            data.ArtifactData.ArtifactList.Add(new SMDArtifactUnit { Id = 1, Level = 1 });
+            data.LingBaoData = new SMDLingBaoData();
+            data.LingBaoData.LingBaoList.Add(new SMDLingBaoUnit { Id = 1, Level = 1 });
+            data.JuHunData = new SMDJuHunData();
+            data.JuHunData.JuHunBagList.Add(new SMDJuHunDataUnit { Guid = 1, Id = 1, Level = 1 });
+            data.XingHunData = new SMDXingHunData { Level = 1 };
+            data.LingGangData = new SMDLingGangData { LingGangLevel = 1 };
+            data.YuanShenData = new SMDYuanShenData { YuanShenLevel = 1 };
+            data.WingUnits.Add(new SMDWingUnit { Id = 1, SmallLevel = 1 });
+            data.Mails.Add(new SMDMailData { MailGuid = 1, ReceiverGuid = m_Role.Guid, SendTime = DateTime.Now.Ticks, Title = "Welcome", Content = "Welcome to the local server" });
+            data.ChangeShenTongInfo.Add(new SMDChangeShenTongInfo { Name = "1" });
+            return data;
         }
 
         GC_CREATE_PLAYER CreatePlayer()

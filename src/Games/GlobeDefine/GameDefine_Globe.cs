@@ -178,7 +178,7 @@ namespace Games.GlobeDefine
 
         public enum GuildPanelTabType
         {
-            GUILD_INFO_TYPE = 0,
+            GUILD_INFO_TYPE = 1,
             GUILD_MEMBER_TYPE,
             GUILD_ACTIVE_TYPE,
             GUILD_SKILL_TYPE,
@@ -203,15 +203,16 @@ namespace Games.GlobeDefine
             JiFenTab,
         }
 
+        // The cross-server window's tabs, in the order of its pages (WorldServerUIControlcs.InitPageOfCommond).
         public enum WorldServerUITag
         {
-            Notice = 0,
-            XianYu,
-            QingXuanBattle,
-            QianFaMoKu,
-            TaiChuGuKuang,
+            XianYu = 0,
             WanMoDao,
             YiLuoZhanTelvarel,
+            QingXuanBattle,
+            TaiChuGuKuang,
+            Notice,
+            QianFaMoKu,
         }
 
         public enum EMergePanelTag

@@ -29,7 +29,6 @@ namespace UnityEngine
         internal bool m_IsAsset;          // a loaded prefab: not in the scene, never awakened
         internal bool m_Placeholder;      // a blank stand-in for a prefab that is not shipped
         internal bool m_AutoFilled;       // made to fill a serialized field of a placeholder
-        internal int m_FillDepth;
         string m_Tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
@@ -63,9 +62,13 @@ namespace UnityEngine
         {
             get
             {
-                if (!m_ActiveSelf) return false;
-                Transform p = m_Transform.m_Parent;
-                return p == null ? !m_IsAsset : p.m_GameObject.activeInHierarchy;
+                for (GameObject g = this; ; )
+                {
+                    if (!g.m_ActiveSelf) return false;
+                    Transform p = g.m_Transform.m_Parent;
+                    if (ReferenceEquals(p, null) || p.m_Destroyed) return !g.m_IsAsset;
+                    g = p.m_GameObject;
+                }
             }
         }
 
