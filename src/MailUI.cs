@@ -17,8 +17,10 @@ public class MailUI : ComponentBase
 
 	public UIScrollView m_MailContentScrollView;
 
-	private void Start()
+	// The window's mail page is the first commit's MailPanel (list, claim, claim-all, delete).
+	public override void Awake()
 	{
+		CheckAndAddComp<MailPanel>(gameObject);
 	}
 
 	private void ShowMails()
