@@ -94,11 +94,15 @@ public class LoadingWindow : ComponentBase
                 camera.AddComponent<Camera>();
                 camera.AddComponent<GuestureHandler>();
             }
-            // The main player's GC_CREATE_PLAYER (its GUID, name, level, MenPai) waits in the queue:
-            // it is handled before the player is made, whose start shows the main UI that reads the
-            // role. A scene change it brings ends this load.
+            // The main player's GC_CREATE_PLAYER (its GUID, name, level, MenPai) is handled before
+            // the player is made, whose start shows the main UI that reads the role: after login the
+            // load waits for it (MenPai is -1 until then). A scene change it brings ends this load.
             NetworkSystem.Instance.CanProcessMsg = true;
-            yield return null;
+            do
+            {
+                yield return null;
+            }
+            while (GameManager.gameManager.PlayerDataPool.AttrData.MenPai < 0 && LoadingSceneId == nSceneId);
             if (LoadingSceneId != nSceneId)
             {
                 yield break;
