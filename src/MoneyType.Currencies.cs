@@ -1,19 +1,19 @@
 /// <summary>
-/// Currencies by the number shop rows and cost columns use. The numbers are not in the source;
-/// they follow the order money, yuanbao, bind money, bind yuanbao, stamina, then the others, and
-/// must match the tables' money type column.
+/// Currencies by the number shop rows and cost columns use: the same numbers as Shark.MONEYTYPE, which the money
+/// store (GetMoneyByType) and the shop's server goods (ShopGoodsInfo.MoneyType) use. The numbers are not in the
+/// source; jewel and QiLing cultivation take the JieYuan point and the WuHun point, the nearest currencies the store holds.
 /// </summary>
 public static class MoneyType
 {
     public const int MoneyType_NULL = -1;
-    public const int Money = 0;
-    public const int YuanBao = 1;
-    public const int BindMoney = 2;
-    public const int BindYuanBao = 3;
-    public const int Stamina = 4;
-    public const int Coin = 5;
-    public const int Silver = 6;
-    public const int CardJFJBScore = 7;
-    public const int EMT_JEWEL = 8;
-    public const int QiLingXiuWei = 9;
+    public const int Money = (int)Shark.MONEYTYPE.MONEY;
+    public const int YuanBao = (int)Shark.MONEYTYPE.YUANBAO;
+    public const int BindMoney = (int)Shark.MONEYTYPE.MONEYTYPE_BINDMONEY;
+    public const int BindYuanBao = (int)Shark.MONEYTYPE.BINDYUANBAO;
+    public const int Stamina = (int)Shark.MONEYTYPE.VITALITY;
+    public const int Coin = (int)Shark.MONEYTYPE.COIN;
+    public const int Silver = (int)Shark.MONEYTYPE.SILVER;
+    public const int CardJFJBScore = (int)Shark.MONEYTYPE.MONEYTYPE_CARDSCORE;
+    public const int EMT_JEWEL = (int)Shark.MONEYTYPE.JIEYUAN_POINT;
+    public const int QiLingXiuWei = (int)Shark.MONEYTYPE.WUHUN_NEW_POINT;
 }
