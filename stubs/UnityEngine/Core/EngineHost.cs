@@ -530,6 +530,7 @@ namespace UnityEngine
 
             clone.name = src.name + "(Clone)";
             clone.m_IsAsset = false;
+            clone.m_Unlisted = false;
             Transform ct = clone.m_Transform, st = src.m_Transform;
             if (parent == null)
             {
@@ -561,6 +562,7 @@ namespace UnityEngine
             dst.m_ActiveSelf = src.m_ActiveSelf;
             dst.m_Placeholder = EngineHostIsPlaceholderSelfOrUp(src);
             dst.m_AutoFilled = src.m_AutoFilled;
+            dst.m_Unlisted = src.m_Unlisted;
             Transform st = src.m_Transform, dt = dst.m_Transform;
             dt.localPosition = st.localPosition;
             dt.localRotation = st.localRotation;
@@ -724,6 +726,7 @@ namespace UnityEngine
             var go = new GameObject(name, true);
             go.m_Placeholder = true;
             go.m_AutoFilled = autoFilled;
+            go.m_Unlisted = autoFilled;
             go.m_IsAsset = false;
             go.m_Transform.m_Parent = parent.m_Transform;
             parent.m_Transform.m_Children.Add(go.m_Transform);

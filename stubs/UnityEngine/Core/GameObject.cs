@@ -29,6 +29,7 @@ namespace UnityEngine
         internal bool m_IsAsset;          // a loaded prefab: not in the scene, never awakened
         internal bool m_Placeholder;      // a blank stand-in for a prefab that is not shipped
         internal bool m_AutoFilled;       // made to fill a serialized field of a placeholder
+        internal bool m_Unlisted;         // so made and left where the placeholder put it: not among its parent's children
         string m_Tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }

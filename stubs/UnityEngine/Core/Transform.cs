@@ -148,6 +148,7 @@ namespace UnityEngine
             if (m_Parent != null) m_Parent.m_Children.Remove(this);
             else EngineHost.RemoveRoot(go);
             m_Parent = p;
+            go.m_Unlisted = false;
             if (p != null) p.m_Children.Add(this);
             else if (!go.m_IsAsset) EngineHost.AddRoot(go);
 
@@ -176,15 +177,26 @@ namespace UnityEngine
             }
         }
 
-        public int childCount { get { return m_Children.Count; } }
+        // The children the code counts: the objects a placeholder made to fill its components' fields (list holders and
+        // the like) stay findable by path but are not among them, as a prefab's object holds only its own children.
+        List<Transform> Listed()
+        {
+            List<Transform> l = m_Children;
+            foreach (var c in m_Children)
+                if (c.m_GameObject.m_Unlisted) { l = m_Children.FindAll(x => !x.m_GameObject.m_Unlisted); break; }
+            return l;
+        }
+
+        public int childCount { get { return Listed().Count; } }
 
         /// <summary>The child at index. Under a placeholder prefab the children up to index are made, as Find makes the child asked for.</summary>
         public Transform GetChild(int index)
         {
-            if (index >= m_Children.Count && EngineHost.IsPlaceholder(m_GameObject))
-                while (m_Children.Count <= index) EngineHost.MakeChild(m_GameObject, m_Children.Count.ToString(), false);
-            if (index < 0 || index >= m_Children.Count) throw new UnityException("Transform child out of bounds");
-            return m_Children[index];
+            List<Transform> l = Listed();
+            if (index >= l.Count && EngineHost.IsPlaceholder(m_GameObject))
+                for (int n = l.Count; n <= index; n++) { EngineHost.MakeChild(m_GameObject, n.ToString(), false); l = Listed(); }
+            if (index < 0 || index >= l.Count) throw new UnityException("Transform child out of bounds");
+            return l[index];
         }
 
         public bool IsChildOf(Transform parent)
@@ -242,6 +254,6 @@ namespace UnityEngine
             return cur;
         }
 
-        public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
+        public IEnumerator GetEnumerator() { return Listed().ToArray().GetEnumerator(); }
     }
 }
