@@ -57,6 +57,10 @@ public class RechargeTierTests
             EngineHost.RunFrames(30);
             tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
             Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
+            // A second buy within 2 s (past the button's 0.3 s click guard) is refused with the code's tip (Utils.Pay).
+            EngineHost.RunFrames(15);
+            tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+            RunUntil(() => EngineHost.Screen().Contains(StrDictionary.GetClientDictionaryString(711002)), 600);
             RunUntil(() => !PlayerPreferenceData.BillingCallback.Contains("orderid"), 600);
             lock (server.Received)
                 Assert.Contains("CG_BillingCallback_Ask", server.Received);
