@@ -5,7 +5,8 @@ using System.Collections.Generic;
 /// The game's event bus: code registers handlers for an EEventType and FireEvent calls every
 /// handler of that event with the arguments given. A handler that takes fewer arguments than
 /// were fired gets the leading ones. Clear drops all handlers except those of the events marked
-/// resident (AddResidentEventList), which live for the whole run. The trailing sender some
+/// resident (AddResidentEventList), which live for the whole run. A handler registered again for
+/// the same event is kept once (windows register in Awake and again in OnEnable). The trailing sender some
 /// callers pass is not handed to the handlers; arguments left out are their type's default.
 /// </summary>
 public class CEventManager
@@ -57,7 +58,10 @@ public class CEventManager
             cur = new List<Delegate>();
             m_Events[eType] = cur;
         }
-        cur.Add(handler);
+        if (!cur.Contains(handler))
+        {
+            cur.Add(handler);
+        }
     }
 
     private void Remove(EEventType eType, Delegate handler)
