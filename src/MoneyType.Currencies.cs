@@ -1,7 +1,8 @@
 /// <summary>
 /// Currencies by the number shop rows and cost columns use: the same numbers as Shark.MONEYTYPE, which the money
-/// store (GetMoneyByType) and the shop's server goods (ShopGoodsInfo.MoneyType) use. The numbers are not in the
-/// source; jewel and QiLing cultivation take the JieYuan point and the WuHun point, the nearest currencies the store holds.
+/// store (GetMoneyByType) and the shop's server goods (ShopGoodsInfo.MoneyType) use; ShopChengPanel's balance switch
+/// gives money 0, yuanbao 1, bind money 2, stamina 4, bind yuanbao 21. Jewel and QiLing cultivation take the JieYuan
+/// point and the WuHun point, the nearest currencies the store holds.
 /// </summary>
 public static class MoneyType
 {
