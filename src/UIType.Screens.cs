@@ -9,7 +9,7 @@ public enum UIType
     SkillDetailPanel = 433,
     CirclePanel = 2295,
     StoreMallCommonPanel = 340,
-    BagPanel = 2297,
+    BagPanel = UIInfo.UIBag,
     TipAcRedBagUI = 2298,
     ReincarnationRankPanel = 444,
     LuckyRollPanel = 2300,
