@@ -13,7 +13,18 @@ public class GC_Level2PwdShowHandler
         if (vMsg == null || vMsg.show != 0)
             return;
 
-        if (vMsg.type == (int)Level2PwdType.LEVEL2PWD_TYPE_UI_BAG)
+        // Type 1: the auction's buy row asked (NewThirdTypeItemcs.AskForLevel2PwdShow); the row the auction
+        // window keeps opens its buy tip.
+        if (vMsg.type == 1)
+        {
+            GameObject auctionObj = UIManager.GetUIByUIInfo(UIInfo.AuctionUI);
+            NewAuctionUIControl auction = auctionObj != null ? ComponentFactory.Inst.CheckAndCreateComponent<NewAuctionUIControl>(auctionObj) : null;
+            if (auction != null && auction.m_curSelectBuyItem != null)
+            {
+                auction.m_curSelectBuyItem.BuyBtnOnClick();
+            }
+        }
+        else if (vMsg.type == (int)Level2PwdType.LEVEL2PWD_TYPE_UI_BAG)
         {
             GameObject uiObj = UIManager.GetUIByUIInfo(UIInfo.UIBag);
             if (uiObj != null)
