@@ -10,7 +10,7 @@ public enum EUIAssetID
     TelvarelPinTeHui = 815,
     ActivityXianShiTeMai = 3044,
     ActivityGanEnHuiKui = 3045,
-    JianBaoGe = 819,
+    JianBaoGe = UIInfo.JianBaoGeTip,
     QiYuanBaoGe = 652,
     XingYuRewardBox = 3046,
 }
