@@ -402,6 +402,12 @@ public class UIManager
             return;
         }
         mgr.HideUI(nUIId);
+        // Leaving a window drops the page it cached, so the next window opens on its own first
+        // page (one being loaded keeps the page it was opened with).
+        if (mgr.m_OpenedPath[nUIId].uiType <= UIPathData.UIType.TYPE_POP && mgr.m_Loading.Count == 0)
+        {
+            mgr.m_CacheUIInfo = -1;
+        }
         if (nUIId == mgr.m_CurUIId)
         {
             mgr.m_CurUIId = -1;
