@@ -188,12 +188,32 @@ namespace UnityEngine
             foreach (var root in s_Roots.ToArray())
             {
                 if (root.m_Destroyed || root.name != first) continue;
-                Transform t = slash < 0 ? root.m_Transform : root.m_Transform.FindRaw(path.Substring(slash + 1));
+                Transform t = slash < 0 ? root.m_Transform : FindNth(root.m_Transform, path.Substring(slash + 1));
                 if (t == null) continue;
                 if (t.m_GameObject.activeInHierarchy) return t.m_GameObject;
                 if (found == null) found = t.m_GameObject;
             }
             return found;
+        }
+
+        // A path part NAME#K is the K-th child (from 0) of those named NAME, as the screen prints
+        // copies that share a name (NGUITools.AddChild names each copy as its prefab).
+        static Transform FindNth(Transform cur, string path)
+        {
+            foreach (var part in path.Split('/'))
+            {
+                if (part.Length == 0) continue;
+                string name = part;
+                int k = 0, hash = part.LastIndexOf('#');
+                if (hash > 0 && int.TryParse(part.Substring(hash + 1), out k)) name = part.Substring(0, hash);
+                else k = 0;
+                Transform next = null;
+                foreach (var c in cur.m_Children)
+                    if (c.m_GameObject.name == name && k-- == 0) { next = c; break; }
+                if (next == null) return null;
+                cur = next;
+            }
+            return cur;
         }
 
         /// <summary>Clicks the object at path (NGUI's OnClick message). Throws when there is no such object.</summary>
@@ -262,8 +282,14 @@ namespace UnityEngine
                 if (text != null) sb.Append("  [").Append(c.GetType().Name).Append(": ").Append(text).Append(']');
             }
             sb.Append('\n');
+            var seen = new Dictionary<string, int>();
             foreach (var ch in go.m_Transform.m_Children.ToArray())
-                if (ch.m_GameObject.m_ActiveSelf) PrintTree(sb, ch.m_GameObject, depth + 1, path + "/" + ch.m_GameObject.name);
+            {
+                string n = ch.m_GameObject.name;
+                seen.TryGetValue(n, out int k);
+                seen[n] = k + 1;
+                if (ch.m_GameObject.m_ActiveSelf) PrintTree(sb, ch.m_GameObject, depth + 1, path + "/" + n + (k > 0 ? "#" + k : ""));
+            }
         }
 
         static bool HasText(GameObject go)
