@@ -1,7 +1,7 @@
 using Shark;
 
 /// <summary>
-/// The MaiDian star soul suit's answer, for the open screen.
+/// A MaiDian suit answer: the LongHun suits go to their store; the others to the open MaiDian screen.
 /// </summary>
 public class GC_MaiDianSuit_RetHandler
 {
@@ -11,6 +11,15 @@ public class GC_MaiDianSuit_RetHandler
         if (vMsg == null)
             return;
 
+        // The LongHun suits (MaiDian LongHunEntry) go to their store, and its window redraws.
+        if (vMsg.MaiDian == (int)EBarrier.LongHunEntry && vMsg.Data != null)
+        {
+            LongHunData longHun = GameManager.gameManager.PlayerDataPool.LongHunData;
+            longHun.Init(vMsg.Data.ActiveSuit, vMsg.Data.Suits);
+            longHun.SetActiveId();
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateLongHunPanel);
+            return;
+        }
         CEventManager.Instance.FireEvent<GC_MaiDianSuit_Ret>(EEventType.Event_MaiDianStarSoulMessageRet, vMsg);
     }
 }
