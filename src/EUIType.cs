@@ -68,7 +68,7 @@ public enum EUIType
     XunZhangPanel = 10054,
     BadgePanel = 10055,
     BagUI = 10056,
-    FlowerMain = 10057,
+    FlowerMain = 399, // the flower window (UIInfo.FlowerUI), whose root FlowerMainUI is
     BlessingPanel = 10058,
     PeiShiComposePanel = 10059,
     ComposePanel = 10060,

@@ -1086,7 +1086,7 @@ public class UIInfo
 	public const int FirstRechargeGiftUI = 2073;
 	public const int FirstRechargePanel = 320;
 	public const int FirstRechargeWin = 2075;
-	public const int FlowerPopUp = 2076;
+	public const int FlowerPopUp = 399; // the flower window (FlowerUI), which takes Event_FlowerUIOpen
 	public const int FlowertUI = 399;
 	public const int FreeBossPanelUI = 2078;
 	public const int FreeViewCamera = 2079;
