@@ -3,8 +3,9 @@ using UnityEngine;
 using Shark;
 
 /// <summary>
-/// The achievements tab of the player screen: every achievement the table shows on the client
-/// (ShowAtClient), in class order, each row with its icon, name, description and points.
+/// The achievements tab of the player screen: the role's achievements as the server sends them
+/// (HonorData's list: the achieved ones, newest first, then the ones not yet achieved), each row
+/// with its icon, name, description and points. It lists again when a new list comes.
 /// </summary>
 public class AchievementPanel : ComponentBase
 {
@@ -19,33 +20,36 @@ public class AchievementPanel : ComponentBase
         m_ItemPrefab.SetActive(false);
     }
 
+    public override void OnEnable()
+    {
+        CEventManager.Instance.RegisterEvent(EEventType.Event_UpdatePanelByAchievementList, Init);
+    }
+
+    public override void OnDisable()
+    {
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_UpdatePanelByAchievementList, Init);
+    }
+
     public void Init()
     {
-        List<Tab_AchievementBase> rows = new List<Tab_AchievementBase>();
-        List<Tab_AchievementBase> all = DataInstance<Tab_AchievementBase>.Instance.ListData;
-        for (int i = 0; i < all.Count; i++)
-        {
-            if (all[i].ShowAtClient)
-            {
-                rows.Add(all[i]);
-            }
-        }
-        rows.Sort((a, b) => a.ClassID != b.ClassID ? a.ClassID.CompareTo(b.ClassID)
-            : (a.SubClassID != b.SubClassID ? a.SubClassID.CompareTo(b.SubClassID) : a.ID.CompareTo(b.ID)));
+        HonorData honorData = GameManager.gameManager.PlayerDataPool.HonorData;
+        List<SMDAchievementUnitData> rows = honorData.GetAchvedList();
+        rows.AddRange(honorData.GetUnAchievedList());
 
         Transform gridTr = m_Grid.transform;
         for (int i = 0; i < rows.Count; i++)
         {
+            Tab_AchievementBase tab = DataInstance<Tab_AchievementBase>.Instance.GetDataById(rows[i].Id);
             GameObject go = i < gridTr.childCount ? gridTr.GetChild(i).gameObject : NGUITools.AddChild(m_Grid.gameObject, m_ItemPrefab);
             go.SetActive(true);
-            go.name = rows[i].ID.ToString();
+            go.name = tab.ID.ToString();
             AttributeList rowAttr = go.GetComponent<AttributeList>();
             if (rowAttr != null && rowAttr.m_lstLabel.Count >= 3 && rowAttr.m_lstSprite.Count >= 1)
             {
-                UIManager.SetSprite(rowAttr.m_lstSprite[0], rows[i].Icon);
-                UIManager.SetLabel(rowAttr.m_lstLabel[0], rows[i].Name);
-                UIManager.SetLabel(rowAttr.m_lstLabel[1], StrDictionary.GetClientDictionaryString(rows[i].StrDictID));
-                UIManager.SetLabel(rowAttr.m_lstLabel[2], rows[i].AchievementPoint.ToString());
+                UIManager.SetSprite(rowAttr.m_lstSprite[0], tab.Icon);
+                UIManager.SetLabel(rowAttr.m_lstLabel[0], tab.Name);
+                UIManager.SetLabel(rowAttr.m_lstLabel[1], StrDictionary.GetClientDictionaryString(tab.StrDictID));
+                UIManager.SetLabel(rowAttr.m_lstLabel[2], tab.AchievementPoint.ToString());
             }
         }
         for (int i = rows.Count; i < gridTr.childCount; i++)
