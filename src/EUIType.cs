@@ -30,7 +30,7 @@ public enum EUIType
     MoneyTreasureUI = 3110,
     ItemMergePanel = 3111,
     T100CashBackEntryPanel = 3112,
-    MailUI = 2140,
+    MailUI = 97, // UIInfo.MailSystemUI
     FashionShop = 3113,
     GuildSearchUI = 3114,
     EntranceTreeUI = 3115,

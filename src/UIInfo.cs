@@ -1113,7 +1113,7 @@ public class UIInfo
 	public const int HallPrizeHuntUI = 2100;
 	public const int HeroFullScreenPanel = 2352;
 	public const int HomePanel = 2353;
-	public const int HongNiangPanel = 2354;
+	public const int HongNiangPanel = 397; // MarryHongNiang
 	public const int HuanMoUI = 2104;
 	public const int HuiXinShuoPanel = 2105;
 	public const int HunLiGongGao = 2106;
@@ -1155,7 +1155,7 @@ public class UIInfo
 	public const int LueDuoLoadingPage = 2137;
 	public const int MaiDianStarSoulBreak = 2138;
 	public const int MaiDianStarSoulSetUp = 2139;
-	public const int MailUI = 2140;
+	public const int MailUI = 97; // the mail window, MailSystemUI
 	public const int MainCityScene = 28;
 	public const int MainDedicatePanel = 2142;
 	public const int MarryAnniversary = 406;
