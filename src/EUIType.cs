@@ -67,8 +67,8 @@ public enum EUIType
     VipProbationPanel = 280,
     XunZhangPanel = 10054,
     BadgePanel = 10055,
-    BagUI = 10056,
-    FlowerMain = 399, // the flower window (UIInfo.FlowerUI), whose root FlowerMainUI is
+    BagUI = 77, // UIInfo.UIBag, the bag (UIBagCtrl)
+    FlowerMain = 399, // UIInfo.FlowerUI, the flower window (FlowerMainUI)
     BlessingPanel = 10058,
     PeiShiComposePanel = 10059,
     ComposePanel = 10060,
