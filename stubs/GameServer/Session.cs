@@ -215,7 +215,7 @@ namespace GameServer
             Send(baseData);
             GC_UnlockingSoulPower soulPower = new GC_UnlockingSoulPower();
             soulPower.SoulPowerData = new SMDSoulPowerData();
-            soulPower.SoulPowerData.PowerDataUnit.Add(new SoulPowerDataUnit { Id = 1, Level = 1 });
+            soulPower.SoulPowerData.PowerDataUnit.Add(new SoulPowerDataUnit { Id = 11, Level = 1 });
             Send(soulPower);
             GC_SyncFriends friends = new GC_SyncFriends();
             friends.Friends = new SMDFriend();

@@ -60,7 +60,7 @@ public class UserBaseDataTests
             Assert.Single(pool.RuneData.RuneDataBag);
             Assert.Single(pool.BenYuanData.BagList);
             Assert.Equal(1, pool.JiLingData.Attrper);
-            Assert.NotNull(pool.SoulPowerData.GetDataUnitById(1));
+            Assert.NotNull(pool.SoulPowerData.GetDataUnitById(11));
             // The script's line gives the role a guild.
             Assert.Equal(7, pool.GuildId);
         });
