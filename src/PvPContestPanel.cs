@@ -193,12 +193,18 @@ public class PvPContestPanel : ComponentBase
 
 	public override void Awake()
 	{
+		m_pvpContestData = GameManager.gameManager.PlayerDataPool.PvPContestData;
 		SetAttributes();
 		m_rankWrapContentHelper = UIWrapContentHelper.Create(m_rankWrapContent);
 		m_rankWrapContentHelper.OnRenderEvent = OnRenderRankWrapContent;
 		m_leftHidePosit = new Vector3(-10000f, -10000f, 0f);
 		m_leftShowPosit = m_rankWrapContent.transform.localPosition;
 		m_rankWrapContent.transform.localPosition = m_leftHidePosit;
+		m_rewardTipsWrapContentHelper = UIWrapContentHelper.Create(m_rewardTipsWrapContent);
+		m_rewardTipsWrapContentHelper.OnRenderEvent = OnRenderRewardTipsWrapContent;
+		m_rightHidePosit = m_leftHidePosit;
+		m_rightShowPosit = m_rewardTipsWrapContent.transform.localPosition;
+		m_rewardTipsWrapContent.transform.localPosition = m_rightHidePosit;
 		Tab_ActivityBase dataById = DataInstance<Tab_ActivityBase>.Instance.GetDataById(8);
 		if (dataById != null)
 		{
