@@ -5,7 +5,7 @@ public enum UIViewID
 {
     UID_Zhaocaimao = 2333,
     UIVID_ActivityMain = 2334,
-    UIVID_ArenaMain = 2335,
+    UIVID_ArenaMain = UIInfo.OfflineCompetitionMainUI,
     UIVID_BossUpgradeMain = 2336,
     UIVID_ChatPanel = 2337,
     UIVID_DailyActivity = 2338,
