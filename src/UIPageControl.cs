@@ -4,7 +4,7 @@ using UnityEngine;
 /// One tab button of a panel: its active and inactive looks (children "Active" and "InActive"), the
 /// page it shows, and a red point ("RedPoint") shown while the red-point check says so. The first
 /// activation runs the init callback, every activation the show callback, every deactivation the
-/// hide callback.
+/// hide callback; a page bound while its tab is active shows at once.
 /// </summary>
 public class UIPageControl : MonoBehaviour
 {
@@ -54,6 +54,12 @@ public class UIPageControl : MonoBehaviour
         m_OnShow = onShow;
         m_OnHide = onHide;
         m_Inited = false;
+        // The page loads after its tab was chosen (PopUIControl.SetPanelActive): bound to the
+        // active tab, it shows at once.
+        if (m_IsActive)
+        {
+            SetActive();
+        }
     }
 
     public void SetRedPointDel(CanShowRedPoint del)
