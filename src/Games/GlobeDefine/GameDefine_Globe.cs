@@ -236,6 +236,11 @@ namespace Games.GlobeDefine
             FireWorkTag,
         }
 
+        /// <summary>
+        /// The VIP window's (309) tabs, as its cached tab (cache % 10) names them: the callers that
+        /// open 309 on a tab give 5 for the level-100 YuanBao investment, 6 for the month card and
+        /// 8 for the VIP investment (QianKunDuoBaoUI); the rest keep their order around them.
+        /// </summary>
         public enum EVIPPanelTag
         {
             InvalidTab = -1,
@@ -243,11 +248,11 @@ namespace Games.GlobeDefine
             Recharge,
             TianYuRecharge,
             RechargeGiftTag,
-            YueKaTag,
             GiftPrivilegeTag,
+            YuanBaoInvestTag,
+            YueKaTag,
             RMBGift,
             VIPInvestTag,
-            YuanBaoInvestTag,
             YuanBaoInvestPlusTag,
             RealPayInvestTag,
             BOSSInvestTag,
