@@ -6,7 +6,7 @@ public enum EUIType
     UITYPE_YUEKA_PANEL = 3091,
     UITYPE_YOUXUN_ACTIVATION = 319,
     UITYPE_SELL_RMB = 3092,
-    UITYPE_ELITE_YUEKA_BUY = 3093,
+    UITYPE_ELITE_YUEKA_BUY = UIInfo.RMBRechargeMainPanel, // the recharge window, opened as the money bar's "+" opens it (FirstRecharge.OnClickRecharge)
     SanFunctionPanel = 3094,
     ActivityUI = 142,
     ActivityTuiJian = 3095,

@@ -1199,7 +1199,8 @@ public class UIInfo
 	public const int QiYuanResultUI = 653;
 	public const int RankUpPanel = 422;
 	public const int RechageMallUI = 2183;
-	public const int Recharge11111 = 2184;
+	/// <summary>The recharge window (881): its callers open it as the money bar's "+" does (UiMoneyOpt), then cache tab 0.</summary>
+	public const int Recharge11111 = RMBRechargeMainPanel;
 	public const int RechargePanel = 2185;
 	public const int RedPointTips2Panel = 2186;
 	public const int RelifeUI = 2187;
