@@ -76,4 +76,51 @@ public class GrowthUpgradeTests
             File.Delete(script);
         }
     }
+
+    [Fact]
+    public void AWindowLeftOnAPageDoesNotChooseTheNextWindowsPage()
+    {
+        GameStart.Reset();
+        string script = Path.GetTempFileName();
+        var server = new GameServer.Server(0, script);
+        server.Start();
+        Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
+        try
+        {
+            GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
+            uiRoot.AddComponent<UIRoot>();
+            GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
+            scene.transform.SetParent(uiRoot.transform);
+            scene.SetActive(false);
+            scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
+            scene.SetActive(true);
+            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
+            EngineHost.Type("UI Root/BaseUIRoot/LoginUI/m_lstGameObj/0", "pages");
+            EngineHost.Click("UI Root/BaseUIRoot/LoginUI/m_lstUIButton/0");
+            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MainUI) != null && !LoadingWindow.IsLoading, 1200);
+
+            // The divine beast window caches its page; closed by its close button, it leaves the
+            // war pet window (8 tabs) to open on its own first tab.
+            UIManager.ShowUI(341);
+            RunUntil(() => UIManager.GetUIByUIInfo(341) != null, 300);
+            EngineHost.RunFrames(10);
+            EngineHost.Click("UI Root/PopUIRoot/ShenShouUIRoot/m_lstGameObj/2/m_lstGameObj/2");
+            RunUntil(() => UIManager.GetUIByUIInfo(341) == null, 300);
+            var errors = new System.Collections.Generic.List<string>();
+            Application.LogCallback log = (text, trace, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(text); };
+            Application.logMessageReceived += log;
+            UIManager.ShowUI(585);
+            RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+            EngineHost.RunFrames(10);
+            Application.logMessageReceived -= log;
+            Assert.DoesNotContain(errors, e => e.Contains("CombatPetUI"));
+        }
+        finally
+        {
+            NetworkSystem.Instance.Reset(true);
+            server.Stop();
+            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
+            File.Delete(script);
+        }
+    }
 }
