@@ -1,4 +1,6 @@
 public enum EnumMaiDianSystem
 {
-    LingYu = 0,
+    // A suit's System is the MaiDian id its window asks with (GuiZeLingYuUI sends 601,
+    // MaiDianStarSoulData keeps the suits of System 602).
+    LingYu = 601,
 }

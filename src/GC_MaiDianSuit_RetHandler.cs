@@ -1,7 +1,7 @@
 using Shark;
 
 /// <summary>
-/// A MaiDian suit answer: the LongHun suits go to their store; the others to the open MaiDian screen.
+/// A MaiDian suit answer: the LongHun and GuiZeLingYu suits go to their stores; the others to the open MaiDian screen.
 /// </summary>
 public class GC_MaiDianSuit_RetHandler
 {
@@ -18,6 +18,15 @@ public class GC_MaiDianSuit_RetHandler
             longHun.Init(vMsg.Data.ActiveSuit, vMsg.Data.Suits);
             longHun.SetActiveId();
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateLongHunPanel);
+            return;
+        }
+        // The GuiZeLingYu suits likewise.
+        if (vMsg.MaiDian == (int)EnumMaiDianSystem.LingYu && vMsg.Data != null)
+        {
+            GuiZeLingYuData lingYu = GameManager.gameManager.PlayerDataPool.GuiZeLingYuData;
+            lingYu.Init(vMsg.Data.ActiveSuit, vMsg.Data.Suits);
+            lingYu.SetActiveId();
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateGZLYPanel);
             return;
         }
         CEventManager.Instance.FireEvent<GC_MaiDianSuit_Ret>(EEventType.Event_MaiDianStarSoulMessageRet, vMsg);
