@@ -1,7 +1,8 @@
 using Shark;
 
 /// <summary>
-/// A MaiDian suit answer: the LongHun and GuiZeLingYu suits go to their stores; the others to the open MaiDian screen.
+/// A MaiDian suit answer: the LongHun and GuiZeLingYu suits go to their stores;
+/// the star soul suits (602) to theirs and to the open MaiDian screen.
 /// </summary>
 public class GC_MaiDianSuit_RetHandler
 {
@@ -28,6 +29,12 @@ public class GC_MaiDianSuit_RetHandler
             lingYu.SetActiveId();
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateGZLYPanel);
             return;
+        }
+        // The star soul suits' data (a plain success, which their window does not redraw for) fills
+        // the store the window builds its list from.
+        if (vMsg.MaiDian == 602 && vMsg.Action == (int)MaiDianSuit_Result.MaiDianSuit_Result_Success && vMsg.Data != null)
+        {
+            GameManager.gameManager.PlayerDataPool.MaiDianStarSoulPanelData.Init(vMsg.Data.ActiveSuit, vMsg.Data.Suits);
         }
         CEventManager.Instance.FireEvent<GC_MaiDianSuit_Ret>(EEventType.Event_MaiDianStarSoulMessageRet, vMsg);
     }
