@@ -6,7 +6,7 @@ public enum EUIType
     UITYPE_YUEKA_PANEL = 3091,
     UITYPE_YOUXUN_ACTIVATION = 319,
     UITYPE_SELL_RMB = 3092,
-    UITYPE_ELITE_YUEKA_BUY = 3093,
+    UITYPE_ELITE_YUEKA_BUY = UIInfo.RMBRechargeMainPanel, // the recharge window, opened as the money bar's "+" opens it (FirstRecharge.OnClickRecharge)
     SanFunctionPanel = 3094,
     ActivityUI = 142,
     ActivityTuiJian = 3095,
@@ -30,7 +30,7 @@ public enum EUIType
     MoneyTreasureUI = 3110,
     ItemMergePanel = 3111,
     T100CashBackEntryPanel = 3112,
-    MailUI = 2140,
+    MailUI = 97, // UIInfo.MailSystemUI
     FashionShop = 3113,
     GuildSearchUI = 3114,
     EntranceTreeUI = 3115,
@@ -67,8 +67,8 @@ public enum EUIType
     VipProbationPanel = 280,
     XunZhangPanel = 10054,
     BadgePanel = 10055,
-    BagUI = 10056,
-    FlowerMain = 10057,
+    BagUI = 77, // UIInfo.UIBag, the bag (UIBagCtrl)
+    FlowerMain = 399, // UIInfo.FlowerUI, the flower window (FlowerMainUI)
     BlessingPanel = 10058,
     PeiShiComposePanel = 10059,
     ComposePanel = 10060,
