@@ -256,6 +256,17 @@ namespace GameServer
             GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
             Send(functions);
+            // The server's config: its open date (today, YYYYMMDD) and no activities; the world-cup
+            // times are that day as YYYYMMDDHHmm, as the client builds dates from them.
+            GC_ServerConfig config = new GC_ServerConfig();
+            config.DataServerOpen = DateTime.Now.Year * 10000 + DateTime.Now.Month * 100 + DateTime.Now.Day;
+            long day = config.DataServerOpen * 10000L;
+            config.WorldCupBeginTime = day;
+            config.WorldCupEndTime = day;
+            config.WorldCupPointShopEndTime = day;
+            config.WorldCupNotActiveTime = day;
+            config.WorldCupRankRewardTime = day;
+            Send(config);
             lock (m_Stream)
                 m_Stream.Write(m_Batch.GetBuffer(), 0, (int)m_Batch.Length);
             m_Batch = null;
