@@ -109,6 +109,7 @@ using UnityEngine;
         public override void OnEnable()
         {
             CEventManager.Instance.RegisterEvent<int>(EEventType.Event_UpdateShopValue, UpdateValue);
+            CEventManager.Instance.RegisterEvent<string, long, int>(EEventType.Event_FlowerUIOpen, SendAgain);
 
         }
 
@@ -130,6 +131,7 @@ using UnityEngine;
         public override void OnDisable()
         {
             CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_UpdateShopValue, UpdateValue);
+            CEventManager.Instance.UnRegisterEvent<string, long, int>(EEventType.Event_FlowerUIOpen, SendAgain);
 
             for (int i = 0; i < 12; i++)
             {
