@@ -68,7 +68,7 @@ public enum EUIType
     XunZhangPanel = 10054,
     BadgePanel = 10055,
     BagUI = 77, // UIInfo.UIBag, the bag (UIBagCtrl)
-    FlowerMain = 399, // UIInfo.FlowerUI, the flower window (FlowerMainUI)
+    FlowerMain = 399, // UIInfo.FlowerUI, the flower window
     BlessingPanel = 10058,
     PeiShiComposePanel = 10059,
     ComposePanel = 10060,
