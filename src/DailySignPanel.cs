@@ -19,6 +19,8 @@ public class DailySignPanel : ComponentBase
         m_Grid = attrList.m_lstGameObj[0].GetComponent<UIGrid>();
         m_ItemPrefab = attrList.m_lstGameObj[1];
         m_ItemPrefab.SetActive(false);
+        // Nothing calls a page's OnEnable when it first shows: called here, as DingShiBaoXiangPanel.Awake does.
+        OnEnable();
     }
 
     public override void OnEnable()

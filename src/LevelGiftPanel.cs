@@ -24,6 +24,8 @@ public class LevelGiftPanel : ComponentBase
         m_Grid = attrList.m_lstGameObj[1].GetComponent<UIGrid>();
         m_ItemPrefab = attrList.m_lstGameObj[2];
         m_ItemRoot = UIManager.CreateEmptyNode(gameObject);
+        // Nothing calls a page's OnEnable when it first shows: called here, as DingShiBaoXiangPanel.Awake does.
+        OnEnable();
     }
 
     public override void OnEnable()

@@ -54,6 +54,11 @@ public class UIPageControl : MonoBehaviour
         m_OnShow = onShow;
         m_OnHide = onHide;
         m_Inited = false;
+        // The page loads after its tab was chosen: a chosen tab shows it at once.
+        if (m_IsActive)
+        {
+            SetActive();
+        }
     }
 
     public void SetRedPointDel(CanShowRedPoint del)
