@@ -1086,7 +1086,7 @@ public class UIInfo
 	public const int FirstRechargeGiftUI = 2073;
 	public const int FirstRechargePanel = 320;
 	public const int FirstRechargeWin = 2075;
-	public const int FlowerPopUp = 2076;
+	public const int FlowerPopUp = 399; // the flower window (FlowerUI), which takes Event_FlowerUIOpen
 	public const int FlowertUI = 399;
 	public const int FreeBossPanelUI = 2078;
 	public const int FreeViewCamera = 2079;
@@ -1113,7 +1113,7 @@ public class UIInfo
 	public const int HallPrizeHuntUI = 2100;
 	public const int HeroFullScreenPanel = 2352;
 	public const int HomePanel = 2353;
-	public const int HongNiangPanel = 2354;
+	public const int HongNiangPanel = 397; // MarryHongNiang
 	public const int HuanMoUI = 2104;
 	public const int HuiXinShuoPanel = 2105;
 	public const int HunLiGongGao = 2106;
@@ -1155,7 +1155,7 @@ public class UIInfo
 	public const int LueDuoLoadingPage = 2137;
 	public const int MaiDianStarSoulBreak = 2138;
 	public const int MaiDianStarSoulSetUp = 2139;
-	public const int MailUI = 2140;
+	public const int MailUI = 97; // the mail window, MailSystemUI
 	public const int MainCityScene = 28;
 	public const int MainDedicatePanel = 2142;
 	public const int MarryAnniversary = 406;
@@ -1199,7 +1199,8 @@ public class UIInfo
 	public const int QiYuanResultUI = 653;
 	public const int RankUpPanel = 422;
 	public const int RechageMallUI = 2183;
-	public const int Recharge11111 = 2184;
+	/// <summary>The recharge window (881): its callers open it as the money bar's "+" does (UiMoneyOpt), then cache tab 0.</summary>
+	public const int Recharge11111 = RMBRechargeMainPanel;
 	public const int RechargePanel = 2185;
 	public const int RedPointTips2Panel = 2186;
 	public const int RelifeUI = 2187;
