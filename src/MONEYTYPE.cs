@@ -5,13 +5,15 @@ namespace Shark
     /// 1 to 75 the currencies the store keeps (set by GCSyncCoinHandler, read by MONEY's getters and GetMoneyByType);
     /// names that stand for the same money share its number (the handler and the getters name several of them
     /// differently). 85, one past the store, ends a list of types (NUMBER, MAX, ...). From 86 on, currencies that the
-    /// store never holds, only compared or shown. The numbers are ours: nothing in the files gives them.
+    /// store never holds, only compared or shown. The numbers are ours, but for those the files read by number:
+    /// 1 the yuan bao (GetMoneyByType(1): the SDK's balance, SVIPLogic's gift price, ...), 83 the voucher limit
+    /// (Utils.Pay's voucher offer).
     /// </summary>
     public enum MONEYTYPE
     {
         NONE = 0,
         None = 0,
-        ACTIVITYYUANBAO = 1,
+        ACTIVITYYUANBAO = 69,
         BINDYUANBAO = 2,
         BIND_YUANBAO = 2,
         BindYuanBao = 2,
@@ -142,7 +144,7 @@ namespace Shark
         TIAN_YU = 59,
         MONEYTYPE_VITALITY = 60,
         VITALITY = 60,
-        MONEYTYPE_VOUCHERLIMIT = 61,
+        MONEYTYPE_VOUCHERLIMIT = 83,
         MONEYTYPE_WARPETEXP = 62,
         MONEYTYPE_WORLDCUPPOINT = 63,
         MONEYTYPE_XIANYUZHIYI1 = 64,
@@ -150,11 +152,11 @@ namespace Shark
         MONEYTYPE_XIANYUZHIYI3 = 66,
         MONEYTYPE_XIANYUZHIYI4 = 67,
         MONEYTYPE_YILUOZHANJINGPOINT = 68,
-        MONEYTYPE_YUANBAO = 69,
-        MONEY_YUANBAO = 69,
-        MoneyType_YuanBao = 69,
-        MoneyType_yuanbao = 69,
-        YUANBAO = 69,
+        MONEYTYPE_YUANBAO = 1,
+        MONEY_YUANBAO = 1,
+        MoneyType_YuanBao = 1,
+        MoneyType_yuanbao = 1,
+        YUANBAO = 1,
         MONEYTYPE_ZHANJIAMONEY = 70,
         MONEYTYPE_ZHUANJING = 71,
         MONEY_CHIP = 72,
