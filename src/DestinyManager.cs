@@ -64,6 +64,21 @@ public class DestinyManager
         m_CultureData[msg.CultureId] = new List<int>(msg.DestinyCultureList);
     }
 
+    /// <summary>A node's level after a level-up ask: it replaces the node's entry in the server data.</summary>
+    public void OnLevelUp(SMDDestinyLevelUpData data)
+    {
+        if (destinyServerData == null)
+        {
+            destinyServerData = new SMDDestinyData();
+        }
+        SMDDestinyLevelUpData old = GetLevelUpData(data.Id);
+        if (old != null)
+        {
+            destinyServerData.DestinyLevelUpData.Remove(old);
+        }
+        destinyServerData.DestinyLevelUpData.Add(data);
+    }
+
     private SMDDestinyLevelUpData GetLevelUpData(int nId)
     {
         if (destinyServerData == null)

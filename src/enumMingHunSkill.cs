@@ -1,4 +1,5 @@
+/// <summary>The natal chart's skill slots: five (DestinyUI_NatalChart's skillParentArr and its five passive skills).</summary>
 public enum enumMingHunSkill
 {
-    Max = 0,
+    Max = 5,
 }
