@@ -1,5 +1,10 @@
+using System;
+using System.IO;
 using System.Reflection;
+using System.Threading;
+using Shark;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
 /// A new start in this test process, after another test may have run a game: the first screen's
@@ -16,5 +21,67 @@ static class GameStart
         CEventManager.Instance.Clear();
         typeof(Utils).GetField("nextPayTime", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0f);
         typeof(TimerManager).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    /// <summary>Runs frames until cond holds, at most maxFrames; fails the test if it never does.</summary>
+    public static void RunUntil(Func<bool> cond, int maxFrames)
+    {
+        for (int i = 0; i < maxFrames && !cond(); i++) { EngineHost.RunFrame(); Thread.Sleep(2); }
+        Assert.True(cond());
+    }
+
+    /// <summary>The object's path from its root, as Click and Screen name it.</summary>
+    public static string PathOf(GameObject go)
+    {
+        string path = go.name;
+        for (Transform t = go.transform.parent; t != null; t = t.parent)
+            path = t.name + "/" + path;
+        return path;
+    }
+}
+
+/// <summary>
+/// The README start in one test: the server stand-in with a script, the first scene as the Player
+/// makes it, the account typed into the login UI, until the main UI shows. Disposing it ends the play.
+/// </summary>
+sealed class Play : IDisposable
+{
+    public readonly GameServer.Server Server;
+    /// <summary>The server's script file: what a test writes here later is read at the next ask.</summary>
+    public readonly string Script = Path.GetTempFileName();
+
+    public Play(string account, string script = "")
+    {
+        GameStart.Reset();
+        File.WriteAllText(Script, script);
+        Server = new GameServer.Server(0, Script);
+        Server.Start();
+        Environment.SetEnvironmentVariable("GAME_SERVER_PORT", Server.Port.ToString());
+        GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
+        uiRoot.AddComponent<UIRoot>();
+        GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
+        scene.transform.SetParent(uiRoot.transform);
+        scene.SetActive(false);
+        scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
+        scene.SetActive(true);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
+        EngineHost.Type("UI Root/BaseUIRoot/LoginUI/m_lstGameObj/0", account);
+        EngineHost.Click("UI Root/BaseUIRoot/LoginUI/m_lstUIButton/0");
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MainUI) != null && !LoadingWindow.IsLoading, 1200);
+    }
+
+    /// <summary>How many messages of that class the server has received.</summary>
+    public int Received(string name)
+    {
+        lock (Server.Received)
+            return Server.Received.FindAll(m => m == name).Count;
+    }
+
+    public void Dispose()
+    {
+        NetworkSystem.Instance.Reset(true);
+        Server.Stop();
+        Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
+        File.Delete(Script);
     }
 }
