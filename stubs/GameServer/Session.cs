@@ -314,7 +314,7 @@ namespace GameServer
             data.RuneData.RuneBagList.Add(new SMDRuneDataUnit { Guid = 1, Id = 1, Level = 1 });
             data.BloodData = new SMDBloodData { Level = 1 };
             data.BenYuanData = new SMDBenYuanData();
-            data.BenYuanData.BagList.Add(new SMDBenYuanItemUnit { Guid = 1, Id = 1, Level = 1 });
+            data.BenYuanData.BagList.Add(new SMDBenYuanItemUnit { Guid = 1, Id = 104000001, Level = 1 });
             data.JiLingData = new SMDJiLingData { JiLingAttrPercent = 1, WuHunJiLingData = new SMDWuHunJiLingData { WuHunLevel = 1 } };
             data.ArtifactData = new SMDArtifactData();
             data.ArtifactData.ArtifactList.Add(new SMDArtifactUnit { Id = 1, Level = 1 });
