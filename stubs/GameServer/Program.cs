@@ -182,7 +182,8 @@ namespace GameServer
         /// The script's messages, one a line: a message class name of the Shark namespace, then its
         /// fields as JSON; "wait SECONDS" holds the rest back that long (a TimeSpan in the list).
         /// Blank lines and lines starting with # are skipped. A line "on CG_Xxx ..." is a reply: it is
-        /// read only for the client's message named (reply), the others only without.
+        /// read only for the client's message named (reply), the others only without. A paid billing
+        /// answer is refused: logged, not sent.
         /// </summary>
         public List<object> ReadScript(string reply = null)
         {
@@ -221,7 +222,13 @@ namespace GameServer
                 }
                 try
                 {
-                    list.Add(JsonConvert.DeserializeObject(json.Length == 0 ? "{}" : json, type));
+                    object msg = JsonConvert.DeserializeObject(json.Length == 0 ? "{}" : json, type);
+                    if (IsPaid(msg))
+                    {
+                        Log("script: refused " + line + ": the server answers every pay unpaid");
+                        continue;
+                    }
+                    list.Add(msg);
                 }
                 catch (JsonException ex)
                 {
@@ -229,6 +236,16 @@ namespace GameServer
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// A billing answer that the client takes as paid: a result of 0 (GCBillingCallbackRetHandler,
+        /// GCPaymentVerifyRetHandler).
+        /// </summary>
+        static bool IsPaid(object msg)
+        {
+            return (msg is GC_BillingCallback_Ret && ((GC_BillingCallback_Ret)msg).Result == 0)
+                || (msg is GC_PaymentVerify_Ret && ((GC_PaymentVerify_Ret)msg).Result == 0);
         }
 
         /// <summary>
