@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Shark;
 using UnityEngine;
 using Xunit;
@@ -8,61 +7,71 @@ using Xunit;
 [Collection("engine")]
 public class BillingPayTests
 {
-    const string FlashSaleBuy = "UI Root/PopUIRoot/XianShiMiaoSha2/m_lstUIButton/1";
+    const string Coins = "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n";
 
-    static void RunUntil(Func<bool> cond, int maxFrames)
+    /// <summary>The recharge window, as a money bar's "+" opens it (UiMoneyOpt.OnAddYuanBaoBtnClick); its 60-yuanbao tier.</summary>
+    static Func<GameObject> OpenRecharge()
     {
-        for (int i = 0; i < maxFrames && !cond(); i++) { EngineHost.RunFrame(); Thread.Sleep(2); }
-        Assert.True(cond());
+        GameStart.RunUntil(() => GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao() == 20, 300);
+        UIManager.ShowUI(UIInfo.RMBRechargeMainPanel);
+        Func<GameObject> tier = () =>
+        {
+            GameObject grid = EngineHost.Find("UI Root/PopUIRoot/RMBRechargeLogic/m_lstGameObj/1");
+            for (int i = 0; grid != null && i < grid.transform.childCount; i++)
+            {
+                GameObject row = grid.transform.GetChild(i).gameObject;
+                if (row.activeInHierarchy
+                    && row.transform.Find("m_lstLabel/1").GetComponent<UILabel>().text == "60元宝")
+                    return row;
+            }
+            return null;
+        };
+        GameStart.RunUntil(() => tier() != null, 300);
+        EngineHost.RunFrames(30);
+        return tier;
     }
 
-    [Fact]
-    public void AFlashSaleBuyIsAnsweredUnpaidAndGivesNothing()
+    [Theory]
+    [InlineData("")]
+    // A paid billing answer in the server's script is refused (the server logs it), the pay still ends unpaid.
+    [InlineData("on CG_BillingCallback_Ask GC_BillingCallback_Ret {\"Result\": 0}\n")]
+    public void ARechargeTierClickIsAnsweredUnpaidAndGivesNothing(string paidLine)
     {
-        GameStart.Reset();
-        string script = Path.GetTempFileName();
-        File.WriteAllText(script, "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n");
-        var server = new GameServer.Server(0, script);
-        server.Start();
-        Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
+        var console = new StringWriter();
+        TextWriter stdout = Console.Out;
+        Console.SetOut(TextWriter.Synchronized(console));
         try
         {
-            GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
-            uiRoot.AddComponent<UIRoot>();
-            GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
-            scene.transform.SetParent(uiRoot.transform);
-            scene.SetActive(false);
-            scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
-            scene.SetActive(true);
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
-            EngineHost.Type("UI Root/BaseUIRoot/LoginUI/m_lstGameObj/0", "buyer");
-            EngineHost.Click("UI Root/BaseUIRoot/LoginUI/m_lstUIButton/0");
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MainUI) != null && !LoadingWindow.IsLoading, 1200);
-            RunUntil(() => { lock (server.Received) return server.Received.Contains("CG_ENTER_SCENE_OK"); }, 600);
+            using var play = new Play("payer", Coins + paidLine);
             var pool = GameManager.gameManager.PlayerDataPool;
-            RunUntil(() => pool.Money.GetMoney_YuanBao() == 20, 300);
+            var tier = OpenRecharge();
             int items = pool.BackPack.ItemList.Count;
-
-            // As the flash sale's entry on the main UI opens it (XianShiMiaoSha2Enter.OnOpenBtnClick).
-            UIManager.ShowUI(UIInfo.XianShiMiaoSha2);
-            RunUntil(() => EngineHost.Find(FlashSaleBuy) != null && EngineHost.Find(FlashSaleBuy).activeInHierarchy, 300);
-            EngineHost.RunFrames(30);
-            EngineHost.Click(FlashSaleBuy);
+            tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
             // The SDK's answer is pending until the server acknowledges it.
             Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
-            RunUntil(() => !PlayerPreferenceData.BillingCallback.Contains("orderid"), 600);
-            lock (server.Received)
-                Assert.Contains("CG_BillingCallback_Ask", server.Received);
+            GameStart.RunUntil(() => !PlayerPreferenceData.BillingCallback.Contains("orderid"), 600);
+            Assert.True(play.Received("CG_BillingCallback_Ask") > 0);
             Assert.Equal(20, pool.Money.GetMoney_YuanBao());
             Assert.Equal(0, pool.VipLvl);
             Assert.Equal(items, pool.BackPack.ItemList.Count);
+            Assert.Equal(paidLine != "", console.ToString().Contains("[server] script: refused GC_BillingCallback_Ret"));
         }
         finally
         {
-            NetworkSystem.Instance.Reset(true);
-            server.Stop();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
-            File.Delete(script);
+            Console.SetOut(stdout);
         }
+    }
+
+    [Fact]
+    public void ASecondPayWithinTwoSecondsIsRefusedWithTheCodesTip()
+    {
+        using var play = new Play("payer", Coins);
+        var tier = OpenRecharge();
+        tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
+        // A second buy within 2 s (past the button's 0.3 s click guard) is refused with the code's tip (Utils.Pay).
+        EngineHost.RunFrames(15);
+        tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        GameStart.RunUntil(() => EngineHost.Screen().Contains(StrDictionary.GetClientDictionaryString(711002)), 600);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Shark;
@@ -21,6 +22,31 @@ static class GameStart
         CEventManager.Instance.Clear();
         typeof(Utils).GetField("nextPayTime", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0f);
         typeof(TimerManager).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    /// <summary>The first scene as the Player makes it, run until the login UI shows.</summary>
+    public static void FirstScene()
+    {
+        GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
+        uiRoot.AddComponent<UIRoot>();
+        GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
+        scene.transform.SetParent(uiRoot.transform);
+        scene.SetActive(false);
+        scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
+        scene.SetActive(true);
+        RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
+    }
+
+    /// <summary>Writes a message as the server frames it: a varint length, then the opcode and protobuf.</summary>
+    public static void WriteFrame(NetworkStream s, object msg)
+    {
+        byte[] payload = ProtoNetSerializeHelper.Encode(msg);
+        var ms = new MemoryStream();
+        uint v = (uint)payload.Length;
+        while (v >= 0x80) { ms.WriteByte((byte)(v | 0x80)); v >>= 7; }
+        ms.WriteByte((byte)v);
+        ms.Write(payload, 0, payload.Length);
+        s.Write(ms.ToArray(), 0, (int)ms.Length);
     }
 
     /// <summary>Runs frames until cond holds, at most maxFrames; fails the test if it never does.</summary>
@@ -57,14 +83,7 @@ sealed class Play : IDisposable
         Server = new GameServer.Server(0, Script);
         Server.Start();
         Environment.SetEnvironmentVariable("GAME_SERVER_PORT", Server.Port.ToString());
-        GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
-        uiRoot.AddComponent<UIRoot>();
-        GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
-        scene.transform.SetParent(uiRoot.transform);
-        scene.SetActive(false);
-        scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
-        scene.SetActive(true);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
+        GameStart.FirstScene();
         EngineHost.Type("UI Root/BaseUIRoot/LoginUI/m_lstGameObj/0", account);
         EngineHost.Click("UI Root/BaseUIRoot/LoginUI/m_lstUIButton/0");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MainUI) != null && !LoadingWindow.IsLoading, 1200);

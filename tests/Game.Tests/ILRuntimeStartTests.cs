@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -14,14 +12,7 @@ public class ILRuntimeStartTests
         Environment.SetEnvironmentVariable(GameLoadBase.UseILRuntimeSetting, "1");
         try
         {
-            GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
-            uiRoot.AddComponent<UIRoot>();
-            GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
-            scene.transform.SetParent(uiRoot.transform);
-            scene.SetActive(false);
-            scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
-            scene.SetActive(true);
-            for (int i = 0; i < 1200 && UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) == null; i++) { EngineHost.RunFrame(); Thread.Sleep(2); }
+            GameStart.FirstScene();
         }
         finally
         {

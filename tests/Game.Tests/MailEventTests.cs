@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Threading;
 using Shark;
 using UnityEngine;
 using Xunit;
@@ -10,56 +7,25 @@ public class MailEventTests
 {
     const string Slot = "UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/6/EventQueue/m_lstGameObj/0/0";
 
-    static void RunUntil(Func<bool> cond, int maxFrames)
-    {
-        for (int i = 0; i < maxFrames && !cond(); i++) { EngineHost.RunFrame(); Thread.Sleep(2); }
-        Assert.True(cond());
-    }
-
     // A new mail shows the event queue's mail icon (queue type 5); the icon opens the mail window,
     // which lists the mail, and taking its attachment sends CG_GetMailAttachment (the server's
     // answer renames the mail).
     [Fact]
     public void NewMailIconOpensTheListAndTakingAnAttachmentAsks()
     {
-        GameStart.Reset();
-        string script = Path.GetTempFileName();
         string mail = "{\"MailGuid\": 501, \"Title\": \"%\", \"Content\": \"A gift\", \"MailState\": 1, \"AttachmentNum\": 1, \"Attachments\": [{\"MailAttachmentType\": 1, \"Money\": 100}]}";
-        File.WriteAllText(script, "on CG_ENTER_SCENE_OK GC_Sync_MailData {\"Type\": 1, \"Mails\": [" + mail.Replace("%", "Welcome") + "]}\n"
+        using var play = new Play("hero", "on CG_ENTER_SCENE_OK GC_Sync_MailData {\"Type\": 1, \"Mails\": [" + mail.Replace("%", "Welcome") + "]}\n"
             + "on CG_ENTER_SCENE_OK GC_NewMailNotify {\"Result\": 0}\n"
             + "on CG_GetMailAttachment GC_Sync_MailData {\"Type\": 2, \"Mails\": [" + mail.Replace("%", "Taken") + "]}\n");
-        var server = new GameServer.Server(0, script);
-        server.Start();
-        Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
-        try
-        {
-            GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
-            uiRoot.AddComponent<UIRoot>();
-            GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
-            scene.transform.SetParent(uiRoot.transform);
-            scene.SetActive(false);
-            scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
-            scene.SetActive(true);
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
-            EngineHost.Type("UI Root/BaseUIRoot/LoginUI/m_lstGameObj/0", "hero");
-            EngineHost.Click("UI Root/BaseUIRoot/LoginUI/m_lstUIButton/0");
-            RunUntil(() => EngineHost.Screen().Contains(Slot + "/Sprite  [UISprite: MailAlert]"), 3000);
+        GameStart.RunUntil(() => EngineHost.Screen().Contains(Slot + "/Sprite  [UISprite: MailAlert]"), 3000);
 
-            EngineHost.Click(Slot);
-            RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/MailUI/m_lstGameObj/3/501") != null, 300);
-            Assert.Contains("MailUI/m_lstGameObj/3/501/m_lstGameObj/0  [UILabel: Welcome]", EngineHost.Screen());
-            EngineHost.RunFrames(20);
-            EngineHost.Click("UI Root/PopUIRoot/MailUI/m_lstGameObj/3/501");
-            EngineHost.RunFrames(20);
-            EngineHost.Click("UI Root/PopUIRoot/MailUI/m_lstUIButton/0");
-            RunUntil(() => EngineHost.Screen().Contains("MailUI/m_lstGameObj/3/501/m_lstGameObj/0  [UILabel: Taken]"), 600);
-        }
-        finally
-        {
-            NetworkSystem.Instance.Reset(true);
-            server.Stop();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
-            File.Delete(script);
-        }
+        EngineHost.Click(Slot);
+        GameStart.RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/MailUI/m_lstGameObj/3/501") != null, 300);
+        Assert.Contains("MailUI/m_lstGameObj/3/501/m_lstGameObj/0  [UILabel: Welcome]", EngineHost.Screen());
+        EngineHost.RunFrames(20);
+        EngineHost.Click("UI Root/PopUIRoot/MailUI/m_lstGameObj/3/501");
+        EngineHost.RunFrames(20);
+        EngineHost.Click("UI Root/PopUIRoot/MailUI/m_lstUIButton/0");
+        GameStart.RunUntil(() => EngineHost.Screen().Contains("MailUI/m_lstGameObj/3/501/m_lstGameObj/0  [UILabel: Taken]"), 600);
     }
 }

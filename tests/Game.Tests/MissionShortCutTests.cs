@@ -1,4 +1,3 @@
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -9,17 +8,6 @@ using Xunit;
 [Collection("engine")]
 public class MissionShortCutTests
 {
-    static void WriteFrame(NetworkStream s, object msg)
-    {
-        byte[] payload = ProtoNetSerializeHelper.Encode(msg);
-        var ms = new MemoryStream();
-        uint v = (uint)payload.Length;
-        while (v >= 0x80) { ms.WriteByte((byte)(v | 0x80)); v >>= 7; }
-        ms.WriteByte((byte)v);
-        ms.Write(payload, 0, payload.Length);
-        s.Write(ms.ToArray(), 0, (int)ms.Length);
-    }
-
     [Fact]
     public void APushedMissionAppearsInTheMissionList()
     {
@@ -40,7 +28,7 @@ public class MissionShortCutTests
             using var server = listener.AcceptTcpClient();
             var add = new GC_AddMission();
             add.missionUnit = new SMDMissionUnit { MissionId = 1, State = (int)EMission_State.eMS_Finished };
-            WriteFrame(server.GetStream(), add);
+            GameStart.WriteFrame(server.GetStream(), add);
 
             for (int i = 0; i < 300 && !GameManager.gameManager.MissionManager.IsHaveMission(1); i++) { NetworkSystem.Instance.Tick(); Thread.Sleep(10); }
             EngineHost.RunFrames(1);

@@ -18,17 +18,6 @@ public class NetworkSystemTests
         return buf;
     }
 
-    internal static void WriteFrame(NetworkStream s, object msg)
-    {
-        byte[] payload = ProtoNetSerializeHelper.Encode(msg);
-        var ms = new MemoryStream();
-        uint v = (uint)payload.Length;
-        while (v >= 0x80) { ms.WriteByte((byte)(v | 0x80)); v >>= 7; }
-        ms.WriteByte((byte)v);
-        ms.Write(payload, 0, payload.Length);
-        s.Write(ms.ToArray(), 0, (int)ms.Length);
-    }
-
     [Fact]
     public void ConnectsSendsAndDispatchesToHandler()
     {
@@ -53,7 +42,7 @@ public class NetworkSystemTests
             Assert.Equal(7, got.channelId);
 
             // server -> client: GC_LOGIN_RET is handled by VRPG.Packets.Login.GCLoginRetHandler (first commit)
-            WriteFrame(ss, new GC_LOGIN_RET { result = 0, validateresult = 0, session = "S-42" });
+            GameStart.WriteFrame(ss, new GC_LOGIN_RET { result = 0, validateresult = 0, session = "S-42" });
             for (int i = 0; i < 300 && !NetworkSystem.Instance.IsLogin; i++) { NetworkSystem.Instance.Tick(); Thread.Sleep(10); }
             Assert.True(NetworkSystem.Instance.IsLogin);
             Assert.Equal("S-42", NetworkSystem.Instance.Session);

@@ -20,7 +20,7 @@ public class SceneObjectTests
             NetworkSystem.Instance.Init();
             NetworkSystem.Instance.ConnectServer("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
             using var server = listener.AcceptTcpClient();
-            NetworkSystemTests.WriteFrame(server.GetStream(), new GC_CREATE_NPC { serverId = 31, dataId = 1, posX = 12, posZ = 7, name = "Village Elder" });
+            GameStart.WriteFrame(server.GetStream(), new GC_CREATE_NPC { serverId = 31, dataId = 1, posX = 12, posZ = 7, name = "Village Elder" });
 
             Obj_NPC npc = null;
             for (int i = 0; i < 300 && npc == null; i++)

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -9,17 +8,6 @@ using Xunit;
 [Collection("engine")]
 public class ServerItemMessagesTests
 {
-    static void WriteFrame(NetworkStream s, object msg)
-    {
-        byte[] payload = ProtoNetSerializeHelper.Encode(msg);
-        var ms = new MemoryStream();
-        uint v = (uint)payload.Length;
-        while (v >= 0x80) { ms.WriteByte((byte)(v | 0x80)); v >>= 7; }
-        ms.WriteByte((byte)v);
-        ms.Write(payload, 0, payload.Length);
-        s.Write(ms.ToArray(), 0, (int)ms.Length);
-    }
-
     [Fact]
     public void PushedItemMessagesFillTheBag()
     {
@@ -36,12 +24,12 @@ public class ServerItemMessagesTests
 
             var list = new GC_ItemList();
             list.m_lstComItemInBag.Add(new SMDComItem { ItemGuid = 101, ItemId = 20100001, ItemCount = 5 });
-            WriteFrame(ss, list);
+            GameStart.WriteFrame(ss, list);
             var add = new GC_Add_ITEM();
             add.m_lstComItem.Add(new SMDComItem { ItemGuid = 103, ItemId = 20100002, ItemCount = 3 });
             add.m_lstEquip.Add(new SMDEquipItem { ItemGuid = 104, ItemId = 10100002 });
-            WriteFrame(ss, add);
-            WriteFrame(ss, new GC_Delet_ITEM { m_nItemGuid = 101, m_nItemCount = 2 });
+            GameStart.WriteFrame(ss, add);
+            GameStart.WriteFrame(ss, new GC_Delet_ITEM { m_nItemGuid = 101, m_nItemCount = 2 });
 
             CItemContainer bag = GameManager.gameManager.PlayerDataPool.BackPack;
             for (int i = 0; i < 300 && (bag.ItemList.Count < 3 || bag.GetItemByGuid(101).ItemCount != 3); i++) { NetworkSystem.Instance.Tick(); Thread.Sleep(10); }

@@ -1,51 +1,16 @@
 using System;
-using System.IO;
-using System.Threading;
 using Shark;
-using UnityEngine;
 using Xunit;
 
 [Collection("engine")]
 public class UserBaseDataTests
 {
-    static void RunUntil(Func<bool> cond, int maxFrames)
-    {
-        for (int i = 0; i < maxFrames && !cond(); i++) { EngineHost.RunFrame(); Thread.Sleep(2); }
-        Assert.True(cond());
-    }
-
     /// <summary>Starts the game against a server with this script, logs in and runs check.</summary>
     static void LogIn(string scriptText, Action check)
     {
-        GameStart.Reset();
-        string script = Path.GetTempFileName();
-        File.WriteAllText(script, scriptText);
-        var server = new GameServer.Server(0, script);
-        server.Start();
-        Environment.SetEnvironmentVariable("GAME_SERVER_PORT", server.Port.ToString());
-        try
-        {
-            GameObject uiRoot = EngineHost.CreateScenePlaceholder("UIRoot");
-            uiRoot.AddComponent<UIRoot>();
-            GameObject scene = EngineHost.CreateScenePlaceholder("UpdateUI");
-            scene.transform.SetParent(uiRoot.transform);
-            scene.SetActive(false);
-            scene.AddComponent<UpdateUILogic>().m_UIRoot = uiRoot.transform;
-            scene.SetActive(true);
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
-            EngineHost.Type("UI Root/BaseUIRoot/LoginUI/m_lstGameObj/0", "based");
-            EngineHost.Click("UI Root/BaseUIRoot/LoginUI/m_lstUIButton/0");
-            RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MainUI) != null && !LoadingWindow.IsLoading, 1200);
-            RunUntil(() => GameManager.gameManager.PlayerDataPool.TotalBagSize > 0, 600);
-            check();
-        }
-        finally
-        {
-            NetworkSystem.Instance.Reset(true);
-            server.Stop();
-            Environment.SetEnvironmentVariable("GAME_SERVER_PORT", null);
-            File.Delete(script);
-        }
+        using var play = new Play("based", scriptText);
+        GameStart.RunUntil(() => GameManager.gameManager.PlayerDataPool.TotalBagSize > 0, 600);
+        check();
     }
 
     [Fact]
@@ -73,7 +38,7 @@ public class UserBaseDataTests
         LogIn("wait 1\nGC_SyncFriends {\"Friends\": {\"Friends\": [{\"Group\": 5, \"Member\": {\"Guid\": 99, \"Name\": \"Alice\"}}, {\"Group\": 0, \"Member\": {\"Guid\": 98, \"Name\": \"Bob\"}}]}}\n", () =>
         {
             FriendManager friends = GameManager.gameManager.FriendManager;
-            RunUntil(() => friends.FriendDict.Count == 2, 300);
+            GameStart.RunUntil(() => friends.FriendDict.Count == 2, 300);
             Assert.True(friends.IsBlackList(99));
             Assert.False(friends.IsFriendByGroup(99));
             Assert.True(friends.IsFriendByGroup(98));
