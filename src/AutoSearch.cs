@@ -47,17 +47,12 @@ public class AutoSearch
     public bool IsAutoSearching { get; set; }
 
     private AutoSearchPoint m_EndPoint;
-    private bool m_bUseMount;
     private bool m_bUseFly;
     private float m_fStopRange = 2f;
     private PathSearchDelegate m_Callback;
     private object[] m_CallbackParam;
     private bool m_bWalking = false;
 
-    public AutoSearchPoint EndPoint { get { return m_EndPoint; } }
-    public bool UseMount { get { return m_bUseMount; } }
-    /// <summary>Flying is wanted for this path; cleared when the server refuses the fly state.</summary>
-    public bool UseFly { get { return m_bUseFly; } }
 
     public void BuildPath(AutoSearchPoint endPoint, bool bUseMount = false, bool bUseFly = false, float fStopRange = 2f,
         PathSearchDelegate callback = null, params object[] param)
@@ -68,7 +63,6 @@ public class AutoSearch
             return;
         }
         m_EndPoint = endPoint;
-        m_bUseMount = bUseMount;
         m_bUseFly = bUseFly;
         m_fStopRange = fStopRange > 0f ? fStopRange : 2f;
         m_Callback = callback;
@@ -234,7 +228,6 @@ public class AutoSearch
         m_Callback = null;
         m_CallbackParam = null;
         m_bWalking = false;
-        m_bUseMount = false;
         m_bUseFly = false;
         SceneCached.Clear();
     }

@@ -90,7 +90,6 @@ public class CardGameData
     }
 
     public void SetJiBanLevel(int nJiBanId, int nLevel) { m_JiBanLevel[nJiBanId] = nLevel; }
-    public void SetLightened(int nPictureId) { m_LightenedPictures.Add(nPictureId); }
 
     /// <summary>Keeps the new score; LastCardScoreAdd is what was gained, for a tip unless bNoTip.</summary>
     public void UpdateCardScore(int nScore, bool bNoTip)

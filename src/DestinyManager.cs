@@ -48,17 +48,6 @@ public class DestinyManager
         destinyServerData = data;
     }
 
-    public void OnTemper(GC_DestinyTemper msg)
-    {
-        List<int> cur;
-        if (m_TemperData.TryGetValue(msg.TemperId, out cur))
-        {
-            m_PreviousTemperData[msg.TemperId] = new List<int>(cur);
-        }
-        m_TemperData[msg.TemperId] = new List<int>(msg.DestinyTemperList);
-        m_TemperResult[msg.TemperId] = new List<int>(msg.RandomResultList);
-    }
-
     public void OnCulture(GC_DestinyCulture msg)
     {
         m_CultureData[msg.CultureId] = new List<int>(msg.DestinyCultureList);

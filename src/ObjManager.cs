@@ -121,14 +121,6 @@ public class ObjManager : Singleton<ObjManager>
         }
     }
 
-    /// <summary>
-    /// Keeps the init data of a character that is not shown yet.
-    /// </summary>
-    public void AddShowingInitData(Obj_Init_Data initData)
-    {
-        m_ShowingInitData[initData.m_ServerID] = initData;
-    }
-
     public Obj_Init_Data GetInitDataFromShowingNpc(int nServerId)
     {
         Obj_Init_Data data;

@@ -65,11 +65,6 @@ public class QQGameData
     /// <summary>Ids of the DaWanKa level rewards (Tab_QQDaWanKaReward) already taken.</summary>
     public HashSet<int> TakenDaWanKaRewards = new HashSet<int>();
 
-    public void SetDaWanKaRewardTaken(int nRewardId)
-    {
-        TakenDaWanKaRewards.Add(nRewardId);
-    }
-
     /// <summary>0: the reward's level is not reached, 1: it can be taken, 2: it was taken.</summary>
     public int CheckGetDaWanKaReward(Tab_QQDaWanKaReward reward)
     {

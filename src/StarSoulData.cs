@@ -192,12 +192,6 @@ public class StarSoulData
 
     #region star sky skills
 
-    public void SetStarSkySkill(int nSkinId, int nSkillExId, int nLevel)
-    {
-        m_StarSkySkillEx[nSkinId] = nSkillExId;
-        m_StarSkySkillLevel[nSkinId] = nLevel;
-    }
-
     public int GetSkillExId(int nSkinId, int nMenPai)
     {
         int ex;

@@ -22,8 +22,6 @@ public class WarPetData
     public const int GOOD_QUALITY = 4;
 
     // Tab_WarPetItemDecompose.Type values.
-    public const int DECOMPOSE_TALENT = 1;
-    public const int DECOMPOSE_SKILL = 2;
     public const int DECOMPOSE_FRAG = 3;
     public const int DECOMPOSE_EXP = 4;
 
@@ -105,19 +103,6 @@ public class WarPetData
         }
     }
 
-    public void AddBagEquip(SMDWarPetEquipData equip)
-    {
-        if (equip == null)
-            return;
-        RemoveBagEquip(equip.Guid);
-        BagEquipList.Add(equip);
-    }
-
-    public void RemoveBagEquip(long equipGuid)
-    {
-        BagEquipList.RemoveAll(x => x.Guid == equipGuid);
-    }
-
     public void UpdateTacticalData(SMDWarPetArrayData data)
     {
         if (data == null)
@@ -134,14 +119,6 @@ public class WarPetData
         long left = endTime - ServerTimeHelper.CurServerTime;
         WarpetSkillCding = left > 0;
         CDTimeDiff = left > 0 ? left : 1;
-    }
-
-    public void SetRongLianData(List<int> itemIds)
-    {
-        RongLianItemID.Clear();
-        if (itemIds != null)
-            RongLianItemID.AddRange(itemIds);
-        UpdateRongLianData = true;
     }
 
     public void ClearRongLianData()

@@ -18,7 +18,6 @@ namespace Games.FakeObject
         private GameObject m_WeaponObj = null;
         private ObjAnimModel m_ObjAnim = null;
         private Tab_FakeObject m_FakeObjectById = null;
-        private GameDefine_Globe.EFakeObjType m_FakeObjType = GameDefine_Globe.EFakeObjType.MainPlayer;
         private bool m_bHide = false;
 
         public int MountID = -1;
@@ -33,7 +32,6 @@ namespace Games.FakeObject
         public GameObject FakeObjModel { get { return m_FakeObjModel; } }
         public GameObject MountObj { get { return m_MountObj; } }
         public ObjAnimModel ObjAnim { get { return m_ObjAnim; } }
-        public GameDefine_Globe.EFakeObjType FakeObjType { get { return m_FakeObjType; } }
 
         /// <summary>
         /// Builds the model for fake object nFakeObjId under parent. Returns false when the table
@@ -65,7 +63,6 @@ namespace Games.FakeObject
 
             CleanUp();
             m_FakeObjectById = tab;
-            m_FakeObjType = eType;
             WingId = nWingId;
             MenPai = myMenPai;
             BgType = eBgType;

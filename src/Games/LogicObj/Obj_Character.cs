@@ -424,11 +424,6 @@ namespace Games.LogicObj
             return m_bIsBorning;
         }
 
-        public void SetBorning(bool bBorning)
-        {
-            m_bIsBorning = bBorning;
-        }
-
         public virtual bool OnDie(bool bAttack, bool bCanPlayDeathAnim = true, float attackFlyRange = 0, int attackFlyTime = 0)
         {
             SetDie(true);
