@@ -550,16 +550,16 @@ public class ComponentBase
     #endregion
 
 
-    /// <summary>
-    /// 激活或关闭
-    /// </summary>
-    /// <param name="b"></param>
     /// <summary>Destroys a Unity object at the end of the frame, as MonoBehaviour.Destroy does.</summary>
     public static void Destroy(UnityEngine.Object obj)
     {
         UnityEngine.Object.Destroy(obj);
     }
 
+    /// <summary>
+    /// 激活或关闭
+    /// </summary>
+    /// <param name="b"></param>
     public void SetRootObjActive(bool b)
     {
         if (gameObject != null)

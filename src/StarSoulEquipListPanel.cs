@@ -104,7 +104,7 @@ public class StarSoulEquipListPanel : ComponentBase
         for (int i = 0; i < count; i++)
         {
             item = list[i];
-            if (item.GetClass() != 17) // 星魂类道具（同 StarSoulRongLianPanel）
+            if (item.GetClass() != Item.EType.StarSoul)
             {
                 continue;
             }

@@ -131,9 +131,7 @@ public class TimerManager
         // frame.
         for (; cacheUpdateIdx < timerList_Frame.Count; cacheUpdateIdx++)
         {
-            // As ComponentBase.ProcessUpdate: an inactive object's component does not update.
-            if (timerList_Frame[cacheUpdateIdx].gameObject && timerList_Frame[cacheUpdateIdx].gameObject.activeSelf)
-                timerList_Frame[cacheUpdateIdx].Update();
+            timerList_Frame[cacheUpdateIdx].Update();
         }
         // Keeps the index inside the list when entries were removed; an empty list resets it to 0.
         cacheUpdateIdx = timerList_Frame.Count > 0 ? cacheUpdateIdx % timerList_Frame.Count : 0;
@@ -145,8 +143,7 @@ public class TimerManager
         {
             for (int i = 0; i < timerList_OneThousand.Count; i++)
             {
-                if (timerList_OneThousand[i].gameObject && timerList_OneThousand[i].gameObject.activeSelf)
-                    timerList_OneThousand[i].Update();
+                timerList_OneThousand[i].Update();
             }
             checkTime_OneThousand = 0f;
         }
