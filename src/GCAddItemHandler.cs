@@ -25,5 +25,9 @@ public class GCAddItemHandler
             backPack.AddItem(vMsg.m_lstEquip[i]);
             CEventManager.Instance.FireEvent<CItem>(EEventType.Event_AddItem, backPack.GetItemByGuid(vMsg.m_lstEquip[i].ItemGuid));
         }
+        if (Singleton<ObjManager>.Instance.MainPlayer != null)
+        {
+            Singleton<ObjManager>.Instance.MainPlayer.OnItemChange();
+        }
     }
 }

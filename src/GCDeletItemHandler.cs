@@ -14,5 +14,9 @@ public class GCDeletItemHandler
 
         GameManager.gameManager.PlayerDataPool.BackPack.DeleteItem(vMsg.m_nItemGuid, vMsg.m_nItemCount);
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateAutoEquipUIAfterDeletItem, false);
+        if (Singleton<ObjManager>.Instance.MainPlayer != null)
+        {
+            Singleton<ObjManager>.Instance.MainPlayer.OnItemChange();
+        }
     }
 }

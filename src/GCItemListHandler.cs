@@ -37,5 +37,9 @@ public class GCItemListHandler
         }
 
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateTmpBagItem);
+        if (Singleton<ObjManager>.Instance.MainPlayer != null)
+        {
+            Singleton<ObjManager>.Instance.MainPlayer.OnItemChange();
+        }
     }
 }

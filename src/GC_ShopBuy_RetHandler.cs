@@ -13,5 +13,7 @@ public class GC_ShopBuy_RetHandler
             return;
 
         CEventManager.Instance.FireEvent<bool, int, int, int>(EEventType.Event_ShopBuy, vMsg.Succ, vMsg.shopBuyResult, vMsg.shopItemid, vMsg.shopItemLimitNum);
+        // The guardian window (379) redraws its buy states after its own buy.
+        CEventManager.Instance.FireEvent<bool>(EEventType.Event_ShouHuChangePanleInit, vMsg.Succ);
     }
 }

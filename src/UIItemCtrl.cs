@@ -50,6 +50,9 @@ public class UIItemCtrl : ComponentBase
     private bool m_OnlySelectOnClick = false;
     private UIAtlas m_RoleAtlas = null;
     private bool m_Inited = false;
+    private int m_NeedCount = -1;
+    private bool m_NeedShowOwn = true;
+    private bool m_NeedColor = false;
 
     public CItem Item
     {
@@ -154,6 +157,10 @@ public class UIItemCtrl : ComponentBase
         UIManager.SetLabel(m_ItemCount, ShowBit(BIT_COUNT) && m_Item.ItemCount > 1 ? GetBigValueString(m_Item.ItemCount, m_Item.ItemId) : "");
         UIManager.SetLabel(m_ItemName, ShowBit(BIT_NAME) && tab != null ? tab.Name : "");
         SetObjActive(m_Bind, ShowBit(BIT_BIND) && m_Item.BindFlag);
+        if (m_NeedCount >= 0)
+        {
+            SetNeedCount(m_NeedCount, m_NeedShowOwn, m_NeedColor);
+        }
         if (ShowBit(BIT_COMBAT) && FakeComabtValue > 0)
         {
             SetCombat(FakeComabtValue);
@@ -252,17 +259,21 @@ public class UIItemCtrl : ComponentBase
     }
 
     /// <summary>
-    /// Shows the owned count against nNeed ("own/need"); with bColor the own count is red when it
-    /// falls short.
+    /// Shows the item's count (the owned count its caller set) against nNeed ("own/need"); with
+    /// bColor the own count is red when it falls short. The need is kept, so an item set later by
+    /// ChangeItem shows it too.
     /// </summary>
     public void SetNeedCount(int nNeed, bool bShowOwn = true, bool bColor = false)
     {
         InitWidgets();
-        if (m_Item == null)
+        m_NeedCount = nNeed;
+        m_NeedShowOwn = bShowOwn;
+        m_NeedColor = bColor;
+        if (m_Item == null || m_Item.ItemId <= 0)
         {
             return;
         }
-        long own = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(m_Item.ItemId);
+        long own = m_Item.ItemCount;
         string text;
         if (!bShowOwn)
         {
