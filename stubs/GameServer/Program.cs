@@ -207,7 +207,7 @@ namespace GameServer
                 int sp = line.IndexOfAny(new char[] { ' ', '\t' });
                 string name = sp < 0 ? line : line.Substring(0, sp);
                 string json = sp < 0 ? "{}" : line.Substring(sp + 1).Trim();
-                if (name == "GC_UserBaseData" && reply == null)
+                if ((name == "GC_UserBaseData" || name == "GC_Sync_MissionList") && reply == null)
                     continue;
                 if (name == "wait")
                 {
@@ -249,18 +249,20 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The script's own lines "GC_UserBaseData {fields}" (not "on" lines) are not sent by
-        /// themselves: their fields go into the role's base data sent at login (a guild id, ...).
+        /// The script's own lines "GC_UserBaseData {fields}" and "GC_Sync_MissionList {fields}" (not
+        /// "on" lines) are not sent by themselves: their fields go into the role's base data or
+        /// mission data sent at login (a guild id, the missions, ...).
         /// </summary>
-        public void ApplyScriptBaseData(GC_UserBaseData data)
+        public void ApplyScriptFields(object data)
         {
             if (string.IsNullOrEmpty(m_ScriptFile))
                 return;
+            string name = data.GetType().Name + " ";
             foreach (string raw in File.ReadAllLines(m_ScriptFile))
             {
                 string line = raw.Trim();
-                if (line.StartsWith("GC_UserBaseData "))
-                    JsonConvert.PopulateObject(line.Substring("GC_UserBaseData ".Length), data);
+                if (line.StartsWith(name))
+                    JsonConvert.PopulateObject(line.Substring(name.Length), data);
             }
         }
 

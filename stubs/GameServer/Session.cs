@@ -19,6 +19,8 @@ namespace GameServer
         Role m_Role;
         // While the login's messages are made, their frames gather here and go out together.
         MemoryStream m_Batch;
+        // Set at login: the script starts once the client has entered the scene.
+        bool m_ScriptPending;
 
         public Session(Server server, TcpClient client)
         {
@@ -69,6 +71,12 @@ namespace GameServer
             else if (msg is Msg_CS_Ask_Login)
             {
                 OnLogin((Msg_CS_Ask_Login)msg);
+            }
+            else if (msg is CG_ENTER_SCENE_OK)
+            {
+                if (m_ScriptPending)
+                    RunScript();
+                m_ScriptPending = false;
             }
             else if (msg is CG_ReconnectWithSession)
             {
@@ -175,8 +183,8 @@ namespace GameServer
 
         /// <summary>
         /// Accepts any account that is not empty and puts its role into its scene: GC_LOGIN_RET,
-        /// GC_ENTER_SCENE, the main player and its attributes and money, its open functions, then the
-        /// script.
+        /// GC_ENTER_SCENE, the main player and its attributes and money, its missions, its open
+        /// functions; the script follows once the client has entered the scene (CG_ENTER_SCENE_OK).
         /// </summary>
         void OnLogin(Msg_CS_Ask_Login ask)
         {
@@ -211,7 +219,7 @@ namespace GameServer
 
             // The role's base data, its soul powers and its friends (none).
             GC_UserBaseData baseData = BaseData();
-            m_Server.ApplyScriptBaseData(baseData);
+            m_Server.ApplyScriptFields(baseData);
             Send(baseData);
             GC_UnlockingSoulPower soulPower = new GC_UnlockingSoulPower();
             soulPower.SoulPowerData = new SMDSoulPowerData();
@@ -252,6 +260,12 @@ namespace GameServer
             vip.VipInfo = new SMDVIPInfo();
             Send(vip);
 
+            // The role's mission data: none done, the missions a script line GC_Sync_MissionList gives.
+            GC_Sync_MissionList missions = new GC_Sync_MissionList();
+            missions.missionData = new SMDMission { MissionData = new byte[4096 * 4], MissionCommitFlag = new byte[512], MissionFlag = new byte[512], AchievementFlag = new byte[512] };
+            m_Server.ApplyScriptFields(missions);
+            Send(missions);
+
             // The role's functions of its level are open.
             GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
@@ -270,8 +284,14 @@ namespace GameServer
             lock (m_Stream)
                 m_Stream.Write(m_Batch.GetBuffer(), 0, (int)m_Batch.Length);
             m_Batch = null;
+            m_ScriptPending = true;
+        }
 
-            // The script goes on by itself (its waits hold back only its own messages).
+        /// <summary>
+        /// The script goes on by itself (its waits hold back only its own messages).
+        /// </summary>
+        void RunScript()
+        {
             List<object> script = m_Server.ReadScript();
             System.Threading.Thread thread = new System.Threading.Thread(() =>
             {
