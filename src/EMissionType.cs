@@ -4,8 +4,9 @@ public enum EMissionType
     MissionAward,
     Mission_Artifact,
     Mission_SkyHole,
-    EMT_MAIN_CITY,
-    EMT_BRANCH_CITY,
-    EMT_MAIN_HIDDEN,
-    MissionType_MainMission,
+    // Tab_MissionBase.MissionType values, numbered as EMission_Type.
+    EMT_MAIN_CITY = 0,
+    EMT_BRANCH_CITY = 1,
+    EMT_MAIN_HIDDEN = 6,
+    MissionType_MainMission = 0,
 }

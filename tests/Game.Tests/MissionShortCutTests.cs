@@ -45,7 +45,7 @@ public class MissionShortCutTests
             for (int i = 0; i < 300 && !GameManager.gameManager.MissionManager.IsHaveMission(1); i++) { NetworkSystem.Instance.Tick(); Thread.Sleep(10); }
             EngineHost.RunFrames(1);
             // The mission's row under the list's grid shows its name from Tab_MissionDictionary.
-            Assert.Contains("MissionRoot/UIGrid/0/m_lstLabel/0  [UILabel: [90D4FF]拜见村长]", EngineHost.Screen());
+            Assert.Contains("MissionRoot/UIGrid/0/m_lstLabel/0  [UILabel: [FFD376]拜见村长]", EngineHost.Screen());
         }
         finally
         {
