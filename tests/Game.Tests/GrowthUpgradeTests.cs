@@ -13,10 +13,20 @@ public class GrowthUpgradeTests
     [Fact]
     public void TheGoldenBadgeWindowShowsTheServersLevelAndItsButtonRaisesIt()
     {
-        using var play = new Play("grower", Reply(1));
+        using var play = new Play("grower", "GC_ItemList {\"m_lstComItemInBag\": [{\"ItemGuid\": 201, \"ItemId\": 103053100, \"ItemCount\": 1}]}\n" + Reply(1));
+
+        // The skill bar's bag button, the 回忆录's cell, its tip's button (ItemButtonID 205: TipsBtnItem.OpenHuiJiUI).
+        EngineHost.RunFrames(30);
+        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/3/SkillRoot/m_lstUIButton/7");
+        GameStart.RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/UIBagCtrl/m_lstGameObj/0/0/m_lstGameObj/0") != null, 300);
+        EngineHost.RunFrames(30);
+        EngineHost.Click("UI Root/PopUIRoot/UIBagCtrl/m_lstGameObj/0/0/m_lstGameObj/0");
+        const string TipBtn = "UI Root/TipUIRoot/CommonItemTipsUILogic/m_lstGameObj/0/1/m_lstGameObj/0/1/Button";
+        GameStart.RunUntil(() => EngineHost.Find(TipBtn) != null && EngineHost.Find(TipBtn).activeInHierarchy, 300);
+        EngineHost.RunFrames(30);
+        EngineHost.Click(TipBtn);
 
         // The window asks for the role's badges when it opens and shows the level answered.
-        UIManager.ShowUI(UIInfo.HuiJiUI);
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.HuiJiUI) != null, 300);
         AttributeList attrs = UIManager.GetUIByUIInfo(UIInfo.HuiJiUI).GetComponent<AttributeList>();
         UILabel title = attrs.m_lstLabel[0];
