@@ -60,16 +60,6 @@ public class WorldBossData
         return m_BossRespawnTime.TryGetValue(nBossId, out time) ? time : 0;
     }
 
-    public void SetBossRespawnTime(int nBossId, long time)
-    {
-        m_BossRespawnTime[nBossId] = time;
-        SMDBossData followed = WorldAttentionList.Find(x => x.BossId == nBossId);
-        if (followed != null)
-        {
-            followed.RespawnTime = time;
-        }
-    }
-
     public List<SMDBossKillInfo> GetBossKillInfo(int nBossId)
     {
         List<SMDBossKillInfo> list;
@@ -181,20 +171,6 @@ public class WorldBossData
     public bool IsAttentioned(int nBossId)
     {
         return WorldAttentionList.Exists(x => x.BossId == nBossId);
-    }
-
-    /// <summary>Follows (bAdd) or stops following the boss, as the server confirmed.</summary>
-    public void SetAttention(int nBossId, bool bAdd)
-    {
-        WorldAttentionList.RemoveAll(x => x.BossId == nBossId);
-        WorldAttentionedList.Remove(nBossId);
-        if (bAdd)
-        {
-            SMDBossData data = new SMDBossData();
-            data.BossId = nBossId;
-            data.RespawnTime = GetBossRespawnTime(nBossId);
-            WorldAttentionList.Add(data);
-        }
     }
 
     /// <summary>The coming respawn of this followed boss has been announced.</summary>
