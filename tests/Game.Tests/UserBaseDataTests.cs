@@ -70,7 +70,7 @@ public class UserBaseDataTests
     public void AFriendListsBlackListedPlayerIsInTheBlackListGroup()
     {
         // Group 5 is FriendContainer's black list, group 0 its friends.
-        LogIn("wait 1\nGC_SyncFriends {\"Friends\": {\"Friends\": [{\"Group\": 5, \"Member\": {\"Guid\": 99, \"Name\": \"Alice\"}}, {\"Group\": 0, \"Member\": {\"Guid\": 98, \"Name\": \"Bob\"}}]}}\n", () =>
+        LogIn("GC_SyncFriends {\"Friends\": {\"Friends\": [{\"Group\": 5, \"Member\": {\"Guid\": 99, \"Name\": \"Alice\"}}, {\"Group\": 0, \"Member\": {\"Guid\": 98, \"Name\": \"Bob\"}}]}}\n", () =>
         {
             FriendManager friends = GameManager.gameManager.FriendManager;
             RunUntil(() => friends.FriendDict.Count == 2, 300);
