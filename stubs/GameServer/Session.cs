@@ -220,6 +220,9 @@ namespace GameServer
             // The role's base data, its soul powers and its friends (none).
             GC_UserBaseData baseData = BaseData();
             m_Server.ApplyScriptFields(baseData);
+            // A role in a guild comes with its guild's alerts.
+            if (baseData.GuildId != -1 && baseData.GuildAlert == null)
+                baseData.GuildAlert = new SMDGuildAlert();
             Send(baseData);
             GC_UnlockingSoulPower soulPower = new GC_UnlockingSoulPower();
             soulPower.SoulPowerData = new SMDSoulPowerData();
