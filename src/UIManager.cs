@@ -384,7 +384,8 @@ public class UIManager
     }
 
     /// <summary>
-    /// Hides the window. A full window closed with bAddHistroy brings back the one it covered.
+    /// Tears the window down (its logic's OnDestroy runs; the next ShowUI makes it again). A full
+    /// window closed with bAddHistroy brings back the one it covered.
     /// </summary>
     public static void CloseUI(int nUIId, bool bPlayAni = false, bool bAddHistroy = true, UILoadTask.OnOpenUIDelegate delCloseUI = null, params object[] param)
     {
@@ -401,13 +402,13 @@ public class UIManager
             }
             return;
         }
-        mgr.HideUI(nUIId);
         // Leaving a window drops the page it cached, so the next window opens on its own first
         // page (one being loaded keeps the page it was opened with).
         if (mgr.m_OpenedPath[nUIId].uiType <= UIPathData.UIType.TYPE_POP && mgr.m_Loading.Count == 0)
         {
             mgr.m_CacheUIInfo = -1;
         }
+        mgr.DestroyUI(nUIId);
         if (nUIId == mgr.m_CurUIId)
         {
             mgr.m_CurUIId = -1;

@@ -15,7 +15,8 @@ public class WorldBossShortCut : ComponentBase
 
     public void ClearEffect()
     {
-        Transform effect = transform.Find("Effect");
+        // Also called from the mission area's OnDisable after the component was recycled (no transform).
+        Transform effect = transform != null ? transform.Find("Effect") : null;
         if (effect != null)
         {
             effect.gameObject.SetActive(false);
