@@ -4,7 +4,7 @@ using Shark;
 
 /// <summary>
 /// The main UI's bottom-right function menu: one BottomRightMenuItem per Tab_BottomRightMenu
-/// row, in columns by Area and in SortId order within a column. The menu button opens and
+/// row that its item opens, in columns by Area and in SortId order within a column. The menu button opens and
 /// closes it (the items play their show or hide tweens); flying and the world-boss view close it.
 /// </summary>
 public class BottomRightMenuLogic : ComponentBase
@@ -43,6 +43,12 @@ public class BottomRightMenuLogic : ComponentBase
         int indexInColumn = 0;
         for (int i = 0; i < rows.Count; i++)
         {
+            // Rows 20 (灵宝) and 38 (天命) are the function menu's (FunctionMenuItem opens them);
+            // BottomRightMenuItem.MenuBtnOnClick has no case for them, so they make no entry here.
+            if (rows[i].ID == 20 || rows[i].ID == 38)
+            {
+                continue;
+            }
             if (rows[i].Area != lastArea)
             {
                 lastArea = rows[i].Area;

@@ -409,6 +409,12 @@ public class UIManager
             mgr.m_CacheUIInfo = -1;
         }
         mgr.DestroyUI(nUIId);
+        // The combat settings page opened alone from the offline window (UIOfflineReward.OnClickSetBtn)
+        // has no close of its own (its host, the settings window 73, has no class): it goes with that window.
+        if (nUIId == UIInfo.OfflineReward)
+        {
+            CloseUI(UIInfo.CombatSetPanel);
+        }
         if (nUIId == mgr.m_CurUIId)
         {
             mgr.m_CurUIId = -1;
@@ -670,9 +676,21 @@ public class UIManager
         task.OnLoadFinish(ResourceLoadDel.LoadInstance(path));
     }
 
+    /// <summary>
+    /// Loads a tab page by its own number (a Tab_UISubPanel row, not a window's): the row for the
+    /// loading class where there is one, else the row of that number for any loader.
+    /// </summary>
     public static void LoadUISubPanel(int nUIId, UILoadTask.OnLoadUIItemDelegate delLoad, object param = null)
     {
-        UIPathData data = UIPathData.GetUIPathData(nUIId);
+        string host = delLoad != null && delLoad.Target != null ? delLoad.Target.GetType().Name : "";
+        Tab_UISubPanel data = null;
+        foreach (Tab_UISubPanel row in DataInstance<Tab_UISubPanel>.Instance.ListData)
+        {
+            if (row.Page == nUIId && (row.Host == host || (data == null && row.Host == "")))
+            {
+                data = row;
+            }
+        }
         GameObject go = data != null ? ResourceLoadDel.LoadInstance(GetUIDir(data.Path) + data.Path) : null;
         if (go != null && delLoad != null)
         {
