@@ -384,7 +384,8 @@ public class UIManager
     }
 
     /// <summary>
-    /// Hides the window. A full window closed with bAddHistroy brings back the one it covered.
+    /// Tears the window down (its logic's OnDestroy runs; the next ShowUI makes it again). A full
+    /// window closed with bAddHistroy brings back the one it covered.
     /// </summary>
     public static void CloseUI(int nUIId, bool bPlayAni = false, bool bAddHistroy = true, UILoadTask.OnOpenUIDelegate delCloseUI = null, params object[] param)
     {
@@ -401,12 +402,18 @@ public class UIManager
             }
             return;
         }
-        mgr.HideUI(nUIId);
         // Leaving a window drops the page it cached, so the next window opens on its own first
         // page (one being loaded keeps the page it was opened with).
         if (mgr.m_OpenedPath[nUIId].uiType <= UIPathData.UIType.TYPE_POP && mgr.m_Loading.Count == 0)
         {
             mgr.m_CacheUIInfo = -1;
+        }
+        mgr.DestroyUI(nUIId);
+        // The combat settings page opened alone from the offline window (UIOfflineReward.OnClickSetBtn)
+        // has no close of its own (its host, the settings window 73, has no class): it goes with that window.
+        if (nUIId == UIInfo.OfflineReward)
+        {
+            CloseUI(UIInfo.CombatSetPanel);
         }
         if (nUIId == mgr.m_CurUIId)
         {
@@ -669,9 +676,21 @@ public class UIManager
         task.OnLoadFinish(ResourceLoadDel.LoadInstance(path));
     }
 
+    /// <summary>
+    /// Loads a tab page by its own number (a Tab_UISubPanel row, not a window's): the row for the
+    /// loading class where there is one, else the row of that number for any loader.
+    /// </summary>
     public static void LoadUISubPanel(int nUIId, UILoadTask.OnLoadUIItemDelegate delLoad, object param = null)
     {
-        UIPathData data = UIPathData.GetUIPathData(nUIId);
+        string host = delLoad != null && delLoad.Target != null ? delLoad.Target.GetType().Name : "";
+        Tab_UISubPanel data = null;
+        foreach (Tab_UISubPanel row in DataInstance<Tab_UISubPanel>.Instance.ListData)
+        {
+            if (row.Page == nUIId && (row.Host == host || (data == null && row.Host == "")))
+            {
+                data = row;
+            }
+        }
         GameObject go = data != null ? ResourceLoadDel.LoadInstance(GetUIDir(data.Path) + data.Path) : null;
         if (go != null && delLoad != null)
         {
