@@ -22,4 +22,21 @@ public class UICustomWrapContent : UIWrapContent
         }
         WrapContent();
     }
+
+    /// <summary>
+    /// Rows that the culling shows again stay hidden when they are past the end of the list.
+    /// </summary>
+    public override void WrapContent()
+    {
+        base.WrapContent();
+        for (int i = 0; i < mChildren.Count; i++)
+        {
+            Transform t = mChildren[i];
+            int realIndex = mHorizontal ? Mathf.RoundToInt(t.localPosition.x / itemSize) : -Mathf.RoundToInt(t.localPosition.y / itemSize);
+            if (t.gameObject.activeSelf && (realIndex < 0 || realIndex >= Count))
+            {
+                t.gameObject.SetActive(false);
+            }
+        }
+    }
 }
