@@ -26,7 +26,7 @@ public class GuildBattleData
     public long EndTime = 0;
 
     public GC_GuildBattleEnd EndInfo = null;
-    public SMDGuildBattleChampion Champion = null;
+    public SMDGuildBattleChampion Champion = new SMDGuildBattleChampion();
 
     public void SetGuildBattleInfo(GC_GuildBattleInfo vMsg)
     {
