@@ -136,6 +136,7 @@ public class VIPMainPanel : PopUIControl
         UIEventListener.Get(RightTabBtns.transform.Find("YuanBaoInvestTag/InactiveBtn").gameObject).onClick = SwitchYuanBaoInvestTag;//提示切换
         UIEventListener.Get(RightTabBtns.transform.Find("YueKaTag/InactiveBtn").gameObject).onClick = SwitchYueKaTag;//提示切换
         UIEventListener.Get(RightTabBtns.transform.Find("VIPInvestTag/InactiveBtn").gameObject).onClick = SwitchVIPInvestTag;//提示切换
+        UIEventListener.Get(RightTabBtns.transform.Find("VipTag/InactiveBtn").gameObject).onClick = SwitchVIPPanel;//VIP特权
         UIEventListener.Get(RightTabBtns.transform.Find("YuanBaoInvestPlusTag/InactiveBtn").gameObject).onClick = SwitchYuanBaoInvestPlusTag;//提示切换
         UIEventListener.Get(RightTabBtns.transform.Find("RMBGift/InactiveBtn").gameObject).onClick = SwitchRMBGiftPanel;//充值礼包
         UIEventListener.Get(RightTabBtns.transform.Find("BOSSInvestTag/InactiveBtn").gameObject).onClick = SwitchBOSSInvestTag;
