@@ -182,7 +182,8 @@ namespace GameServer
         /// The script's messages, one a line: a message class name of the Shark namespace, then its
         /// fields as JSON; "wait SECONDS" holds the rest back that long (a TimeSpan in the list).
         /// Blank lines and lines starting with # are skipped. A line "on CG_Xxx ..." is a reply: it is
-        /// read only for the client's message named (reply), the others only without.
+        /// read only for the client's message named (reply), the others only without. A paid billing
+        /// answer is refused: logged, not sent.
         /// </summary>
         public List<object> ReadScript(string reply = null)
         {
@@ -206,7 +207,7 @@ namespace GameServer
                 int sp = line.IndexOfAny(new char[] { ' ', '\t' });
                 string name = sp < 0 ? line : line.Substring(0, sp);
                 string json = sp < 0 ? "{}" : line.Substring(sp + 1).Trim();
-                if (name == "GC_UserBaseData" && reply == null)
+                if ((name == "GC_UserBaseData" || name == "GC_Sync_MissionList") && reply == null)
                     continue;
                 if (name == "wait")
                 {
@@ -221,7 +222,13 @@ namespace GameServer
                 }
                 try
                 {
-                    list.Add(JsonConvert.DeserializeObject(json.Length == 0 ? "{}" : json, type));
+                    object msg = JsonConvert.DeserializeObject(json.Length == 0 ? "{}" : json, type);
+                    if (IsPaid(msg))
+                    {
+                        Log("script: refused " + line + ": the server answers every pay unpaid");
+                        continue;
+                    }
+                    list.Add(msg);
                 }
                 catch (JsonException ex)
                 {
@@ -232,18 +239,30 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The script's own lines "GC_UserBaseData {fields}" (not "on" lines) are not sent by
-        /// themselves: their fields go into the role's base data sent at login (a guild id, ...).
+        /// A billing answer that the client takes as paid: a result of 0 (GCBillingCallbackRetHandler,
+        /// GCPaymentVerifyRetHandler).
         /// </summary>
-        public void ApplyScriptBaseData(GC_UserBaseData data)
+        static bool IsPaid(object msg)
+        {
+            return (msg is GC_BillingCallback_Ret && ((GC_BillingCallback_Ret)msg).Result == 0)
+                || (msg is GC_PaymentVerify_Ret && ((GC_PaymentVerify_Ret)msg).Result == 0);
+        }
+
+        /// <summary>
+        /// The script's own lines "GC_UserBaseData {fields}" and "GC_Sync_MissionList {fields}" (not
+        /// "on" lines) are not sent by themselves: their fields go into the role's base data or
+        /// mission data sent at login (a guild id, the missions, ...).
+        /// </summary>
+        public void ApplyScriptFields(object data)
         {
             if (string.IsNullOrEmpty(m_ScriptFile))
                 return;
+            string name = data.GetType().Name + " ";
             foreach (string raw in File.ReadAllLines(m_ScriptFile))
             {
                 string line = raw.Trim();
-                if (line.StartsWith("GC_UserBaseData "))
-                    JsonConvert.PopulateObject(line.Substring("GC_UserBaseData ".Length), data);
+                if (line.StartsWith(name))
+                    JsonConvert.PopulateObject(line.Substring(name.Length), data);
             }
         }
 
