@@ -110,6 +110,9 @@ public class LoadingWindow : ComponentBase
             Singleton<ObjManager>.Instance.CreateMainPlayer();
             GameManager.gameManager.OnSceneLoadEnd();
             UIManager.CloseUI(UIInfo.UILoginInfo);
+            // The main UI is the scene's: a new scene builds it anew (its Start reopens a copy
+            // scene's rank UI, the mini map's Awake picks the scene's panel).
+            UIManager.CloseUI(UIInfo.MainUI, false, false);
             UIManager.ShowUI(UIInfo.MainUI);
             CG_ENTER_SCENE_OK msg = new CG_ENTER_SCENE_OK();
             msg.isOK = 1;
