@@ -1,4 +1,5 @@
 public enum EMissionStat
 {
-    EMS_COMPLETE = 0,
+    // Mission data reads 0 until the server sets it: a new role's online gift is not complete.
+    EMS_COMPLETE = 1,
 }

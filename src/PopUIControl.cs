@@ -202,7 +202,11 @@ public abstract class PopUIControl : ComponentBase
     /// <param name="nIndex">子面板资源ID</param>
     protected void LoadPanel(int nIndex)
     {
-        UIManager.LoadUISubPanel(SubPanelBaseId + nIndex, OnLoadPanel, nIndex);
+        // A page that loads nothing is no longer counted as loading, so the pages after it keep their places.
+        if (!UIManager.LoadUISubPanel(SubPanelBaseId + nIndex, OnLoadPanel, nIndex))
+        {
+            m_lstPageOnLoad.Remove(nIndex);
+        }
     }
 
     /// <summary>

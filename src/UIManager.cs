@@ -233,6 +233,17 @@ public class UIManager
                 m_PanelComps.Add(comp);
             }
             comp.ProcessInit(go);
+            // A window closed during its own Awake is torn down now that Awake is over, as Unity
+            // destroys an object at the end of the frame, not inside the call (DestroyUI).
+            if (!m_OpenedUI.ContainsKey(pathData.Id))
+            {
+                ComponentFactory.Inst.RemoveComponent(comp);
+                if (task.m_OnOpen != null)
+                {
+                    task.m_OnOpen(false, task.m_Param);
+                }
+                return;
+            }
         }
 
         OpenLoadedUI(pathData.Id, pathData, task);
@@ -350,7 +361,11 @@ public class UIManager
                 if (comp != null)
                 {
                     m_PanelComps.Remove(comp);
-                    ComponentFactory.Inst.RemoveComponent(comp);
+                    // During its Awake (not inited yet) the logic is torn down once Awake returns (OnLoadUIFinish).
+                    if (comp.IsInited)
+                    {
+                        ComponentFactory.Inst.RemoveComponent(comp);
+                    }
                 }
                 GameObject.Destroy(go);
             }
@@ -679,8 +694,9 @@ public class UIManager
     /// <summary>
     /// Loads a tab page by its own number (a Tab_UISubPanel row, not a window's): the row for the
     /// loading class where there is one, else the row of that number for any loader.
+    /// Answers false, with the missing row logged, where there is no row: no callback comes.
     /// </summary>
-    public static void LoadUISubPanel(int nUIId, UILoadTask.OnLoadUIItemDelegate delLoad, object param = null)
+    public static bool LoadUISubPanel(int nUIId, UILoadTask.OnLoadUIItemDelegate delLoad, object param = null)
     {
         string host = delLoad != null && delLoad.Target != null ? delLoad.Target.GetType().Name : "";
         Tab_UISubPanel data = null;
@@ -691,11 +707,17 @@ public class UIManager
                 data = row;
             }
         }
-        GameObject go = data != null ? ResourceLoadDel.LoadInstance(GetUIDir(data.Path) + data.Path) : null;
+        if (data == null)
+        {
+            LogModule.ErrorLog("UIManager.LoadUISubPanel: no Tab_UISubPanel row for " + nUIId + " (" + host + ")");
+            return false;
+        }
+        GameObject go = ResourceLoadDel.LoadInstance(GetUIDir(data.Path) + data.Path);
         if (go != null && delLoad != null)
         {
             delLoad(go, param);
         }
+        return go != null;
     }
 
     public static void LoadUISubPanel(global::System.Enum eUIId, UILoadTask.OnLoadUIItemDelegate delLoad, object param = null)
