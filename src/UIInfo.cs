@@ -1076,7 +1076,8 @@ public class UIInfo
 	public const int EquipSBtnPanelID = 2063;
 	public const int EquipStoneInfo = 2064;
 	public const int EquipStrengthenAttrTips = 2065;
-	public const int EventOthersListUI = 2066;
+	// The event icon's invite list is the invite tip window (TipInvite reads the cached event).
+	public const int EventOthersListUI = TipInvite;
 	public const int ExchangeBackPoint = 2067;
 	public const int ExchangeShopPanelItem = 2068;
 	public const int ExpBtnPanelID = 2069;
