@@ -156,8 +156,15 @@ public class TeamContainer
         m_Members.Clear();
     }
 
+    /// <summary>
+    /// The team has three places; one that nobody holds is an empty member (CharGuid -1).
+    /// </summary>
     public TeamMemberUnit GetMemberByIndex(int nIndex)
     {
+        if (nIndex >= m_Members.Count && nIndex < 3)
+        {
+            return new TeamMemberUnit();
+        }
         return nIndex >= 0 && nIndex < m_Members.Count ? m_Members[nIndex] : null;
     }
 

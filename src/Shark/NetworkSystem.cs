@@ -287,7 +287,7 @@ namespace Shark
         }
 
         /// <summary>
-        /// A handler is a class with a static Execute(object). Its message is the registered type
+        /// A handler is a class with a static Execute(object) (GC_QuitTeamHandler spells it Execuet). Its message is the registered type
         /// its Execute casts the argument to; an Execute that casts to none is matched by name
         /// (GC_Xxx_RetHandler for GC_Xxx_Ret, underscores and case aside).
         /// </summary>
@@ -299,7 +299,8 @@ namespace Shark
 
             foreach (Type t in typeof(NetworkSystem).Assembly.GetTypes())
             {
-                MethodInfo m = t.GetMethod("Execute", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(object) }, null);
+                MethodInfo m = t.GetMethod("Execute", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(object) }, null)
+                    ?? t.GetMethod("Execuet", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(object) }, null);
                 if (m == null || m.ReturnType != typeof(void) || t.IsGenericTypeDefinition)
                     continue;
                 Type msgType = FindCastType(m);
