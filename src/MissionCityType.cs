@@ -1,9 +1,10 @@
 /// <summary>
-/// Mission types (Tab_MissionBase.MissionType).
+/// Mission types (Tab_MissionBase.MissionType) that the mission list's 支线 page lists as accepted:
+/// its own missions, of the type it offers to accept (type 1, MissionLogic_Other.GetUnAcceptMissionDict),
+/// and NPC missions (their commissions).
 /// </summary>
 public enum MissionCityType
 {
-    Main = 0,
-    Branch = 1,
+    Main = 1,
     NPC = 2,
 }
