@@ -1,6 +1,6 @@
 // Stands in for the game's server: one client connection. Reads the client's frames, logs each
 // message and answers it: login, ping, reconnect, billing asks (always unpaid), another role's
-// detail, and the script's replies ("on CG_Xxx ..." lines).
+// detail, a PK mode change, and the script's replies ("on CG_Xxx ..." lines).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -168,6 +168,14 @@ namespace GameServer
                         detail.IsRight = ask.isRight;
                     Send(detail);
                 }
+            }
+            else if (msg is CG_ChangePkModel)
+            {
+                // The role takes the mode asked for; the next scene entry sends it again.
+                m_Role.PkMode = ((CG_ChangePkModel)msg).PkModelId;
+                GC_ChangePkModel ret = new GC_ChangePkModel();
+                ret.PkModelId = m_Role.PkMode;
+                Send(ret);
             }
             else if (msg is CG_RequestBuyGoods_Ask)
             {
