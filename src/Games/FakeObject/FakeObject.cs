@@ -8,7 +8,7 @@ namespace Games.FakeObject
     /// <summary>
     /// A model shown in the UI (role, pet, mount, boss preview): a node under the scene's fake
     /// object root holding the model made from Tab_FakeObject's CharModelId, its animation part, and
-    /// an optional mount. Hiding keeps the model; Destroy and CleanUp drop it.
+    /// an optional mount; the caller's delFinish is told once the model is made. Hiding keeps the model; Destroy and CleanUp drop it.
     /// </summary>
     public class FakeObject
     {
@@ -42,7 +42,7 @@ namespace Games.FakeObject
             int nParam1 = -1, int nWingId = -1, int myMenPai = -1, int nStarNum = -1,
             int nParam5 = -1, int nParam6 = -1, int nParam7 = -1,
             EFakeObjActivityAvatarType eAvatarType = EFakeObjActivityAvatarType.Type_UIShow,
-            object avatarInfo = null, object maInfos = null, int vHairId = -1, int nParam12 = -1,
+            CharModelLoadTask.LoadSingleFinish delFinish = null, object maInfos = null, int vHairId = -1, int nParam12 = -1,
             MODEL_BG_TYPE eBgType = MODEL_BG_TYPE.NONE, RENDER_MODE eRenderMode = RENDER_MODE.RDTEX,
             ROTATE_TYPE eRotateType = ROTATE_TYPE.NONE)
         {
@@ -80,7 +80,17 @@ namespace Games.FakeObject
             m_FakeObjModel.transform.localPosition = Vector3.zero;
             m_ObjAnim = ComponentFactory.Inst.CheckAndCreateComponent<ObjAnimModel>(m_FakeObjModel);
             m_ObjAnim.InitAnimation(tab.CharModelId);
+            // A role's model carries its knead-face helper (the job change reads its default face
+            // there); a blank model has no face data to init it with.
+            if (eType == GameDefine_Globe.EFakeObjType.MainPlayer)
+            {
+                ComponentFactory.Inst.CheckAndCreateComponent<MeshControlHelper>(m_FakeObjModel, false);
+            }
             m_bHide = false;
+            if (delFinish != null)
+            {
+                delFinish(m_FakeObjModel.name, m_FakeObjModel, null, null, null);
+            }
             return true;
         }
 
