@@ -3,8 +3,9 @@ using Shark;
 
 /// <summary>
 /// The player's talents (TianFu): the learnt ones with their levels and the points not spent yet.
-/// A talent (Tab_TianFuBase) can go up while points are left, it is below its MaxLevel and the
-/// points spent in the talent types of its UnLockIdList reach the counts of its UnLockTypeList.
+/// A talent (Tab_TianFuBase) can go up while points are left, it is below its MaxLevel and each of
+/// its unlocks is met, as TianFuUI shows them: an UnLockTypeList kind 1 needs UnLockValueList points
+/// spent in the talent type UnLockIdList, another kind that level of the talent UnLockIdList.
 /// </summary>
 public class TianFuData
 {
@@ -52,9 +53,16 @@ public class TianFuData
         {
             return false;
         }
-        for (int i = 0; i < tab.UnLockIdList.Count && i < tab.UnLockTypeList.Count; i++)
+        for (int i = 0; i < tab.UnLockTypeList.Count && i < tab.UnLockIdList.Count && i < tab.UnLockValueList.Count; i++)
         {
-            if (tab.UnLockIdList[i] > 0 && GetTypePoint(tab.UnLockIdList[i]) < tab.UnLockTypeList[i])
+            int type = tab.UnLockTypeList[i];
+            if (type <= 0)
+            {
+                continue;
+            }
+            SMDTianFuUnit other = GetTianFuUnit(tab.UnLockIdList[i]);
+            int have = type == 1 ? GetTypePoint(tab.UnLockIdList[i]) : (other != null ? other.Level : 0);
+            if (have < tab.UnLockValueList[i])
             {
                 return false;
             }
