@@ -363,6 +363,7 @@ namespace Games.LogicObj
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateQuickCompoundMaterialInfo);
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateCompoundMaterial);
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateItem);
+            CEventManager.Instance.FireEvent(EEventType.Event_UpdateNeedItemInformation);
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateAllGift);
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateAuctionBackPack);
             CEventManager.Instance.FireEvent<int>(EEventType.Event_UpdateholeByInsertStone, 0);
