@@ -11,23 +11,9 @@ public class AcRedBagData
     public SMDTianCiHongFuData CurAcRedbagData = null;
     private int m_AcRedBagType = 0;
 
-    public int AcRedBagType
-    {
-        get { return m_AcRedBagType; }
-    }
-
     public void SetAcRedBagType(int nType)
     {
         m_AcRedBagType = nType;
-    }
-
-    public void UpdateRedBagList(List<SMDTianCiHongFuData> list)
-    {
-        AcRedbagDataList.Clear();
-        if (list != null)
-        {
-            AcRedbagDataList.AddRange(list);
-        }
     }
 
     /// <summary>The main UI shows the packet button while the activity runs and a packet is unopened.</summary>

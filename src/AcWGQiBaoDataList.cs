@@ -18,14 +18,6 @@ public class AcWGQiBaoDataList
         CurExp = vMsg.CurExp;
     }
 
-    public void UpdateLevelData(WanGuPropLevelData data)
-    {
-        if (data != null)
-        {
-            m_LevelData[data.Level] = data;
-        }
-    }
-
     public WanGuPropLevelData GetAcQBLevelAwDataItem(int nLevel)
     {
         WanGuPropLevelData data;

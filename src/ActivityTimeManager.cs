@@ -11,15 +11,6 @@ public class ActivityTimeManager
 {
     private List<SMDActivityTrigger> m_Triggers = new List<SMDActivityTrigger>();
 
-    public void SetActivityTriggers(List<SMDActivityTrigger> triggers)
-    {
-        m_Triggers.Clear();
-        if (triggers != null)
-        {
-            m_Triggers.AddRange(triggers);
-        }
-    }
-
     private SMDActivityTrigger GetOpenTrigger(int nGroup)
     {
         long now = ServerTimeHelper.CurServerTime;

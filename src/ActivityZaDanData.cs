@@ -27,23 +27,6 @@ public class ActivityZaDanData
         }
     }
 
-    /// <summary>Takes a board from the server: the first ZaDan activity's is the egg board, others the apple board.</summary>
-    public void UpdateZaDanData(SMDZaDanData data)
-    {
-        if (data == null)
-        {
-            return;
-        }
-        if (m_ZaDanActivitys.Count > 0 && data.ActivityId != m_ZaDanActivitys[0].ActivityId)
-        {
-            m_AppleData = data;
-        }
-        else
-        {
-            m_EggData = data;
-        }
-    }
-
     private bool IsActivityOpen(int nActivityId)
     {
         long now = ServerTimeHelper.CurServerTime;

@@ -19,20 +19,6 @@ public class CCoolDownData
 {
     private Dictionary<int, CCoolDownUnit> m_CdDict = new Dictionary<int, CCoolDownUnit>();
 
-    /// <summary>Starts (or restarts) cooldown nCdId for nCdTime ms from now.</summary>
-    public void UpdateCdTime(int nCdId, int nCdTime)
-    {
-        CCoolDownUnit unit;
-        if (!m_CdDict.TryGetValue(nCdId, out unit))
-        {
-            unit = new CCoolDownUnit();
-            unit.m_nCdId = nCdId;
-            m_CdDict[nCdId] = unit;
-        }
-        unit.m_nCdTime = nCdTime;
-        unit.m_nCdStartTime = ServerTimeHelper.CurServerTime;
-    }
-
     public void RemoveCdTime(int nCdId)
     {
         m_CdDict.Remove(nCdId);

@@ -14,11 +14,6 @@ public class CameraEffectManager : MonoBehaviour
     private Dictionary<int, List<int>> m_ActiveEffects = new Dictionary<int, List<int>>();
     private int m_BoxBlurCount = 0;
 
-    public int BoxBlurLevel
-    {
-        get { return m_BoxBlurCount; }
-    }
-
     void Awake()
     {
         instance = this;

@@ -20,22 +20,6 @@ public class CardExpandData
         CanBatch = false;
     }
 
-    public void SetBookLevel(int nBookId, int nLevel)
-    {
-        m_BookLevels[nBookId] = nLevel;
-        m_CanUnLockBooks.Remove(nBookId);
-    }
-
-    public void SetBookCanUnLock(int nBookId, bool bCan)
-    {
-        if (bCan) m_CanUnLockBooks.Add(nBookId); else m_CanUnLockBooks.Remove(nBookId);
-    }
-
-    public void SetBookCanLevelUp(int nBookId, bool bCan)
-    {
-        if (bCan) m_CanLevelUpBooks.Add(nBookId); else m_CanLevelUpBooks.Remove(nBookId);
-    }
-
     public int GetUnLockBookLevel(int nBookId)
     {
         int level;

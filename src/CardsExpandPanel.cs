@@ -6,12 +6,4 @@
 public class CardsExpandPanel : ComponentBase
 {
     public static int UseItemId = -1;
-
-    /// <summary>The item the screen was opened with, taken once: later reads give -1.</summary>
-    public static int TakeUseItemId()
-    {
-        int id = UseItemId;
-        UseItemId = -1;
-        return id;
-    }
 }

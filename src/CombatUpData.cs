@@ -12,21 +12,4 @@ public class CombatUpData
     {
         return m_FinishList;
     }
-
-    public void SetFinishList(List<int> list)
-    {
-        m_FinishList.Clear();
-        if (list != null)
-        {
-            m_FinishList.AddRange(list);
-        }
-    }
-
-    public void AddFinish(int nId)
-    {
-        if (!m_FinishList.Contains(nId))
-        {
-            m_FinishList.Add(nId);
-        }
-    }
 }

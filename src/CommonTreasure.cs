@@ -34,25 +34,12 @@ public class CommonTreasure : ComponentBase
     protected List<UIItemCtrl> m_ItemCtrls = new List<UIItemCtrl>();
 
     private long m_FreeTime = 0;
-    private ETreasureCountType m_PendingCount = ETreasureCountType.ETCT_Once;
 
     /// <summary>Server time (ms) when the next free draw comes; a page keeps it where it survives the page.</summary>
     protected virtual long TreasureFreeTime
     {
         get { return m_FreeTime; }
         set { m_FreeTime = value; }
-    }
-
-    public ETreasureCountType PendingCount
-    {
-        get { return m_PendingCount; }
-    }
-
-    public void SetTreasureInfo(TreasureInfo info)
-    {
-        m_TreasureData = info ?? new TreasureInfo();
-        InitYuanBaoCost();
-        UpdateTreasureInfo();
     }
 
     protected virtual void InitData()
@@ -155,11 +142,10 @@ public class CommonTreasure : ComponentBase
 
     /// <summary>
     /// Asks for a draw of eCount. The draw request itself is not among the client's messages, so
-    /// the draw asked for is kept (PendingCount) and logged for the page's server reply to match.
+    /// the draw asked for is logged for the page's server reply to match.
     /// </summary>
     protected void SendCheckLevel2PwdMsg(ETreasureCountType eCount)
     {
-        m_PendingCount = eCount;
         LogModule.DebugLog("Treasure draw asked: {0} {1}", m_TreasureType, eCount);
     }
 

@@ -27,24 +27,9 @@ public class DamageBoardManager
         }
     }
 
-    /// <summary>Adds nDamage to what object nObjId has taken and returns the total.</summary>
-    public static long AddDamage(int nObjId, long nDamage)
-    {
-        long total;
-        s_DamageDict.TryGetValue(nObjId, out total);
-        total += nDamage;
-        s_DamageDict[nObjId] = total;
-        return total;
-    }
-
     public static void ClearDamageDictionary()
     {
         s_DamageDict.Clear();
-    }
-
-    public void AddAttr(int nAttrId, long nValue)
-    {
-        m_AttrList.Add(new KeyValuePair<int, long>(nAttrId, nValue));
     }
 
     public void ClearAttrList()

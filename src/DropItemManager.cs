@@ -22,12 +22,6 @@ public class DropItemManager
 
     private DropItem m_Target;
 
-    public void AddDropItem(int nObjId, Vector3 pos)
-    {
-        RemoveDropItem(nObjId);
-        DropItemsCanPickup.Add(new DropItem { ObjId = nObjId, Position = pos });
-    }
-
     public void RemoveDropItem(int nObjId)
     {
         DropItemsCanPickup.RemoveAll(d => d.ObjId == nObjId);
@@ -35,12 +29,6 @@ public class DropItemManager
         {
             m_Target = null;
         }
-    }
-
-    public void ClearDropItems()
-    {
-        DropItemsCanPickup.Clear();
-        StopPick();
     }
 
     /// <summary>Starts walking to the nearest drop; false when there is none or no player.</summary>

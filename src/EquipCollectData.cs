@@ -24,11 +24,6 @@ public class EquipCollectData
     public int LSelectID = -1;
     public int CSelectID = -1;
 
-    public void SetCollectList(List<SMDCollectUnit> list)
-    {
-        EquipCollectList = list ?? new List<SMDCollectUnit>();
-    }
-
     private SMDCollectUnit GetUnit(int jieLevel)
     {
         for (int i = 0; i < EquipCollectList.Count; i++)

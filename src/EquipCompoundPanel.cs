@@ -33,21 +33,6 @@ public class EquipCompoundPanel : ComponentBase
         }
     }
 
-    /// <summary>Chooses the recipe; the material slots are emptied.</summary>
-    public void SetCompound(Tab_EquipCompoundType equipCompoundType, int nPinJie, EquipTypeItem.EEquipType equipType,
-        Tab_ItemCompoundBase itemCompoundBase, Tab_CommonItem targetCommonItem)
-    {
-        m_EquipCompoundType = equipCompoundType;
-        m_PinJie = nPinJie;
-        m_EquipType = equipType;
-        m_ItemCompoundBase = itemCompoundBase;
-        m_TargetCommonItem = targetCommonItem;
-        for (int i = 0; i < m_Slots.Count; i++)
-        {
-            m_Slots[i].SetSate(EquipItemInfo.EState.Empty);
-        }
-    }
-
     public Tab_EquipCompoundType GetEquipCompoundType() { return m_EquipCompoundType; }
     public int GetPinJie() { return m_PinJie; }
     public EquipTypeItem.EEquipType GetEquipType() { return m_EquipType; }

@@ -29,11 +29,6 @@ public class GameSettingManager
         set { m_GroupPointRoot = value; }
     }
 
-    public GC_PushSet_Ret PushSet
-    {
-        get { return m_PushSet; }
-    }
-
     public int GetValue(string name, int defaultValue = 0)
     {
         int value;

@@ -47,24 +47,6 @@ public class GuideManager
         }
     }
 
-    public bool IsFunctionOpened(int nId)
-    {
-        return m_OpenFunctions.Contains(nId);
-    }
-
-    public void StartGuide(int nGuideId)
-    {
-        m_ActiveGuide = new GuideInfo();
-        m_ActiveGuide.GuideId = nGuideId;
-        m_ActiveGuide.Step = 0;
-    }
-
-    public void FinishGuide()
-    {
-        m_ActiveGuide = null;
-        DelayShow = false;
-    }
-
     /// <summary>True when the UI a guide needs may be shown now: no guide is waiting for it.</summary>
     public bool ShowNeedUI()
     {

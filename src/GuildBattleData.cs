@@ -28,18 +28,6 @@ public class GuildBattleData
     public GC_GuildBattleEnd EndInfo = null;
     public SMDGuildBattleChampion Champion = new SMDGuildBattleChampion();
 
-    public void SetGuildBattleInfo(GC_GuildBattleInfo vMsg)
-    {
-        State = (EGuildBattleState)vMsg.State;
-        GuildBattleGuidDic.Clear();
-        for (int i = 0; i < vMsg.GuildList.Count && i < vMsg.GuildName.Count; i++)
-        {
-            GuildBattleGuidDic[vMsg.GuildList[i]] = vMsg.GuildName[i];
-        }
-        RoundList.Clear();
-        RoundList.AddRange(vMsg.RoundList);
-    }
-
     public void InitGuildBattleSceneInfo(int nRedPoint, int nBluePoint, int nMaxPoint, long lRedGuild, long lBlueGuild,
         int nRedCount, int nBlueCount, List<int> flagCamp, int nRedHp, int nBlueHp, bool bBegin, long lEndTime)
     {

@@ -14,5 +14,4 @@ public interface ISpeechRecogPlatWrapper
     void stopPcmAudio();
     void setHighVolLimit(int highVol);
     bool isRecordPermissionGranted();
-    void showPoorPowerAlert();
 }

@@ -16,11 +16,6 @@ public class KaiFuActivityData
     private HashSet<int> m_TabRed = new HashSet<int>();
     public bool PaiHangRedPoint = false;
 
-    public void SetTabStage(int nType, int nStage)
-    {
-        m_TabStage[nType] = nStage;
-    }
-
     public void SetTabRedPoint(int nType, bool bRed)
     {
         if (bRed) m_TabRed.Add(nType); else m_TabRed.Remove(nType);

@@ -18,12 +18,6 @@ public class LifeSkillData
         Vitality = 0;
     }
 
-    public int GetSkillId(int nSkillType)
-    {
-        int id;
-        return m_Skills.TryGetValue(nSkillType, out id) ? id : -1;
-    }
-
     public void Learn(GC_LifeSkillLearn_Ret rMsg)
     {
         m_Skills[rMsg.skillType] = rMsg.skillId;

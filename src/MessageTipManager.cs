@@ -42,15 +42,6 @@ public class MessageTipManager
     /// <summary>New equipment waiting to be offered by the equipment tip (EquipMessageTips).</summary>
     public Queue<Games.Item.CItem> CacheEquipTips = new Queue<Games.Item.CItem>();
 
-    /// <summary>Queues new equipment for the equipment tip.</summary>
-    public void AddEquipTips(Games.Item.CItem item)
-    {
-        if (item != null && !CacheEquipTips.Contains(item))
-        {
-            CacheEquipTips.Enqueue(item);
-        }
-    }
-
     /// <summary>Tips still waiting belong to the old scene: they are dropped.</summary>
     public void OnChangeScenClearTips()
     {

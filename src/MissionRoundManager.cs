@@ -49,20 +49,6 @@ public class MissionRoundManager
         return state;
     }
 
-    /// <summary>Stores the progress of a round config: round in section, section and its period.</summary>
-    public void UpdateRound(int nRoundId, int nRound, int nSection, int nCoolDown)
-    {
-        RoundState state = GetState(nRoundId, true);
-        state.Round = nRound;
-        state.Section = nSection;
-        state.CoolDown = nCoolDown;
-    }
-
-    public void SetPuzzleCorrect(int nRoundId, int nCorrect)
-    {
-        GetState(nRoundId, true).PuzzleCorrect = nCorrect;
-    }
-
     public void Clear()
     {
         m_States.Clear();

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Named timing samples around pieces of game code. BeginSample and EndSample pair up like a stack;
-/// each finished sample adds its time to the total kept under its name (GetTotalSeconds).
+/// each finished sample adds its time to the total kept under its name.
 /// </summary>
 public static class ProfilerUtil
 {
@@ -34,12 +34,5 @@ public static class ProfilerUtil
         float total;
         s_Totals.TryGetValue(sample.Name, out total);
         s_Totals[sample.Name] = total + (Time.realtimeSinceStartup - sample.Start);
-    }
-
-    /// <summary>Seconds spent so far in the samples of this name.</summary>
-    public static float GetTotalSeconds(string name)
-    {
-        float total;
-        return s_Totals.TryGetValue(name, out total) ? total : 0f;
     }
 }

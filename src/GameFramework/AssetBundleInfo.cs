@@ -27,11 +27,6 @@ namespace GameFramework
             mainObject = asset;
         }
 
-        public int RefCount
-        {
-            get { return m_RefCount; }
-        }
-
         /// <summary>After a preload, lets the dependencies go after fLifeTime seconds too.</summary>
         public void ResetChildLifeTimeAfterPreload(float fLifeTime)
         {

@@ -25,16 +25,6 @@ namespace JaltaVan
 
 		public List<GhostImage> Images { get { return m_Images; } }
 
-		// 0 at birth, 1 when the afterimage is gone.
-		public float GetFade(GhostImage image)
-		{
-			if (lifeTime <= 0)
-			{
-				return 1f;
-			}
-			return Mathf.Clamp01((Time.time - image.bornTime) / lifeTime);
-		}
-
 		void Update()
 		{
 			float now = Time.time;

@@ -174,18 +174,6 @@ namespace Shark
             return list;
         }
 
-        public static List<long> ToLongList(string[] cells, int index)
-        {
-            List<long> list = new List<long>();
-            foreach (string s in Split(cells, index))
-            {
-                long value;
-                long.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
-                list.Add(value);
-            }
-            return list;
-        }
-
         public static List<float> ToFloatList(string[] cells, int index)
         {
             List<float> list = new List<float>();
@@ -209,21 +197,6 @@ namespace Shark
         public static List<string> ToStrList(string[] cells, int index)
         {
             return new List<string>(Split(cells, index));
-        }
-
-        public static int[] ToIntArray(string[] cells, int index)
-        {
-            return ToIntList(cells, index).ToArray();
-        }
-
-        public static float[] ToFloatArray(string[] cells, int index)
-        {
-            return ToFloatList(cells, index).ToArray();
-        }
-
-        public static string[] ToStrArray(string[] cells, int index)
-        {
-            return Split(cells, index);
         }
 
         private static string[] Split(string[] cells, int index)

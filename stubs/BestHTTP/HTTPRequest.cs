@@ -40,19 +40,6 @@ namespace BestHTTP
         public Exception Exception { get; private set; }
         public Dictionary<string, List<string>> Headers { get; } = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
 
-        public void SetHeader(string name, string value)
-        {
-            Headers[name] = new List<string> { value };
-        }
-
-        public void AddHeader(string name, string value)
-        {
-            List<string> values;
-            if (!Headers.TryGetValue(name, out values))
-                Headers[name] = values = new List<string>();
-            values.Add(value);
-        }
-
         /// <summary>Sends the request; the callback runs when the answer (or the failure) is in.</summary>
         public HTTPRequest Send()
         {

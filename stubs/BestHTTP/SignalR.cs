@@ -32,9 +32,6 @@ namespace BestHTTP.SignalR
 
         public Uri Uri { get; private set; }
         public Hub[] Hubs { get; private set; }
-        public ProtocolVersions Protocol { get; set; }
-        public TransportBase Transport { get; set; }
-        public BestHTTP.SignalR.Authentication.IAuthenticationProvider AuthenticationProvider { get; set; }
 
         ConnectionStates state;
         public ConnectionStates State
@@ -54,7 +51,6 @@ namespace BestHTTP.SignalR
         public event OnErrorDelegate OnError;
         public event OnStateChanged OnStateChanged;
         public event OnNonHubMessageDelegate OnNonHubMessage;
-        public OnPrepareRequestDelegate RequestPreparator { get; set; }
 
         public Hub this[string hubName]
         {

@@ -42,9 +42,6 @@ namespace ILRuntime.Runtime.Enviorment
         public Dictionary<MethodBase, CLRRedirectionDelegate> RedirectMap { get { return redirectMap; } }
         public Dictionary<FieldInfo, CLRFieldGetterDelegate> FieldGetterMap { get { return fieldGetterMap; } }
         public Dictionary<FieldInfo, CLRFieldSetterDelegate> FieldSetterMap { get { return fieldSetterMap; } }
-        public Dictionary<FieldInfo, KeyValuePair<CLRFieldBindingDelegate, CLRFieldBindingDelegate>> FieldBindingMap { get { return fieldBindingMap; } }
-        public Dictionary<Type, Func<object>> CreateDefaultInstanceMap { get { return createDefaultInstanceMap; } }
-        public Dictionary<Type, Func<int, Array>> CreateArrayInstanceMap { get { return createArrayInstanceMap; } }
 
         public void RegisterCLRMethodRedirection(MethodBase mi, CLRRedirectionDelegate func)
         {
@@ -82,16 +79,6 @@ namespace ILRuntime.Runtime.Enviorment
         public void RegisterCLRCreateArrayInstance(Type t, Func<int, Array> createArray)
         {
             createArrayInstanceMap[t] = createArray;
-        }
-
-        public void RegisterValueTypeBinder(Type t, ValueTypeBinder binder)
-        {
-            var ct = GetType(t) as CLRType;
-            if (ct != null)
-            {
-                binder.CLRType = ct;
-                ct.ValueTypeBinder = binder;
-            }
         }
 
         /// <summary>Loads a script assembly (and its symbols, when given) and lists its types.</summary>

@@ -25,7 +25,6 @@ namespace ILRuntime.CLR.Method
         public string Name { get { return def.Name; } }
         public bool IsConstructor { get { return def is ConstructorInfo; } }
         public bool HasThis { get { return !def.IsStatic && !IsConstructor; } }
-        public int ParameterCount { get { return def.GetParameters().Length; } }
 
         public Type ReturnType
         {

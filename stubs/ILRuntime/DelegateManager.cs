@@ -32,24 +32,5 @@ namespace ILRuntime.Runtime.Enviorment
         public void RegisterFunctionDelegate<T1, T2, TResult>() { functionDelegates.Add(typeof(Func<T1, T2, TResult>)); }
         public void RegisterFunctionDelegate<T1, T2, T3, TResult>() { functionDelegates.Add(typeof(Func<T1, T2, T3, TResult>)); }
         public void RegisterFunctionDelegate<T1, T2, T3, T4, TResult>() { functionDelegates.Add(typeof(Func<T1, T2, T3, T4, TResult>)); }
-
-        public bool IsRegistered(Type delegateType)
-        {
-            return methodDelegates.Contains(delegateType) || functionDelegates.Contains(delegateType) || convertors.ContainsKey(delegateType);
-        }
-
-        /// <summary>
-        /// Turns dele (a generic Action or Func) into the delegate type target with the registered
-        /// convertor; without one the delegate is returned as it is.
-        /// </summary>
-        public Delegate ConvertToDelegate(Type target, Delegate dele)
-        {
-            if (dele == null || target.IsInstanceOfType(dele))
-                return dele;
-            Func<Delegate, Delegate> conv;
-            if (convertors.TryGetValue(target, out conv))
-                return conv(dele);
-            return dele;
-        }
     }
 }

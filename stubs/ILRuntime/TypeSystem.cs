@@ -118,22 +118,6 @@ namespace ILRuntime.CLR.TypeSystem
             SetFieldValue(hash, ref target, value);
         }
 
-        public object CreateDefaultInstance()
-        {
-            Func<object> create;
-            if (appdomain.CreateDefaultInstanceMap.TryGetValue(clrType, out create))
-                return create();
-            return clrType.IsValueType ? Activator.CreateInstance(clrType) : null;
-        }
-
-        public Array CreateArrayInstance(int size)
-        {
-            Func<int, Array> create;
-            if (appdomain.CreateArrayInstanceMap.TryGetValue(clrType, out create))
-                return create(size);
-            return Array.CreateInstance(clrType, size);
-        }
-
         public override string ToString()
         {
             return clrType.ToString();

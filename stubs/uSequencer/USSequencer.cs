@@ -33,8 +33,6 @@ namespace JaltaVan
         bool m_Playing;
         bool m_Skipped;
 
-        public float RunningTime { get { return m_RunningTime; } }
-
         List<USEventBase> Events()
         {
             List<USEventBase> list = new List<USEventBase>(GetComponentsInChildren<USEventBase>(true));

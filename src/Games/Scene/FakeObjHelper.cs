@@ -13,14 +13,6 @@ namespace Games.Scene
 
         public bool IsUseCameraRender = false;
 
-        public void AddFakeObj(Games.FakeObject.FakeObject fakeObj)
-        {
-            if (fakeObj != null && !m_FakeObjs.Contains(fakeObj))
-            {
-                m_FakeObjs.Add(fakeObj);
-            }
-        }
-
         /// <summary>Destroys the model and forgets it.</summary>
         public void RemoveFakeObj(Games.FakeObject.FakeObject fakeObj)
         {
