@@ -4,7 +4,7 @@ public enum EMissionType
     MissionAward,
     Mission_Artifact,
     Mission_SkyHole,
-    // Tab_MissionBase.MissionType values, numbered as EMission_Type.
+    // Tab_MissionBase.MissionType values: 0 and 1 as EMission_Type's main and branch; 6 the hidden main missions.
     EMT_MAIN_CITY = 0,
     EMT_BRANCH_CITY = 1,
     EMT_MAIN_HIDDEN = 6,
