@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Shark;
 
@@ -7,7 +6,7 @@ using Shark;
 /// Text from the table Tab_StrDictionary. A key is the row id, or "#{id}" as the server and some
 /// callers write it; the row's text is a format string for the arguments ({0}, {1}, ...). An id
 /// that the table lacks gives "#{id}", so the missing key can be seen on screen. A key that is a
-/// name ("#{FTHZ_TM_001}") is a row of Tab_StrDictionaryName (name, text).
+/// name ("#{FTHZ_TM_001}") is the row of Tab_StrDictionaryName with that name.
 /// </summary>
 public class StrDictionary
 {
@@ -28,32 +27,14 @@ public class StrDictionary
         {
             return GetClientDictionaryString(id, args);
         }
-        string text;
-        if (key != null && Named().TryGetValue(key, out text))
+        foreach (Tab_StrDictionaryName row in DataInstance<Tab_StrDictionaryName>.Instance.ListData)
         {
-            return Format(text, args);
-        }
-        return Format(key, args);
-    }
-
-    private static Dictionary<string, string> m_Named;
-
-    private static Dictionary<string, string> Named()
-    {
-        if (m_Named == null)
-        {
-            m_Named = new Dictionary<string, string>();
-            string[] lines = (DataProvider.ReadTableText("Tab_StrDictionaryName") ?? "").Split('\n');
-            for (int i = 1; i < lines.Length; i++)
+            if (key == "#{" + row.Name + "}")
             {
-                string[] cells = lines[i].TrimEnd('\r').Split('\t');
-                if (cells.Length > 1)
-                {
-                    m_Named["#{" + cells[0] + "}"] = cells[1];
-                }
+                return Format(row.StrDictionary, args);
             }
         }
-        return m_Named;
+        return Format(key, args);
     }
 
     /// <summary>
