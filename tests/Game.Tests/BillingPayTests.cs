@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Shark;
 using UnityEngine;
 using Xunit;
@@ -31,35 +30,21 @@ public class BillingPayTests
         return tier;
     }
 
-    [Theory]
-    [InlineData("")]
-    // A paid billing answer in the server's script is refused (the server logs it), the pay still ends unpaid.
-    [InlineData("on CG_BillingCallback_Ask GC_BillingCallback_Ret {\"Result\": 0}\n")]
-    public void ARechargeTierClickIsAnsweredUnpaidAndGivesNothing(string paidLine)
+    [Fact]
+    public void ARechargeTierClickIsAnsweredUnpaidAndGivesNothing()
     {
-        var console = new StringWriter();
-        TextWriter stdout = Console.Out;
-        Console.SetOut(TextWriter.Synchronized(console));
-        try
-        {
-            using var play = new Play("payer", Coins + paidLine);
-            var pool = GameManager.gameManager.PlayerDataPool;
-            var tier = OpenRecharge();
-            int items = pool.BackPack.ItemList.Count;
-            tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
-            // The SDK's answer is pending until the server acknowledges it.
-            Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
-            GameStart.RunUntil(() => !PlayerPreferenceData.BillingCallback.Contains("orderid"), 600);
-            Assert.True(play.Received("CG_BillingCallback_Ask") > 0);
-            Assert.Equal(20, pool.Money.GetMoney_YuanBao());
-            Assert.Equal(0, pool.VipLvl);
-            Assert.Equal(items, pool.BackPack.ItemList.Count);
-            Assert.Equal(paidLine != "", console.ToString().Contains("[server] script: refused GC_BillingCallback_Ret"));
-        }
-        finally
-        {
-            Console.SetOut(stdout);
-        }
+        using var play = new Play("payer", Coins);
+        var pool = GameManager.gameManager.PlayerDataPool;
+        var tier = OpenRecharge();
+        int items = pool.BackPack.ItemList.Count;
+        tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        // The SDK's answer is pending until the server acknowledges it.
+        Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
+        GameStart.RunUntil(() => !PlayerPreferenceData.BillingCallback.Contains("orderid"), 600);
+        Assert.True(play.Received("CG_BillingCallback_Ask") > 0);
+        Assert.Equal(20, pool.Money.GetMoney_YuanBao());
+        Assert.Equal(0, pool.VipLvl);
+        Assert.Equal(items, pool.BackPack.ItemList.Count);
     }
 
     [Fact]

@@ -23,6 +23,8 @@ public class ChatShoutTests
         EngineHost.Click(ChatRoom + "/m_lstUIButton/20");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MessageBox) != null, 60);
 
+        // Frames for a send in flight to reach the server.
+        EngineHost.RunFrames(60);
         Assert.Equal(0, play.Received("CG_ChatSendMsg"));
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Shark;
@@ -37,16 +36,12 @@ static class GameStart
         RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UILoginInfo) != null, 1200);
     }
 
-    /// <summary>Writes a message as the server frames it: a varint length, then the opcode and protobuf.</summary>
-    public static void WriteFrame(NetworkStream s, object msg)
+    /// <summary>A new start with only the window manager and its rows, no game: windows opened by id.</summary>
+    public static void WindowsOnly()
     {
-        byte[] payload = ProtoNetSerializeHelper.Encode(msg);
-        var ms = new MemoryStream();
-        uint v = (uint)payload.Length;
-        while (v >= 0x80) { ms.WriteByte((byte)(v | 0x80)); v >>= 7; }
-        ms.WriteByte((byte)v);
-        ms.Write(payload, 0, payload.Length);
-        s.Write(ms.ToArray(), 0, (int)ms.Length);
+        Reset();
+        DataInstance<Tab_UIInfo>.Instance.Load(DataProvider.ReadTableText("Tab_UIInfo"));
+        new UIManager().Awake();
     }
 
     /// <summary>Runs frames until cond holds, at most maxFrames; fails the test if it never does.</summary>

@@ -41,21 +41,30 @@ public class GrowthUpgradeTests
         Assert.Equal(asks + 1, play.Received("CG_GoldenBadge_Ask"));
     }
 
+    /// <summary>Opens a window from the function menu (the mini map's menu button), by its row there.</summary>
+    static void OpenFromMenu(int row, int uiId)
+    {
+        string entry = "UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/" + row + "/m_lstUIButton/0";
+        EngineHost.RunFrames(30);
+        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
+        GameStart.RunUntil(() => EngineHost.Find(entry) != null, 300);
+        EngineHost.RunFrames(30);
+        EngineHost.Click(entry);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(uiId) != null, 300);
+        EngineHost.RunFrames(10);
+    }
+
     [Fact]
     public void AWindowLeftOnAPageDoesNotChooseTheNextWindowsPage()
     {
         using var play = new Play("pages");
 
-        // The divine beast window caches its page; closed by its close button, it leaves the
-        // war pet window (8 tabs) to open on its own first tab.
-        UIManager.ShowUI(341);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(341) != null, 300);
-        EngineHost.RunFrames(10);
+        // The divine beast window (the menu's 神兽) caches its page; closed by its close button, it
+        // leaves the war pet window (战宠, 8 tabs) to open on its own first tab.
+        OpenFromMenu(16, 341);
         EngineHost.Click("UI Root/PopUIRoot/ShenShouUIRoot/m_lstGameObj/2/m_lstGameObj/2");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(341) == null, 300);
-        UIManager.ShowUI(585);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
-        EngineHost.RunFrames(10);
+        OpenFromMenu(24, 585);
         // Its first tab (进阶) is the chosen one, the second (装备) not.
         const string Tabs = "UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)";
         string screen = EngineHost.Screen();

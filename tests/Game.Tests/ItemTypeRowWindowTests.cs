@@ -8,9 +8,7 @@ public class ItemTypeRowWindowTests
     [Fact]
     public void AWindowWhoseAwakeReadsItsItemTypeRowOpensWhole()
     {
-        GameStart.Reset();
-        DataInstance<Tab_UIInfo>.Instance.Load(DataProvider.ReadTableText("Tab_UIInfo"));
-        new UIManager().Awake();
+        GameStart.WindowsOnly();
 
         // The emotion tip reads its item-type row (ItemShowTypeEnum.IShowType_EmotionTip) first in
         // Awake, then wires its buttons: its close button closes it only if Awake ran to the end.

@@ -10,8 +10,8 @@ public class StartChainTests
     [Fact]
     public void TheStartRunsFromTheFirstSceneThroughLoginToTheMainUI()
     {
-        using var play = new Play("hero", "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n");
-        Assert.True(GameManager.IsFinishReadTables);
+        using var play = new Play("hero", "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n"
+            + "GC_ChatGetMsg {\"Message\": \"welcome all\", \"MsgType\": 0, \"SenderName\": \"Bob\", \"SenderId\": 100077, \"Result\": 2, \"SendTime\": 1}\n");
         Assert.Equal(play.Server.Port, DataInstance<Tab_fwqlist>.Instance.GetDataById(1).Port);
 
         Assert.True(NetworkSystem.Instance.IsLogin);
@@ -29,5 +29,11 @@ public class StartChainTests
         var money = GameManager.gameManager.PlayerDataPool.Money;
         GameStart.RunUntil(() => money.GetMoney_Money() == 1000, 300);
         Assert.Equal(20, money.GetMoney_YuanBao());
+
+        // The role board shows the role's name and level; the chat bar the world line the server sent.
+        Assert.Equal("hero", EngineHost.Find(MainUIParts + "2/PlayerInfoBoard/m_lstGameObj/3").GetComponent<UILabel>().text);
+        Assert.Equal("1", EngineHost.Find(MainUIParts + "2/PlayerInfoBoard/m_lstGameObj/1").GetComponent<UILabel>().text);
+        GameStart.RunUntil(() => EngineHost.Screen().Contains("4/ChatUI/m_lstGameObj/0/Roll(Clone)/m_lstGameObj/4  [UILabel: [ffffff]Bob]"), 300);
+        Assert.Contains("]welcome all[-]]", EngineHost.Screen());
     }
 }

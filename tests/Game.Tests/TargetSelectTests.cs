@@ -16,6 +16,13 @@ public class TargetSelectTests
             GameStart.RunUntil(() => Singleton<ObjManager>.Instance.FindObjInScene(31) != null, 600);
             var wolf = (Obj_Character)Singleton<ObjManager>.Instance.FindObjInScene(31);
             Assert.Equal(CharacterDefine.REPUTATION_TYPE.REPUTATION_HOSTILE, Reputation.GetObjReputionType(wolf));
+            // It stands where the server put it, under its server id, with its name over its head.
+            Assert.Equal(526000, ((Obj_NPC)wolf).RoleBaseId);
+            Assert.Equal(104f, wolf.Position.x);
+            Assert.Equal(100f, wolf.Position.z);
+            Assert.Equal("31", wolf.gameObject.name);
+            EngineHost.RunFrames(2);
+            Assert.Contains("31/HeadInfo  [UILabel: Wolf]", EngineHost.Screen());
 
             // As a tap on it does (ProcessInput.CharacterClick).
             ObjManager.Instance.MainPlayer.OnSelectTarget(wolf);

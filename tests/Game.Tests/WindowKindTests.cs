@@ -8,9 +8,7 @@ public class WindowKindTests
     [Fact]
     public void TheAttributeBoardLetsTapsThroughAndTheChapterCardShowsWithThePopUpsHidden()
     {
-        GameStart.Reset();
-        DataInstance<Tab_UIInfo>.Instance.Load(DataProvider.ReadTableText("Tab_UIInfo"));
-        new UIManager().Awake();
+        GameStart.WindowsOnly();
 
         // Opened at login and never closed (Obj_Character.OnPropertyChange): taps on the ground
         // must still reach the scene (ProcessInput reads IsFilterInput).
