@@ -115,6 +115,11 @@ public class GC_UserBaseDataHandler
             pool.LingGangData.SyncLGXuLingData(data.LingGangXuLingData);
         if (data.JiLingDataSpecified)
             pool.JiLingData.InitJiLing(data.JiLingData);
+        if (data.TianFuDataSpecified)
+        {
+            pool.TianFuData.TianFuList = data.TianFuData.TianFuUnitList;
+            pool.TianFuData.UnusePoint = data.TianFuData.UnUsePoint;
+        }
         if (data.YuanShenDataSpecified)
             pool.YuanShenData.InitYuanShenData(data.YuanShenData);
         if (data.ShenZhiTelvarelDataSpecified)
