@@ -9,7 +9,6 @@ using Shark;
 /// </summary>
 public class ArtifactData
 {
-    public const int MaxSelect = 2;
     /// <summary>Goal types of an artifact condition.</summary>
     public const int GoalType_Level = 1;
     public const int GoalType_Combat = 2;

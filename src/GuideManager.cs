@@ -8,10 +8,9 @@ using Games.GlobeDefine;
 /// </summary>
 public class GuideManager
 {
-    /// <summary>One running guide: its id and the step it is on.</summary>
+    /// <summary>One running guide: the step it is on.</summary>
     public class GuideInfo
     {
-        public int GuideId;
         public int Step;
     }
 

@@ -50,7 +50,6 @@ namespace BestHTTP.SignalR
         public event OnClosedDelegate OnClosed;
         public event OnErrorDelegate OnError;
         public event OnStateChanged OnStateChanged;
-        public event OnNonHubMessageDelegate OnNonHubMessage;
 
         public Hub this[string hubName]
         {
