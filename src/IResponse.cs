@@ -5,6 +5,5 @@ namespace Common
     /// </summary>
     public interface IResponse
     {
-        int RpcId { get; set; }
     }
 }
