@@ -46,7 +46,7 @@ public enum EUIID
     PvpFinalResultUI = 181,
     BossGongChengResultUI = 3077,
     UI_QingXuanMall = 3078,
-    UI_QingXuanTip = 3079,
+    UI_QingXuanTip = EUI.TipQingXuanCtrl,
     UI_QingXuanGuard = 3080,
     UI_QuickBuy = 3081,
     UITreasureShow = 3082,
