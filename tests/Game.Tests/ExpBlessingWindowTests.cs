@@ -9,6 +9,7 @@ public class ExpBlessingWindowTests
     public void ThePlayerInfosBlessingButtonOpensTheBlessingWindowWithItsLevelsRow()
     {
         using var play = new Play("hero");
+        UIButton.lastClickTime = -1000f;
         EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/2/PlayerInfoBoard/m_lstUIButton/3");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.UDPAttributePanel) != null, 300);
         UIButton.lastClickTime = -1000f;
