@@ -22,15 +22,6 @@ public class DropItemManager
 
     private DropItem m_Target;
 
-    public void RemoveDropItem(int nObjId)
-    {
-        DropItemsCanPickup.RemoveAll(d => d.ObjId == nObjId);
-        if (m_Target != null && m_Target.ObjId == nObjId)
-        {
-            m_Target = null;
-        }
-    }
-
     /// <summary>Starts walking to the nearest drop; false when there is none or no player.</summary>
     public bool BeginPickDropItem()
     {

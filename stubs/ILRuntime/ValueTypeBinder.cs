@@ -13,8 +13,6 @@ namespace ILRuntime.Runtime.Enviorment
 
     public abstract unsafe class ValueTypeBinder<T> : ValueTypeBinder where T : struct
     {
-        public abstract void CopyValueTypeToStack(ref T ins, StackObject* ptr, IList<object> mStack);
-
         public abstract void AssignFromStack(ref T ins, StackObject* ptr, IList<object> mStack);
 
         /// <summary>Reads the value in the slot at ptr into ins; frees the slot when shouldFree.</summary>
