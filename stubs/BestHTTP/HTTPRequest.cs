@@ -75,6 +75,5 @@ namespace BestHTTP
         public int StatusCode { get; private set; }
         public byte[] Data { get; private set; }
         public bool IsSuccess { get { return StatusCode >= 200 && StatusCode < 300; } }
-        public string DataAsText { get { return Data == null ? null : System.Text.Encoding.UTF8.GetString(Data); } }
     }
 }

@@ -163,6 +163,5 @@ namespace BestHTTP.WebSocket.Frames
         public bool IsFinal { get { return (Header & 0x80) != 0; } }
         public WebSocketFrameTypes Type { get { return (WebSocketFrameTypes)(Header & 0x0F); } }
         public byte[] Data { get; set; }
-        public string DataAsText { get { return Data == null ? null : Encoding.UTF8.GetString(Data); } }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for ILRuntime (not the real library): the domain's view of CLR types and of loaded (script) types.
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
@@ -11,7 +10,6 @@ namespace ILRuntime.CLR.TypeSystem
     {
         string FullName { get; }
         string Name { get; }
-        Type TypeForCLR { get; }
         Type ReflectionType { get; }
         ILRuntime.Runtime.Enviorment.AppDomain AppDomain { get; }
     }
@@ -24,7 +22,6 @@ namespace ILRuntime.CLR.TypeSystem
     {
         const BindingFlags AllFields = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         FieldInfo[] fields;
-        Dictionary<FieldInfo, int> indices;
 
         protected abstract Type FieldOwner { get; }
 
@@ -33,12 +30,7 @@ namespace ILRuntime.CLR.TypeSystem
             get
             {
                 if (fields == null)
-                {
                     fields = FieldOwner.GetFields(AllFields);
-                    indices = new Dictionary<FieldInfo, int>();
-                    for (int i = 0; i < fields.Length; i++)
-                        indices[fields[i]] = i;
-                }
                 return fields;
             }
         }
@@ -48,22 +40,6 @@ namespace ILRuntime.CLR.TypeSystem
         public FieldInfo GetField(int index)
         {
             return Fields[index];
-        }
-
-        public int GetFieldIndex(FieldInfo field)
-        {
-            var f = Fields;
-            int idx;
-            return indices.TryGetValue(field, out idx) ? idx : -1;
-        }
-
-        public int GetFieldIndex(string name)
-        {
-            var f = Fields;
-            for (int i = 0; i < f.Length; i++)
-                if (f[i].Name == name)
-                    return i;
-            return -1;
         }
     }
 
@@ -82,7 +58,6 @@ namespace ILRuntime.CLR.TypeSystem
 
         public string FullName { get { return clrType.FullName; } }
         public string Name { get { return clrType.Name; } }
-        public Type TypeForCLR { get { return clrType; } }
         public Type ReflectionType { get { return clrType; } }
         public ILRuntime.Runtime.Enviorment.AppDomain AppDomain { get { return appdomain; } }
         public bool IsValueType { get { return clrType.IsValueType; } }
@@ -144,7 +119,6 @@ namespace ILRuntime.CLR.TypeSystem
 
         public string FullName { get { return type.FullName; } }
         public string Name { get { return type.Name; } }
-        public Type TypeForCLR { get { return type; } }
         public Type ReflectionType { get { return type; } }
         public ILRuntime.Runtime.Enviorment.AppDomain AppDomain { get { return appdomain; } }
 
