@@ -50,7 +50,6 @@ namespace BestHTTP.SignalR
         public event OnClosedDelegate OnClosed;
         public event OnErrorDelegate OnError;
         public event OnStateChanged OnStateChanged;
-        public event OnNonHubMessageDelegate OnNonHubMessage;
 
         public Hub this[string hubName]
         {
@@ -69,11 +68,6 @@ namespace BestHTTP.SignalR.Authentication
 {
     public interface IAuthenticationProvider
     {
-        bool IsPreAuthRequired { get; }
-        event OnAuthenticationSuccededDelegate OnAuthenticationSucceded;
-        event OnAuthenticationFailedDelegate OnAuthenticationFailed;
-        void StartAuthentication();
-        void PrepareRequest(HTTPRequest request, RequestTypes type);
     }
 }
 
