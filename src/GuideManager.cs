@@ -8,10 +8,9 @@ using Games.GlobeDefine;
 /// </summary>
 public class GuideManager
 {
-    /// <summary>One running guide: its id and the step it is on.</summary>
+    /// <summary>One running guide: the step it is on.</summary>
     public class GuideInfo
     {
-        public int GuideId;
         public int Step;
     }
 
@@ -45,24 +44,6 @@ public class GuideManager
         {
             m_LimitLevel = nId;
         }
-    }
-
-    public bool IsFunctionOpened(int nId)
-    {
-        return m_OpenFunctions.Contains(nId);
-    }
-
-    public void StartGuide(int nGuideId)
-    {
-        m_ActiveGuide = new GuideInfo();
-        m_ActiveGuide.GuideId = nGuideId;
-        m_ActiveGuide.Step = 0;
-    }
-
-    public void FinishGuide()
-    {
-        m_ActiveGuide = null;
-        DelayShow = false;
     }
 
     /// <summary>True when the UI a guide needs may be shown now: no guide is waiting for it.</summary>
