@@ -11,7 +11,7 @@ public enum EUI
     SelectGiftPanel = 291,
     SelectGiftsPanelNew = 900,
     StarSoulRongLianResultInfo = 3033,
-    TipQingXuanCtrl = 3034,
+    TipQingXuanCtrl = UIInfo.TipCSQingXuan,
     TipQingXuanSubmit = 3035,
     TipWorldServer = 386,
     HeroPanel = 3036,
