@@ -11,7 +11,8 @@ namespace Shark
         MD_ACTIVITY_DAZHIGOU_6 = 3000,
         MD_ACTIVITY_DAZHIGOU_1 = 3001,
         MissionDataDailySign = 3002,
-        MDID_CoveTreasureLayer = 3003,
+        // The treasure hoard's layer: the gift list (ActivityUtils.GetCutLayerGift) and the page read one value.
+        MDID_CoveTreasureLayer = EMDI_SYHCangBaoLayer,
         MDID_SanJieJieJoinReward = 3004,
         MDID_SanJieJieFindCount = 3005,
         MDID_Round1Finger = 3006,
