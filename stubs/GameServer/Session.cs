@@ -277,6 +277,11 @@ namespace GameServer
             m_Server.ApplyScriptFields(missions);
             Send(missions);
 
+            // The role's inherit (ShenWangZhanJia) data: at section 0, no rewards taken.
+            GC_GetInheritReward inherit = new GC_GetInheritReward();
+            inherit.InheritData = new SMDInheritData { FirstMov = false };
+            Send(inherit);
+
             // The role's functions of its level are open.
             GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);
