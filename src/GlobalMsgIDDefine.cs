@@ -1,12 +1,12 @@
 /// <summary>
-/// GlobalMsgIDDefine: numbers the code passes where a plain string is expected.
+/// GlobalMsgIDDefine: the Tab_StrDictionary keys ("#{id}") of the tips the code shows by name.
 /// </summary>
 public static class GlobalMsgIDDefine
 {
-    public const string SYSYTEM_RENAME = "SYSYTEM_RENAME";
-    public const string GUILDHONE_SUCCESS = "GUILDHONE_SUCCESS";
-    public const string SYSTEM_470 = "SYSTEM_470";
-    public const string TXTID_SQZZ = "TXTID_SQZZ";
-    public const string SYSTEM_SQSWSL = "SYSTEM_SQSWSL";
-    public const string SYSTEM_QQLW = "SYSTEM_QQLW";
+    public const string SYSYTEM_RENAME = "#{990001}";
+    public const string GUILDHONE_SUCCESS = "#{990002}";
+    public const string SYSTEM_470 = "#{990003}";
+    public const string TXTID_SQZZ = "#{990004}";
+    public const string SYSTEM_SQSWSL = "#{990005}";
+    public const string SYSTEM_QQLW = "#{990006}";
 }

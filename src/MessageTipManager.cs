@@ -80,6 +80,8 @@ public class MessageTipManager
         {
             return;
         }
+        // A key "#{id}" (as the callers pass it) shows its Tab_StrDictionary row.
+        message = StrDictionary.GetServerDictionaryFormatString(message);
         CacheTipInfo info = new CacheTipInfo();
         info.Type = TipType.NotFrequency;
         info.Message = args != null && args.Length > 0 ? string.Format(message, args) : message;
