@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using Shark;
 
 /// <summary>
-/// The running times of grouped activities, from the server's activity triggers (each with its
-/// activity id, base id, group and start and end time in ms). A group is open while one of its
-/// activities runs now.
+/// The running times of grouped activities, from activity triggers (each with its activity id,
+/// base id, group and start and end time in ms). A group is open while one of its activities runs
+/// now; nothing sets the triggers, so none is.
 /// </summary>
 public class ActivityTimeManager
 {

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The objects laid out over areas of the current scene (area markers and pick-ups). They are
-/// made when the scene is entered and dropped when it is left.
+/// The root object of the current scene's area items: made when the scene is entered and dropped
+/// when it is left. Nothing lays items under it.
 /// </summary>
 public class AreaItemManager
 {
     private GameObject m_Root = null;
-    private List<GameObject> m_AreaItems = new List<GameObject>();
 
     public void InitSceneAreaItem()
     {
@@ -18,7 +16,6 @@ public class AreaItemManager
 
     public void ClearAreaItem()
     {
-        m_AreaItems.Clear();
         if (m_Root != null)
         {
             Object.Destroy(m_Root);

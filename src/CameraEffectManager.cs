@@ -12,7 +12,6 @@ public class CameraEffectManager : MonoBehaviour
 
     private Dictionary<string, Shader> m_Shaders = new Dictionary<string, Shader>();
     private Dictionary<int, List<int>> m_ActiveEffects = new Dictionary<int, List<int>>();
-    private int m_BoxBlurCount = 0;
 
     void Awake()
     {
@@ -35,10 +34,9 @@ public class CameraEffectManager : MonoBehaviour
         get { return Camera.main; }
     }
 
-    /// <summary>Blurs the scene behind a window; nLevel is the blur strength.</summary>
+    /// <summary>Blurs the scene behind a window.</summary>
     public void ShowBoxBlur(int nLevel = 1)
     {
-        m_BoxBlurCount = nLevel;
         Camera cam = MainCamera;
         if (cam == null)
         {
@@ -54,7 +52,6 @@ public class CameraEffectManager : MonoBehaviour
 
     public void HideBoxBlur()
     {
-        m_BoxBlurCount = 0;
         Camera cam = MainCamera;
         if (cam == null)
         {

@@ -1,18 +1,13 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
 /// The floating damage numbers of the scene: the board prefab is loaded once when a scene is
-/// entered (PreloadDamageBoard), the damage shown per object is kept until the scene is left
-/// (ClearDamageDictionary), and the attribute changes waiting to be shown belong to the scene's
-/// own manager (ClearAttrList).
+/// entered (PreloadDamageBoard). No damage or attribute change is kept for later, so there is
+/// nothing to clear (ClearDamageDictionary, ClearAttrList).
 /// </summary>
 public class DamageBoardManager
 {
     private static GameObject s_BoardPrefab = null;
-    private static Dictionary<int, long> s_DamageDict = new Dictionary<int, long>();
-
-    private List<KeyValuePair<int, long>> m_AttrList = new List<KeyValuePair<int, long>>();
 
     public static GameObject BoardPrefab
     {
@@ -29,11 +24,9 @@ public class DamageBoardManager
 
     public static void ClearDamageDictionary()
     {
-        s_DamageDict.Clear();
     }
 
     public void ClearAttrList()
     {
-        m_AttrList.Clear();
     }
 }

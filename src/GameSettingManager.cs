@@ -13,7 +13,6 @@ public class GameSettingManager
     private const string KeyPrefix = "GameSetting_";
     private Dictionary<string, int> m_Values = new Dictionary<string, int>();
     private GameObject m_GroupPointRoot = null;
-    private GC_PushSet_Ret m_PushSet = null;
 
     /// <summary>Parent of the scene's group point objects.</summary>
     public GameObject GroupPointRoot
@@ -135,10 +134,9 @@ public class GameSettingManager
     public void SetTeamEnter(bool bFlag) { SetValue("TeamEnter", bFlag ? 1 : 0); }
     public void SetTeamInvite(bool bFlag) { SetValue("TeamInvite", bFlag ? 1 : 0); }
 
-    /// <summary>Keeps the push settings the server sent.</summary>
+    /// <summary>The push settings the server sent: no setting here is kept from them.</summary>
     public void InitPushSetData(GC_PushSet_Ret vMsg)
     {
-        m_PushSet = vMsg;
     }
 
     public void SetCameraBloom_Open() { SetValue("CameraBloom", 1); }

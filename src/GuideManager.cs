@@ -1,22 +1,17 @@
-using System.Collections.Generic;
 using Games.GlobeDefine;
 
 /// <summary>
-/// The new-player guide: which guide runs now (ActiveGuide, null when none) and which guides
-/// have been unlocked by level or by a function opening. A guide waiting for its UI is shown
-/// later (DelayShow).
+/// The new-player guide: which guide runs now (ActiveGuide, null when none). A guide waiting for
+/// its UI is shown later (DelayShow).
 /// </summary>
 public class GuideManager
 {
-    /// <summary>One running guide: the step it is on.</summary>
+    /// <summary>One running guide.</summary>
     public class GuideInfo
     {
-        public int Step;
     }
 
     private GuideInfo m_ActiveGuide = null;
-    private HashSet<int> m_OpenFunctions = new HashSet<int>();
-    private int m_LimitLevel = 0;
 
     public bool DelayShow = false;
 
@@ -28,22 +23,12 @@ public class GuideManager
     public void InitGuide()
     {
         m_ActiveGuide = null;
-        m_OpenFunctions.Clear();
-        m_LimitLevel = 0;
         DelayShow = false;
     }
 
-    /// <summary>Records that a guide limit changed: a level reached or a function (id) opened.</summary>
+    /// <summary>A guide limit changed (a level reached or a function opened): no guide starts from it here.</summary>
     public void OnGuideLimitChange(GameDefine_Globe.EGuideActiveType eType, int nId)
     {
-        if (eType == GameDefine_Globe.EGuideActiveType.GuideActive_Fuction)
-        {
-            m_OpenFunctions.Add(nId);
-        }
-        else if (nId > m_LimitLevel)
-        {
-            m_LimitLevel = nId;
-        }
     }
 
     /// <summary>True when the UI a guide needs may be shown now: no guide is waiting for it.</summary>

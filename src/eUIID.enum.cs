@@ -1,5 +1,5 @@
 public enum eUIID
 {
-    DiaGongZhenAttrDetailUI = 3143,
+    DiaGongZhenAttrDetailUI = 626,
     Auspicious_UI = 860,
 }

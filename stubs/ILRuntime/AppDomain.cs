@@ -1,6 +1,6 @@
 // Stand-in for ILRuntime (not the real library): the domain that keeps the CLR bindings (method
-// redirections, field accessors, value creators, delegate registrations) and the loaded script
-// assembly. The IL interpreter is not rebuilt: a loaded assembly is loaded into the CLR (or found there
+// redirections, field accessors; field bindings and value creators are taken and not kept) and the
+// loaded script assembly. The IL interpreter is not rebuilt: a loaded assembly is loaded into the CLR (or found there
 // when the program already runs that build), and Invoke runs a method through its registered
 // redirection on the evaluation stack, else through reflection.
 using System;
@@ -18,9 +18,6 @@ namespace ILRuntime.Runtime.Enviorment
         Dictionary<MethodBase, CLRRedirectionDelegate> redirectMap = new Dictionary<MethodBase, CLRRedirectionDelegate>();
         Dictionary<FieldInfo, CLRFieldGetterDelegate> fieldGetterMap = new Dictionary<FieldInfo, CLRFieldGetterDelegate>();
         Dictionary<FieldInfo, CLRFieldSetterDelegate> fieldSetterMap = new Dictionary<FieldInfo, CLRFieldSetterDelegate>();
-        Dictionary<FieldInfo, KeyValuePair<CLRFieldBindingDelegate, CLRFieldBindingDelegate>> fieldBindingMap = new Dictionary<FieldInfo, KeyValuePair<CLRFieldBindingDelegate, CLRFieldBindingDelegate>>();
-        Dictionary<Type, Func<object>> createDefaultInstanceMap = new Dictionary<Type, Func<object>>();
-        Dictionary<Type, Func<int, Array>> createArrayInstanceMap = new Dictionary<Type, Func<int, Array>>();
         Dictionary<string, IType> loadedTypes = new Dictionary<string, IType>();
         Dictionary<Type, IType> clrTypeMapping = new Dictionary<Type, IType>();
         Dictionary<int, IType> mapTypeToken = new Dictionary<int, IType>();
@@ -31,7 +28,7 @@ namespace ILRuntime.Runtime.Enviorment
 
         public AppDomain()
         {
-            dMgr = new DelegateManager(this);
+            dMgr = new DelegateManager();
         }
 
         public DelegateManager DelegateManager { get { return dMgr; } }
@@ -66,19 +63,14 @@ namespace ILRuntime.Runtime.Enviorment
 
         public void RegisterCLRFieldBinding(FieldInfo f, CLRFieldBindingDelegate copyToStack, CLRFieldBindingDelegate assignFromStack)
         {
-            if (f == null)
-                return;
-            fieldBindingMap[f] = new KeyValuePair<CLRFieldBindingDelegate, CLRFieldBindingDelegate>(copyToStack, assignFromStack);
         }
 
         public void RegisterCLRCreateDefaultInstance(Type t, Func<object> createDefaultInstance)
         {
-            createDefaultInstanceMap[t] = createDefaultInstance;
         }
 
         public void RegisterCLRCreateArrayInstance(Type t, Func<int, Array> createArray)
         {
-            createArrayInstanceMap[t] = createArray;
         }
 
         /// <summary>Loads a script assembly (and its symbols, when given) and lists its types.</summary>

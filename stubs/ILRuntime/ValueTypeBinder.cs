@@ -1,6 +1,5 @@
 // Stand-in for ILRuntime (not the real library): writes a value type into a stack slot unboxed.
 using System.Collections.Generic;
-using ILRuntime.CLR.TypeSystem;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
 
@@ -8,7 +7,6 @@ namespace ILRuntime.Runtime.Enviorment
 {
     public abstract class ValueTypeBinder
     {
-        public CLRType CLRType { get; set; }
     }
 
     public abstract unsafe class ValueTypeBinder<T> : ValueTypeBinder where T : struct
