@@ -15,11 +15,7 @@ public class ArrivingItemCountTests
         var bag = GameManager.gameManager.PlayerDataPool.BackPack;
         GameStart.RunUntil(() => bag.GetItemByGuid(101) != null && bag.GetItemByGuid(101).ItemCount == 3, 600);
         // The function menu (the mini map's button), its 坐骑 row: the pet window with the feed item's cost.
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
-        GameStart.RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/6/m_lstUIButton/0") != null, 300);
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/6/m_lstUIButton/0");
+        GameStart.ClickMenuEntry(6);
         GameStart.RunUntil(() => EngineHost.Find(Count) != null, 300);
         Assert.Equal("0/1", EngineHost.Find(Count).GetComponent<UILabel>().text);
 

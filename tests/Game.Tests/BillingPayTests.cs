@@ -1,4 +1,3 @@
-using System;
 using Shark;
 using UnityEngine;
 using Xunit;
@@ -8,26 +7,21 @@ public class BillingPayTests
 {
     const string Coins = "GC_Sync_Coin {\"m_Money\": 1000, \"m_YuanBao\": 20, \"m_ObjId\": 1}\n";
 
-    /// <summary>The recharge window, as a money bar's "+" opens it (UiMoneyOpt.OnAddYuanBaoBtnClick); its 60-yuanbao tier.</summary>
-    static Func<GameObject> OpenRecharge()
+    const string Tier = "UI Root/PopUIRoot/RMBRechargeLogic/m_lstGameObj/1/2#1";
+
+    /// <summary>
+    /// The recharge window (881), as the realm window's (the function menu's 境界) money bar opens it
+    /// with its yuanbao "+" (UiMoneyOpt.OnAddYuanBaoBtnClick); its second tier is the 60-yuanbao one.
+    /// </summary>
+    static void OpenRecharge()
     {
+        const string YuanBao = "UI Root/PopUIRoot/RealmRootUI/m_lstGameObj/0/m_lstGameObj/4/5/m_lstGameObj/0";
         GameStart.RunUntil(() => GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao() == 20, 300);
-        UIManager.ShowUI(UIInfo.RMBRechargeMainPanel);
-        Func<GameObject> tier = () =>
-        {
-            GameObject grid = EngineHost.Find("UI Root/PopUIRoot/RMBRechargeLogic/m_lstGameObj/1");
-            for (int i = 0; grid != null && i < grid.transform.childCount; i++)
-            {
-                GameObject row = grid.transform.GetChild(i).gameObject;
-                if (row.activeInHierarchy
-                    && row.transform.Find("m_lstLabel/1").GetComponent<UILabel>().text == "60元宝")
-                    return row;
-            }
-            return null;
-        };
-        GameStart.RunUntil(() => tier() != null, 300);
-        EngineHost.RunFrames(30);
-        return tier;
+        GameStart.ClickMenuEntry(10);
+        GameStart.RunUntil(() => EngineHost.Find(YuanBao) != null, 300);
+        GameStart.Click(YuanBao);
+        GameStart.RunUntil(() => EngineHost.Find(Tier + "/m_lstLabel/1") != null, 300);
+        Assert.Equal("60元宝", EngineHost.Find(Tier + "/m_lstLabel/1").GetComponent<UILabel>().text);
     }
 
     [Fact]
@@ -35,9 +29,9 @@ public class BillingPayTests
     {
         using var play = new Play("payer", Coins);
         var pool = GameManager.gameManager.PlayerDataPool;
-        var tier = OpenRecharge();
+        OpenRecharge();
         int items = pool.BackPack.ItemList.Count;
-        tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        GameStart.Click(Tier);
         // The SDK's answer is pending until the server acknowledges it.
         Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
         GameStart.RunUntil(() => !PlayerPreferenceData.BillingCallback.Contains("orderid"), 600);
@@ -51,12 +45,11 @@ public class BillingPayTests
     public void ASecondPayWithinTwoSecondsIsRefusedWithTheCodesTip()
     {
         using var play = new Play("payer", Coins);
-        var tier = OpenRecharge();
-        tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        OpenRecharge();
+        GameStart.Click(Tier);
         Assert.Contains("orderid", PlayerPreferenceData.BillingCallback);
-        // A second buy within 2 s (past the button's 0.3 s click guard) is refused with the code's tip (Utils.Pay).
-        EngineHost.RunFrames(15);
-        tier().SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+        // A second buy within 2 s is refused with the code's tip (Utils.Pay).
+        GameStart.Click(Tier);
         GameStart.RunUntil(() => EngineHost.Screen().Contains(StrDictionary.GetClientDictionaryString(711002)), 600);
     }
 }

@@ -13,14 +13,11 @@ public class ChatShoutTests
         using var play = new Play("hero");
         GameStart.RunUntil(() => EngineHost.Find(ChatRoom + "/Btns/ShoutBtn") != null, 3000);
 
-        // The shout tab, its shout button, a line, send (a button takes no click within 0.3 s of the last one).
-        EngineHost.RunFrames(30);
-        EngineHost.Click(ChatRoom + "/m_lstUIButton/2");
-        EngineHost.RunFrames(30);
-        EngineHost.Click(ChatRoom + "/m_lstUIButton/17");
-        EngineHost.RunFrames(30);
+        // The shout tab, its shout button, a line, send.
+        GameStart.Click(ChatRoom + "/m_lstUIButton/2");
+        GameStart.Click(ChatRoom + "/m_lstUIButton/17");
         EngineHost.Type(ChatRoom + "/m_lstGameObj/7", "everybody hear me");
-        EngineHost.Click(ChatRoom + "/m_lstUIButton/20");
+        GameStart.Click(ChatRoom + "/m_lstUIButton/20");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MessageBox) != null, 60);
 
         // Frames for a send in flight to reach the server.

@@ -21,12 +21,9 @@ public class ChatTests
         using var play = new Play("hero");
         GameStart.RunUntil(() => EngineHost.Find(ChatRoom + "/Btns/WorldBtn") != null, 3000);
 
-        // A button takes no click within 0.3 s of the last one.
-        EngineHost.RunFrames(30);
-        EngineHost.Click(ChatBar);
-        EngineHost.RunFrames(30);
+        GameStart.Click(ChatBar);
         EngineHost.Type(ChatRoom + "/m_lstGameObj/5", "hello world");
-        EngineHost.Click(ChatRoom + "/m_lstUIButton/15");
+        GameStart.Click(ChatRoom + "/m_lstUIButton/15");
         GameStart.RunUntil(() => GameManager.gameManager.ChatManager.GetChatInfoCount(EChannalType.EChannalType_World) > 0, 600);
         EngineHost.RunFrames(2);
         Assert.True(RoomShows("hello world"));

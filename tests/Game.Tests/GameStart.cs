@@ -8,8 +8,8 @@ using Xunit;
 
 /// <summary>
 /// A new start in this test process, after another test may have run a game: the first screen's
-/// setup runs once a process, a button takes no click within 0.3 s of the last one and a pay none within 2 s of the last, and the last
-/// game's windows neither listen nor update.
+/// setup runs once a process, a button takes no click within 0.3 s of the last one (Click clicks past
+/// that) and a pay none within 2 s of the last, and the last game's windows neither listen nor update.
 /// </summary>
 static class GameStart
 {
@@ -49,6 +49,22 @@ static class GameStart
     {
         for (int i = 0; i < maxFrames && !cond(); i++) { EngineHost.RunFrame(); Thread.Sleep(2); }
         Assert.True(cond());
+    }
+
+    /// <summary>A player's click on the object at path, a while after the last click (past the buttons' 0.3 s).</summary>
+    public static GameObject Click(string path)
+    {
+        UIButton.lastClickTime = -1000f;
+        return EngineHost.Click(path);
+    }
+
+    /// <summary>The function menu (the mini map's menu button) and its entry at row (Tab_BottomRightMenu's order).</summary>
+    public static void ClickMenuEntry(int row)
+    {
+        string entry = "UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/" + row + "/m_lstUIButton/0";
+        Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
+        RunUntil(() => EngineHost.Find(entry) != null, 300);
+        Click(entry);
     }
 
     /// <summary>The object's path from its root, as Click and Screen name it.</summary>

@@ -19,22 +19,17 @@ public class GuildListTests
 
         // The function menu's 军团 (row 12) opens the guild list (98) of a role without a guild; its
         // rows show the server's guilds, the first selected.
-        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
-        GameStart.RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/12/m_lstUIButton/0") != null, 300);
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/12/m_lstUIButton/0");
+        GameStart.ClickMenuEntry(12);
         GameStart.RunUntil(() => EngineHost.Find(Panel + "/GridList/Grid/102") != null, 300);
         Assert.Equal("Dragons", Text(Panel + "/GridList/Grid/101/m_lstLabel/1"));
         Assert.Equal("5/40", Text(Panel + "/GridList/Grid/102/m_lstLabel/3"));
         Assert.Equal("We fight dragons", Text(Panel + "/m_lstLabel/1"));
 
         // Selecting the second guild shows its description; apply asks the server and shows its tip.
-        EngineHost.RunFrames(30);
-        EngineHost.Click(Panel + "/GridList/Grid/102/m_lstUIButton/0");
+        GameStart.Click(Panel + "/GridList/Grid/102/m_lstUIButton/0");
         Assert.True(EngineHost.Find(Panel + "/GridList/Grid/102/ClickBG").activeSelf);
         Assert.Equal("Tigers welcome all", Text(Panel + "/m_lstLabel/1"));
-        EngineHost.RunFrames(30);
-        EngineHost.Click(Panel + "/m_lstUIButton/2");
+        GameStart.Click(Panel + "/m_lstUIButton/2");
         GameStart.RunUntil(() => play.Received("CG_ApplyPlayerGuild") == 1, 300);
         const string tip = "UI Root/MessageUIRoot/MessageTips/m_lstGameObj/0/3/Label";
         GameStart.RunUntil(() => EngineHost.Find(tip) != null && Text(tip) == "申请已发送，请等待审核", 300);

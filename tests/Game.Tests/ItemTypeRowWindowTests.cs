@@ -19,6 +19,5 @@ public class ItemTypeRowWindowTests
         EngineHost.Click("UI Root/TipUIRoot/TipEmotion/m_lstUIButton/1");
         EngineHost.RunFrames(1);
         Assert.Null(UIManager.GetUIByUIInfo(UIInfo.TipEmotion));
-        UIButton.lastClickTime = -1000f;
     }
 }

@@ -10,10 +10,9 @@ public class MissionListTests
     public void TheMissionListShowsTheSentMissions()
     {
         using var play = new Play("hero", "GC_Sync_MissionList {\"missionData\": {\"MissionUnits\": [{\"MissionId\": 1, \"State\": 12}]}}\n");
-        // The mission tab a second time opens the mission list (82); a button takes no click within 0.3 s of the last one.
+        // The mission tab a second time opens the mission list (82).
         EngineHost.Click(MissionTab);
-        EngineHost.RunFrames(30);
-        EngineHost.Click(MissionTab);
+        GameStart.Click(MissionTab);
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(82) != null, 600);
         EngineHost.RunFrames(5);
         // Its main page shows the main mission the server sent, as its Tab_MissionDictionary name.

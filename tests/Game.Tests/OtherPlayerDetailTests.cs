@@ -14,10 +14,9 @@ public class OtherPlayerDetailTests
         using var play = new Play("hero", "on CG_ENTER_SCENE_OK GC_SyncFriends {\"Friends\": {}}\n"
             + "on CG_ENTER_SCENE_OK GC_DetailAttribute_Other {\"UserName\": \"Alice\", \"Level\": 5, \"MenPai\": 10, \"Sex\": 1, \"Guid\": 100099, \"ObjId\": 99, \"HpMax\": 2000, \"PMDefence\": 77}\n");
         GameStart.RunUntil(() => EngineHost.Find(Card + "/m_lstUIButton/9") != null, 3000);
-        EngineHost.RunFrames(30);
 
         // The card's view-info button.
-        EngineHost.Click(Card + "/m_lstUIButton/9");
+        GameStart.Click(Card + "/m_lstUIButton/9");
         GameStart.RunUntil(() => EngineHost.Find(Properties) != null, 300);
         EngineHost.RunFrames(2);
         string screen = EngineHost.Screen();

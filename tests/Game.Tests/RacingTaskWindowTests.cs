@@ -12,11 +12,9 @@ public class RacingTaskWindowTests
         GameStart.RunUntil(() => GameManager.gameManager.PlayerDataPool.PrivilegeUnitList != null, 600);
 
         // The player board's voucher button (898), then its 获得更多 button: the racing tasks (634).
-        UIButton.lastClickTime = -1000f;
-        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/2/PlayerInfoBoard/m_lstUIButton/4");
+        GameStart.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/2/PlayerInfoBoard/m_lstUIButton/4");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.ZhenChongQuanPanel) != null, 300);
-        UIButton.lastClickTime = -1000f;
-        EngineHost.Click("UI Root/BaseUIRoot/RealPayVoucherUILogic/m_lstUIButton/1");
+        GameStart.Click("UI Root/BaseUIRoot/RealPayVoucherUILogic/m_lstUIButton/1");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.RacingTask) != null, 300);
         EngineHost.RunFrames(2);
 

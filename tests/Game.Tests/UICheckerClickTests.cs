@@ -23,8 +23,7 @@ public class UICheckerClickTests
         Assert.Same(ok, clicked);
 
         UIChecker.SetEnable(btn, false);
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UIRoot/OkButton");
+        GameStart.Click("UIRoot/OkButton");
         Assert.Equal(1, second);
     }
 }

@@ -30,8 +30,7 @@ public class WelfareWindowTests
         // 集赞 then 神王: each tab shows its own page, though the online page before them loaded none.
         EngineHost.Click(Window + "/Scrollview/Grid/KaiFuJiZi/UnActive");
         GameStart.RunUntil(() => Shows(Window + "/MainPanelInfo/CollectLogic"), 60);
-        EngineHost.RunFrames(30);
-        EngineHost.Click(Window + "/Scrollview/Grid/ShenWang/UnActive");
+        GameStart.Click(Window + "/Scrollview/Grid/ShenWang/UnActive");
         GameStart.RunUntil(() => Shows(Window + "/MainPanelInfo/ShenWangLiLian"), 60);
         Assert.False(Shows(Window + "/MainPanelInfo/CollectLogic"));
     }

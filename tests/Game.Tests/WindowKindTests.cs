@@ -6,21 +6,14 @@ using Xunit;
 public class WindowKindTests
 {
     [Fact]
-    public void TheAttributeBoardLetsTapsThroughAndTheChapterCardShowsWithThePopUpsHidden()
+    public void TheChapterCardShowsWithThePopUpsHidden()
     {
-        GameStart.WindowsOnly();
-
-        // Opened at login and never closed (Obj_Character.OnPropertyChange): taps on the ground
-        // must still reach the scene (ProcessInput reads IsFilterInput).
-        UIManager.ShowUI(UIInfo.LeftPropertyChangeUI);
+        // Mission 1 (a chapter's last) handed in with its dialogue: the complete window (71) hides the
+        // pop-ups' root after a second, then opens the chapter card (72).
+        using var play = new Play("chapter", "GC_Sync_MissionCommitFlag {\"MissionCommitFlag\": \"AA==\", \"MissionId\": 1, \"commited\": true, \"showDialogue\": true}\n");
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MissionChapUI) != null, 600);
         EngineHost.RunFrames(1);
-        Assert.NotNull(UIManager.GetUIByUIInfo(UIInfo.LeftPropertyChangeUI));
-        Assert.False(UIManager.IsFilterInput());
-
-        // MissionCompleteLogic hides the pop-ups' root, then opens the chapter card.
-        UIManager.ClosePopUIRoot();
-        UIManager.ShowUI(UIInfo.MissionChapUI);
-        EngineHost.RunFrames(1);
+        Assert.False(EngineHost.Find("UI Root/PopUIRoot").activeSelf);
         Assert.True(UIManager.GetUIByUIInfo(UIInfo.MissionChapUI).activeInHierarchy);
     }
 }

@@ -2,7 +2,7 @@ using Shark;
 using Xunit;
 
 [Collection("engine")]
-public class UserBaseDataTests
+public class FriendBlackListTests
 {
     [Fact]
     public void AFriendListsBlackListedPlayerIsInTheBlackListGroup()
