@@ -17,6 +17,9 @@ public class ChatShoutTests
         GameStart.Click(ChatRoom + "/m_lstUIButton/2");
         GameStart.Click(ChatRoom + "/m_lstUIButton/17");
         EngineHost.Type(ChatRoom + "/m_lstGameObj/7", "everybody hear me");
+        // The shout channel's send time limit runs from the login.
+        var chat = GameManager.gameManager.ChatManager;
+        GameStart.RunUntil(() => chat.GetSendResult(EChannalType.EChannalType_ShotClient) != EChatSendResult.ESendResult_Frequenty, 600);
         GameStart.Click(ChatRoom + "/m_lstUIButton/20");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MessageBox) != null, 60);
 

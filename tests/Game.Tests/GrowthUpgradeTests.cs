@@ -14,6 +14,7 @@ public class GrowthUpgradeTests
     public void TheGoldenBadgeWindowShowsTheServersLevelAndItsButtonRaisesIt()
     {
         using var play = new Play("grower", "GC_ItemList {\"m_lstComItemInBag\": [{\"ItemGuid\": 201, \"ItemId\": 103053100, \"ItemCount\": 1}]}\n" + Reply(1));
+        GameStart.RunUntil(() => GameManager.gameManager.PlayerDataPool.BackPack.GetItemByGuid(201) != null, 300);
 
         // The skill bar's bag button, the 回忆录's cell, its tip's button (ItemButtonID 205: TipsBtnItem.OpenHuiJiUI).
         GameStart.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/3/SkillRoot/m_lstUIButton/7");
