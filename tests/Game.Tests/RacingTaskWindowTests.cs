@@ -6,10 +6,11 @@ using Xunit;
 public class RacingTaskWindowTests
 {
     [Fact]
-    public void TheVouchersGetMoreButtonOpensTheRacingTasksWithTheServersPrivilege()
+    public void TheVouchersGetMoreButtonOpensTheRacingTasksWithTheServersPrivilegeAndMissions()
     {
-        using var play = new Play("hero", "GC_Privilege_Ret {\"Action\": 0, \"Param\": 0, \"PrivilegeList\": [{\"Id\": 0, \"Enabled\": true}]}\n");
-        GameStart.RunUntil(() => GameManager.gameManager.PlayerDataPool.PrivilegeUnitList != null, 600);
+        using var play = new Play("hero", "GC_Privilege_Ret {\"Action\": 0, \"Param\": 0, \"PrivilegeList\": [{\"Id\": 0, \"Enabled\": true}]}\n"
+            + "GC_UpdateXingYuData_Ret {\"SeasonStartDate\": 0, \"MenPiao\": 0, \"MenPiaoRate\": 100, \"UserScore\": 0, \"LeftScore\": 0, \"RewardInfo\": {}, \"MissionList\": [{\"StarCraftMissionId\": 1, \"CurProgress\": 1}]}\n");
+        GameStart.RunUntil(() => GameManager.gameManager.XingYuRacingManager.MenPiaoRate == 100, 600);
 
         // The player board's voucher button (898), then its 获得更多 button: the racing tasks (634).
         GameStart.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/2/PlayerInfoBoard/m_lstUIButton/4");
@@ -21,5 +22,12 @@ public class RacingTaskWindowTests
         // The enabled StarCraft privilege gives the rate 300.
         Assert.Equal(StrDictionary.GetClientDictionaryString(1662921, 300),
             EngineHost.Find("UI Root/PopUIRoot/RacingTaskLogic/m_lstLabel/0").GetComponent<UILabel>().text);
+
+        // Mission 1 of Tab_XingYuTicketMission, its one stage reached: listed, and its get button asks the reward.
+        string row = "UI Root/PopUIRoot/RacingTaskLogic/m_lstGameObj/1/4(Clone)";
+        Assert.Equal("击败星域首领(1/1)", EngineHost.Find(row + "/m_lstLabel/0").GetComponent<UILabel>().text);
+        GameStart.Click(row + "/m_lstUIButton/1");
+        GameStart.RunUntil(() => play.Received("CG_XingYuReward_Ask") > 0, 300);
+        Assert.Equal(1, play.Received("CG_XingYuReward_Ask"));
     }
 }
