@@ -455,14 +455,15 @@ namespace Shark
 
         /// <summary>
         /// At the mission's NPC (params: mission id, NPC role base id): a mission waiting to be
-        /// taken is taken after its story (PreMissionStoryID), any other is handed in there.
+        /// taken (or offered, not held yet) is taken after its story (PreMissionStoryID), any
+        /// other is handed in there.
         /// </summary>
         private void OnMissionNpcArrive(params object[] param)
         {
             int nMissionId = (int)param[0];
             MissionUnit unit = GetMissionUnit(nMissionId);
             Tab_MissionBase tab = DataInstance<Tab_MissionBase>.Instance.GetDataById(nMissionId);
-            if (unit == null || tab == null)
+            if (tab == null)
             {
                 return;
             }
@@ -471,7 +472,7 @@ namespace Shark
             {
                 ObjManager.GetInstance().MainPlayer.OnSelectTarget(npc);
             }
-            if (unit.State != EMission_State.eMS_WaitedAccept)
+            if (unit != null && unit.State != EMission_State.eMS_WaitedAccept)
             {
                 Mission_Submit(nMissionId, npc, -1, true);
             }
