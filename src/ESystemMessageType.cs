@@ -3,9 +3,10 @@ namespace Shark
     public enum ESystemMessageType
     {
         GetExpGlobeGuide = 0,
-        EST_Earnings,
-        PlayerLevelUp,
-        OffLineExp,
+        // One notice under two names shares its number.
+        EST_Earnings = MoneyChange_Gold,
+        PlayerLevelUp = LevelUp,
+        OffLineExp = 3,
         OffLineExpLevelLimit,
         PrayGetPrize,
         GetSoulEquip,
