@@ -1,6 +1,6 @@
 // The host's part of the start: makes the first scene's object (UpdateUILogic and the UI root it
 // needs), runs the engine stand-in's frames and takes a person's typed actions:
-//   frames N | click PATH | drag PATH DX DY FRAMES | tap X Z | type PATH TEXT | screen | pos PATH | quit
+//   frames N | click PATH [WORDS] | drag PATH DX DY FRAMES | tap X Z | type PATH TEXT | screen | pos PATH | quit
 // from standard input, or from the file named on the command line.
 using System;
 using System.IO;
@@ -39,7 +39,14 @@ public static class Program
                 switch (parts[0])
                 {
                     case "frames": EngineHost.RunFrames(int.Parse(rest)); break;
-                    case "click": EngineHost.Click(rest); EngineHost.RunFrames(1); break;
+                    case "click":
+                        // "click PATH WORDS" taps those words of PATH's label (a link in a chat line).
+                        int end = rest.Length;
+                        while (end > 0 && EngineHost.Find(rest.Substring(0, end)) == null) end = rest.LastIndexOf(' ', end - 1);
+                        if (end > 0 && end < rest.Length) UICamera.Click(EngineHost.Find(rest.Substring(0, end)), rest.Substring(end + 1));
+                        else EngineHost.Click(rest);
+                        EngineHost.RunFrames(1);
+                        break;
                     case "drag":
                         // Press PATH, move the finger by DX DY pixels, hold it FRAMES frames, release.
                         string[] d = rest.Split(' ');

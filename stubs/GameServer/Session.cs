@@ -282,6 +282,9 @@ namespace GameServer
             inherit.InheritData = new SMDInheritData { FirstMov = false };
             Send(inherit);
 
+            // The role's privileges: none bought.
+            Send(new GC_Privilege_Ret());
+
             // The role's functions of its level are open.
             GC_SyncFunctionOpen functions = new GC_SyncFunctionOpen();
             functions.FunctionOpenData = Server.FunctionsOpenAt(m_Role.Level);

@@ -98,8 +98,8 @@ public class UICamera : MonoBehaviour
     }
 
     /// A full click on an object as a person's touch would give it: press, release, click (a touch
-    /// does not hover).
-    public static void Click(GameObject go)
+    /// does not hover); with words, the touch lands on those words of the object's label (a link).
+    public static void Click(GameObject go, string words = null)
     {
         if (go == null) return;
         currentCamera = mainCamera;
@@ -108,7 +108,7 @@ public class UICamera : MonoBehaviour
         currentTouch.current = go;
         currentTouch.delta = Vector2.zero;
         currentTouch.totalDelta = Vector2.zero;
-        lastWorldPosition = go.transform.position;
+        lastWorldPosition = words == null ? go.transform.position : PointOf(go.GetComponent<UILabel>(), words);
         currentTouch.pressed = go;
         currentTouch.pressTime = Time.realtimeSinceStartup;
         Notify(go, "OnPress", true);
@@ -120,6 +120,23 @@ public class UICamera : MonoBehaviour
         float now = Time.realtimeSinceStartup;
         if (currentTouch.clickTime + 0.35f > now && currentTouch.last == go) Notify(go, "OnDoubleClick", null);
         currentTouch.clickTime = now;
+    }
+
+    /// Where the label shows the first character of the words, found by the label's own hit test.
+    static Vector3 PointOf(UILabel label, string words)
+    {
+        int at = label != null ? label.text.IndexOf(words, System.StringComparison.Ordinal) : -1;
+        if (at < 0) throw new System.ArgumentException("no label showing " + words);
+        label.UpdateNGUIText();
+        Vector2 size = NGUIText.CalculatePrintedSize(label.text);
+        Vector3 corner = label.localCorners[1];
+        for (float y = NGUIText.LineHeight / 2f; y < size.y; y += NGUIText.LineHeight)
+            for (float x = NGUIText.fontSize / 4f; x < size.x; x += NGUIText.fontSize / 4f)
+            {
+                Vector3 point = label.cachedTransform.TransformPoint(corner + new Vector3(x, -y, 0f));
+                if (label.GetCharacterIndexAtPosition(point) == at) return point;
+            }
+        throw new System.ArgumentException(label.name + " does not show " + words);
     }
 
     protected virtual void OnEnable()
