@@ -123,7 +123,7 @@ namespace GameServer
         public void OnReceived(object msg)
         {
             lock (Received) Received.Add(msg.GetType().Name);
-            Log("recv " + msg.GetType().Name);
+            Log("recv " + msg.GetType().Name + " " + JsonConvert.SerializeObject(msg));
         }
 
         public Role GetRole(string account)
