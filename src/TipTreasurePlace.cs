@@ -169,6 +169,23 @@ public class TreasurePlaceBoxItem : ComponentBase
     public GameObject m_DoneEffect;
 
     Shark.Tab_SYHCangBaoHuiAward m_Data;
+
+    public override void Awake()
+    {
+        m_Box_Normal = transform.Find("Box_Normal").gameObject;
+        m_Box_NoOpen = transform.Find("Box_NoOpen").gameObject;
+        m_Box_Done = transform.Find("Box_Done").gameObject;
+        m_DoneIcon = transform.Find("DoneIcon").gameObject;
+        m_GiftBg_Open = transform.Find("GiftBg_Open").gameObject;
+        m_GiftBg_NoOpen = transform.Find("GiftBg_NoOpen").gameObject;
+        m_GiftGrid = transform.Find("GiftGrid").GetComponent<UIGrid>();
+        m_OrObj = transform.Find("Or").gameObject;
+        m_MissionLimit = transform.Find("MissionLimit").GetComponent<UILabel>();
+        m_OpenLine = transform.Find("OpenLine").gameObject;
+        m_NoOpenLine = transform.Find("NoOpenLine").gameObject;
+        m_DoneEffect = transform.Find("DoneEffect").gameObject;
+    }
+
     public void InitItem(Shark.Tab_SYHCangBaoHuiAward vData)
     {
         m_Data = vData;

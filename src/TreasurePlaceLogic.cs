@@ -266,14 +266,14 @@ public class TreasurePlaceLogic : ComponentBase
             // Unfinished missions are added before finished ones so completed tasks sink to the
             // bottom of the grid.
             GameObject obj = NGUITools.GetChild(m_RightGrid.gameObject, itemRoot01, m_MissionItemObj);
-            var treasurePlaceMissionItem = ComponentFactory.Inst.GetComponent<TreasurePlaceMissionItem>(obj);
+            var treasurePlaceMissionItem = CheckAndAddComp<TreasurePlaceMissionItem>(obj);
             treasurePlaceMissionItem.InitItem(noDone[i]);
         }
 
         for (int i=0;i< done.Count;i++)
         {
             GameObject obj = NGUITools.GetChild(m_RightGrid.gameObject, itemRoot01, m_MissionItemObj);
-            var treasurePlaceMissionItem = ComponentFactory.Inst.GetComponent<TreasurePlaceMissionItem>(obj);
+            var treasurePlaceMissionItem = CheckAndAddComp<TreasurePlaceMissionItem>(obj);
             treasurePlaceMissionItem.InitItem(done[i]);
         }
 
