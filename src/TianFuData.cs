@@ -44,13 +44,19 @@ public class TianFuData
     public bool CanLevelUp(int nId, bool bShowTips)
     {
         Tab_TianFuBase tab = DataInstance<Tab_TianFuBase>.Instance.GetDataById(nId);
-        if (tab == null || UnusePoint <= 0)
+        if (tab == null)
         {
+            return false;
+        }
+        if (UnusePoint <= 0)
+        {
+            ShowRefusal(bShowTips, 4105);
             return false;
         }
         SMDTianFuUnit unit = GetTianFuUnit(nId);
         if (unit != null && unit.Level >= tab.MaxLevel)
         {
+            ShowRefusal(bShowTips, 1672058);
             return false;
         }
         for (int i = 0; i < tab.UnLockTypeList.Count && i < tab.UnLockIdList.Count && i < tab.UnLockValueList.Count; i++)
@@ -64,10 +70,20 @@ public class TianFuData
             int have = type == 1 ? GetTypePoint(tab.UnLockIdList[i]) : (other != null ? other.Level : 0);
             if (have < tab.UnLockValueList[i])
             {
+                ShowRefusal(bShowTips, 4106);
                 return false;
             }
         }
         return true;
+    }
+
+    /// <summary>The refusal's tip (已满级, no point left, an unlock not met), where it is asked for.</summary>
+    private static void ShowRefusal(bool bShowTips, int nDicId)
+    {
+        if (bShowTips)
+        {
+            MessageTipManager.ShowTips(nDicId);
+        }
     }
 
     public bool CanAnyLevelUp()
