@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using Shark;
@@ -75,6 +76,33 @@ public class UIManager
         MessageUIRoot = GetOrCreateRoot("MessageUIRoot");
         ClickEffect = GetOrCreateRoot("ClickEffectRoot").gameObject;
         ClickEffect.SetActive(false);
+        EventDelegate.CallOnWindow = CallOnWindow;
+    }
+
+    /// <summary>
+    /// A method that a window prefab's button names (as its EventDelegate would, e.g. a close), called on the logic
+    /// component of the button's object or of the nearest parent whose component has it.
+    /// </summary>
+    private static bool CallOnWindow(GameObject go, string methodName)
+    {
+        for (Transform t = go.transform; t != null; t = t.parent)
+        {
+            Dictionary<string, ComponentBase> comps;
+            if (ComponentFactory.allShowComponents == null || !ComponentFactory.allShowComponents.TryGetValue(t.gameObject.GetInstanceID(), out comps))
+            {
+                continue;
+            }
+            foreach (ComponentBase comp in comps.Values)
+            {
+                MethodInfo method = comp.GetType().GetMethod(methodName, Type.EmptyTypes);
+                if (method != null)
+                {
+                    method.Invoke(comp, null);
+                    return true;
+                }
+            }
+        }
+        return false;
     }
 
     private Transform GetOrCreateRoot(string name)

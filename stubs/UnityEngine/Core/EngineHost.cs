@@ -684,6 +684,8 @@ namespace UnityEngine
             }
             if (t.IsGenericType || !IsSerializableType(t) || t.Assembly != typeof(EngineHost).Assembly) return Skip;
             object copy = s_MemberwiseClone.Invoke(v, null);
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.IsDefined(typeof(NonSerializedAttribute), false)) f.SetValue(copy, null);
             foreach (var f in SerializedFields(t))
             {
                 object e = CloneValue(f.GetValue(v), f.FieldType, map, depth + 1);

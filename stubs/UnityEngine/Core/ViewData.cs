@@ -5,7 +5,9 @@
 // OBJECT is a path under the prefab's root ("." the root), made when missing; COMPONENT a type name, "Type[i]" the
 // i-th of that type on the object (made up to i), "GameObject" the object itself. VALUE is parsed by the member's
 // type: text as written (\n a new line), numbers, true/false, enum names, vectors and colours as "x,y,z", an object
-// or component as a path like OBJECT; a list or array without INDEX as items separated by ";".
+// or component as a path like OBJECT; a list or array without INDEX as items separated by ";". An event delegate
+// (NGUI's EventDelegate, e.g. a button's onClick) is a method name, called on the component whose member it is or,
+// as a prefab's delegate does, on the window's logic (e.g. ". UIButton.onClick = OnClose").
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -89,18 +91,18 @@ namespace UnityEngine
             Action<object> set = v => { if (p != null) p.SetValue(target, v); else f.SetValue(target, v); };
             Type elem = type.IsArray ? type.GetElementType()
                 : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
-            if (elem == null) { set(Parse(root, type, value)); return; }
+            if (elem == null) { set(Parse(root, type, value, target)); return; }
             if (index < 0)
             {
                 var items = new List<object>();
-                foreach (var s in value.Split(';')) if (s.Trim().Length > 0) items.Add(Parse(root, elem, s.Trim()));
+                foreach (var s in value.Split(';')) if (s.Trim().Length > 0) items.Add(Parse(root, elem, s.Trim(), target));
                 set(Collection(type, elem, items));
                 return;
             }
             var cur = new List<object>();
             if (get() is IList old) foreach (var x in old) cur.Add(x);
             while (cur.Count <= index) cur.Add(elem.IsValueType ? Activator.CreateInstance(elem) : null);
-            cur[index] = Parse(root, elem, value);
+            cur[index] = Parse(root, elem, value, target);
             set(Collection(type, elem, cur));
         }
 
@@ -112,10 +114,11 @@ namespace UnityEngine
             return c;
         }
 
-        static object Parse(GameObject root, Type type, string s)
+        static object Parse(GameObject root, Type type, string s, object owner)
         {
             var inv = CultureInfo.InvariantCulture;
             if (type == typeof(string)) return s.Replace("\\n", "\n");
+            if (type.GetConstructor(new[] { typeof(MonoBehaviour), typeof(string) }) != null) return Activator.CreateInstance(type, owner, s);
             if (typeof(Object).IsAssignableFrom(type))
             {
                 if (s.Length == 0 || s == "null") return null;
