@@ -8,7 +8,7 @@ public class WindowKindTests
     [Fact]
     public void TheChapterCardShowsWithThePopUpsHidden()
     {
-        // Mission 1 (a chapter's last) handed in with its dialogue: the complete window (71) hides the
+        // Mission 1 (its row names a chapter) handed in with its dialogue: the complete window (71) hides the
         // pop-ups' root after a second, then opens the chapter card (72).
         using var play = new Play("chapter", "GC_Sync_MissionCommitFlag {\"MissionCommitFlag\": \"AA==\", \"MissionId\": 1, \"commited\": true, \"showDialogue\": true}\n");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MissionChapUI) != null, 600);
