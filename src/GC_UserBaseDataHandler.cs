@@ -70,7 +70,6 @@ public class GC_UserBaseDataHandler
         if (data.FanLiFuDataSpecified)
             pool.CollectSuitData = data.FanLiFuData;
         pool.SelStarSkyIndex = data.SelStarSkyIndex;
-        pool.LifeSkillData.Vitality = data.Vitality;
 
         // Wings
         if (data.WingIdSpecified)

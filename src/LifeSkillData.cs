@@ -1,16 +1,12 @@
 using Shark;
 
 /// <summary>
-/// The player's life skills: the vitality left after making something. A skill learned keeps
-/// nothing here.
+/// The player's life skills: a skill learned or a thing made keeps nothing here, as nothing reads it.
 /// </summary>
 public class LifeSkillData
 {
-    public int Vitality = 0;
-
     public void CleanUp()
     {
-        Vitality = 0;
     }
 
     public void Learn(GC_LifeSkillLearn_Ret rMsg)
@@ -19,6 +15,5 @@ public class LifeSkillData
 
     public void Make(GC_LifeSkillMake_Ret rMsg)
     {
-        Vitality = rMsg.vitality;
     }
 }
