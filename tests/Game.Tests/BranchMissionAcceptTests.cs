@@ -10,12 +10,10 @@ public class BranchMissionAcceptTests
 
     static void OpenBranchPage()
     {
-        EngineHost.Click(MissionTab);
-        EngineHost.RunFrames(30);
-        EngineHost.Click(MissionTab);
+        GameStart.Click(MissionTab);
+        GameStart.Click(MissionTab);
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(82) != null, 600);
-        EngineHost.RunFrames(30);
-        EngineHost.Click(BranchTab);
+        GameStart.Click(BranchTab);
         EngineHost.RunFrames(30);
     }
 
@@ -28,9 +26,8 @@ public class BranchMissionAcceptTests
         OpenBranchPage();
         Assert.Contains(Branch + "m_lstGameObj/4/0/m_lstLabel/0  [UILabel: [B8D7FFff]猎户的委托]", EngineHost.Screen());
         // The offered row, then 前往: the role walks to 铁匠 and takes the mission there.
-        EngineHost.Click(Branch + "m_lstGameObj/4/0");
-        EngineHost.RunFrames(30);
-        EngineHost.Click(Branch + "Right/m_lstUIButton/1");
+        GameStart.Click(Branch + "m_lstGameObj/4/0");
+        GameStart.Click(Branch + "Right/m_lstUIButton/1");
         GameStart.RunUntil(() => play.Received("CG_ACCEPTMISSION") == 1, 1500);
         EngineHost.RunFrames(30);
         OpenBranchPage();

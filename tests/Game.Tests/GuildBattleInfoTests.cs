@@ -19,15 +19,11 @@ public class GuildBattleInfoTests
             "\"RoundList\": [{\"RedGuild\": 7, \"BlueGuild\": 8, \"Win\": 0}]}\n");
 
         // The function menu's 军团 opens the guild window (100) of a role with a guild.
-        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
-        GameStart.RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/12/m_lstUIButton/0") != null, 300);
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/12/m_lstUIButton/0");
+        GameStart.ClickMenuEntry(12);
         GameStart.RunUntil(() => EngineHost.Find(Window + "/m_lstGameObj/0/m_lstGameObj/1/0(Clone)#2") != null, 300);
-        EngineHost.RunFrames(30);
 
         // Its 福利 tab asks for the guild battle; the answer shows the round's two guilds.
-        EngineHost.Click(Window + "/m_lstGameObj/0/m_lstGameObj/1/0(Clone)#2");
+        GameStart.Click(Window + "/m_lstGameObj/0/m_lstGameObj/1/0(Clone)#2");
         const string Round = Window + "/MainPanel/GuildBattlePanelLogic/m_lstGameObj/1/m_lstGameObj/0";
         GameStart.RunUntil(() => EngineHost.Find(Round + "/Blue") != null && EngineHost.Find(Round + "/Blue").activeInHierarchy, 300);
         Assert.Equal(1, play.Received("CG_RequestGuildBattleInfo"));

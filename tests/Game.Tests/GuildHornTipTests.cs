@@ -4,7 +4,6 @@ using Xunit;
 [Collection("engine")]
 public class GuildHornTipTests
 {
-    const string Menu = "UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/12/m_lstUIButton/0";
     const string Horn = "UI Root/BaseUIRoot/GuildHornUI/m_lstGameObj/";
     const string Tip = "UI Root/MessageUIRoot/MessageTips/m_lstGameObj/0/3/Label";
 
@@ -22,14 +21,10 @@ public class GuildHornTipTests
         EngineHost.RunFrames(100);
 
         // The function menu's 军团 opens the guild window; its horn button opens 384, whose send asks the server.
-        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
-        GameStart.RunUntil(() => EngineHost.Find(Menu) != null, 300);
-        EngineHost.RunFrames(30);
-        EngineHost.Click(Menu);
+        GameStart.ClickMenuEntry(12);
         const string HornBtn = "UI Root/PopUIRoot/GuildChooseTabUI/MainPanel/GuildInfoPanel/m_lstUIButton/3";
         GameStart.RunUntil(() => EngineHost.Find(HornBtn) != null && EngineHost.Find(HornBtn).activeInHierarchy, 300);
-        EngineHost.RunFrames(30);
-        EngineHost.Click(HornBtn);
+        GameStart.Click(HornBtn);
         GameStart.RunUntil(() => EngineHost.Find(Horn + "4") != null, 300);
         EngineHost.Type(Horn + "6", "hello guild");
         EngineHost.Click(Horn + "4");

@@ -14,21 +14,16 @@ public class WarPetFormationTests
             "on CG_WarPetArrayLevelUp_Ask GC_WarPetArrayLevelUp_Ret {\"ArrayLevel\": 2, \"ArrayExp\": 50, \"IsShengJie\": false, \"ArrayList\": [0, -1, -1, -1, -1]}\n");
 
         // The function menu's 战宠 (585), its 阵型 tab.
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/1/MiniMapRoot/m_lstUIButton/2");
-        GameStart.RunUntil(() => EngineHost.Find("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/24/m_lstUIButton/0") != null, 300);
-        EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/PopUIRoot/FunctionSetLogic/m_lstGameObj/1/24/m_lstUIButton/0");
+        GameStart.ClickMenuEntry(24);
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
         EngineHost.RunFrames(30);
-        EngineHost.Click("UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
+        GameStart.Click("UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
         GameStart.RunUntil(() => EngineHost.Find(Page + "/m_lstLabel/2") != null, 300);
         UILabel exp = EngineHost.Find(Page + "/m_lstLabel/2").GetComponent<UILabel>();
         Assert.Equal("0/100", exp.text);
 
         // Its level-up button asks; the answer's level 2 and exp 50 show.
-        EngineHost.RunFrames(30);
-        EngineHost.Click(Page + "/m_lstUIButton/7");
+        GameStart.Click(Page + "/m_lstUIButton/7");
         GameStart.RunUntil(() => exp.text == "50/200", 600);
         Assert.Equal(1, play.Received("CG_WarPetArrayLevelUp_Ask"));
         Assert.Equal("2000", EngineHost.Find(Page + "/m_lstGameObj/15/0/0").GetComponent<UILabel>().text);
