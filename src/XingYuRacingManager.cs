@@ -121,7 +121,7 @@ public class XingYuRacingManager
     }
 
     /// <summary>
-    /// The season missions shown on this tab (Tab_XingYuTicketMission.UI).
+    /// The season missions shown on this tab (Tab_XingYuTicketMission.Type).
     /// </summary>
     public List<SMDStarCraftMissionData> GetCurTaskByType(int nType)
     {
@@ -129,7 +129,7 @@ public class XingYuRacingManager
         for (int i = 0; i < m_MissionList.Count; i++)
         {
             Tab_XingYuTicketMission tab = DataInstance<Tab_XingYuTicketMission>.Instance.GetDataById(m_MissionList[i].StarCraftMissionId);
-            if (tab != null && tab.UI == nType)
+            if (tab != null && tab.Type == nType)
             {
                 list.Add(m_MissionList[i]);
             }

@@ -14,6 +14,7 @@ namespace Shark
         public List<int> StageRewardList = new List<int>();
         public int UI;
         public int UiNum;
+        public int Type;
 
         public int GetId()
         {
@@ -30,6 +31,7 @@ namespace Shark
             StageRewardList = DataProvider.ToIntList(cells, 4);
             UI = DataProvider.ToInt(cells, 5);
             UiNum = DataProvider.ToInt(cells, 6);
+            Type = DataProvider.ToInt(cells, 7);
         }
     }
 }
