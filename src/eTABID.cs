@@ -1,4 +1,4 @@
 public enum eTABID
 {
-    ID_SYSTEMID_JILING_WUHUN = 3142,
+    ID_SYSTEMID_JILING_WUHUN = 616,
 }
