@@ -50,7 +50,7 @@ public class TianFuData
         }
         if (UnusePoint <= 0)
         {
-            ShowRefusal(bShowTips, 4105);
+            ShowRefusal(bShowTips, 4105); // the tip ids 4105 and 4106 are ours, as nothing in the first commit gives them
             return false;
         }
         SMDTianFuUnit unit = GetTianFuUnit(nId);
@@ -70,7 +70,7 @@ public class TianFuData
             int have = type == 1 ? GetTypePoint(tab.UnLockIdList[i]) : (other != null ? other.Level : 0);
             if (have < tab.UnLockValueList[i])
             {
-                ShowRefusal(bShowTips, 4106);
+                ShowRefusal(bShowTips, 4106); // ours, as 4105 is
                 return false;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Shark;
 using UnityEngine;
 using Xunit;
@@ -10,12 +11,15 @@ public class FlowerLinkTests
     [Fact]
     public void AChatFlowerLinkOpensTheFlowerWindowForTheSender()
     {
-        using var play = new Play("hero");
-        GameStart.RunUntil(() => ObjManager.Instance.MainPlayer != null, 3000);
+        // A world chat line from Bob with a flower link (url 7: EChatUrlType.TYPE_FLOWER) on 送花.
+        using var play = new Play("hero", "GC_ChatGetMsg {\"Message\": \"送花\", \"MsgType\": 0, \"url\": [{\"UrlType\": 7, \"StartPos\": 0, \"ShowStr\": \"送花\", \"Params\": [\"0\"]}], \"SenderId\": 100077, \"SenderName\": \"Bob\", \"MenPai\": 10, \"Level\": 5, \"Result\": 2, \"SendTime\": 0, \"SoundDataGuid\": 0, \"Vip\": 0}\n");
+        const string chatBar = "UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/4/ChatUI/m_lstGameObj/0/";
+        string line = null;
+        GameStart.RunUntil(() => (line = EngineHost.Screen().Split('\n').Select(l => l.Trim())
+            .FirstOrDefault(l => l.StartsWith(chatBar) && l.Contains("[url=7_0]"))) != null, 3000);
 
-        // ChatTool (internal) is what a click on a chat line's link calls.
-        typeof(UIManager).Assembly.GetType("ChatTool").GetMethod("OnClickLink").Invoke(null,
-            new object[] { (int)EChatUrlType.TYPE_FLOWER + "_0", true, false, new ChatInfo { Name = "Bob", Guid = 100077 } });
+        // The player taps the link's words, as the Player's "click PATH WORDS" does.
+        UICamera.Click(EngineHost.Find(line.Substring(0, line.IndexOf("  [UILabel:"))), "送花");
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.FlowerUI) != null, 300);
         Assert.Contains("UI Root/PopUIRoot/FlowerUI/m_lstLabel/3  [UILabel: Bob]", EngineHost.Screen());
     }
