@@ -324,9 +324,9 @@ namespace GameServer
                             Send(msg);
                     }
                 }
-                catch (IOException)
+                catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
                 {
-                    // The client has gone.
+                    m_Server.Log("script ended: the client has gone");
                 }
             });
             thread.IsBackground = true;
