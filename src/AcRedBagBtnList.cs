@@ -69,9 +69,9 @@ public class AcRedBagBtnList : ComponentBase
             // else 注：此处不可能出现else
             if(curRedbagData != null && curRedbagData.RedPackageStatu == PackageStatu.OpenedClick)
             {
-                // Opened envelopes get no item, so they are counted to turn the list index into a
-                // child index.
-                emptyCount++;
+                // Opened envelopes get no item, so those before the new envelope are counted to
+                // turn its list index into a child index.
+                if(m_CurNewRBIndex == -1) emptyCount++;
             }
         }
 
