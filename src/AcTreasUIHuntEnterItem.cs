@@ -88,6 +88,7 @@ class AcTreasUIHuntEnterItem : ComponentBase
         // Old pointer effects are cleared every time, so calling Init again never leaves a pointer
         // on an item that is no longer the last hunt played.
         EffectManager.Instance.RemoveByGroupName(mEffectGroupName);
+        mEffectGroupName = "AcTreasHuntEnterItemGroupName" + m_TreasId;
         if (lastOpen != -1 && m_TreasId == lastOpen)      //-1代表当前第一次玩家进入物品寻宝。
         {
             EffectManager.Instance.CreateEffect(mEffectFingerName, m_EffectFingerRoot, 0, mEffectGroupName);
