@@ -121,12 +121,12 @@ class AcTreasUIHuntItem : ComponentBase
         // DoHunt when tokens are short.
         m_MoneyType = unchecked((Shark.MONEYTYPE)(-1));
         mEffectBaseName = "WSUIeffect/WS_UI_YJXB_01";
-        mEffectBaseGroupName = "AcTreasHuntItemBaseGroupName";
+        mEffectBaseGroupName = "AcTreasHuntItemBaseGroupName" + GetHashCode();
         mEffectExplosionName = "WSUIeffect/WS_UI_YJXB_TB_01";
         mEffectExplosionGroupName = "AcTreasHuntItemGroupName";
         mEffectEnterName = "WSUIeffect/WS_UI_YJXB_RK_01";
-        mEffectEnterGroupName = "AcTreasHuntEnterGroupName";
-        mEffectExitGroupName = "AcTreasHuntExitGroupName";
+        mEffectEnterGroupName = "AcTreasHuntEnterGroupName" + GetHashCode();
+        mEffectExitGroupName = "AcTreasHuntExitGroupName" + GetHashCode();
     }
 
     /*
