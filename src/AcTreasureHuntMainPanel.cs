@@ -37,9 +37,9 @@ public class AcTreasureHuntMainPanel : PopUIControl
         m_UIPageControls = new UIPageControl[childCount];
         for (int i = 0; i < childCount; i++)
         {
-            // Page controls start at attribute slot 2, one for each tab button child, so the
-            // attribute list must hold that many objects after the first two.
-            m_UIPageControls[i] = ltGoList[2 + i].GetComponent<UIPageControl>();
+            // Page controls start at attribute slot 3, one for each tab button child, so the
+            // attribute list must hold that many objects after the first three.
+            m_UIPageControls[i] = ltGoList[3 + i].GetComponent<UIPageControl>();
         }
         //------关闭按钮-------
         mAttrList.m_lstUIButton[0].onClick.Add(new EventDelegate(OnClickClose));   //为关闭按钮添加事件。
