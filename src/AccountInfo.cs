@@ -175,6 +175,10 @@ public class AccountInfo
 		{
 			LogModule.ErrorLog("AccountInfo ReadCallBack WebException : Message = " + ex.Message + " Status = " + ex.Status);
 		}
+		catch (IOException ex2)
+		{
+			LogModule.ErrorLog("AccountInfo ReadCallBack IOException : Message = " + ex2.Message);
+		}
 		allDone.Set();
 	}
 
