@@ -223,8 +223,12 @@ public class ActivityBuyMiddleUILogic : ComponentBase
             break;
         }
 
+        m_IapGiftReward = null;
+        m_RMB = null;
         if (tabIapGift == null)
         {
+            UIManager.SetLabel(m_BuyBtnLabel, string.Empty);
+            UITool.SetChildActiveFalse(0, m_ItemGrid.transform);
             return;
         }
 
@@ -334,8 +338,8 @@ public class ActivityBuyMiddleUILogic : ComponentBase
         }
 
         // The tens digit of MenPai gives the class group. Groups 3 and 4 have one model for each
-        // sex, so the list is ordered group 1, group 3 by sex, group 4 by sex, then group 2 and
-        // the rest by menpai minus 1. Sex must be 0 or 1 for the index to stay in range.
+        // sex (1 male, 2 female), so the list is ordered group 1, group 2, group 3 by sex, then
+        // group 4 by sex.
         int menpai = GameManager.gameManager.PlayerDataPool.AttrData.MenPai / 10;
         int sex = GameManager.gameManager.PlayerDataPool.AttrData.Sex;
         int index = menpai - 1;

@@ -259,9 +259,11 @@ public class ActivityDaZhiGouUILogic:ComponentBase
     }
 
     /// <summary>
-    /// Each step depends on the previous lookup. Any missing trigger, gift, reward or RMB row
-    /// returns early and leaves the widgets showing the previous pack. m_DaZhiGouReward is not
-    /// reset, so it may still hold an older activity's row.
+    /// Each step depends on the previous lookup. A missing trigger returns early and leaves the
+    /// widgets showing the previous pack. Past it the product is cleared: a missing gift row also
+    /// clears the price and the items, and a missing reward or RMB row returns early with the other
+    /// widgets left as they were. m_DaZhiGouReward is not reset, so it may still hold an older
+    /// activity's row.
     /// </summary>
     private void OnInitData(int baseId)
     {
@@ -310,8 +312,12 @@ public class ActivityDaZhiGouUILogic:ComponentBase
         }
 
 
+        m_IapGiftReward = null;
+        m_RMB = null;
         if (tabiapData == null)
         {
+            UIManager.SetLabel(m_BuyBtnLabel, string.Empty);
+            UITool.SetChildActiveFalse(0, m_ItemGrid.transform);
             return;
         }
 
