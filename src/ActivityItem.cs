@@ -933,9 +933,8 @@ public class ActivityItem : ComponentBase
             {
                 totalCount += cBase.TotalPoint;
                 int temp = (int)GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)cBase.AddActivityId) / 1000;
-                // isOld is never reset inside the loop. After one stale child, every later child
-                // also adds 0 points.
-                if (temp != nowTime) { isOld = true; }
+                // isOld is set for each child, so only a stale child adds 0 points.
+                isOld = temp != nowTime;
                 int point = (int)GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)cBase.AddActivityId) % 100;
                 if (isOld) { curCount = curCount + 0; }
                 else { curCount += point * cBase.ActivityPoint; }
