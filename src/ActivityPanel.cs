@@ -24,11 +24,15 @@ public class ActivityPanel : ComponentBase
     private int nAll = -1;
     private GameObject m_LastTag;
     private GameObject m_Tag;
+    /// <summary>
+    /// True between OnEnable and OnDisable, so a second OnEnable call in a row does nothing.
+    /// </summary>
+    private bool m_IsEnabled = false;
     public override void Awake ()
     {
         InitAttr();
-        // Awake calls OnEnable by hand, so on first show OnEnable can run twice and subscribe
-        // SetPos again.
+        // Awake calls OnEnable by hand; the engine's following OnEnable call is skipped by
+        // m_IsEnabled.
         OnEnable();
     }
     private void InitAttr()
@@ -41,6 +45,11 @@ public class ActivityPanel : ComponentBase
 
     public override void OnEnable()
     {
+        if (m_IsEnabled)
+        {
+            return;
+        }
+        m_IsEnabled = true;
         nAll = -1;
         CEventManager.Instance.RegisterEvent<Vector3>(EEventType.Event_FuLiPos, SetPos);
         List<Tab_AllActivity> allActivityList = DataInstance<Tab_AllActivity>.Instance.ListData;
@@ -136,6 +145,7 @@ public class ActivityPanel : ComponentBase
     }
     public override void OnDisable()
     {
+        m_IsEnabled = false;
         CEventManager.Instance.UnRegisterEvent<Vector3>(EEventType.Event_FuLiPos, SetPos);
     }
     private void SetPos(Vector3 Pos)
