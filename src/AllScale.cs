@@ -16,6 +16,11 @@ public class AllScale : MonoBehaviour
 	// 缩放比
 	public static float ResolutionScale = 1.0f;
 
+	void Start()
+	{
+		GetScale();
+	}
+
 	void GetScale()
 	{
 		// 获取摄像机转台
