@@ -2007,11 +2007,15 @@ public class ArtifactUnitUILogic : ComponentBase
 
         float combatValue = 0.0f;
         // Combat power is the sum of each value times the ratio from Tab_AttrPowerBase. This loop
-        // reads as many slots as AttrList holds, three, whatever the row's list length is.
-        for (int i = 0; i < AttrList.Length; i++)
+        // reads up to as many slots as AttrList holds, skipping empty slots.
+        for (int i = 0; i < AttrList.Length && i < dataCur.AttrIdList.Count; i++)
         {
-            int nAttrValue = dataCur.AttrValueList[i];
             int nAttrId = dataCur.AttrIdList[i];
+            if (nAttrId < 0)
+            {
+                continue;
+            }
+            int nAttrValue = dataCur.AttrValueList[i];
             combatValue += nAttrValue * DataInstance<Tab_AttrPowerBase>.Instance.GetDataById(nAttrId).Ratio;
         }
         m_CombatShow.SetCombat((long)combatValue, false, true);
