@@ -34,7 +34,7 @@ public class AvatarPartUnit
             ColorId = vPartTab.DefaultColor;
             if (ColorId == -1)
             {
-                Color = 0;
+                m_nColor = 0;
             }
             else
             {
@@ -48,8 +48,8 @@ public class AvatarPartUnit
     }
 
     /// <summary>
-    /// Assigning 0 keeps the previous color. A fresh part whose default ColorId is -1 reads 0 only
-    /// because the field starts at 0.
+    /// Assigning 0 keeps the previous color. A part whose default ColorId is -1 reads 0 because
+    /// SetDefaultColor writes the field directly.
     /// </summary>
     public int Color
     {
