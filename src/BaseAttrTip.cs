@@ -204,6 +204,7 @@ public class BaseAttrTip : ComponentBase
         {
             // Each visible row adds 25 to the 40 base height, so three shown rows give 115. The
             // divider line is then placed at that negative offset.
+            vBaseObj.SetActive(true);
             BaseAttrHeight += 25;
 
             // Comparison values are collected in shared static lists, one per side. Only rows with
@@ -290,6 +291,7 @@ public class BaseAttrTip : ComponentBase
             Tab_EquipSlotStrengthen tab_EquipSlotStrengthen = Shark.DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(nComponent * 1000 + nEquipHQLvl);
             if (tab_EquipSlotStrengthen != null)
             {
+                vAdditionalValue.text = string.Empty;
                 for (int i = 0; i < tab_EquipSlotStrengthen.AttrIDList.Count; i++)
                 {
                     string AttrValue = tab_EquipSlotStrengthen.AttrValueList[i].ToString();
