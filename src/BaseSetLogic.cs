@@ -130,10 +130,11 @@ public class BaseSetLogic : ComponentBase
 				SetSelectFalse(m_Music_Open);
 				GameManager.gameManager.GameSettingManager.SetMusic_Close();
 				// 背景音量系统选项
-				PlayerPreferenceData.BGMVolumeClose = PlayerPreferenceData.BGMVolume;
+				float BgmVolumeClose = PlayerPreferenceData.BGMVolume > 0 ? PlayerPreferenceData.BGMVolume : PlayerPreferenceData.BGMVolumeClose;
 				PlayerPreferenceData.BGMVolume = 0;
 				m_bSlideBGM = false;
 				m_BGMMusicVolume.value = PlayerPreferenceData.BGMVolume;
+				PlayerPreferenceData.BGMVolumeClose = BgmVolumeClose;
 				break;
 			case 1:
 				SetSelectTrue(m_Music_Open);
@@ -272,10 +273,11 @@ public class BaseSetLogic : ComponentBase
 			case 0:
 				SetSelectFalse(m_SoundEffect_Open);
 				GameManager.gameManager.GameSettingManager.SetSountEffect_Close();
-				PlayerPreferenceData.SFXVolumeClose = PlayerPreferenceData.SFXVolume;
+				float SfxVolumeClose = PlayerPreferenceData.SFXVolume > 0 ? PlayerPreferenceData.SFXVolume : PlayerPreferenceData.SFXVolumeClose;
 				PlayerPreferenceData.SFXVolume = 0;
 				m_bSlideSFX = false;
 				m_SFXMusicVolume.value = PlayerPreferenceData.SFXVolume;
+				PlayerPreferenceData.SFXVolumeClose = SfxVolumeClose;
 				break;
 			case 1:
 				SetSelectTrue(m_SoundEffect_Open);
