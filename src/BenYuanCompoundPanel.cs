@@ -448,15 +448,13 @@ public class BenYuanCompoundPanel : ComponentBase
                             m_RedItemCtrl.ChangeItem(id);
                             m_RedItemCtrl.SetButtonNoneBtnOnClick();
 
-                            // This lookup uses the recipe id m_CurId as a Tab_BenYuanItemBase id,
-                            // while the owned branch uses m_Unit.Id. If no row matches, the target
-                            // icon and name are left as they were.
-                            Tab_BenYuanItemBase ben = DataInstance<Tab_BenYuanItemBase>.Instance.GetDataById(m_CurId);
-                            if (ben == null)
+                            // This lookup uses the source item id as a Tab_BenYuanItemBase id.
+                            // If no row matches, only the help name is left as it was.
+                            Tab_BenYuanItemBase ben = DataInstance<Tab_BenYuanItemBase>.Instance.GetDataById(id);
+                            if (ben != null)
                             {
-                                return;
+                                m_HelpParms[0] = ben.Name;
                             }
-                            m_HelpParms[0] = ben.Name;
                             if (compBase.CompoundID > 0)
                             {
                                 m_TargetItemCtrl.ChangeItem(compBase.CompoundID);
