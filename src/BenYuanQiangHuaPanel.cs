@@ -84,6 +84,7 @@ public class BenYuanQiangHuaPanel : ComponentBase
     private ESelectType m_SelectType;                                               // 当前选择器类型
     private GameObject m_LastTypeBtn;
     private GameObject m_LastPartBtn;                                               //记录上一个选中的按钮
+    private float m_CurrLvOriginX;                                                  // 等级文字原始X坐标
     #endregion
 
     #region Get Data Pool
@@ -105,6 +106,7 @@ public class BenYuanQiangHuaPanel : ComponentBase
         m_TargetName = tLabelList[0];
         m_TargetScore = tLabelList[1];
         m_CurrLv = tLabelList[2];
+        m_CurrLvOriginX = m_CurrLv.transform.localPosition.x;
         m_NextLv = tLabelList[3];
         
         m_TipLabel = tLabelList[4];
@@ -393,6 +395,12 @@ public class BenYuanQiangHuaPanel : ComponentBase
             MyStrBuilder.Recycle(tBuilder);
             
             m_CurrLv.text = lv;
+
+            m_CurrLv.transform.localPosition = new Vector3(m_CurrLvOriginX, m_CurrLv.transform.localPosition.y, m_CurrLv.transform.localPosition.z);
+            m_NormalCost.SetActive(!m_isDouble);
+            m_DoubleCost.SetActive(m_isDouble);
+            m_LevelUpBtn.SetActive(true);
+            m_StepUpBtn.SetActive(false);
 
             // A positive Exp guard keeps the division away from zero or negative requirements. The
             // bar is clamped to full when exp is over the requirement.
@@ -768,6 +776,7 @@ public class BenYuanQiangHuaPanel : ComponentBase
             }
 
             m_DoubleCostCountLabel.text = tCost.ToString();
+            m_ExpExpand = 0;
 
             if (expCurrentTotal >= tCurrLevelUp.Exp)
             {
@@ -1189,12 +1198,10 @@ public class BenYuanQiangHuaPanel : ComponentBase
                             tBenYuanItemCtrl.ChangeItem(tUnit);
                             tBenYuanItemCtrl.IsShowBtn(true);
 
-                            // Cells with no entry keep whatever select state the control already
-                            // had.
-                            if (m_SelectFrameDic.ContainsKey(tUnit.Guid))
-                            {
-                                tBenYuanItemCtrl.SetSelect(m_SelectFrameDic[tUnit.Guid]);
-                            }
+                            // Cells with no entry are shown unselected.
+                            bool tSelected;
+                            m_SelectFrameDic.TryGetValue(tUnit.Guid, out tSelected);
+                            tBenYuanItemCtrl.SetSelect(tSelected);
                         }
                     }
                     else
