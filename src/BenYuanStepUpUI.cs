@@ -67,9 +67,8 @@ public class BenYuanStepUpUI : ComponentBase
         InitVariables();
         InitInspector();
         Init();
-        // Awake calls OnEnable itself; if Unity also calls OnEnable later, the same handlers are
-        // registered a second time.
-        OnEnable();
+        // Event handlers are registered by OnEnable, which runs when the panel is shown after
+        // Awake (SetRootObjActive).
     }
 
     private void InitVariables()
@@ -358,7 +357,7 @@ public class BenYuanStepUpUI : ComponentBase
             var strBuilder = MyStrBuilder.Get();
             strBuilder.Append(StrDictionary.GetClientDictionaryString(cfg2.AttrIdList[i]));
             strBuilder.Append("+");
-            strBuilder.Append(cfg1.AttrValueList[i]);
+            strBuilder.Append(cfg2.AttrValueList[i]);
             var txt = strBuilder.ToString();
             MyStrBuilder.Recycle(strBuilder);
             m_NormalAttrsRight[i].text = txt;
