@@ -134,7 +134,7 @@ public class BillBoard : MonoBehaviour
             {
                 m_MainCameraTransform = MainCarmra.transform;
             }
-            else
+            else if (Camera.main != null)
             {
                 m_MainCameraTransform = Camera.main.transform;
             }
@@ -153,6 +153,10 @@ public class BillBoard : MonoBehaviour
         }
 
         ResetBillBoardPosition();
+        if (null == m_MainCameraTransform)
+        {
+            return;
+        }
         
         Vector3 upVector = m_MainCameraTransform.rotation * Vector3.up;
         m_BillBoardTransform.LookAt(m_BillBoardTransform.position + m_MainCameraTransform.rotation * Vector3.back, upVector);
@@ -240,7 +244,7 @@ public class BillBoard : MonoBehaviour
             {
                 m_MainCameraTransform = MainCarmra.transform;
             }
-            else
+            else if (Camera.main != null)
             {
                 m_MainCameraTransform = Camera.main.transform;
             }
@@ -251,6 +255,10 @@ public class BillBoard : MonoBehaviour
             {
                 m_MainCameraTransform = MainCarmra.transform;
             }
+        }
+        if (null == m_MainCameraTransform)
+        {
+            return;
         }
         float dis = Vector3.Distance(m_BillBoardTransform.position, m_MainCameraTransform.position);
         Vector3 cameraVector = (m_BillBoardTransform.position - m_MainCameraTransform.position).normalized;
