@@ -999,9 +999,9 @@ class BingShanMoYuPanelUILogic : ComponentBase
                  Tab_WorldBoss vData = DataInstance<Tab_WorldBoss>.Instance.GetDataById(nKey);
                 if (vData != null)
                 {
-                    // The label's parent is passed as the row; this matches the "Normal" or
-                    // "Special" child, not the row root that InitUnitList passes.
-                    ResetUnit(m_DicCountDown[nKey].transform.parent, vData);
+                    // The label's grandparent is passed as the row; this is the row root above
+                    // the "Normal" or "Special" child, as InitUnitList passes.
+                    ResetUnit(m_DicCountDown[nKey].transform.parent.parent, vData);
                 }
                 continue;
             }
@@ -1100,7 +1100,7 @@ class BingShanMoYuPanelUILogic : ComponentBase
         {
             return -1;
         }
-        // Returns 1 as soon as either side is an Event boss, so two Event bosses compare as 1 both
+        // Returns 1 when the first side is an Event boss, so two Event bosses compare as 1 both
         // ways and their relative order is not stable.
         if (vData1.Type == (int)E_WorldBossType.Event)
         {
@@ -1113,7 +1113,7 @@ class BingShanMoYuPanelUILogic : ComponentBase
         }
         if (vData2.Type == (int)E_WorldBossType.Event)
         {
-            return 1;
+            return -1;
         }
         Tab_RoleBaseAttr vRoleData1 = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(vData1.Param);
         if (vRoleData1 == null)
