@@ -317,10 +317,13 @@ public class BloodAwakenBtn : ComponentBase
             }
         }
 
-        // The using-effect lookup only happens while the can-use effect has not been found yet.
-        if (activeEffect == null && effectRoot2.transform.childCount > 0)
+        // The can-use and using effects are each looked up until they have been found.
+        if ((activeEffect == null || effect == null) && effectRoot2.transform.childCount > 0)
         {
-            activeEffect = effectRoot2.transform.Find(m_xuemaiCanUseEffectName);
+            if (activeEffect == null)
+            {
+                activeEffect = effectRoot2.transform.Find(m_xuemaiCanUseEffectName);
+            }
             if (effect == null)
             {
                 effect = effectRoot2.transform.Find(m_xuemaiUsingEffectName);
