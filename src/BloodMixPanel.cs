@@ -434,10 +434,12 @@ public class BloodMixPanel : ComponentBase
 			CostItem.gameObject.SetActive(false);
 			m_MixBtn.SetActive(false);
 			m_ZhiHuiMix.SetActive(false);
+			m_NoAct.SetActive(false);
 			Act.SetActive(true);
 		}
 		else
 		{
+			m_ZhiHuiMix.SetActive(true);
 			m_NoAct.SetActive(true);
 			Act.SetActive(false);
 			CostItem.gameObject.SetActive(true);
