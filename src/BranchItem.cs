@@ -48,8 +48,7 @@ public class BranchItem : ComponentBase
     }
 
     /// <summary>
-    /// The unit may be null, leaving the label as it was, but SetSelect reads its state and needs a
-    /// unit.
+    /// The unit may be null, leaving the label and the state markers as they were.
     /// </summary>
     public void Init(MissionLogic_Other vMissionLogic, MissionUnit vMissionUnit)
     {
@@ -94,6 +93,10 @@ public class BranchItem : ComponentBase
         UIManager.SetLabelColor(m_Label, bSelect ? "[2D303Cff]" : "[B8D7FFff]");
 
         // 更新展示状态
+        if (m_MissionUnit == null)
+        {
+            return;
+        }
         switch (m_MissionUnit.State)
         {
             // States not listed below leave the markers as they were.
