@@ -163,7 +163,7 @@ public class BuyOfflineCompetitionCountUI : ComponentBase
         int intBuyinputNum = int.Parse(strBuyinputNum);
         if (intBuyinputNum > m_canBuyNum)
         {
-            PayItemNum = m_canBuyNum;
+            PayItemNum = Mathf.Max(1, m_canBuyNum);
         }
         else
         {
@@ -193,7 +193,7 @@ public class BuyOfflineCompetitionCountUI : ComponentBase
         int intBuyinputNum = int.Parse(strBuyinputNum);
         if (intBuyinputNum > m_canBuyNum)
         {
-          PayItemNum = m_canBuyNum;
+          PayItemNum = Mathf.Max(1, m_canBuyNum);
           SetNeedMoneyLabel();
         }
         else
