@@ -332,7 +332,7 @@ internal class BuyPaintLevelPanel : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
         // The minimum is 1 level; the minus button only shows a tip at that point.
-        if (CurLevelUpNum == 1)
+        if (CurLevelUpNum <= 1)
         {
             MessageTipManager.ShowTips(StrDictionary.GetClientDictionaryString(60000051));
             return;
