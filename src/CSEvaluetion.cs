@@ -62,8 +62,9 @@ public class CSEvaluetion : ComponentBase
             int id = GameManager.gameManager.PlayerDataPool.CopySceneId;
             var CopySceneLimitData = Shark.DataInstance<Shark.Tab_CopySceneLimit>.Instance.GetDataById(id);
             if (CopySceneLimitData == null)
-                return;
-            if (CopySceneLimitData.EvaluationLogic == 2)
+            {
+            }
+            else if (CopySceneLimitData.EvaluationLogic == 2)
             {
                 m_value4Icon.gameObject.SetActive(true);
                 m_valueIcon.gameObject.SetActive(true);
@@ -73,7 +74,7 @@ public class CSEvaluetion : ComponentBase
                     m_Txt4.text = StrDictionary.GetClientDictionaryString_WithNameSex(EvalueTxtLogic[GameManager.gameManager.PlayerDataPool.CopySceneEvaluetion]);
             }
 
-            if(CopySceneLimitData.EvaluationLogic == 5)
+            else if(CopySceneLimitData.EvaluationLogic == 5)
             {
                 if (GameManager.gameManager.PlayerDataPool.CopySceneEvaluetion <= 2)
                 {
@@ -378,7 +379,7 @@ public class CSEvaluetion : ComponentBase
                
         }
 
-        if (CopySceneLimitData.EvaluationLogic == 5)
+        else if (CopySceneLimitData.EvaluationLogic == 5)
         {
             if (GameManager.gameManager.PlayerDataPool.CopySceneEvaluetion <= 2)
             {
