@@ -42,7 +42,10 @@ public class CameraAnimation
 		{
 			m_Distance = dataById.Distance;
 			_camera = GameManager.gameManager.ActiveScene.MainCamera.GetComponent<Camera>();
-			fieldOfView = _camera.fieldOfView;
+			if (!isPlayingCameraAnim)
+			{
+				fieldOfView = _camera.fieldOfView;
+			}
 			_camera.fieldOfView = dataById.FOV;
 			GameObject gameObject = GameObject.Find("cameraAnimationParent");
 			Transform transform2 = null;
