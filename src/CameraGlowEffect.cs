@@ -25,6 +25,7 @@ public class CameraGlowEffect : MonoBehaviour
             {
                 curMaterial = new Material(curShader);
                 curMaterial.hideFlags = HideFlags.HideAndDontSave;
+                curMaterial.SetColor("_GlowColor", color);
             }
             return curMaterial;
         }
