@@ -211,6 +211,7 @@ public class CardTipsPanel : ComponentBase
         }
         else
         {
+            NGUITools.HideChildren(_PathGrid, this.itemRoot02);
             m_NoPathLabel.gameObject.SetActive(true);
             m_NoPathLabel.text = StrDictionary.GetClientDictionaryString(vGetPathInfo.NoPathID);
         }
