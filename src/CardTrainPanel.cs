@@ -196,6 +196,9 @@ public class CardTrainPanel : ComponentBase
             m_combatObj.SetActive(false);
             m_attTitleLabel.text = StrDictionary.GetClientDictionaryString(2011522);
             SetProperty(cardAttr, true);
+            m_itemCtrl.gameObject.SetActive(true);
+            m_itemBgObj.SetActive(true);
+            m_levelUpBtnObj.SetActive(true);
             SetCostItemCtrl(cardBase, true, cardBase.ActiveNeedCount);
             m_btnLabel.text = StrDictionary.GetClientDictionaryString(2011516);
             SetCardNameLabel(cardBase);  // 设置未拥有卡牌的的名称颜色
@@ -361,6 +364,7 @@ public class CardTrainPanel : ComponentBase
             wingLine.Init(msg, level.ToString(), (level + 1).ToString(), true);
             m_levelupSubRoot.SetActive(true);
             m_maxLevelIconObj.SetActive(false);
+            m_itemCtrl.gameObject.SetActive(true);
             m_levelUpBtnObj.SetActive(true);
             m_itemBgObj.SetActive(true);
 
