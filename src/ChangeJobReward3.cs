@@ -68,7 +68,7 @@ using UnityEngine.UI;
               int attrValue = currPhaseData.AttrValueList[i];
               int lastValue = 0;
 
-              if (lastPhaseData != null)
+              if (lastPhaseData != null && i < lastPhaseData.AttrValueList.Count)
               {
                 // -1 marks an unset value and counts as a previous value of 0.
                 if (lastPhaseData.AttrValueList[i] != -1)
