@@ -232,9 +232,17 @@ public class ChangeMenPaiUILogic : ComponentBase
 			}
 		}
 		InitLeftList(nMenPai, nSex);
-		// Selects the first entry by default. A child must exist, so at least one class has to
-		// pass the filter.
-		OnMenPaiUnitBtnClick(MenPaiListTr.GetChild(0).gameObject);
+		if (selectItem != null)
+		{
+			selectItem.transform.Find("Select").gameObject.SetActive(false);
+			selectItem = null;
+		}
+		CurId = -1;
+		// Selects the first entry by default when at least one class passes the filter.
+		if (MenPaiListTr.childCount > 0 && MenPaiListTr.GetChild(0).gameObject.activeSelf)
+		{
+			OnMenPaiUnitBtnClick(MenPaiListTr.GetChild(0).gameObject);
+		}
 	}
 
 	private void InitLeftList(int nMenPai, int nSex)
