@@ -611,10 +611,10 @@ public class ChatListView : ComponentBase
     private GameObject generateNormalNode(ChatInfo msg, ChatListView.ViewNode node)
     {
         GameObject gobject = null;
-        // When the friend prefab is set it replaces the normal one, because it is assigned last.
+        // When the friend prefab is set it is used instead of the normal one.
         if (msg.IsMainPlayerSend)
         {
-            if(MsgNodeRightPrefab != null)
+            if(MsgNodeRightPrefab != null && MsgNodeFriendRightPrefab == null)
             {
                 gobject = GameObject.Instantiate(this.MsgNodeRightPrefab) as GameObject;
             }
@@ -627,7 +627,7 @@ public class ChatListView : ComponentBase
         else
         {
 
-            if(MsgNodeLeftPrefab != null)
+            if(MsgNodeLeftPrefab != null && MsgNodeFriendLeftPrefab == null)
             {
                 gobject = GameObject.Instantiate(this.MsgNodeLeftPrefab) as GameObject;
             }
