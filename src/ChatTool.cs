@@ -556,7 +556,7 @@ internal class ChatTool
 
 	/// <summary>
 	/// Drops links whose text is no longer present. A negative StartPos is resolved to the first
-	/// occurrence. A match at index 0 also removes the link, because the check is num &lt;= 0.
+	/// occurrence; a match at index 0 is kept.
 	/// </summary>
 	public static void SetUrlStartPosition(string str, List<UrlData> nUrlList)
 	{
@@ -577,7 +577,7 @@ internal class ChatTool
 			else
 			{
 				int num = str.IndexOf(showStr);
-				if (num <= 0)
+				if (num < 0)
 				{
 					nUrlList.RemoveAt(i);
 				}
@@ -1314,10 +1314,11 @@ internal class ChatTool
 			ShowItem chatShowEquip5 = chatManager.GetChatShowEquip(num17);
 			if (chatShowEquip5 != null)
 			{
-				// Unlike the other cached cases, this branch builds an item but does not show it.
+				// The cached snapshot's item id is shown as a template item tip.
 				Games.Item.CItem cItem2 = new Games.Item.CItem();
 				cItem2.ItemId = chatShowEquip5.Id;
 				cItem2.ItemGuid = -1L;
+				Singleton<TipsManager>.Instance.ShowCommonItemTips(cItem2, bIsRight, GameManager.gameManager.PlayerDataPool.ChatUrlPosition, false, null);
 			}
 			else
 			{

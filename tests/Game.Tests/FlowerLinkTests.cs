@@ -23,4 +23,15 @@ public class FlowerLinkTests
         GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.FlowerUI) != null, 300);
         Assert.Contains("UI Root/PopUIRoot/FlowerUI/m_lstLabel/3  [UILabel: Bob]", EngineHost.Screen());
     }
+
+    // A link sent without a position (StartPos -1) is placed where its words first appear; words
+    // at the very start of the line are found there, so the line keeps its link.
+    [Fact]
+    public void ALinkWithoutPositionAtTheStartOfTheLineStaysALink()
+    {
+        using var play = new Play("hero", "GC_ChatGetMsg {\"Message\": \"送花给Bob\", \"MsgType\": 0, \"url\": [{\"UrlType\": 7, \"StartPos\": -1, \"ShowStr\": \"送花\", \"Params\": [\"0\"]}], \"SenderId\": 100077, \"SenderName\": \"Bob\", \"MenPai\": 10, \"Level\": 5, \"Result\": 2, \"SendTime\": 0, \"SoundDataGuid\": 0, \"Vip\": 0}\n");
+        const string chatBar = "UI Root/BaseUIRoot/NewMianUIControlLogic/m_lstGameObj/4/ChatUI/m_lstGameObj/0/";
+        GameStart.RunUntil(() => EngineHost.Screen().Split('\n').Any(l => l.Trim().StartsWith(chatBar) && l.Contains("给Bob")), 3000);
+        Assert.Contains(EngineHost.Screen().Split('\n'), l => l.Trim().StartsWith(chatBar) && l.Contains("[url=7_0]"));
+    }
 }
