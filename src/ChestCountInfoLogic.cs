@@ -171,14 +171,14 @@ public class ChestCountInfoLogic : ComponentBase
             }
 
             var destPoint = new AutoSearchPoint(GameManager.gameManager.RunningScene, m_SmlChestPosX[nearest_index], m_SmlChestPosZ[nearest_index]);
-            // The callback runs after arrival and reads m_SmlChestObjId[nearest_index] then; a
-            // sync or collect in between can shift or shrink the list, so the index may point at
-            // another chest or past the end.
+            int targetObjId = m_SmlChestObjId[nearest_index];
+            // The callback runs after arrival; the chest id is taken now, since a sync or collect
+            // in between can shift or shrink the list.
             GameManager.gameManager.AutoSearch.BuildPath(destPoint, true, true, 2.0f, (param) =>
             {
                 m_Tip.SetActive(false);
                 PlayerPreferenceData.ShownMineBubble = 1;
-                Games.LogicObj.Obj_GroupPoint gp = Singleton<ObjManager>.Instance.FindObjGroupPointInScene(m_SmlChestObjId[nearest_index]);
+                Games.LogicObj.Obj_GroupPoint gp = Singleton<ObjManager>.Instance.FindObjGroupPointInScene(targetObjId);
                 // The chest may already be gone from the scene, so pickup only runs when it is
                 // found.
                 if (gp != null)
@@ -215,11 +215,12 @@ public class ChestCountInfoLogic : ComponentBase
             }
 
             var destPoint = new AutoSearchPoint(GameManager.gameManager.RunningScene, m_BigChestPosX[nearest_index], m_BigChestPosZ[nearest_index]);
+            int targetObjId = m_BigChestObjId[nearest_index];
             GameManager.gameManager.AutoSearch.BuildPath(destPoint, true, true, 2.0f, (param) =>
             {
                 m_Tip.SetActive(false);
                 PlayerPreferenceData.ShownMineBubble = 1;
-                Games.LogicObj.Obj_GroupPoint gp = Singleton<ObjManager>.Instance.FindObjGroupPointInScene(m_BigChestObjId[nearest_index]);
+                Games.LogicObj.Obj_GroupPoint gp = Singleton<ObjManager>.Instance.FindObjGroupPointInScene(targetObjId);
                 if (gp != null)
                 {
                     GameManager.gameManager.GroupPointsManager.PickUpGroupPoint(gp.gameObject);
