@@ -143,8 +143,8 @@ public class ChickenLittleEndRankPanel : ComponentBase
         }
 
 
-        // The comparer never returns 0, not even when an index is compared with itself. Equal rows
-        // therefore get no stable order between calls.
+        // The comparer returns 0 for rows that tie on every compared field. Such equal rows
+        // still get no stable order between calls.
         m_curPlayerCampOrder.Sort((x, y) =>
         {
             return SortOrderList(x, y);
@@ -332,8 +332,13 @@ public class ChickenLittleEndRankPanel : ComponentBase
         {
             if (EndUIData.PlayerLiveTime[x] == EndUIData.PlayerLiveTime[y])
             {
-                // Uses >= when values are equal, so this returns 1 for an exact tie rather than 0.
-                if (EndUIData.PlayerKillNum[y] >= EndUIData.PlayerKillNum[x])
+                // Returns 0 for an exact tie.
+                if (EndUIData.PlayerKillNum[y] == EndUIData.PlayerKillNum[x])
+                {
+                    return 0;
+                }
+
+                if (EndUIData.PlayerKillNum[y] > EndUIData.PlayerKillNum[x])
                 {
                     return 1;
                 }
@@ -358,7 +363,12 @@ public class ChickenLittleEndRankPanel : ComponentBase
         {
             if (EndUIData.PlayerLiveTime[x] == EndUIData.PlayerLiveTime[y])
             {
-                if (EndUIData.Playerhurt[y] >= EndUIData.Playerhurt[x])
+                if (EndUIData.Playerhurt[y] == EndUIData.Playerhurt[x])
+                {
+                    return 0;
+                }
+
+                if (EndUIData.Playerhurt[y] > EndUIData.Playerhurt[x])
                 {
                     return 1;
                 }
