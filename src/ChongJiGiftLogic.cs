@@ -245,6 +245,11 @@ public class ChongJiGiftLogic : ComponentBase {
             Tab_FakeObject tab_FakeObject = DataInstance<Tab_FakeObject>.Instance.GetDataById(vTab.ShowID);
             if (tab_FakeObject != null)
             {
+                if (FakeObj != null)
+                {
+                    FakeObj.HideFakeObj(true);
+                    FakeObj.Destroy();
+                }
                 FakeObj = new FakeObject();
                 FakeObj.initFakeObject(tab_FakeObject.Id, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MainPlayer, -1, -1, -1, -1, -1, -1, -1, EFakeObjActivityAvatarType.Type_UIShow, null, null, -1, -1, MODEL_BG_TYPE.NONE, RENDER_MODE.RDTEX, ROTATE_TYPE.NONE);
                 FakeObj.PlayLeisureAnim(true); //灭灵师休闲动作展示
@@ -256,6 +261,8 @@ public class ChongJiGiftLogic : ComponentBase {
     /// 更新按钮状态
     /// </summary>
     private void UpdateBtnState() {
+        if (vTab == null)
+            return;
         // ChongJiData is a bit mask; a clear bit at MDIndex means this pack has not been claimed
         // yet.
         int state = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.ChongJiData);
