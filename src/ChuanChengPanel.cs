@@ -348,7 +348,7 @@ public class ChuanChengPanel : ComponentBase
     {
         GameManager.Instance.SoundManager.PlaySoundEffect(22021, 1);
         // -1 is the "no target chosen" sentinel used by CurSelectId.
-        if (CurSelectId == -1)
+        if (PendingSelectId == -1)
         {
             MessageTipManager.ShowTips(30008069);
             return;
@@ -356,6 +356,9 @@ public class ChuanChengPanel : ComponentBase
         else
         {
             m_SelectPanel.SetActive(false);
+            CurSelectId = PendingSelectId;
+            // The confirmed target is also the last one passed to the list query.
+            LastSelectGuid = CurSelectId;
             SetRightPanel(CurSelectId);
         }
     }
@@ -427,6 +430,7 @@ public class ChuanChengPanel : ComponentBase
 
     long CurSelectId = -1;
     long LastSelectGuid = -1;
+    long PendingSelectId = -1;
 
     List<Shark.SMDWarPetData> m_UnlockList = new List<SMDWarPetData>();
 
@@ -441,6 +445,7 @@ public class ChuanChengPanel : ComponentBase
             m_WarPetGridTr.GetChild(i).gameObject.SetActive(false);
         }
         ClearAllWarPetButtonSelect();
+        PendingSelectId = CurSelectId;
         m_UnlockList.Clear();
         // LastSelectGuid is passed so the list can take the previous choice into account.
         m_UnlockList = WarPetData.GetChuanChengWarPetSeletList(CurSelectGuid, LastSelectGuid);
@@ -557,18 +562,16 @@ public class ChuanChengPanel : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1);
         
-        int index = -1;
+        long index = -1;
         // Entries whose name fails to parse, or is negative, do not change the selection.
-        if (!int.TryParse(go.name,out index)) return;
+        if (!long.TryParse(go.name,out index)) return;
         
         if (index < 0)
         {
             return;
         }
-        CurSelectId = index;
-        // The choice is stored both as the current target and as the last one passed to the list
-        // query.
-        LastSelectGuid = index;
+        // The choice is held until OK confirms it as the current target.
+        PendingSelectId = index;
         ClearAllWarPetButtonSelect();
         SetWarPetButtonSelect(go.transform, true);
     }
