@@ -135,6 +135,7 @@ public class CombatPetCompoundLogic : ComponentBase
 
         if (m_WarPetGridTr.GetChild(0).gameObject != null)
         {
+            if (m_SelectUnit == m_WarPetGridTr.GetChild(0).gameObject) m_SelectUnit = null;
             OnClickUnit(m_WarPetGridTr.GetChild(0).gameObject);
         }
     }
@@ -553,7 +554,7 @@ public class CombatPetCompoundLogic : ComponentBase
 
                         // In batch mode a stack of 3 or more is placed at once. Otherwise the
                         // first ItemId seen is remembered and used after the loop.
-                        if (lstIsSelected[dicIdx] && itemCount >= 3)
+                        if (!lstIsSelected[dicIdx] && itemCount >= 3)
                         {
                             // Each write to the dictionary is followed right away by break, so the
                             // foreach never goes on over a dictionary that has just changed.
@@ -565,6 +566,7 @@ public class CombatPetCompoundLogic : ComponentBase
                     }
                     else
                     {
+                        if (itemCount <= 0) continue;
                         dicSelectedItem[key] = itemCount - 1;
                         m_RightItemCtrl_1.SetSate(WarPetEquipInfo.EState.Item, item, 1);
                         break;
