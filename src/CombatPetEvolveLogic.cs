@@ -202,12 +202,13 @@ public class CombatPetEvolveLogic : ComponentBase
 
     private void Init(bool isInit = false)
     {
-        // All units are hidden and deselected first. Existing children are reused in order, and
-        // new ones are instantiated only when the list is longer than the pool.
+        // All units are hidden, deselected and marked as empty first. Existing children are reused
+        // in order, and new ones are instantiated only when the list is longer than the pool.
         for(int i = 0; i < m_WarPetUnitListTr.childCount; ++i)
         {
             Transform unitTrans = m_WarPetUnitListTr.GetChild(i);
             unitTrans.gameObject.SetActive(false);
+            unitTrans.name = "LockUnit";
             unitTrans.transform.Find("IsSelect").gameObject.SetActive(false);
         }
 
@@ -224,6 +225,7 @@ public class CombatPetEvolveLogic : ComponentBase
         for (int i = 0; i < list.Count; ++i)
         {
             GameObject iconPrefab = null;
+            bool isNewUnit = false;
             if(dataIndex < m_WarPetUnitListTr.childCount)
             {
                 iconPrefab = m_WarPetUnitListTr.GetChild(dataIndex).gameObject;
@@ -232,10 +234,11 @@ public class CombatPetEvolveLogic : ComponentBase
             else
             {
                 iconPrefab = GameObject.Instantiate(m_WarPetUnitPrefab, m_WarPetUnitListTr) as GameObject;
+                isNewUnit = true;
             }
-            // Click handlers are rebound only on a full init, since reused units keep their
-            // earlier delegate.
-            if (isInit)
+            // Click handlers are rebound only on a full init or for new units, since reused units
+            // keep their earlier delegate.
+            if (isInit || isNewUnit)
             {
                 UIButton btn = iconPrefab.GetComponent<UIButton>();
                 btn.onClick.Clear();
@@ -277,12 +280,12 @@ public class CombatPetEvolveLogic : ComponentBase
 
     private void SetHideAllState(int quality)
     {
-        // Quality 0 matches the ALL entry of SelecWarPetType and shows every unit.
+        // Quality 0 matches the ALL entry of SelecWarPetType and shows every unit that holds a pet.
         if(quality == 0)
         {
             for(int i = 0; i < m_WarPetUnitListTr.childCount; ++i)
             {
-                m_WarPetUnitListTr.GetChild(i).gameObject.SetActive(true);
+                m_WarPetUnitListTr.GetChild(i).gameObject.SetActive(long.TryParse(m_WarPetUnitListTr.GetChild(i).name, out long _));
             }
         }
         else
