@@ -498,6 +498,8 @@ public class CombatPetSkillLogic : ComponentBase
         // Turning each effect object off and on again restarts its animation from the beginning.
         for (int i = 0; i < AttrEffectArr.Length; i++)
         {
+            if (AttrEffectArr[i] == null)
+                continue;
             AttrEffectArr[i].gameObject.SetActive(false);
             AttrEffectArr[i].gameObject.SetActive(true);
         }
@@ -1002,6 +1004,7 @@ public class CombatPetSkillLogic : ComponentBase
         // restart.
         Disappear = !Disappear;
         PlayerPreferenceData.StarSoulHideMaxLevel = Disappear;
+        Init(false);
         WarPetUnitList.Reposition();
         ScrollView.ResetPosition();
 
@@ -1130,9 +1133,10 @@ public class CombatPetSkillLogic : ComponentBase
         }
 
         UIManager.SetLabel(m_HaveCount, StrDictionary.GetClientDictionaryString(30008001, HaveCount, 50));
-        // The current quality filter is applied again after the rebuild, because the rebuild
+        // A chosen quality filter is applied again after the rebuild, because the rebuild
         // reactivated the cells.
-        SetHideAllState(CurrentIndex);
+        if (CurrentIndex != 0)
+            SetHideAllState(CurrentIndex);
         SetSelectItemState();
         SetWarPetStar();
 
