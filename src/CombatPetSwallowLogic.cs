@@ -410,7 +410,7 @@ public class CombatPetSwallowLogic : ComponentBase
         {
             for (int i = 0; i < m_WarPetUnitListTr.childCount; i++)
             {
-                m_WarPetUnitListTr.GetChild(i).gameObject.SetActive(true);
+                m_WarPetUnitListTr.GetChild(i).gameObject.SetActive(i < UnlockWarPetList.Count);
             }
         }
         else
@@ -419,8 +419,9 @@ public class CombatPetSwallowLogic : ComponentBase
             {
                 Transform trans = m_WarPetUnitListTr.GetChild(i);
                 int id = -1;
-                // Skips items whose name is not a number. Those items carry no pet guid.
-                if (!int.TryParse(trans.name, out id))
+                // Skips leftover items past the pet count and items whose name is not a number.
+                // Those items carry no current pet guid.
+                if (i >= UnlockWarPetList.Count || !int.TryParse(trans.name, out id))
                     continue;
                 if (quality == DataInstance<Tab_WarPetBase>.Instance.GetDataById(WarPetData.GetWarPetTabIdByGuid(id)).Quality)
                 {
