@@ -886,7 +886,7 @@ public partial class CombatPetTacticalLogic : ComponentBase
 
         // An UnLockItem of -1 means this level is raised with exp items; any other value is the
         // promotion item.
-        if (lv.UnLockItem == -1)
+        if (lv == null || lv.UnLockItem == -1)
         {
             m_JinJieBtn.gameObject.SetActive(false);
 

@@ -28,4 +28,19 @@ public class WarPetFormationTests
         Assert.Equal(1, play.Received("CG_WarPetArrayLevelUp_Ask"));
         Assert.Equal("2000", EngineHost.Find(Page + "/m_lstGameObj/15/0/0").GetComponent<UILabel>().text);
     }
+
+    [Fact]
+    public void AFormationAtLevel0ShowsItsNextLevel()
+    {
+        using var play = new Play("formation0",
+            "GC_WarPet {\"WarPetBaseData\": {\"WarPetData\": [{\"Guid\": 1, \"TabId\": 1, \"Level\": 1}], \"WarPetArrayData\": {\"warPetArrayLevel\": 0, \"warPetArrayExp\": 0, \"warPetArrayList\": [0, -1, -1, -1, -1]}}}\n");
+
+        // The 阵型 tab of a formation at level 0, which has no table row: level 1's values are next.
+        GameStart.ClickMenuEntry(24);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+        EngineHost.RunFrames(30);
+        GameStart.Click("UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
+        GameStart.RunUntil(() => EngineHost.Find(Page + "/m_lstGameObj/15/0/1") != null, 300);
+        Assert.Equal("1000", EngineHost.Find(Page + "/m_lstGameObj/15/0/1").GetComponent<UILabel>().text);
+    }
 }
