@@ -401,6 +401,7 @@ public class CombatPetUI : PopUIControl
             m_Bg1.SetActive(isShow2);
             m_Bg2.SetActive(!isShow2);
             m_Bg3.SetActive(false);
+            m_Bg4.SetActive(false);
         }
     }
 
@@ -470,7 +471,7 @@ public class CombatPetUI : PopUIControl
     void OnItemButtonClick(int subTypeId)
     {
         int nValue = Mathf.Max(0, subTypeId);
-        SwitchTab(nValue * 100 + (int)CombatPetUITabType.LevelUp);
+        SwitchTab(nValue * 100 + (int)CombatPetUITabType.LevelUp - 1);
     }
 
     void OnShowPetSoulPanel(int subTypeId)

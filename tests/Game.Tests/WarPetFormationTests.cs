@@ -30,6 +30,27 @@ public class WarPetFormationTests
     }
 
     [Fact]
+    public void LeavingTheFormationTabHidesItsBackground()
+    {
+        const string Window = "UI Root/PopUIRoot/CombatPetUI";
+        using var play = new Play("formationbg");
+
+        // The war pet window (585), its 阵型 tab with the fourth background.
+        GameStart.ClickMenuEntry(24);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+        EngineHost.RunFrames(30);
+        GameStart.Click(Window + "/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
+        GameStart.RunUntil(() => EngineHost.Find(Page) != null, 300);
+        Assert.True(EngineHost.Find(Window + "/m_lstGameObj/7").activeSelf);
+
+        // Its 进阶 tab shows the first background alone.
+        GameStart.Click(Window + "/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#0");
+        EngineHost.RunFrames(30);
+        Assert.True(EngineHost.Find(Window + "/m_lstGameObj/2").activeSelf);
+        Assert.False(EngineHost.Find(Window + "/m_lstGameObj/7").activeSelf);
+    }
+
+    [Fact]
     public void AFormationAtLevel0ShowsItsNextLevel()
     {
         using var play = new Play("formation0",
