@@ -65,6 +65,13 @@ public class CombatPower : ComponentBase
         }
     }
 
+    //重新启用时恢复消息处理
+    public override void OnEnable()
+    {
+        CEventManager.Instance.UnRegisterEvent<long, long>(EEventType.Event_CombatPower, ShowCombatPowerAnimation);
+        CEventManager.Instance.RegisterEvent<long, long>(EEventType.Event_CombatPower, ShowCombatPowerAnimation);
+    }
+
     //注销消息处理
     public override void OnDisable()
     {
