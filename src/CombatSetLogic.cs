@@ -183,6 +183,7 @@ public class CombatSetLogic : ComponentBase
         InitAutoCombat();
         CheckSkill(); // 检测技能显示
 
+        InitAutoDropItem();
         InitAutoBuy(); //自动购买开关
         InitAutoSale(); // 自动出售
         InitAutoTunShi(); // 典吞噬药水
