@@ -469,6 +469,11 @@ public class CommonEquipTipsUILogic : ComponentBase
             m_BtnListRootTr.GetChild(i).gameObject.SetActive(false);
         }
 
+        for (int i = 0; i < m_TwoBtnListRoot.transform.childCount; i++)
+        {
+            m_TwoBtnListRoot.transform.GetChild(i).gameObject.SetActive(false);
+        }
+
         if(bNeedBtn)
         {
             InitBtnList(nCItemSelf, m_TwoBtnListRoot, bWarehouse, warehouseList, isCollect);
@@ -918,6 +923,11 @@ public class CommonEquipTipsUILogic : ComponentBase
         for (int i = 0; i < m_BtnListRootTr.childCount; i++)
         {
             m_BtnListRootTr.GetChild(i).gameObject.SetActive(false);
+        }
+
+        for (int i = 0; i < m_TwoBtnListRoot.transform.childCount; i++)
+        {
+            m_TwoBtnListRoot.transform.GetChild(i).gameObject.SetActive(false);
         }
 
         if (bNeedBtn)
