@@ -352,9 +352,11 @@ public class ComponentBase
         {
             gameObject = obj;
         }
-        // A fresh pooled list replaces the old one on every full init. Children added earlier are
-        // no longer tracked.
-        allChildCompoent = MyListPool<ComponentBase>.Get();
+        // A pooled list is taken only when none exists, so children added earlier stay tracked.
+        if (allChildCompoent == null)
+        {
+            allChildCompoent = MyListPool<ComponentBase>.Get();
+        }
         if (gameObject != null)
         {
             // The instance ID is the key the factory uses in RemoveComponent(ComponentBase). It
