@@ -271,7 +271,7 @@ public class ComponentFactory
 
         for (int i = 0; i < childCount; i++)
         {
-            tmpALl.AddRange(GetComponentsInChildren<T>(cachedTrans.GetChild(i).gameObject, includeInactive, prefaObj));
+            tmpALl.AddRange(GetComponentsInChildren<T>(cachedTrans.GetChild(i).gameObject, includeInactive, null));
         }
 
         // Only activeSelf is checked. An inactive object's descendants are still collected, and
@@ -312,7 +312,7 @@ public class ComponentFactory
         // Returns the first match in the deepest branch searched, before o's own component.
         for (int i = 0; i < childCount; ++i)
         {
-            T child = GetComponentInChildren<T>(cachedTrans.GetChild(i).gameObject, includeInactive, prefaObj);
+            T child = GetComponentInChildren<T>(cachedTrans.GetChild(i).gameObject, includeInactive, null);
 
             if (child != null)
             {
