@@ -78,8 +78,7 @@ public class DailyRechargeLogic : ComponentBase
         if (serverTime < dailyRechargeEnd)
         {
             TimeSpan difTime = dailyRechargeEnd - serverTime;
-            // Only the two largest units are shown; under one hour only seconds are shown, so 59
-            // minutes 30 seconds displays as "30" seconds.
+            // Only the two largest units are shown; under one hour minutes and seconds are shown.
             if (difTime.Days > 0)
             {
                 m_TimeLable.text = m_Str1 + difTime.Days + m_Tian + difTime.Hours + m_Shi;
@@ -90,7 +89,7 @@ public class DailyRechargeLogic : ComponentBase
             }
             else
             {
-                m_TimeLable.text = m_Str1 + difTime.Seconds + m_Miao;
+                m_TimeLable.text = m_Str1 + difTime.Minutes + m_Fen + difTime.Seconds + m_Miao;
             }
         }
         else
@@ -102,8 +101,8 @@ public class DailyRechargeLogic : ComponentBase
     public override void OnEnable()
     {
         CEventManager.Instance.RegisterEvent(EEventType.Event_RefreshDailyRecharge, RefreshBtn);
-        // timerID stays at -1 until OnCloseBtn resets it, so re-enabling without closing keeps the
-        // single existing timer.
+        // timerID is reset to -1 whenever the timer is removed, so each enable creates a single
+        // timer.
         if (timerID < 0)
         {
             // Fires every second without end; CountDown(null) runs at once so the label is filled
@@ -131,6 +130,11 @@ public class DailyRechargeLogic : ComponentBase
     public override void OnDisable()
     {
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_RefreshDailyRecharge, RefreshBtn);
+        if (timerID >= 0)
+        {
+            TimerManager.Inst.RemoveTimer(timerID);
+            timerID = -1;
+        }
     }
 
     /// <summary>
