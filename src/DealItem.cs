@@ -65,12 +65,14 @@ public class DealItem : ComponentBase
 
             m_ItemCtrl_BenYuan.gameObject.SetActive(true);
             m_ItemCtrl_BenYuan.ChangeItem(nUnit);
+
+            m_ItemName.text = tBenYuanItemBase != null ? tBenYuanItemBase.Name : string.Empty;
         }
         else if (tType == EItemClass.JieYuan)
         {
             Tab_JieYuanBase tJieYuanBase = DataInstance<Tab_JieYuanBase>.Instance.GetDataById(tItemId);
             // When the JieYuan id is missing from the table, all three views stay hidden and the
-            // name label keeps its old text. The BenYuan branch never sets the name either.
+            // name label keeps its old text.
             if (tJieYuanBase != null)
             {
                 m_ItemCtrl_JieYuan.gameObject.SetActive(true);
