@@ -189,7 +189,7 @@ public partial class Demo1PaneLogic : ComponentBase
                 }
             }
             
-            m_fStringPanelCloseMove = m_MoveDict[nIndex];
+            m_MoveDict.TryGetValue(nIndex, out m_fStringPanelCloseMove);
         }
     }
 
