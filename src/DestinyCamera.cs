@@ -601,7 +601,7 @@ public class DestinyCamera : MonoBehaviour
 
             //Dir
             factorXXX = factorXXX + Time.deltaTime / durationArray[6];
-            isFinish = factorXXX > 1f;
+            isFinish = isFinish && factorXXX > 1f;
             factorXXX = Mathf.Clamp01(factorXXX);
             float value2 = animationCurve40000.Evaluate(factorXXX);
             // The orbit direction is swept between two Euler orientations so the camera arcs
