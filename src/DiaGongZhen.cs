@@ -202,13 +202,13 @@ public class DiaGongZhen : ComponentBase
     // 初始化中间表格
     private void FillCenter()
     {
-        // Uses m_leftSelectIndex both as the position in m_equipList and as the key into m_Data.
-        // The two agree only when no equipment was skipped from the left list.
-        int equipPoint = m_inlayData.AdjustEquipPoint(m_equipList[m_leftSelectIndex]);
-        var sortArray = m_inlayData.GetDiamondGongZhenSortArray(m_equipList[m_leftSelectIndex], equipPoint);
+        // Uses m_leftSelectIndex as the position in m_leftList, and the equipment point as the
+        // key into m_Data.
+        int equipPoint = m_inlayData.AdjustEquipPoint(m_leftList[m_leftSelectIndex].m_equipInfo);
+        var sortArray = m_inlayData.GetDiamondGongZhenSortArray(m_leftList[m_leftSelectIndex].m_equipInfo, equipPoint);
         // With no sorted gem data, or an equipment point with no slots, every slot is hidden and
         // locked.
-        if (sortArray.Count <= 0 || m_inlayData.m_Data[m_leftSelectIndex].SlotArray.Count <= 0)
+        if (sortArray.Count <= 0 || m_inlayData.m_Data[equipPoint].SlotArray.Count <= 0)
         {
             for (int i = 0, imax = m_slotItemInfoList.Count; i < imax; i++)
             {
@@ -477,13 +477,14 @@ public class DiaGongZhen : ComponentBase
     private void InitRightAttr()
     {
         // Stores the chosen equipment point for other screens, such as the attribute detail UI.
-        m_inlayData.gongzhenIndex = m_leftSelectIndex;
-        int _GongZhenLevel = m_inlayData.GongZhenLevelList[m_leftSelectIndex];//当前等级
+        int equipPoint = m_inlayData.AdjustEquipPoint(m_leftList[m_leftSelectIndex].m_equipInfo);
+        m_inlayData.gongzhenIndex = equipPoint;
+        int _GongZhenLevel = m_inlayData.GongZhenLevelList[equipPoint];//当前等级
         List<Tab_DiamondGongZhen> _GongzhenTableDataList = DataInstance<Tab_DiamondGongZhen>.Instance.ListData;
 
         // The coefficient is stored in ten-thousandths. For example, 2500 gives 0.25, shown as
         // "1.25" and applied as a ×1.25 multiplier.
-        var x = m_inlayData.GetGongZhenXiShu(m_leftSelectIndex);
+        var x = m_inlayData.GetGongZhenXiShu(equipPoint);
         float _XiShu = x/10000f;//额外加成系数
 
         //当前界面等级
@@ -494,7 +495,7 @@ public class DiaGongZhen : ComponentBase
         // Contains checks the text, so "1" also matches a list holding "11".
         for (int i = 0; i < _GongzhenTableDataList.Count; i++)
         {
-            if (_GongzhenTableDataList[i].Components.Contains(m_leftSelectIndex.ToString()) && _GongzhenTableDataList[i].Lv == _GongZhenLevel)
+            if (_GongzhenTableDataList[i].Components.Contains(equipPoint.ToString()) && _GongzhenTableDataList[i].Lv == _GongZhenLevel)
             {
                 data = _GongzhenTableDataList[i];
             }
@@ -599,14 +600,15 @@ public class DiaGongZhen : ComponentBase
             return;
         }
         //是否穿戴身上
-        if (!m_inlayData.CanGongZhenByInlay(m_leftSelectIndex))
+        int equipPoint = m_inlayData.AdjustEquipPoint(m_leftList[m_leftSelectIndex].m_equipInfo);
+        if (!m_inlayData.CanGongZhenByInlay(equipPoint))
         {
             MessageTipManager.ShowTips(StrDictionary.GetClientDictionaryString(60000022));
             return;
         }
         
         CG_EquipGongZhen_Ask vMsg = new CG_EquipGongZhen_Ask();
-        vMsg.EquipPoint = m_leftSelectIndex;
+        vMsg.EquipPoint = equipPoint;
         NetWorkHelper.Instance.SendMessage(vMsg);
 
     }
@@ -888,10 +890,11 @@ public class DiaGongZhen : ComponentBase
         for (int i = 0; i < m_leftList.Count; i++)
         {
             // The hint shows only when the upgrade is possible and the inlay check also passes for
-            // that equipment's Index.
-            if (m_inlayData.CanGongZhen(m_leftList[i].Index))
+            // that equipment's point.
+            int equipPoint = m_inlayData.AdjustEquipPoint(m_leftList[i].m_equipInfo);
+            if (m_inlayData.CanGongZhen(equipPoint))
             {
-                if (m_inlayData.CanGongZhenByInlay(m_leftList[i].Index))
+                if (m_inlayData.CanGongZhenByInlay(equipPoint))
                 {
                     m_leftList[i].ShowHint(true);
                     continue;
@@ -907,7 +910,7 @@ public class DiaGongZhen : ComponentBase
     {
         // The button's red dot needs the cost item in hand, so it follows m_IsEnough from the last
         // InitRightAttr.
-        m_GongZhenRedPoint.SetActive(m_IsEnough && m_inlayData.CanGongZhenByInlay(m_leftSelectIndex));
+        m_GongZhenRedPoint.SetActive(m_IsEnough && m_inlayData.CanGongZhenByInlay(m_inlayData.AdjustEquipPoint(m_leftList[m_leftSelectIndex].m_equipInfo)));
     }
 
 
