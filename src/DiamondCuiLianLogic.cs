@@ -222,12 +222,12 @@ public class DiamondCuiLianLogic : ComponentBase
             GameObject TypeItem01_go = NGUITools.GetChild(m_MainGrid.gameObject, itemRoot01.gameObject, m_MainType);
             DiaCuiLianTag TypeItem01 = CheckAndAddComp<DiaCuiLianTag>(TypeItem01_go);
             TypeItem01.SetName(MainTypeName(nPoint));
-            // After this loop the field holds the last sorted point, and SpringScroll reads that
-            // value until a row is expanded and InitSubGrid sets it again.
+            // After this loop the field holds the last sorted point until a row is expanded and
+            // InitSubGrid sets it again.
             m_MainDiaIndex = (int)nPoint;
-            // The object name holds the row position, and MainTypeOnClick parses it back into an
-            // int for InitSubGrid.
-            TypeItem01_go.name = i.ToString();
+            // The object name holds the equip point value, and MainTypeOnClick parses it back into
+            // an int for InitSubGrid.
+            TypeItem01_go.name = ((int)nPoint).ToString();
             TypeItem01.Index = i;
             TypeItem01.Selected = false; 
             TypeItem01.SetBgState(false);  
@@ -351,7 +351,7 @@ public class DiamondCuiLianLogic : ComponentBase
     void SpringScroll(bool bExpand)
     {
         // Scrolling only happens past index 5; the rows above that fit on screen without moving.
-        if (m_MainDiaIndex > 5)
+        if (m_MainTagItem.Index > 5)
         {
             if (bExpand)
             {
@@ -362,7 +362,7 @@ public class DiamondCuiLianLogic : ComponentBase
             else
             {
                 // For example, index 7 with a cell height of 58 gives (7 - 1) * 58 = 348.
-                Vector3 scrollpos = new Vector3(0, (m_MainDiaIndex-1) * m_MainGrid.cellHeight, 0);
+                Vector3 scrollpos = new Vector3(0, (m_MainTagItem.Index-1) * m_MainGrid.cellHeight, 0);
                 SpringPanel.Begin(m_Scroll.gameObject, scrollpos, 10);
             }
         }
@@ -426,7 +426,7 @@ public class DiamondCuiLianLogic : ComponentBase
                     if (tmp_DiaData.DiamondLevel >= 4)//禁止4级以下钻石镶嵌
                     {
                         //TYPE1 Item Settings  
-                        GameObject TypeItem01_go = NGUITools.GetChild(m_SubGrid.gameObject, itemRoot01.gameObject, m_SubType);
+                        GameObject TypeItem01_go = NGUITools.GetChild(m_SubGrid.gameObject, itemRoot02.gameObject, m_SubType);
                         CuiLianSubTag TypeItem01 = CheckAndAddComp<CuiLianSubTag>(TypeItem01_go);
                         UIEventListener.Get(TypeItem01_go).onClick = SubTypeOnClick;
                         TypeItem01.SetName(tmp_TabData.Name);              
@@ -777,9 +777,8 @@ public class DiamondCuiLianLogic : ComponentBase
     {
         for (int i = 0; i < m_MainTypeList.Count; i++)
         {
-            // The main rows pass their row position as the point index, the same value the row
-            // name carries.
-            if (m_inlayData.CanCuiLian(m_MainTypeList[i].Index))
+            // Each main row passes its equip point, taken from the sorted list the rows were built from.
+            if (m_inlayData.CanCuiLian((int)vEquipPoint[i]))
             {
                 m_MainTypeList[i].ShowRedPoint(true);
             }
@@ -798,7 +797,7 @@ public class DiamondCuiLianLogic : ComponentBase
             {
                 // This needs an expanded row. It is only reached with a non-empty sub list, which
                 // InitSubGrid fills only after m_MainTagItem is set.
-                if (m_inlayData.CanCuiLian(m_MainTagItem.Index, m_SubTypeList[i].Index))
+                if (m_inlayData.CanCuiLian(m_MainDiaIndex, m_SubTypeList[i].Index))
                 {
                     m_SubTypeList[i].ShowRedPoint(true);
                 }
