@@ -139,6 +139,7 @@ public class DiamondInlayedTips : ComponentBase
             for (i = 0; i < nCount; i++)
             {
                 go = diamondItem[i];
+                go.SetActive(true);
                 grid_property = go.transform.Find("Grid").GetComponent<UIGrid>();
                 spr_diamond = go.transform.Find("ItemIcon").GetComponent<GrayUISprite>();
                 // Lines are pooled children of the grid; all are hidden first and reused or added
