@@ -131,6 +131,7 @@ public class DisplaySetLogic : ComponentBase
         InitRoleNum(false);
 
         InitSeniorShieldingLabel();
+        InitRefuseAutoQuitShield();
 
         UpdateGameFpsState();
         // Registers for the settings-refresh event here as well as in OnEnable.
@@ -1076,11 +1077,11 @@ public class DisplaySetLogic : ComponentBase
             return;
         }
 
-        RoleNumSetting(str);
-
         // Picking None matches simplified mode, so the mode is left on. Any other count turns it
         // off.
         if (str != 0) CheckSeniorShielding();
+
+        RoleNumSetting(str);
     }
 
     /// <summary>
