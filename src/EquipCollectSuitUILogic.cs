@@ -326,7 +326,7 @@ public class EquipCollectSuitUILogic : ComponentBase
                 continue;
             }
 
-            GameObject gameObject = NGUITools.GetChild(m_CGrid.gameObject, itemRoot01, m_CItemInfo);
+            GameObject gameObject = NGUITools.GetChild(m_CGrid.gameObject, itemRoot02, m_CItemInfo);
             gameObject.name = tableInfo.ID.ToString();
             EquipCollectCTypeInfo vTypeInfo = this.CheckAndAddComp<EquipCollectCTypeInfo>(gameObject);
             vTypeInfo.InitTypeItem(tableInfo);
@@ -485,7 +485,7 @@ public class EquipCollectSuitUILogic : ComponentBase
             // Skips the last index; the loop condition alone would include it.
             if (i > m_SuitInfo.UnLockNumList.Count - 2) continue;
 
-            GameObject gameObject = NGUITools.GetChild(m_RAttrTable.gameObject, itemRoot01, m_RAttrItem);
+            GameObject gameObject = NGUITools.GetChild(m_RAttrTable.gameObject, itemRoot03, m_RAttrItem);
             gameObject.name = m_SuitInfo.ID + "--" + m_SuitInfo.UnLockNumList[i];
             Tab_EquipCollectSuit tableData = DataInstance<Tab_EquipCollectSuit>.Instance.GetDataById(m_SuitInfo.CollectSuitIDList[i]);
             if (tableData == null) continue;
@@ -514,7 +514,7 @@ public class EquipCollectSuitUILogic : ComponentBase
             {
                 if (tableData.AttrList[t] == -1) continue;
 
-                GameObject gameObject = NGUITools.GetChild(m_RSpecialGrid.gameObject, itemRoot01, m_RSpecialItem);
+                GameObject gameObject = NGUITools.GetChild(m_RSpecialGrid.gameObject, itemRoot04, m_RSpecialItem);
                 gameObject.name = m_SuitInfo.ID + "--" + tableData.AttrList[t];
                 gameObject.GetComponent<UILabel>().text = typeStr + StrDictionary.GetClientDictionaryString(tableData.AttrList[t]);
                 // The stored value is in units of 1/10000. For example, 250 is shown as +2.5%.
