@@ -103,14 +103,15 @@ public class EquipFusionManager
         }
 
         Tab_EquipFusionBase fb = DataInstance<Tab_EquipFusionBase>.Instance.GetDataById(baseId - 1);
-        // For baseId 0 this looks up row -1, so tier 0 passes only if such a row exists.
-        if (fb == null) return false;
-
-        // Keeps the component (the last two digits) and moves it to the previous tier. Example:
-        // 307 becomes 207.
-        int preAttrId = (baseId - 1) * 100 + attrId % 100;
-        bool isActive = GameManager.gameManager.EquipFusionManager.IsActivited(preAttrId, baseId - 1);
-        if (isActive == false) return false;
+        // For the lowest tier there is no previous row, so the previous-tier check is skipped.
+        if (fb != null)
+        {
+            // Keeps the component (the last two digits) and moves it to the previous tier. Example:
+            // 307 becomes 207.
+            int preAttrId = (baseId - 1) * 100 + attrId % 100;
+            bool isActive = GameManager.gameManager.EquipFusionManager.IsActivited(preAttrId, baseId - 1);
+            if (isActive == false) return false;
+        }
 
         //激活道具
         int itemId = ea.CostItemId;
