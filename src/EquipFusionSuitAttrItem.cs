@@ -90,6 +90,7 @@ public class EquipFusionSuitAttrItem : ComponentBase
         }
 
         StringBuilder strb = MyStrBuilder.Get();
+        strb.Append(color);
         strb.Append(string.Format(StrDictionary.GetClientDictionaryString("#{60000040}", suitIndex)));
         string str = strb.ToString();
         MyStrBuilder.Recycle(strb);
@@ -103,7 +104,9 @@ public class EquipFusionSuitAttrItem : ComponentBase
             {
                 m_AttrNameList[i].text = UIManager.GetAttrNameById(data.SuitAttrIdList[i]);
                 UITool.AdjustLabelXSpace(m_AttrNameList[i], "：");
+                m_AttrNameList[i].text = color + m_AttrNameList[i].text;
                 strb = MyStrBuilder.Get();
+                strb.Append(color);
                 strb.Append("+ ");
                 strb.Append(UIManager.GetAttrValueTxt(data.SuitAttrValueList[i], (EPropertyType)data.SuitAttrIdList[i], 0));
                 str = strb.ToString();

@@ -409,7 +409,8 @@ public class EquipFusionUILogic : ComponentBase
             {
                 m_AttrNameList[i].text = UIManager.GetAttrNameById(attr.AttrIdList[i]);
                 UITool.AdjustLabelXSpace(m_AttrNameList[i], "：");
-                m_AttrValueList[i].text = "+ " + UIManager.GetAttrValueTxt(attr.AttrValueList[i], (EPropertyType)attr.AttrIdList[i], 0);
+                m_AttrNameList[i].text = attrColor + m_AttrNameList[i].text;
+                m_AttrValueList[i].text = attrColor + "+ " + UIManager.GetAttrValueTxt(attr.AttrValueList[i], (EPropertyType)attr.AttrIdList[i], 0);
                 m_AttrNameList[i].gameObject.SetActive(true);
                 m_AttrValueList[i].gameObject.SetActive(true);
                 // The effect is played only after an activation, when UpdateFusionData passes
@@ -540,6 +541,7 @@ public class EquipFusionUILogic : ComponentBase
         m_suitName.text = data.Name + StrDictionary.GetClientDictionaryString(60000041);
 
         StringBuilder sb = MyStrBuilder.Get();
+        sb.Append(color);
         sb.Append("(");
         sb.Append(suitCount);
         sb.Append("/10)");
