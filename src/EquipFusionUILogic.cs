@@ -266,15 +266,17 @@ public class EquipFusionUILogic : ComponentBase
             }
         }
 
-        // With nothing to activate, slot 0 and the first equipped item are shown. This needs at
-        // least one equipped item in the list.
+        // With nothing to activate, slot 0 and the first equipped item are shown. With no
+        // equipped item, only slot 0 is selected.
         if(!IsNeedAutoJump)
         {
             m_selectEquipIndex = 0;
-            UpdateCenterEquipItem(allEquipList[0]);
+            if (allEquipList != null && allEquipList.Count > 0)
+                UpdateCenterEquipItem(allEquipList[0]);
         }
 
-        allEquipList.Clear();
+        if (allEquipList != null)
+            allEquipList.Clear();
     }
 
     private void InitLookAllAttrTips()
@@ -325,7 +327,8 @@ public class EquipFusionUILogic : ComponentBase
                 suitItem.InitEquipFusion(allEquipList[i], EquipIndex, m_selectSuitId);
             }
         }
-        allEquipList.Clear();
+        if (allEquipList != null)
+            allEquipList.Clear();
         m_EquipGrid.Reposition();
     }
 
