@@ -245,6 +245,9 @@ public class EquipGhostItem : ComponentBase
         if (item == null)
         {
             m_Type = EEquipGhostStateType.Type_NoEquip;
+            m_EquipItem = null;
+            m_ItemBoxCollider.enabled = false;
+            m_ItemCtrl.ChangeItem(null);
             SetName(false);
             m_ParamLabel.text = StrDictionary.GetClientDictionaryString(1662403);
             m_NoOpen.SetActive(true);
@@ -256,6 +259,7 @@ public class EquipGhostItem : ComponentBase
         else
         {
             m_EquipItem = item;
+            m_Type = EEquipGhostStateType.Type_Common;
             m_ItemBoxCollider.enabled = true;
             m_ItemCtrl.ChangeItem(item, m_BitNum);
             m_ItemCtrl.SetBtnOnClickNoneBtn();
