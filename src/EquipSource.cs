@@ -67,9 +67,9 @@ public class EquipSource : ComponentBase
             
             //获得上一个等级阶段的Tab 信息
             var realTabData = DataInstance<Tab_EquipSlotResonance>.Instance.GetDataById(tabData.ID - 1);
-            // With the total above the chosen row's MinLevel, the loop ran past every row, so that
-            // row is the current tier and there is no next one.
-            if (curLevel > tabData.MinLevel)
+            // With the total at or above the chosen row's MinLevel, the loop ran past every row, so
+            // that row is the current tier and there is no next one.
+            if (curLevel >= tabData.MinLevel)
             {
                 realTabData = tabData;
                 tabData = null;
