@@ -722,7 +722,7 @@ public class EquipXiLianPanel : ComponentBase
         float num = 0f;
         for (int i = nNowEquip; i < GameManager.gameManager.PlayerDataPool.EquipXiLianAttrAndValue.Count; i += 11)
         {
-            Tab_AttrPowerBase vAttrPowerTab = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById((int)(GameManager.gameManager.PlayerDataPool.EquipXiLianAttrAndValue[i] % 1000 / 10));
+            Tab_AttrPowerBase vAttrPowerTab = DataInstance<Tab_AttrPowerBase>.Instance.GetDataById((int)(GameManager.gameManager.PlayerDataPool.EquipXiLianAttrAndValue[i] / 10 % 10000));
             if (vAttrPowerTab != null)
             {
                 // The entry is divided by 100000 as a float, so the lower packed digits add a
