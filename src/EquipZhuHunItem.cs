@@ -29,8 +29,7 @@ public class EquipZhuHunItem : ComponentBase
     }
 
     /// <summary>
-    /// Runs on every InitItem, so each call adds another click handler and one click can fire the
-    /// handler several times.
+    /// Runs on every InitItem; the click handler is only added once.
     /// </summary>
     private void InitInspector()
     {
@@ -40,7 +39,7 @@ public class EquipZhuHunItem : ComponentBase
         m_EquipName = goList[1].GetComponent<UILabel>();
         m_ParamLabel = goList[2].GetComponent<UILabel>();
         m_SelectIcon = goList[3];
-        attrList.m_lstUIButton[0].onClick.Add(new EventDelegate(ItemBtnOnClick));
+        EventDelegate.Add(attrList.m_lstUIButton[0].onClick, ItemBtnOnClick);
     }
 
     public void InitItem(CItem vEquip)
