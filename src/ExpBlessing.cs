@@ -686,15 +686,15 @@ public class ExpBlessing:ComponentBase
         }
         else if (Exp < baseValue02)
         {
-            return (Exp / baseValue01) + "." + (Exp % baseValue01) / (baseValue01 / 100) + StrDictionary.GetClientDictionaryString(16533);
+            return (Exp / baseValue01) + "." + ((Exp % baseValue01) / (baseValue01 / 100)).ToString("D2") + StrDictionary.GetClientDictionaryString(16533);
         }
         else if(Exp < baseValue03)
         {
-            return (Exp / baseValue02) + "." + (Exp % baseValue02) / (baseValue02 / 100) + StrDictionary.GetClientDictionaryString(16534);
+            return (Exp / baseValue02) + "." + ((Exp % baseValue02) / (baseValue02 / 100)).ToString("D2") + StrDictionary.GetClientDictionaryString(16534);
         }
         else
         {
-            return (Exp / baseValue03) + "." + (Exp % baseValue03) / (baseValue03 / 100) + StrDictionary.GetClientDictionaryString(16535);
+            return (Exp / baseValue03) + "." + ((Exp % baseValue03) / (baseValue03 / 100)).ToString("D2") + StrDictionary.GetClientDictionaryString(16535);
         }
     }
 
