@@ -21,6 +21,7 @@ public class ExpCSUI : ComponentBase
     private GameObject itemRoot01;
     private UIGrid m_HuaShenExpPotionGrid;
     private UISprite m_ExpPotionBg;
+    private int m_ExpPotionBgBaseWidth;
     #endregion
 
     #region 结算界面相关
@@ -192,6 +193,7 @@ public class ExpCSUI : ComponentBase
         m_HuaShenExpPotionGrid = attr.m_lstGameObj[40].GetComponent<UIGrid>();
 
         m_ExpPotionBg = attr.m_lstSprite[0];
+        m_ExpPotionBgBaseWidth = m_ExpPotionBg.width;
         attr.m_lstUIButton[0].onClick.Add(new EventDelegate(OnClickOpShouHu0Btn));
     }
     #endregion
@@ -421,6 +423,8 @@ public class ExpCSUI : ComponentBase
 
             CItemContainer backPack = GameManager.gameManager.PlayerDataPool.BackPack;
             CItem item;
+            m_BestShouHuItemId = 0;
+            m_BestShouHuRate = 0;
             // Picks the owned, unexpired protection item with the highest rate; with equal rates
             // the first found is kept.
             for (int i = 0; i < m_ExpShouHuItemIdArray.Length; i++)
@@ -438,8 +442,7 @@ public class ExpCSUI : ComponentBase
                             {
                                 continue;
                             }
-                            // Zero means no item chosen yet; the field is kept between openings,
-                            // so an item chosen earlier stays chosen.
+                            // Zero means no item chosen yet; the field is reset at each opening.
                             if (m_BestShouHuItemId == 0)
                             {
                                 m_BestShouHuItemId = item.ItemId;
@@ -729,9 +732,9 @@ public class ExpCSUI : ComponentBase
         UIChecker.SetActive(parentTra.gameObject, isShowHuaShen);
         if(isShowHuaShen)
         {
-            // Widens the background and places the two grids side by side; this runs every time
-            // the HuaShen panel is shown, so the width grows by 500 on each call.
-            m_ExpPotionBg.width += 500;
+            // Widens the background by 500 over its original width and places the two grids side
+            // by side.
+            m_ExpPotionBg.width = m_ExpPotionBgBaseWidth + 500;
             parentTra.localPosition = new Vector3(245, -64, 0);
             var Tra = m_ExpPotionGrid.transform.parent.parent;
             Tra.localPosition = new Vector3(-245, -64, 0);
