@@ -18,11 +18,12 @@ public class FestivalShopItemCopy : ComponentBase
 		bool flag = num < 10;
 		if (flag)
 		{
-			int itemCountByDataId = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId);
+			// Item-priced entries check the item count; money-priced entries check the money of that type.
+			long itemCountByDataId = (this.vInfo.ConsumMoney < 0) ? (long)GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId) : GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
 			bool flag2 = itemCountByDataId < this.vInfo.ConsumNum;
 			if (flag2)
 			{
-				Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById(this.vInfo.ConsumItemId);
+				Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById((this.vInfo.ConsumMoney < 0) ? this.vInfo.ConsumItemId : ShopMoneyId);
 				MessageTipManager.ShowTips(2713, new object[]
 				{
 					dataById.Name
