@@ -38,6 +38,8 @@ public class FieldOfViewAnim : MonoBehaviour
         paramQueue.Enqueue(new[] { dealy, duration,fov });
         if (!isPlaying)
         {
+            StopAllCoroutines();
+            targetFov = cam.fieldOfView;
             enabled = true;
             StartCoroutine(DoUpdate());
         }
@@ -45,6 +47,8 @@ public class FieldOfViewAnim : MonoBehaviour
 
     public void Stop()
     {
+        StopAllCoroutines();
+        isPlaying = false;
         cam.fieldOfView = initFov;
         paramQueue.Clear();
         enabled = false;
