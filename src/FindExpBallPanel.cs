@@ -172,14 +172,14 @@ public class FindExpBallPanel : ComponentBase
     }
 
     /// <summary>
-    /// m_Data is only set once UpdatePanelData has run; a click before the reply arrives reaches
-    /// m_Data while it is still null.
+    /// m_Data is only set once UpdatePanelData has run; a click before the reply arrives does
+    /// nothing.
     /// </summary>
     void FindMissionExp()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         #region 重写
-        if(Utils.IsInOtherWorld())
+        if(Utils.IsInOtherWorld() || m_Data == null)
         {
             return;
         }
