@@ -326,14 +326,14 @@ public class FirstRecharge : ComponentBase
         m_TopSprite_1.SetActive(true);
         m_TopSprite_2.SetActive(false);
 
-        m_LabelSprite_1_1.SetActive(false);
+        m_LabelSprite_1_1.SetActive(true);
         m_LabelSprite_1_2.SetActive(false);
-        m_LabelSprite_2_1.SetActive(false);
+        m_LabelSprite_2_1.SetActive(true);
         m_LabelSprite_2_2.SetActive(false);
-        m_labelSprite_1.SetActive(false);
+        m_labelSprite_1.SetActive(true);
         m_labelSprite_2.SetActive(false);
 
-        m_RightLabel.SetActive(false);
+        m_RightLabel.SetActive(curStage == FirstRechargeStage.FRS_SecondDay || curStage == FirstRechargeStage.FRS_ThirdDay);
         m_Btn.SetActive(true);
 
         // A newly created fake object is always initialised, whatever the caller asked.
