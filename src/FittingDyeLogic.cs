@@ -266,7 +266,7 @@ public class FittingDyeLogic : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         AvatarColorItem item = ComponentFactory.Inst.GetComponent<AvatarColorItem>(go);
-        if (item != null)
+        if (item != null && AvatarPart != null)
         {
             // Item.Id is only assigned to filled slots, so this bounds check also guards against a
             // stale Id left over from a part with a longer ColorList.
