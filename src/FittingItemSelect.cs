@@ -148,9 +148,13 @@ public class FittingItemSelect : ComponentBase
             }
         }
 
-        // When the list is empty nothing is hidden here, so pages from an earlier, longer list
-        // remain visible.
-        if (nPageId >= 0 && nItemId >= 0)
+        // When the list is empty the first page is taken with no slot used, so every slot and
+        // every later page from an earlier list is hidden.
+        if (nPageId < 0 && m_FittingItemGridTr.childCount > 0)
+        {
+            nPageId = 0;
+        }
+        if (nPageId >= 0)
         {
             Transform vTempGrid = m_FittingItemGridTr.GetChild(nPageId);
             vTempGrid = vTempGrid.GetChild(0);
