@@ -493,7 +493,7 @@ public class FittingManager : Singleton<FittingManager>
 
         if (objs != null)
         {
-            ChangeWeaponColor(true);
+            ChangeWeaponColor(!IsFitting);
         }
         // bChangeEffect is raised and star effects are reapplied after every weapon load. Old and
         // new star counts are passed equal, so the current count is simply refreshed.
@@ -1183,12 +1183,11 @@ public class FittingManager : Singleton<FittingManager>
         if (m_Fakeobj != null)
         {
             m_Fakeobj.HideFakeObj(bNeedDestroy);
+            GameManager.gameManager.ActiveScene.FakeObjHelper.RemoveFakeObj(m_Fakeobj);
             if (bNeedDestroy)
             {
                 m_Fakeobj = null;
             }
-
-            GameManager.gameManager.ActiveScene.FakeObjHelper.RemoveFakeObj(m_Fakeobj);
         }
     }
 
