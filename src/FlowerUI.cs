@@ -133,7 +133,7 @@ using UnityEngine;
             CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_UpdateShopValue, UpdateValue);
             CEventManager.Instance.UnRegisterEvent<string, long, int>(EEventType.Event_FlowerUIOpen, SendAgain);
 
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i <= 12; i++)
             {
                 if (m_UIList != null && m_UIList.m_lstUIButton[i])
                 {
@@ -521,7 +521,7 @@ using UnityEngine;
 
         /// <summary>
         /// Resolves the recipient in this order: yourself by role name, then the stored recent
-        /// sender whenever one is set, otherwise the friend whose guid is the row name.
+        /// sender when its row is clicked, otherwise the friend whose guid is the row name.
         /// </summary>
         public void OnClickFriendTag(GameObject go)
         {
@@ -530,7 +530,7 @@ using UnityEngine;
                 m_PlyaerId = Singleton<ObjManager>.Instance.MainPlayer.GUID;
                 m_PlayerName.text = Singleton<ObjManager>.Instance.MainPlayer.BaseAttr.RoleName;
             }
-            else if (m_TempInfo.m_TemGuid != -1)
+            else if (m_TempInfo.m_TemGuid != -1 && go.name == m_TempInfo.m_TemGuid.ToString())
             {
                 m_PlayerName.text = m_TempInfo.m_TemName;
                 m_PlyaerId = m_TempInfo.m_TemGuid;
