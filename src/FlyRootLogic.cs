@@ -242,7 +242,13 @@ public class FlyRootLogic : ComponentBase
     {
         Games.LogicObj.Obj_MainPlayer mActor = Singleton<ObjManager>.GetInstance().MainPlayer;
         if (!mActor.IsFlying || !mActor.IsCanFlyOperate)
+        {
+            if (!flag)
+            {
+                ClearPress();
+            }
             return;
+        }
 
         if(mActor.IsInTeamShipCanNotMove())
         {
