@@ -47,6 +47,7 @@ class FreeBossPanelUILogic : ComponentBase
     private string m_CDStr2;
     private int m_lastSecond = -1;
     private bool bEnd = false;
+    private int m_LastEndTime = -1;
     private bool bTrigger = false;
     private int m_CanJoinCount = -1;
     private int m_CanAddCount = -1;
@@ -163,6 +164,11 @@ class FreeBossPanelUILogic : ComponentBase
         // the count used. Example: 1520304051 gives end time 152030405 and count 1.
         int tEndTime = tEndTimeInfo / 10;
         int tCanCountTime = tEndTimeInfo % 10; // 第几次
+        if (m_LastEndTime != tEndTime)
+        {
+            m_LastEndTime = tEndTime;
+            bEnd = false;
+        }
         if (m_CanAddCount != tCanCountTime) // 加入次数变化了
         {
             m_CanAddCount = tCanCountTime;
@@ -182,11 +188,10 @@ class FreeBossPanelUILogic : ComponentBase
         // that shifted day and not the raw server time.
         DateTime dt = ServerTimeHelper.GetCurDateTime().AddHours(-5);
         // The end time is read as decimal digits DDHHMMSS: 152030405 is day 15, 20:30:45. Year and
-        // month come from the shifted current time, so a stamp whose day does not exist in the
-        // current month makes the DateTime constructor throw.
-        DateTime dt2 = new DateTime(dt.Year, dt.Month, tEndTime / 1000000, (tEndTime % 1000000) / 10000, (tEndTime % 10000) / 100, (tEndTime % 100));
-        // Once bEnd is set, the countdown stays stopped on later ticks until some other path
-        // clears it.
+        // month are those of the nearest date to the shifted current time that has this day.
+        DateTime dt2 = GetNearestDayTime(dt, tEndTime / 1000000, (tEndTime % 1000000) / 10000, (tEndTime % 10000) / 100, (tEndTime % 100));
+        // Once bEnd is set, the countdown stays stopped on later ticks until the end time
+        // changes.
         if (dt2 >= dt && !bEnd)
         {
             // A different day sets bEnd, but bEnd is cleared again two lines later, so this branch
@@ -285,6 +290,25 @@ class FreeBossPanelUILogic : ComponentBase
         }
         // The two trailing [-] tags close the outer color and the green color that wraps "/2".
         return tColor + (2-nCountTime) + "[34BA45]/2[-][-]";
+    }
+
+    private static DateTime GetNearestDayTime(DateTime now, int day, int hour, int minute, int second)
+    {
+        DateTime tBest = DateTime.MinValue;
+        for (int i = -1; i <= 1; i++)
+        {
+            DateTime tMonth = new DateTime(now.Year, now.Month, 1).AddMonths(i);
+            if (day < 1 || day > DateTime.DaysInMonth(tMonth.Year, tMonth.Month))
+            {
+                continue;
+            }
+            DateTime tDate = new DateTime(tMonth.Year, tMonth.Month, day, hour, minute, second);
+            if (tBest == DateTime.MinValue || Math.Abs((tDate - now).Ticks) < Math.Abs((tBest - now).Ticks))
+            {
+                tBest = tDate;
+            }
+        }
+        return tBest;
     }
 
     public override void OnDisable()
