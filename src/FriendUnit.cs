@@ -1,6 +1,7 @@
 using LitJson;
 using Shark;
 using System;
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -173,7 +174,7 @@ public class FriendUnit
 			GuildName = string.Empty;
 		}
 		// When no "Sex" key is found, Sex stays at the default of 0.
-		if (vData.ToJson().Contains("Sex"))
+		if (((IDictionary)vData).Contains("Sex"))
 		{
 			Sex = Convert.ToInt32(vData["Sex"].ToString());
 		}
@@ -192,11 +193,11 @@ public class FriendUnit
 	}
 
 	/// <summary>
-	/// The hash comes from the object reference, so two equal records usually hash differently and
-	/// hash-based collections will not treat them as the same key.
+	/// The hash comes from Guid, so two equal records hash the same and hash-based collections
+	/// treat them as the same key.
 	/// </summary>
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return Guid.GetHashCode();
 	}
 }
