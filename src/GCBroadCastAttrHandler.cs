@@ -722,10 +722,11 @@ public class GCBroadCastAttrHandler
                             }
                         }
                     }
-                    else if (BCAttrMsg.DeleteBindChildrean.Count > 0)
+                    else if (BCAttrMsg.DeleteBindChildrean.Count > 0 || BCAttrMsg.AddBindChildren.Count > 0)
                     {
                         // 删除捆绑子对象
-                        objToBroadCast.OnDeleteBindChild(BCAttrMsg.DeleteBindChildrean);
+                        if (BCAttrMsg.DeleteBindChildrean.Count > 0)
+                            objToBroadCast.OnDeleteBindChild(BCAttrMsg.DeleteBindChildrean);
 
                         if (BCAttrMsg.AddBindChildren.Count > 0)
                         {
@@ -852,12 +853,13 @@ public class GCBroadCastAttrHandler
                         {
                             GameManager.gameManager.PlayerDataPool.WorldBossDropNPCId = -1;
                         }
-                        else
+                        else if (npcObj != null)
                         {
                             GameManager.gameManager.PlayerDataPool.WorldBossDropNPCId = npcObj.ServerID;
                         }
 
-                        npcObj.ChangeDropObj();
+                        if (npcObj != null)
+                            npcObj.ChangeDropObj();
                     }
                     else if (BCAttrMsg.ChangeJobLevelSpecified)
                     {
