@@ -81,19 +81,17 @@ public class GCSyncCoinHandler
 					if (UIManager.GetUIByUIInfo(UIInfo.UIFlowerPanel) != null)
 					{
 						GameManager.gameManager.PlayerDataPool.JuBaoPenShowMoneyCount = money.GetMoney_YuanBao() - num;
-						// Returning here ends the whole handler, not just this block. While the
-						// flower panel is open and a YuanBao gain arrives with tips enabled,
-						// several steps are skipped: the YuanBao update events below, every
-						// currency after this one in the message, the soul-power red-point pass,
-						// the final red-point check and the SDK dot. The gain is parked in
-						// JuBaoPenShowMoneyCount instead of being shown, and no chat notice is
-						// added.
-						return;
+						// While the flower panel is open and a YuanBao gain arrives with tips
+						// enabled, the gain is parked in JuBaoPenShowMoneyCount instead of being
+						// shown, and no chat notice is added.
 					}
-					MessageTipManager.ShowMoneyTips(Utils.GetMoneyName(MONEYTYPE.MONEYTYPE_YUANBAO), Utils.GetMoneyIcon(MONEYTYPE.MONEYTYPE_YUANBAO), 7, money.GetMoney_YuanBao() - num);
-					if (mainPlayer != null)
+					else
 					{
-						GameManager.gameManager.ChatManager.AddPersonMessage(ESystemMessageType.EST_Earnings, MONEYTYPE.MONEYTYPE_YUANBAO, money.GetMoney_YuanBao() - num, null);
+						MessageTipManager.ShowMoneyTips(Utils.GetMoneyName(MONEYTYPE.MONEYTYPE_YUANBAO), Utils.GetMoneyIcon(MONEYTYPE.MONEYTYPE_YUANBAO), 7, money.GetMoney_YuanBao() - num);
+						if (mainPlayer != null)
+						{
+							GameManager.gameManager.ChatManager.AddPersonMessage(ESystemMessageType.EST_Earnings, MONEYTYPE.MONEYTYPE_YUANBAO, money.GetMoney_YuanBao() - num, null);
+						}
 					}
 				}
 				// Each result is a Unity object tested through its implicit bool conversion. The
@@ -1101,7 +1099,7 @@ public class GCSyncCoinHandler
 			CEventManager.Instance.FireEvent(EEventType.Event_SoulPowerDecomposeSuccess, null);
 		}
 		// This runs once per handled message, after all stores, so red points reflect the final
-		// state. It is skipped only by the early returns.
+		// state. It is skipped only by the early return.
 		GameManager.gameManager.UpAndRedPointManager.CheckUpAndRedPointData();
 		// This analytics dot is sent once for each message handled to completion.
 		SdkEvent.Dot("EVENT_SYNC_COIN");
