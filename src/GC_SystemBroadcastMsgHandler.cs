@@ -637,7 +637,7 @@ internal class GC_SystemBroadcastMsgHandler
                     string petNameWithColor = ChatTool.SetTextColor(petColor, petNameStr);
                     systemBroadcastMsgChat.ParamList[1] = petNameWithColor;
                     lstStr.AddRange(systemBroadcastMsgChat.ParamList);
-                    lstStr.RemoveAt(4);
+                    lstStr.RemoveAt(lstStr.Count - 1);
                 }
             }
             break;
