@@ -83,7 +83,7 @@ public class GHFSZWinPanel : CopyEndBasePanel
         {
             GameObject nObj = null;
             // Existing children are reused by index, and new ones are cloned from ItemCtrl only
-            // past the current child count. Extra old children are left as they are.
+            // past the current child count. Extra old children are hidden after the loop.
             if (i < ItemList.transform.childCount)
             {
                 nObj = ItemList.transform.GetChild(i).gameObject;
@@ -92,6 +92,7 @@ public class GHFSZWinPanel : CopyEndBasePanel
             {
                 nObj = GameObject.Instantiate(ItemCtrl, ItemList.transform);
             }
+            nObj.SetActive(true);
             UIItemCtrl nUIItemCtrl = this.CheckAndAddComp<UIItemCtrl>(nObj, true, null);
             if (nUIItemCtrl != null)
             {
@@ -109,6 +110,10 @@ public class GHFSZWinPanel : CopyEndBasePanel
                 nUIItemCtrl.ChangeItem(vCItem, bsm);
                 nUIItemCtrl.SetBtnOnClickNoneBtnAndNoneGetPath();
             }
+        }
+        for (int j = vMsg.ItemId.Count; j < ItemList.transform.childCount; j++)
+        {
+            ItemList.transform.GetChild(j).gameObject.SetActive(false);
         }
         ItemList.Reposition();
         //开始倒计时
