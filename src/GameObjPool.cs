@@ -283,7 +283,10 @@ public class GameObjPool
     {
         T vScript = ComponentFactory.Inst.CheckAndCreateComponent(go, typeof(T), true) as T;
 
-        ChacheCompnent(vScript);
+        if (vScript != null)
+        {
+            ChacheCompnent(vScript);
+        }
         return vScript;
     }
 
