@@ -171,8 +171,9 @@ public class RelifeUILogic : ComponentBase
                         // Prices are looked up by uses beyond the free ones (nirvanaCnt - 2, so 3
                         // uses gives 1). That value is matched against the half-open range
                         // [PriceRangeList[i], PriceRangeList[i+1]), and PriceList[i] is taken at
-                        // the same index. If no range matches, cost keeps its earlier value.
-                        if (nirvanaCnt-2 >= atRevive.PriceRangeList[i] && nirvanaCnt-2 < atRevive.PriceRangeList[i + 1])
+                        // the same index. Past the last boundary, the last range applies. If no
+                        // range matches, cost keeps its earlier value.
+                        if (nirvanaCnt-2 >= atRevive.PriceRangeList[i] && (i + 1 >= atRevive.PriceRangeList.Count || nirvanaCnt-2 < atRevive.PriceRangeList[i + 1]))
                         {
                             cost = atRevive.PriceList[i];
                             break;
@@ -297,7 +298,7 @@ public class RelifeUILogic : ComponentBase
                                 cost = atRevive.PriceList[i];
                                 break;
                             }
-                            else if (nirvanaCnt - 2 > atRevive.PriceRangeList[i] && nirvanaCnt - 2 < atRevive.PriceRangeList[i + 1])
+                            else if (nirvanaCnt - 2 > atRevive.PriceRangeList[i] && (i + 1 >= atRevive.PriceRangeList.Count || nirvanaCnt - 2 < atRevive.PriceRangeList[i + 1]))
                             {
                                 cost = atRevive.PriceList[i];
                                 break;

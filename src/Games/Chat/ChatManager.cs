@@ -548,16 +548,15 @@ using Games.Chat;
                                 for (int i = 0; i < reviveCostTabData.PriceRangeList.Count; i++)
                                 {
                                     // The count either exactly matches a range boundary or falls
-                                    // strictly between boundary i and i+1. Reading
-                                    // PriceRangeList[i + 1] on the last index relies on an earlier
-                                    // match ending the loop first.
+                                    // strictly between boundary i and i+1. Past the last
+                                    // boundary, the last range applies.
                                     if (revivePKCount - 3 == reviveCostTabData.PriceRangeList[i])
                                     {
                                         revivePrice = reviveCostTabData.PriceList[i];
                                         priceTypeName = Utils.GetMoneyName(((MONEYTYPE)reviveCostTabData.PriceTypeList[i]));
                                         break;
                                     }
-                                    else if (revivePKCount - 3 > reviveCostTabData.PriceRangeList[i] && revivePKCount - 3 < reviveCostTabData.PriceRangeList[i + 1])
+                                    else if (revivePKCount - 3 > reviveCostTabData.PriceRangeList[i] && (i + 1 >= reviveCostTabData.PriceRangeList.Count || revivePKCount - 3 < reviveCostTabData.PriceRangeList[i + 1]))
                                     {
                                         revivePrice = reviveCostTabData.PriceList[i];
                                         priceTypeName = Utils.GetMoneyName(((MONEYTYPE)reviveCostTabData.PriceTypeList[i]));
