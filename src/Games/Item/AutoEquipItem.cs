@@ -211,10 +211,10 @@ namespace Games.Item
             {
                 CItem item = vEquipPack2.GetItemByGuid(items[i].ItemGuid);
 
-                // Stops the whole loop, not just this entry: once one GUID is missing from the
-                // backpack, the rest of the list is never offered.
+                // Skips only this entry: a GUID missing from the backpack does not stop the
+                // rest of the list from being offered.
                 if (item == null)
-                    return;
+                    continue;
 
                 AddEquip(item, nMenPai, nLevel, nAdvLevel);
             }
