@@ -31,6 +31,7 @@ namespace Games.Item
             {
                 if (value != null)
                 {
+                    ClearDict();
                     m_Items = value;
                     for (int i = 0; i < m_Items.Count; i++)
                     {
@@ -926,7 +927,10 @@ namespace Games.Item
                     if (m_Items[i].m_vEquipInfo.Component == 8)
                     {
                         lstRings.Add(m_Items[i]);
-                        AddToDic(m_Items[i]);
+                        if (!m_itemguidDict.ContainsKey(m_Items[i].ItemGuid))
+                        {
+                            AddToDic(m_Items[i]);
+                        }
                     }
                 }
             }
