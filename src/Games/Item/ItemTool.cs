@@ -154,6 +154,14 @@ namespace Games.Item
                     return data.Quality;
                 }
             }
+            else if (vItemClass == EItemClass.ItemClass_WarPetEquip)
+            {
+                var data = DataInstance<Tab_WarPetEquip>.Instance.GetDataById(nItemId);
+                if (data != null)
+                {
+                    return data.Quality;
+                }
+            }
             else if(vItemClass == EItemClass.ItemClass_OldGodDiamond)
             {
                 var data = DataInstance<Tab_OldGodDiamondBase>.Instance.GetDataById(nItemId);
