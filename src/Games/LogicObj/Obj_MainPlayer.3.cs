@@ -615,8 +615,8 @@ namespace Games.LogicObj
 											{
 												ChangeSenceType = 2
 											};
+											this.LeaveAutoCombat();
 											GameManager.gameManager.AutoSearch.BuildPath(autoPoint, false, false, 2f, new AutoSearch.PathSearchDelegate(this.OnAutoStopAutoCombat), new object[0]);
-											this.EnterAutoCombat();
 											return;
 										}
 									}
