@@ -862,13 +862,13 @@ namespace Games.LogicObj
 
         /// <summary>
         /// Waits 1.5 seconds into the fitting preview, then plays the effect and asks to use the
-        /// item's whole stack count. The count and confirm flag passed in are not used here.
+        /// item with the count and confirm flag passed in.
         /// </summary>
         private IEnumerator UseAvatarItem(CItem vItem, int nCount, bool bConfirmed)
         {
             yield return new WaitForSeconds(1.5f);
             PlayEffect(1019);
-            SendUseItemMsg(vItem, vItem.ItemCount);
+            SendUseItemMsg(vItem, nCount, bConfirmed);
         }
 
         private void AskUnMount()
