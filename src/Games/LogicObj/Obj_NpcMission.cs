@@ -189,6 +189,7 @@ namespace Games.LogicObj
 
             if (modelData == null)
             {
+                m_ObjChar = null;
                 return;
             }
 
