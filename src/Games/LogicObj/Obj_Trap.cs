@@ -48,7 +48,7 @@ namespace Games.LogicObj
 
         public void HideModel()
         {
-            this.IsHideModel = false;
+            this.IsHideModel = true;
             if (this.ModelNode.activeSelf == this.IsHideModel)
             {
                 this.ModelNode.SetActive(!this.IsHideModel);
