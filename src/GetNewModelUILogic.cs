@@ -1115,6 +1115,6 @@ public class GetNewModelUILogic : ComponentBase
             CEventManager.Instance.FireEvent<bool>(EEventType.Event_UpdateFirstRechargeUIModel, true);
 
         if (UIManager.GetUIByUIInfo(UIInfo.NewFirstRechargeUI) != null)
-            CEventManager.Instance.FireEvent<bool>(EEventType.Event_NewFirstRechargeUIModelUpdate, false);
+            CEventManager.Instance.FireEvent<bool>(EEventType.Event_NewFirstRechargeUIModelUpdate, true);
     }
 }
