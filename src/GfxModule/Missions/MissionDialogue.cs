@@ -51,6 +51,8 @@ namespace GfxModule.Missions
         private TweenPosition m_TweenPos;
         private TweenAlpha m_TweenAlpha;
 
+        private bool m_bClosing = false;
+
         public override void Awake()
         {
             InitAttr();
@@ -397,6 +399,10 @@ namespace GfxModule.Missions
         {
             // Waits one frame before replaying the tweens, so the new page is set first.
             yield return new WaitForEndOfFrame();           
+            if (m_bClosing || null == m_TweenPos || null == m_TweenAlpha)
+            {
+                yield break;
+            }
 
             // Clears any close callback so this reverse play does not close the dialog.
             m_TweenPos.onFinished.Clear();
@@ -405,6 +411,10 @@ namespace GfxModule.Missions
             m_TweenAlpha.PlayReverse();
             // Waits for the full reverse run, delay included, before playing forward again.
             yield return new WaitForSeconds(m_TweenPos.duration + m_TweenPos.delay);
+            if (m_bClosing || null == m_TweenPos || null == m_TweenAlpha)
+            {
+                yield break;
+            }
 
             m_TweenPos.PlayForward();
             m_TweenAlpha.PlayForward();
@@ -413,6 +423,7 @@ namespace GfxModule.Missions
         private void TweenCloseDialog(EventDelegate.Callback callback)
         {
             // playtween
+            m_bClosing = true;
             m_TweenPos.onFinished.Clear();
 
             m_TweenPos.SetOnFinished(callback);
