@@ -27,7 +27,7 @@ public class GodEquipPnael : ComponentBase
     /// <summary>
     /// 最大的Tab数量
     /// </summary>
-    private const int MAX_TAB_COUNT = 4;
+    private const int MAX_TAB_COUNT = 5;
     /// <summary>
     /// 当前激活的页面
     /// </summary>
@@ -119,7 +119,7 @@ public class GodEquipPnael : ComponentBase
     private void SetActiveContentTab(GameDefine_Globe.GodEquipPanelTabType tabIndex)
     {
         Transform contentObj = m_GodWeaponPanel.transform;
-        // Only the first four children are walked. An index of 4 or more shows no page, but it
+        // Only the first five children are walked. An index of 5 or more shows no page, but it
         // still becomes m_currentTabIndex.
         for (int i = 0; i < MAX_TAB_COUNT; i++)
         {
