@@ -208,6 +208,10 @@ public class GuShenLevelUpTip : ComponentBase
 
         // A per-frame update timer is needed so Update can drive the experience bar animation.
         CreateUpdateTimer(UpdateTimerType.FRAME);
+    }
+    public override void OnEnable()
+    {
+        // Registered on every enable so replies are received again after the screen is shown.
         CEventManager.Instance.RegisterEvent<GC_OldGodItemLevelUp_Ret>(EEventType.Event_GuShenLevelUpSuccess, OnLevelUpSuccess);
     }
     public override void Update()
@@ -216,8 +220,8 @@ public class GuShenLevelUpTip : ComponentBase
     }
     public override void OnDisable()
     {
-        // Registered in Awake but removed in OnDisable, so after the screen is disabled and
-        // enabled again without a new Awake, level-up replies are no longer received.
+        // Registered in OnEnable and removed in OnDisable, so replies are only handled while the
+        // screen is shown.
         CEventManager.Instance.UnRegisterEvent<GC_OldGodItemLevelUp_Ret>(EEventType.Event_GuShenLevelUpSuccess, OnLevelUpSuccess);
     }
     #endregion
