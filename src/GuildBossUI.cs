@@ -122,14 +122,14 @@ public class GuildBossUI : ComponentBase
             // Only the first open and end entries give the clock; all listed days are assumed to
             // share one time range.
             sb.Append(table.OpenTimeList[0] % 10000 / 100);
-            // ":0" pads the minutes by hand, so 19:30 prints as "19:030"; only single-digit
-            // minutes come out as two digits.
-            sb.Append(":0");
-            sb.Append(table.OpenTimeList[0] % 10000 % 100);
+            // Minutes are padded to two digits, so 19:05 prints as "19:05" and 19:30 as
+            // "19:30".
+            sb.Append(":");
+            sb.Append((table.OpenTimeList[0] % 10000 % 100).ToString("00"));
             sb.Append("-");
             sb.Append(table.EndTimeList[0] % 10000 / 100);
-            sb.Append(":0");
-            sb.Append(table.EndTimeList[0] % 10000 % 100);
+            sb.Append(":");
+            sb.Append((table.EndTimeList[0] % 10000 % 100).ToString("00"));
             string str = sb.ToString();
             MyStrBuilder.Recycle(sb);
             m_TimeLabel.text = str;
