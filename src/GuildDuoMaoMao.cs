@@ -138,9 +138,11 @@ public class GuildDuoMaoMao : ComponentBase
                 m_lastLowSecond = remainTime.Seconds;
             }
         }
-        // The high countdown has no expiry check, unlike the low one.
+        // The high countdown is clamped at zero once it expires, so it shows "00:00".
         endTime = new DateTime(GameManager.gameManager.PlayerDataPool.GuildDuoMaoMaoHighTime * 10000 + 1200000000L);
         remainTime = endTime - curTime;
+        if (remainTime.TotalSeconds < 0)
+            remainTime = TimeSpan.Zero;
         if (m_lastHighSecond != remainTime.Seconds)
         {
             StringBuilder sb = MyStrBuilder.Get();
