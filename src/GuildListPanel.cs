@@ -181,7 +181,7 @@ public class GuildListPanel : ComponentBase
 			item.SetGuildListItem(guild);
 			// Rendering the first row also selects it, so the description and the selected guild
 			// id are filled without a click.
-			if (idx == 0)
+			if (idx == 0 && mLastClickedIdx == -1)
 			{
 				item.GuildListItemBtnOnClick();	
 			}
@@ -190,7 +190,9 @@ public class GuildListPanel : ComponentBase
 
 	void OnRenderWrapContentFriend2(GameObject gameObj, int idx)
 	{
-		if (m_SearchList.Count > 0)
+		// ShowSearchGuildList's ResetScroll renders with the last list's row count, before Refresh
+		// sets the search's, so rows past the search list are skipped here.
+		if (m_SearchList.Count > idx)
 		{
 			// The highlight check reads the Idx label before it is rewritten below, so it uses the
 			// index this recycled row showed last time.
@@ -222,7 +224,7 @@ public class GuildListPanel : ComponentBase
 	void OnClickGuild(long guildid,int idx)
 	{
 		// Clicking the already selected row does nothing; mLastClickedIdx is reset to -1 when a
-		// new search result is shown so the first click counts.
+		// new search result or the full list again is shown so the first click counts.
 		if (mLastClickedIdx == idx) return;
 		if (GuildDict.ContainsKey(guildid))
 		{
@@ -291,7 +293,7 @@ public class GuildListPanel : ComponentBase
 			m_FriendWrapContentHelper = UIWrapContentHelper.Create(m_FriendWrapContent);
 			m_FriendWrapContentHelper.OnRenderEvent = OnRenderWrapContentFriend2;
 			m_FriendWrapContentHelper.ResetScroll();
-			m_FriendWrapContentHelper.Refresh(searchGuildList.Count);
+			m_FriendWrapContentHelper.Refresh(m_SearchList.Count);
 			m_Grid.transform.parent.GetComponent<UIScrollView>().ResetPosition ();
 		}
 	}
@@ -312,6 +314,8 @@ public class GuildListPanel : ComponentBase
 		}
 		
 		m_FriendWrapContentHelper.OnRenderEvent = OnRenderWrapContentFriend;
+		// A row picked in the search list is not a row of this list, so its first row is selected again.
+		mLastClickedIdx = -1;
 		RefreshFriend();
 		m_Grid.transform.parent.GetComponent<UIScrollView>().ResetPosition();
 	}
