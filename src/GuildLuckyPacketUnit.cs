@@ -77,6 +77,7 @@ public class GuildLuckyPacketUnit : ComponentBase
 		this.m_Check.SetActive(false);
 		this.m_SendBG.SetActive(false);
 		this.m_Miss.SetActive(false);
+		this.m_DescLabel.gameObject.SetActive(true);
 		// State 2: only the sender sees the share button and amount, and everyone else sees the
 		// "none" marker.
 		if (LuckyPacket.State == 2) {
