@@ -29,8 +29,8 @@ public class GuildManagerUI : ComponentBase
 	}
 
 	/// <summary>
-	/// Refreshes both tabs every tick from CurGuild. On the upgrade tab it writes plain numbers,
-	/// which overwrites the prefixed texts that OnClickUpgradePanel sets.
+	/// Refreshes both tabs every tick from CurGuild. On the upgrade tab it writes the same
+	/// prefixed texts that OnClickUpgradePanel sets.
 	/// </summary>
 	public override void Update()
 	{
@@ -40,17 +40,29 @@ public class GuildManagerUI : ComponentBase
 		Tab_GuildBase guildBase = DataInstance<Tab_GuildBase>.Instance.GetDataById(this.m_GuildLevel);
 		if (guildBase != null) {
 			this.CapitalLabel.text = this.m_Capital.ToString();
-			this.MaintenanceLabel.text = guildBase.UpKeepMoney.ToString();
-			// Upkeep switches to the high rate only when capital is strictly above
-			// HighUpKeepLimit. Capital equal to the limit still shows UpKeepMoney.
+			this.MaintenanceLabel.text = string.Concat(new object[]
+			{
+				StrDictionary.GetClientDictionaryString(1663120, new object[0]),
+				guildBase.UpKeepMoney,
+				StrDictionary.GetClientDictionaryString(1663121, new object[0]),
+				StrDictionary.GetClientDictionaryString(1663122, new object[0])
+			});
+			// The upkeep line always shows UpKeepMoney. Only when capital is strictly above
+			// HighUpKeepLimit does the trailing dictionary text change.
 			if (this.m_Capital > guildBase.HighUpKeepLimit) {
-				this.MaintenanceLabel.text = guildBase.HighUpKeepMoney.ToString();
+				this.MaintenanceLabel.text = string.Concat(new object[]
+				{
+					StrDictionary.GetClientDictionaryString(1663120, new object[0]),
+					guildBase.UpKeepMoney,
+					StrDictionary.GetClientDictionaryString(1663121, new object[0]),
+					StrDictionary.GetClientDictionaryString(1663124, new object[0])
+				});
 			}
-			this.DividendLabel.text = this.m_Dividend.ToString();
+			this.DividendLabel.text = StrDictionary.GetClientDictionaryString(1663125, new object[0]) + this.m_Dividend;
 			// The guild level is shown out of a fixed 10, for example level 3 shows as "3/10".
-			this.LevelLabel.text = this.FormatRatio(this.m_GuildLevel, 10);
-			this.UpgradeCostLabel.text = guildBase.CostMoney.ToString();
-			this.UpgradeNeedLabel.text = guildBase.NeedMoney.ToString();
+			this.LevelLabel.text = StrDictionary.GetClientDictionaryString(1663126, new object[0]) + " " + this.FormatRatio(this.m_GuildLevel, 10);
+			this.UpgradeCostLabel.text = StrDictionary.GetClientDictionaryString(1663127, new object[0]) + " " + guildBase.CostMoney.ToString();
+			this.UpgradeNeedLabel.text = StrDictionary.GetClientDictionaryString(1663128, new object[0]) + " " + guildBase.NeedMoney.ToString();
 		}
 		this.m_FormationLevel = GameManager.gameManager.GuildManager.GuildContainerForMem.CurGuild.FormationLevel;
 		this.m_Time = GameManager.gameManager.GuildManager.GuildContainerForMem.CurGuild.FormationResearchTime;
