@@ -451,6 +451,7 @@ public class GuildMemberPopTip : ComponentBase
             }
             if (mClickedAppointBtnNum == 3)      // 任命堂主
             {
+                mDownplayerGuid = 0;
                 List<SMDGuildMember> members = GameManager.gameManager.GuildManager.GetNamesByPosition(3);
                 // Four current holders means the slots are full, so the player must pick one to
                 // replace. Otherwise the request is sent at once.
