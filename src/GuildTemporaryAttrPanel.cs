@@ -384,7 +384,7 @@ public class GuildTemporaryAttrPanel : ComponentBase
         // CurServerTime and RequestTime are used as milliseconds. Multiplying by 10000 turns them
         // into DateTime ticks, so the elapsed time can be formatted as a time of day.
         long servertime = ServerTimeHelper.CurServerTime * (long)10000;
-        DateTime time = new DateTime((servertime - requestTime*10000));
+        DateTime time = new DateTime(Math.Max(0L, servertime - requestTime*10000));
         string str = time.ToString("HH:mm");
         string[] array = str.Split(':');
         // Under an hour shows minutes only, never less than 1. A whole hour shows hours only,
