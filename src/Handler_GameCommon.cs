@@ -180,11 +180,10 @@ public class GC_SyncFunctionOpen_Handler
                                             break;
                                         }
                                     }
-                                    // When no time-limited bag passes CheckOpenState, this returns
-                                    // from Execute itself, so the remaining IDs in the list, the
-                                    // switch, the guide notice and the final menu and red-point
-                                    // refresh are all skipped for this message.
-                                    if (!isLimitTime) return;
+                                    // When no time-limited bag passes CheckOpenState, the rest
+                                    // of this ID (prompt and guide notice) is skipped; the other
+                                    // IDs and the final refresh still run.
+                                    if (!isLimitTime) continue;
                                 }
                                 UIManager.ShowUI(UIInfo.GuideFuncInitUI, (uiName, para) =>
                                 {
