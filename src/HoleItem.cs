@@ -255,6 +255,8 @@ public class HoleItem : ComponentBase
 
         // Tells listeners whether the slot holds no gem (Id 0), so they can show the empty-slot
         // effect.
+        if (m_HoleData == null)
+            return;
         if (m_HoleData.Id == 0)
         {
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateStoneEffect, m_HoleData, true);
