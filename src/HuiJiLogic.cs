@@ -125,8 +125,8 @@ public class HuiJiLogic : ComponentBase
         {
             LeftItemList.Add(m_ItemListObj.transform.GetChild(i).gameObject);
              
-            // A child without a "RedPoint" node adds null here, and the loop below then fails when
-            // it calls SetActive on it.
+            // A child without a "RedPoint" node adds null here, and null entries are skipped when
+            // the red points are set.
             LeftRedPointList.Add(m_ItemListObj.transform.GetChild(i).transform.Find("RedPoint")?.gameObject);
         }
 
@@ -140,7 +140,7 @@ public class HuiJiLogic : ComponentBase
         for (int i = 0; i < LeftRedPointList.Count; i++)
         {
 
-            LeftRedPointList[i].gameObject.SetActive(false);
+            LeftRedPointList[i]?.SetActive(false);
         }
 
         m_ActivityRedPoint = m_ActivtyBtn.transform.Find("RedPoint")?.gameObject;
@@ -254,11 +254,14 @@ public class HuiJiLogic : ComponentBase
             m_CurTabId = curTab.Id;
             for (int i = 0; i < CurDesList.Count; i++)
             {
-                // The slot is hidden when its id or value is -1, but it is never re-shown here. A
-                // slot hidden for one badge stays hidden after selecting another.
+                // The slot is hidden when its id or value is -1, and shown again otherwise.
                 if (curTab.AttrIdList[i] == -1 || curTab.AttrValueList[i] == -1)
                 {
                     CurDesList[i].gameObject.SetActive(false);
+                }
+                else
+                {
+                    CurDesList[i].gameObject.SetActive(true);
                 }
                 Transform nameTrans = CurDesList[i].transform.Find("SevenStarAttrDes");
                 if (nameTrans != null)
@@ -302,6 +305,10 @@ public class HuiJiLogic : ComponentBase
                 if (nextTab.AttrIdList[i] == -1 || nextTab.AttrValueList[i] == -1)
                 {
                     NextLevelList[i].gameObject.SetActive(false);
+                }
+                else
+                {
+                    NextLevelList[i].gameObject.SetActive(true);
                 }
                 Transform nameTrans = NextLevelList[i].transform.Find("SevenStarAttrDes");
                 if (nameTrans != null)
@@ -372,7 +379,7 @@ public class HuiJiLogic : ComponentBase
                 int needCount = tabLevel.CostItemCount;
                 // The red point is indexed by badge id minus 1, so the left children must be
                 // ordered so that badge N sits at index N-1.
-                LeftRedPointList[m_DataList[i].Id - 1].gameObject.SetActive(count >= needCount);
+                LeftRedPointList[m_DataList[i].Id - 1]?.SetActive(count >= needCount);
                 if (count >= needCount)
                 {
                     hasRp =true;
@@ -380,7 +387,7 @@ public class HuiJiLogic : ComponentBase
             }
             else
             {
-                LeftRedPointList[m_DataList[i].Id - 1].gameObject.SetActive(false);
+                LeftRedPointList[m_DataList[i].Id - 1]?.SetActive(false);
             }
         }
 
@@ -402,7 +409,7 @@ public class HuiJiLogic : ComponentBase
                     int needCount = tabLevel.CostItemCount;
                     if (count >= needCount)
                     {
-                        LeftRedPointList[allList[i].Id - 1].gameObject.SetActive(true);
+                        LeftRedPointList[allList[i].Id - 1]?.SetActive(true);
                     }
                 }
  
