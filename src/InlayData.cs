@@ -554,7 +554,7 @@ public class InlayData
 
     /// <summary>
     /// Returns Armor when there is no item or no attribute data at all. If m_vEquipInfo is null but
-    /// the attribute table exists, the code below reads m_vEquipInfo anyway.
+    /// the attribute table exists, the component is taken from the attribute table.
     /// </summary>
     public int AdjustEquipPoint(CItem vEquip)
     {
@@ -572,15 +572,16 @@ public class InlayData
         }
 
         int nEquipPointAdjusted = (int) EEquipPoint.Armor;
+        int nComponent = vEquip.m_vEquipInfo != null ? vEquip.m_vEquipInfo.Component : vEquip.GetEquipAttrTab.Component;
 
-        if (vEquip.m_vEquipInfo.Component == (int) EEquipPoint.CommonRingOne ||
-            vEquip.m_vEquipInfo.Component == (int) EEquipPoint.CommonRingTwo)
+        if (nComponent == (int) EEquipPoint.CommonRingOne ||
+            nComponent == (int) EEquipPoint.CommonRingTwo)
         {
-            return vEquip.m_vEquipInfo.Component + GameManager.gameManager.PlayerDataPool.m_oEquipPack.GetEquipRingIdx(vEquip);
+            return nComponent + GameManager.gameManager.PlayerDataPool.m_oEquipPack.GetEquipRingIdx(vEquip);
         }
         else
         {
-            return vEquip.m_vEquipInfo.Component;
+            return nComponent;
         }
     }
 
@@ -833,7 +834,7 @@ public class InlayData
         if (!GameManager.gameManager.PlayerDataPool.m_FunctionOpen.GetBitFlag((int)FunctionType.hun_shi_cui_lian)) return false;
         List<EEquipPoint> nPointList = MyListPool<EEquipPoint>.Get();
         List<Games.Item.CItem> nEquipList = GameManager.gameManager.PlayerDataPool.EquipPack.GetList();
-        for (int i = 0; i < nEquipList.Count - 1; i++)
+        for (int i = 0; i < nEquipList.Count; i++)
         {
             int point = GameManager.gameManager.PlayerDataPool.EquipPack.GetEquipComponetByGuId(nEquipList[i].ItemGuid);
             if (point >= 0 && point <= 9)
