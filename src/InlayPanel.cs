@@ -1442,6 +1442,8 @@ public class InlayPanel : ComponentBase
             StartCoroutineManager.inst.StopCoroutine(flyingCoroutine.Dequeue());
         }
         flyingCoroutine.Clear();
+        m_flyingItem = null;
+        m_SingleOpOver = true;
         // Selections are kept only when leaving for the gem merge screen, so they can be restored
         // on return.
         if (!m_isGoToCompound) m_inlayData.ClearSelections();
