@@ -196,10 +196,10 @@ public class ItemExplainTipsUILogic : ComponentBase
 		{
 			System.TimeSpan tSpan = existTimeD - nowTime;
 			long curConsumption = GameManager.gameManager.PlayerDataPool.TodayConsumption;
-			if (tSpan.Hours > 0)
+			if (tSpan.TotalHours >= 1)
 			{
 				m_TimeLabel.text = StrDictionary.GetClientDictionaryString(1662146)
-					+ tSpan.Hours.ToString() + Utils.Hour
+					+ ((long)tSpan.TotalHours).ToString() + Utils.Hour
 					+ tSpan.Minutes.ToString() + Utils.Minute;
 			}
 			else
