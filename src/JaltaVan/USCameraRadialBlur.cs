@@ -69,7 +69,7 @@ namespace JaltaVan
 		{
 			// EndEvent and StopEvent both come here. blurCamera is only set by FireEvent, so
 			// nothing is hidden if the event never fired.
-			if(blurCamera)
+			if(blurCamera && null!=GfxLogicBrige.Instance.CameraEffectManager)
 			{
 				GfxLogicBrige.Instance.CameraEffectManager.Hide<Shark.RadialBlur>("RadialBlur",blurCamera);
 			}
