@@ -17,12 +17,15 @@ namespace JaltaVan
 		
 		private GameObject chatBubble;
 		
+		private bool eventRunning;
+		
 		public override void FireEvent ()
 		{
 			if(AffectedObject){
 				if(Duration<0)
 					Duration=1;
 				// The prefab loads asynchronously, so the bubble only appears in OnBubbleLoad.
+				eventRunning = true;
 				GfxLogicBrige.Instance.ABManager.AddLoadTask(new PrefabLoadTask("UI/Story/ChatBubble",OnBubbleLoad, AffectedObject,null,null,null));
 			}
 		}
@@ -31,6 +34,10 @@ namespace JaltaVan
 		{
 			// The bubble is kept for UndoEvent and placed at the serialized local position under
 			// the affected object.
+			if (!eventRunning) {
+				GfxLogicBrige.Instance.ABManager.Recycle(obj);
+				return;
+			}
 			chatBubble = obj;
 			chatBubble.transform.parent = AffectedObject.transform;
 			chatBubble.transform.localPosition = position;
@@ -54,8 +61,9 @@ namespace JaltaVan
 		
 		public override void UndoEvent ()
 		{
-			// If the event ends before loading finishes, chatBubble is still null and nothing is
-			// recycled.
+			// If the event ends before loading finishes, chatBubble is still null; OnBubbleLoad
+			// then recycles the bubble when it arrives.
+			eventRunning = false;
 			if (chatBubble) {
 				GfxLogicBrige.Instance.ABManager.Recycle(chatBubble);
 			}
