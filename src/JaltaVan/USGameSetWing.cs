@@ -70,7 +70,8 @@ namespace JaltaVan
 		//NewParent是被删除的
 		public void ChangeParent (Transform newParent, Transform oldParent)
 		{
-			foreach(Transform child in newParent){
+			for(int i = newParent.childCount - 1; i >= 0; i--){
+				Transform child = newParent.GetChild(i);
 				// Each child is detached first, because Destroy is deferred and would otherwise
 				// leave it under newParent for the rest of the frame.
 				child.parent = null;
