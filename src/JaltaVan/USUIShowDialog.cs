@@ -13,11 +13,14 @@ namespace JaltaVan
 		
 		private GameObject dialogGameObject;
 		
+		private bool dialogActive;
+		
 		public override void FireEvent ()
 		{
 			if(AffectedObject){
 				if(Duration<0)
 					Duration=1;
+				dialogActive = true;
 				GfxLogicBrige.Instance.ABManager.AddLoadTask(new PrefabLoadTask("UI/NpcDialogUI",OnDialogLoad, AffectedObject,null,null,null));
 			}
 		}
@@ -25,6 +28,11 @@ namespace JaltaVan
 
 		void OnDialogLoad(GameObject obj, object param1, object param2, object param3)
 		{
+				if(!dialogActive){
+					if(obj)
+						GfxLogicBrige.Instance.ABManager.Recycle(obj);
+					return;
+				}
 				dialogGameObject = obj;
 				// The whole dialog hierarchy goes on layer 20.
 				USGameSetMainPlayer.ChangeLayers(dialogGameObject, 20);
@@ -64,6 +72,7 @@ namespace JaltaVan
 		
 		public override void UndoEvent ()
 		{
+			dialogActive = false;
 			if(dialogGameObject){
 				GfxLogicBrige.Instance.ABManager.Recycle(dialogGameObject);
 			}
