@@ -305,7 +305,7 @@ public class JiFenShopPanel : ComponentBase
                         hasCount += 1;
                         string name = m_cardGameData.GetCardNameAndQualityColor(
                             GameManager.gameManager.PlayerDataPool.CardGameData.GetJiBanQuality(lstData[i].ID),
-                        curCard.CardName);
+                        lstData[i].Name);
                         jiBanName_Label.text = name;
                     }
                     else
