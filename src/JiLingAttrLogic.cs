@@ -71,9 +71,8 @@ public class JiLingAttrLogic : ComponentBase
         for (int i = 0; i < count3.Count; i++)
         {
             GameObject goParent = NGUITools.GetChild(m_EffectGrid.gameObject, itemRoot01, m_StoneEffectItemObj);
-            // This pass takes its values from count2 while looping over count3's length, so it
-            // relies on count2 having at least as many entries as count3.
-            SetGroupAttr3(goParent, count2[i]);
+            // This pass takes its values from count3, the indices of the matching bonus table rows.
+            SetGroupAttr3(goParent, count3[i]);
         }
 
         if (m_EffectGrid.transform.childCount > 0)
@@ -115,7 +114,7 @@ public class JiLingAttrLogic : ComponentBase
         {
             // Table row i is compared against type i+1, so rows must be ordered by type for a
             // match.
-            if (data[i].QiLingLevel <= mJiLingData.GetQLGongMingLevel(i + 1) && data[i].QiLingType == i + 1)
+            if (data[i].GongMingLevel <= mJiLingData.GetQLGongMingLevel(i + 1) && data[i].QiLingType == i + 1)
             {
                 count3.Add(i);
             }
@@ -187,7 +186,7 @@ public class JiLingAttrLogic : ComponentBase
         List<Shark.Tab_JiLingQiLingGongMingAddAttr> data = Shark.DataInstance<Shark.Tab_JiLingQiLingGongMingAddAttr>.Instance.ListData;
         for (int m = 0; m < data.Count; m++)
         {
-            if (data[m].GongMingLevel <= mJiLingData.GetQLGongMingLevel(m + 1) && data[m].QiLingType == m + 1)
+            if (m == i && data[m].GongMingLevel <= mJiLingData.GetQLGongMingLevel(m + 1) && data[m].QiLingType == m + 1)
             {
                 index1 = StrDictionary.GetClientDictionaryString(30050071 + i);
                 index2 = data[m].GongMingLevel.ToString();
@@ -196,10 +195,9 @@ public class JiLingAttrLogic : ComponentBase
                     attr.Add(StrDictionary.GetClientDictionaryString(data[m].AttrIDList[j]));
                     attrNum.Add(SetPersentStr(data[m].AttrValueList[j], data[m].AttrIDList[j]));
                 }
+                // count is the attribute count of the row that matched.
+                count = data[m].AttrIDList.Count;
             }
-            // count ends up as the attribute count of the last table row, not of the row that
-            // matched.
-            count = data[m].AttrIDList.Count;
         }
         root.transform.Find("Title").GetComponent<UILabel>().text = index1;
         root.transform.Find("Num").GetComponent<UILabel>().text = index2;
