@@ -96,8 +96,9 @@ public class JiLingData
         BagList = m_Data.JiLingBagList;
         PlayList = m_Data.PlayList;
         WuHunLevel = WuHunData.WuHunLevel;
-        // AddRange appends, so calling InitJiLing twice keeps the old attribute rates alongside
-        // the new ones. WuHunData must be non-null.
+        // The list is cleared first, so calling InitJiLing twice keeps only the new attribute
+        // rates. WuHunData must be non-null.
+        WuHunAttrList.Clear();
         WuHunAttrList.AddRange(WuHunData.AttrRateList);
     }
 
@@ -378,11 +379,11 @@ public class JiLingData
         for (int i = 0; i < mDestinyLeveUp.Count; i++)
         {
             // The key is Id * 1000 + level. When there is no row for Level + 1, the entry counts
-            // as max level. The check then reads the costs of the row for Level - 1, which throws
-            // if that row is missing.
+            // as max level. The check then reads the costs of the row for Level - 1, and the entry
+            // is skipped if that row is missing.
             Tab_DestinyBaseLevelUp baseTab = DataInstance<Tab_DestinyBaseLevelUp>.Instance.GetDataById(mDestinyLeveUp[i].Id * 1000 + mDestinyLeveUp[i].Level + 1);
             Tab_DestinyBaseLevelUp baseTab1 = DataInstance<Tab_DestinyBaseLevelUp>.Instance.GetDataById(mDestinyLeveUp[i].Id * 1000 + mDestinyLeveUp[i].Level - 1);
-            if (baseTab == null)
+            if (baseTab == null && baseTab1 != null)
             {
                 bool isShow = true;
                 for (int j = 0; j < baseTab1.CostItemIdList.Count; j++)
