@@ -338,12 +338,14 @@ public class JiLingTianMingUILogic : ComponentBase
         // without reading it again.
         money = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(61);
         int tempLevel = (mJiLingData.DestinyLevel == 0 ? 1 : mJiLingData.DestinyLevel);
-        // Unlike UpdateAttr, this always reads the tempLevel + 1 row, so at level 0 it colors the
-        // cost against the level-2 row's CostValue rather than the level-1 row's.
+        // As in UpdateAttr, at level 0 the cost is colored against the level-1 row's CostValue;
+        // from level 1 on it uses the tempLevel + 1 row.
         Tab_JiLingDestinyLevelUp nextLevelTab = DataInstance<Tab_JiLingDestinyLevelUp>.Instance.GetDataById(tempLevel + 1);
         if (nextLevelTab != null)
         {
-            mJiLingData.SetNeedCountColor(m_NeedCount, money, nextLevelTab.CostValue);
+            Tab_JiLingDestinyLevelUp costTab = (mJiLingData.DestinyLevel == 0 ? DataInstance<Tab_JiLingDestinyLevelUp>.Instance.GetDataById(tempLevel) : nextLevelTab);
+            if (costTab != null)
+                mJiLingData.SetNeedCountColor(m_NeedCount, money, costTab.CostValue);
         }
     }
 
