@@ -77,11 +77,10 @@ public class JiLingUILogic : PopUIControl
 
     private void Start()
     {
-        // The last digit of the cached UI info is taken as the tab. The check does not catch a
-        // negative cache value, since the remainder keeps the sign, and any digit above 1 selects
-        // no panel.
+        // The last digit of the cached UI info is taken as the tab. A negative cache value (the
+        // remainder keeps the sign) or any digit above 1 falls back to the map.
         int nCacheType = UIManager.GetCacheUIInfo() % 10;
-        if (nCacheType >= 0)
+        if (nCacheType >= 0 && nCacheType <= (int)TabType.Tree)
         {
             SwitchTab(nCacheType);
         }
