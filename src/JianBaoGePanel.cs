@@ -466,7 +466,7 @@ public class JianBaoGePanel : ComponentBase
         var money = shopItem.PayGold;
         int itemCount = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(cfg.CostItem);
         // The prompt is skipped when the player has opted out of it or already holds enough cost
-        // items; in both cases OnClickOK(true) sends at once and also sets the option to true.
+        // items; in both cases OnClickOK(null) sends at once and leaves the option as it was.
         if (!GameManager.gameManager.PlayerDataPool.JianBaoGeOption && itemCount < 1)
         {
             string titleStr = StrDictionary.GetClientDictionaryString(StringId.UI13206);
@@ -477,9 +477,8 @@ public class JianBaoGePanel : ComponentBase
         }
         else
         {
-            // Passing true here also turns JianBaoGeOption on, so after any draw made with items
-            // in hand, later currency draws are no longer confirmed.
-            OnClickOK(true);
+            // Passing null here leaves JianBaoGeOption as the player set it.
+            OnClickOK(null);
         }
     }
 
@@ -516,7 +515,7 @@ public class JianBaoGePanel : ComponentBase
         }
         else
         {
-            OnClickOK(true);
+            OnClickOK(null);
         }
     }
 
@@ -561,7 +560,7 @@ public class JianBaoGePanel : ComponentBase
         }
         else
         {
-            OnClickOK(true);
+            OnClickOK(null);
         }
     }
 
@@ -575,8 +574,8 @@ public class JianBaoGePanel : ComponentBase
 
     /// <summary>
     /// Shared confirm path for all three draw buttons. A non-null param is the box's "don't ask
-    /// again" toggle (or true from a direct call) and is stored as JianBaoGeOption before the
-    /// request goes out; a null param leaves the option as it was.
+    /// again" toggle and is stored as JianBaoGeOption before the
+    /// request goes out; a null param (from a direct call) leaves the option as it was.
     /// </summary>
     private static void OnClickOK(object param)
     {

@@ -310,7 +310,7 @@ public class JianBaoGeTip : ComponentBase
             return;
         }
 
-        OnClickOK(true);
+        OnClickOK(null);
     }
     void OnTenBtnClick()
     {
@@ -337,7 +337,7 @@ public class JianBaoGeTip : ComponentBase
             return;
         }
 
-        OnClickOK(true);
+        OnClickOK(null);
     }
 
     void GetMsg()
@@ -349,7 +349,7 @@ public class JianBaoGeTip : ComponentBase
 
     /// <summary>
     /// A non-null param stores the box's checkbox as the skip-confirmation option; the direct path
-    /// passes true and sets it too.
+    /// passes null and leaves it as it was.
     /// </summary>
     static void OnClickOK(object param)
     {
@@ -400,7 +400,7 @@ public class JianBaoGeTip : ComponentBase
             return;
         }
 
-        OnClickOK(true);
+        OnClickOK(null);
     }
     void OnOptionClick()
     {
