@@ -544,9 +544,10 @@ public class JieYuanData
             return -1;
         }
 
-        // Two EJYC_NULL pieces of equal quality return 1 both ways, so they have no stable order
-        // between them.
-        return t1.Quality > t2.Quality ? -1 : 1;
+        // Two EJYC_NULL pieces sort by higher quality; equal quality compares as equal.
+        if (t1.Quality != t2.Quality)
+            return t1.Quality > t2.Quality ? -1 : 1;
+        return 0;
     }
 
     public int CompareByComponent(SMDJieYuanItemUnit vUnit1, SMDJieYuanItemUnit vUnit2)
