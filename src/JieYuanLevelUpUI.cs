@@ -438,11 +438,12 @@ public class JieYuanLevelUpUI : ComponentBase
             }
 
             GameObject go = null;
-            // Attribute rows are reused by child index and created only when the grid is short, so
-            // rows left over from an item with more attributes stay as they were.
+            // Attribute rows are reused by child index and created only when the grid is short;
+            // rows left over from an item with more attributes are hidden after this loop.
             if (i < m_attrGrid.transform.childCount)
             {
                 go = m_attrGrid.transform.GetChild(i).gameObject;
+                go.SetActive(true);
             }
             else
             {
@@ -480,6 +481,11 @@ public class JieYuanLevelUpUI : ComponentBase
                 m_AttrEffectPoints.Add(child.gameObject);
             }
 
+        }
+
+        for (int i = jieYuanLevelUp.AttrIdList.Count; i < m_attrGrid.transform.childCount; ++i)
+        {
+            m_attrGrid.transform.GetChild(i).gameObject.SetActive(false);
         }
 
         bool isMaxLevel;
