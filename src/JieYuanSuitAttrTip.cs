@@ -92,8 +92,8 @@ public class JieYuanSuitAttrTip : ComponentBase
 		{
 			return;
 		}
-		// SuiHeight restarts at 0 here. AttrHeight is not touched by this overload, so it keeps
-		// whatever earlier calls accumulated.
+		// SuiHeight restarts at 0 here. AttrHeight restarts at its base height of 40.
+		AttrHeight = 40;
 		SuiHeight = 0;
 		int activeSuitCount = GameManager.gameManager.PlayerDataPool.JieYuanData.GetActiveSuitCount(nSuitId);
 		int suitEquipCount = GameManager.gameManager.PlayerDataPool.JieYuanData.GetSuitEquipCount(nSuitId);
@@ -110,6 +110,7 @@ public class JieYuanSuitAttrTip : ComponentBase
 			string text = stringBuilder.ToString();
 			MyStrBuilder.Recycle(stringBuilder);
 			m_SuitName.text = text;
+			AttrHeight += 25;
 			SetNoPowerAttr(dataById, activeSuitCount);
 		}
 		else
@@ -167,6 +168,7 @@ public class JieYuanSuitAttrTip : ComponentBase
 					// long.
 					if (num2 < dataById.AttrIdList.Count)
 					{
+						child3.gameObject.SetActive(true);
 						UILabel componentInChildren = child3.transform.Find("AttrValue").GetComponent<UILabel>();
 						SetPowerSuitAttr(componentInChildren, dataById.AttrIdList[num2], dataById.AttrValueList[num2], ESuitAttrType.Type_Actice);
 						// Combat power is summed as a float across the tier's attributes and
@@ -200,6 +202,7 @@ public class JieYuanSuitAttrTip : ComponentBase
 				int num4 = k - 1;
 				if (num4 < dataById.AttrIdList.Count)
 				{
+					child5.gameObject.SetActive(true);
 					UILabel componentInChildren3 = child5.transform.Find("AttrValue").GetComponent<UILabel>();
 					SetPowerSuitAttr(componentInChildren3, dataById.AttrIdList[num4], dataById.AttrValueList[num4], ESuitAttrType.Type_NoOpen);
 					num3 += MyUtility.CalcCombatPowerByAdd(dataById.AttrValueList[num4], dataById.AttrIdList[num4]);
@@ -229,6 +232,12 @@ public class JieYuanSuitAttrTip : ComponentBase
 			if (dataById == null)
 			{
 				continue;
+			}
+			child.gameObject.SetActive(true);
+			Transform attrList = child.Find("AttrList");
+			for (int r = 0; r < attrList.childCount; r++)
+			{
+				attrList.GetChild(r).gameObject.SetActive(true);
 			}
 			// The unlocked and locked branches differ only in title colour and the attribute type
 			// passed on. Tier positions always come from SuiHeight.
