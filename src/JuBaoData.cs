@@ -123,6 +123,7 @@ public class JuBaoData
 
         // Assigned even when data is null, so this can become null.
         m_FuDaiInfoData = record;
+        m_Records = record ?? new List<SMDJuBaoFuDaiLotteryRecord>();
     }
 
     /// <summary>
