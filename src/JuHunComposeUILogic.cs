@@ -369,9 +369,8 @@ class JuHunComposeUILogic : ComponentBase
 		int count = 0;
 		for (int i = 0; i < data.CompoundIDList.Count; i++)
 		{
-			// Negative ids are skipped but i still advances. Children are matched by list index,
-			// so a skipped slot can leave an earlier child slot unfilled while count is still
-			// below childCount.
+			// Negative ids are skipped. Children are matched by the count of filled entries, so
+			// skipped ids leave no gaps among the child slots.
 			if (data.CompoundIDList[i] < 0)
             {
 				continue;
@@ -380,9 +379,9 @@ class JuHunComposeUILogic : ComponentBase
 			Tab_ItemCompoundBase itemCompound = DataInstance<Tab_ItemCompoundBase>.Instance.GetDataById(data.CompoundIDList[i]);
 
 			GameObject go = null;
-			if (i < childList.childCount)
+			if (count < childList.childCount)
 			{
-				go = childList.transform.GetChild(i).gameObject;
+				go = childList.transform.GetChild(count).gameObject;
 			}
 			else
 			{
@@ -649,8 +648,9 @@ class JuHunComposeUILogic : ComponentBase
             UIManager.SetLabel(TargetLevel, "Lv." + juHunLevel);
             UIManager.SetLabelColorByQuality(TargetName, dbItem.Quality);
         }
-        // dbItem is dereferenced here without the null check used above.
-        targetItemName.text = "[" + Utils.GetItemNameColor(dbItem.Quality) + "]" + dbItem.Name;
+        // dbItem is dereferenced here only under the same null check used above.
+        if (null != dbItem)
+            targetItemName.text = "[" + Utils.GetItemNameColor(dbItem.Quality) + "]" + dbItem.Name;
         
         int bitNum;
         juhunTips.Init(item, out bitNum);
