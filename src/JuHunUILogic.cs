@@ -924,6 +924,10 @@ public class JuHunUILogic : ComponentBase
 			}
 			UIEventListener.Get(gameObject).onClick = OnDecomposeUnitClick;
 		}
+		for (; childIndex < DecomposeList.transform.childCount; childIndex++)
+		{
+			ResetDecomposeUnit(DecomposeList.transform.GetChild(childIndex), null, bSelect: false);
+		}
 		DecomposeList.Reposition();
 		DecomposeScrollView.ResetPosition();
 		ResetDecomposeExp();
