@@ -28,6 +28,7 @@ public class JuLingCSitem : ComponentBase
     private string EffectDoneAtt;
     private string EffectDoneDef;
     private string EffectLock;
+    private string m_CurEffect;
 
 
     private bool IsLocked = false;
@@ -103,7 +104,7 @@ public class JuLingCSitem : ComponentBase
     //初始化变量
     void InitVar()
     {
-        EFFECT_UP_WS_DOING = "EFFECT_UP_WS_DOING";
+        EFFECT_UP_WS_DOING = "EFFECT_UP_WS_DOING" + gameObject.GetInstanceID();
         EFFECT_UP_WS_LOCK = "EFFECT_UP_WS_LOCK";
 
         EffectDoingAtt = "WS_UI_JuLingFuBen_02_men_hong";
@@ -236,33 +237,34 @@ public class JuLingCSitem : ComponentBase
 
         if (needCsId == nowCsId)
         {
-            // An effect is created only when the root has no children, so a refresh on an item
-            // that already shows an effect keeps the old one rather than switching between portal,
-            // shatter and lock.
-            if (EffRoot != null && EffRoot.transform.childCount == 0)
+            // An effect is created when the root has no children or the shown effect differs, so a
+            // refresh switches between portal, shatter and lock.
+            if (EffRoot != null && (EffRoot.transform.childCount == 0 || m_CurEffect != EffDoing))
             {
-                // All three states share one effect group, and removing that group before creating
-                // clears the effect of every item using it, not just this one.
+                // All three states share this item's effect group, which is removed before creating.
                 EffectManager.Instance.RemoveByGroupName(EFFECT_UP_WS_DOING);
                 DoUpEffect(EffRoot, EffDoing, EFFECT_UP_WS_DOING, -1);
+                m_CurEffect = EffDoing;
             }
         }
         if (needCsId < nowCsId)
         {
             //当前设定难度小于已挑战过的难度
-            if (EffRoot != null && EffRoot.transform.childCount == 0)
+            if (EffRoot != null && (EffRoot.transform.childCount == 0 || m_CurEffect != EffectDone))
             {
                 EffectManager.Instance.RemoveByGroupName(EFFECT_UP_WS_DOING);
                 DoUpEffect(EffRoot, EffectDone, EFFECT_UP_WS_DOING, -1);
+                m_CurEffect = EffectDone;
             }
         }
         if (needCsId > nowCsId)
         {
             ///表示上一个难度还未挑战完
-            if (EffRoot != null && EffRoot.transform.childCount == 0)
+            if (EffRoot != null && (EffRoot.transform.childCount == 0 || m_CurEffect != EffectLock))
             {
                 EffectManager.Instance.RemoveByGroupName(EFFECT_UP_WS_DOING);
                 DoUpEffect(EffRoot, EffectLock, EFFECT_UP_WS_DOING, -1);
+                m_CurEffect = EffectLock;
             }
         }
     }
