@@ -61,14 +61,15 @@ public class KeepsakeExchangeItem : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
         int CanBuyNum = vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)EMissionDataId.EMDI_KeepsakeExchange_1 + vInfo.ItemIndex - 1));
-        // A request goes out only when the remaining count is below 10, the cost items are in the
-        // backpack and there is at least one free bag slot; each click buys one.
-        if (CanBuyNum < 10)
+        // A request goes out only when the remaining count is above zero, the cost (items or
+        // money) is at hand and there is at least one free bag slot; each click buys one.
+        if (CanBuyNum > 0)
         {
-            int ItemCount = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(vInfo.ConsumItemId);
+            // Item-priced entries check the item count; money-priced entries check the money of that type.
+            long ItemCount = (vInfo.ConsumMoney < 0) ? (long)GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(vInfo.ConsumItemId) : GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(vInfo.ConsumMoney);
             if (ItemCount < vInfo.ConsumNum)
             {
-                Tab_CommonItem Info = DataInstance<Tab_CommonItem>.Instance.GetDataById(vInfo.ConsumItemId);
+                Tab_CommonItem Info = DataInstance<Tab_CommonItem>.Instance.GetDataById((vInfo.ConsumMoney < 0) ? vInfo.ConsumItemId : ShopMoneyId);
                 MessageTipManager.ShowTips(2713, Info.Name);
             }
             else
