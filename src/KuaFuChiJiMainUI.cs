@@ -471,6 +471,7 @@ public class KuaFuChiJiMainUI : ComponentBase
         this.timer_CountDown = timer_ShowQiPao = 
             CreateAndAddTimer(0f, 1.0f, -1, false, CountDown);
         CountDownIndex = nTime;
+        vStrId = null;
         this.CountDownTime = nTime;
         m_StartSprite.SetActive(true);
     }
