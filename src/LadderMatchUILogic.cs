@@ -344,7 +344,11 @@ public class LadderMatchUILogic : ComponentBase
         // The rank-1 bar fills from zero; higher ranks fill between the current and next
         // thresholds. For example, thresholds 1000 and 1500 with a score of 1200 give 0.4. vNext
         // must not be null here.
-        if (vTable.ID == 1) 
+        if (vTable.ID >= MaxLevelTabID)
+        {
+            cur = 1f;
+        }
+        else if (vTable.ID == 1) 
         {
             cur = LadderData.Score * 1.0f / (vNext.JiFen);
         }
