@@ -1383,6 +1383,7 @@ public class LegendOrXiLianTips : ComponentBase
         }
         else
         {
+            vLabel.gameObject.SetActive(true);
             if (bIsMiracle)
             {
                 LegendAttrHeight += 25;
@@ -1430,6 +1431,7 @@ public class LegendOrXiLianTips : ComponentBase
         }
         else
         {
+            vLabel.gameObject.SetActive(true);
             if (bIsMiracle)
             {
                 LegendAttrHeight += 25;
