@@ -73,8 +73,8 @@ public class LevelSealCopySceneStageUILogic : ComponentBase
 	{
 		UpdateTime();
 		ExpCSData expCSData = GameManager.gameManager.PlayerDataPool.ExpCSData;
-		// expCSData is dereferenced here before its null check below.
-		if (expCSData.StageTime == 0)
+		// Returns early when there is no exp scene data or its stage time is zero.
+		if (expCSData == null || expCSData.StageTime == 0)
 		{
 			return;
 		}
@@ -233,6 +233,10 @@ public class LevelSealCopySceneStageUILogic : ComponentBase
 			// Seven minutes are taken off the end time, so the label reaches 00:00 seven minutes
 			// early. Hours are dropped from the display.
 			TimeSpan timeSpan = dateTime - curDateTime - new TimeSpan(0, 7, 0);
+			if (timeSpan < TimeSpan.Zero)
+			{
+				timeSpan = TimeSpan.Zero;
+			}
 			// Rewrites the label only when the second changes.
 			if (m_lastSecond != timeSpan.Seconds)
 			{
