@@ -517,8 +517,11 @@ public class LimitActivityLogic : ComponentBase
             }
         }
 
-        // vActivityData is not null-checked at this point, so a missing Tab_ActivityBase row fails
-        // here.
+        // A missing Tab_ActivityBase row ends the handling here.
+        if (vActivityData == null)
+        {
+            return;
+        }
         switch (vActivityData.SearchType)
         {
             case (int)ESearchType.Type_YunGou:
