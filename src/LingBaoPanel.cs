@@ -2104,7 +2104,7 @@ public class LingBaoPanel : ComponentBase
 
     /// <summary>
     /// The spirit item area hides and the max marker shows only when every base attribute has a
-    /// spirit slot and each slot's rate is at least 20000.
+    /// spirit slot and each slot's rate is at least 10000.
     /// </summary>
     void SetQiLingGo(SMDLingBaoUnit vUnit){
         Shark.Tab_LingBaoBase dataBase = Shark.DataInstance<Shark.Tab_LingBaoBase>.Instance.GetDataById(vUnit.Id);
@@ -2117,7 +2117,7 @@ public class LingBaoPanel : ComponentBase
             int nMaxRateCount = 0;
             for(int i = 0; i < vUnit.AttrList.Count; i++){
                 int nRate = vUnit.AttrList[i].Rate;
-                if(nRate >= 20000){
+                if(nRate >= 10000){
                     nMaxRateCount += 1;
                 }
             }
