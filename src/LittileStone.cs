@@ -62,6 +62,7 @@ public class LittileStone : ComponentBase
                 {
                     m_Addobj.SetActive(false);
                 }
+                m_LockObj.SetActive(false);
                 if (!m_ItemIcon.gameObject.activeSelf)
                 {
                     m_ItemIcon.gameObject.SetActive(true);
