@@ -146,6 +146,7 @@ public class LuckyRollShowPanel : ComponentBase
 
         if (m_OptionEnable)
         {
+            RemoveTimer(m_TimerNum);
             UpdateAwardList();
         }
         else
@@ -183,6 +184,7 @@ public class LuckyRollShowPanel : ComponentBase
 
         if (m_OptionEnable)
         {
+            RemoveTimer(m_TimerNum);
             UpdateAwardList();
         }
         else
