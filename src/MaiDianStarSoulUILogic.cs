@@ -647,7 +647,7 @@ public class MaiDianStarSoulUILogic : ComponentBase
                         }
                         else
                         {
-                            desc = $"{itemNameTab.Name}({tmpPack.GetItemCountByDataId(prePartTab.PayItemID)}/{prePartTab.PayItem})";
+                            desc = $"({tmpPack.GetItemCountByDataId(prePartTab.PayItemID)}/{prePartTab.PayItem})";
                         }
                         if (isUnlock)
                         {
@@ -744,10 +744,11 @@ public class MaiDianStarSoulUILogic : ComponentBase
 
             m_unlockPanel.SetActive(false);
             m_lockPanel.SetActive(true);
-            // Keeps the previously chosen centre part when switching sets. That object belongs to
-            // the shared centre slots, so its index carries over even though its name has just
-            // been rewritten for the new set.
-            if (m_lastCenterSelectPartGo != null)
+            // Keeps the previously chosen centre part when switching sets, if its slot is still
+            // shown and within the new set's item list. That object belongs to the shared centre
+            // slots, so its index carries over and its name has just been rewritten for the new set.
+            if (m_lastCenterSelectPartGo != null && m_lastCenterSelectPartGo.activeSelf
+                && m_lastCenterSelectPartGo.transform.GetSiblingIndex() < suitBtn.Data.ItemList.Count)
             {
                 OnCenterPartClick(m_lastCenterSelectPartGo);
             }
