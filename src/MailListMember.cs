@@ -143,6 +143,7 @@ public class MailListMember : ComponentBase
 	public void SetMailList(SMDMailData Mail, int MailIndex)
 	{
 		m_MailIndex = MailIndex;
+		bool sameMail = m_MailData != null && Mail != null && m_MailData.MailGuid.Equals(Mail.MailGuid);
 		m_MailData = Mail;
 		m_Title.text = m_MailData.Title;
 		// Titles longer than seven characters are cut to seven and marked with dots, so "Welcome
@@ -156,8 +157,11 @@ public class MailListMember : ComponentBase
 		m_DateTime.text = dateTime.ToString("yyyy-MM-dd  HH:mm:ss");
 		SetMailFontColor();
 		// Binding a row fires SelectMail, which toggles this mail's entry in the panel's
-		// selection; binding the same mail twice removes it again.
-		CEventManager.Instance.FireEvent(EEventType.Event_SelectMail, m_MailData);
+		// selection; it fires only when the row takes a different mail.
+		if (!sameMail)
+		{
+			CEventManager.Instance.FireEvent(EEventType.Event_SelectMail, m_MailData);
+		}
 	}
 
 	/// <summary>
