@@ -171,6 +171,7 @@ public class MailPanel : ComponentBase
 			return;
 		}
 		m_NoMailNotice.SetActive(value: false);
+		m_MailContentScrollView.gameObject.SetActive(value: true);
 		m_RightAttachmentTitle.SetActive(value: true);
 		NGUITools.HideChildren(m_MailGrid, itemRoot01);
 		m_MailGrid.gameObject.SetActive(value: true);
@@ -192,9 +193,8 @@ public class MailPanel : ComponentBase
 			mailListMember.SpriteChoose.SetActive(value: false);
 			UIEventListener.Get(child).Clear();
 			UIEventListener.Get(child).onClick = MailListMemberOnClick;
-			// m_FirstMail is only set when the last mail falls inside the first 50 rows; with more
-			// than 50 mails it keeps an older row.
-			if (num2 == m_Mails.Count - 1)
+			// m_FirstMail is set to the first row built, which is placed first in the grid.
+			if (num2 == num - 1)
 			{
 				m_FirstMail = mailListMember.gameObject;
 			}
