@@ -29,9 +29,9 @@ public class MailUI : ComponentBase
 		{
 		}
 		m_Mails = GameManager.gameManager.PlayerDataPool.Mails;
-		// Always reads 20 mails; fewer than 20 throws an index error. Each pass overwrites the
+		// Reads at most 20 mails, fewer when the list is shorter. Each pass overwrites the
 		// same two labels, so the last mail read wins.
-		for (int i = 0; i < 20; i++)
+		for (int i = 0; i < 20 && i < m_Mails.Count; i++)
 		{
 			m_Grid.transform.Find("Title").GetComponent<UILabel>().text = m_Mails[i].Title;
 			System.DateTime dateTime = new System.DateTime(m_Mails[i].SendTime);
