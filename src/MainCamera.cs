@@ -110,6 +110,7 @@ public class MainCamera : MonoBehaviour
         // when a camera object starts disabled.
         cam = transform.GetComponentInChildren<Camera>(true);
         rpgCam2 = this.GetComponentInChildren<RpgCamera>(true);
+        rpgCam3D = this.GetComponentInChildren<SimpleRpgCamera>(true);
         chatCam = this.GetComponentInChildren<ChatCamera>(true);
 
         Init();
