@@ -1071,7 +1071,7 @@ public class MainPlayerPropertyPanel : ComponentBase
 
         // The experience timer exists only after the first experience event, so it is only removed
         // when one was created.
-        if (m_isExpUpdateInvoked) RemoveTimer(m_TimerId);
+        if (m_isExpUpdateInvoked) { RemoveTimer(m_TimerId); m_isExpUpdateInvoked = false; }
         if (m_FakeObject != null)
         {
             // On disable the model is hidden with false; OnDestroy hides it with true.
