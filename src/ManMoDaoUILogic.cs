@@ -801,7 +801,7 @@ public class ManMoDaoUILogic : ComponentBase
 				Tab_WorldBoss vData = DataInstance<Tab_WorldBoss>.Instance.GetDataById(nBossId);
 				if(vData == null)
 					continue;
-				ResetUnit(label.transform.parent, vData);
+				ResetUnit(label.transform.parent.parent, vData);
 			}
 			else
 				UIManager.SetLabel(label, UITool.GetLeftTimeString(next));
