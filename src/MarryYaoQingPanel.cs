@@ -173,8 +173,8 @@ public class MarryYaoQingPanel : ComponentBase
 			}
 			((Component)gameObject.transform.Find("Name")).GetComponent<UILabel>().text = "[F4EDC6FF]" + GameManager.gameManager.PlayerDataPool.MarryBinKeList[i].Name;
 			((Component)gameObject.transform.Find("Btn")).gameObject.SetActive(value: false);
-			gameObject.GetComponentInChildren<UIButton>().onClick.Clear();
-			gameObject.GetComponentInChildren<UIButton>().onClick.Add(new EventDelegate(OnClickYaoQing, gameObject));
+			gameObject.GetComponentInChildren<UIButton>(true).onClick.Clear();
+			gameObject.GetComponentInChildren<UIButton>(true).onClick.Add(new EventDelegate(OnClickYaoQing, gameObject));
 		}
 		if (transform.childCount > count)
 		{
