@@ -88,7 +88,7 @@ public class MemoryCard : ComponentBase
         listener = UIEventListener.Get(reverse.gameObject);
         listener.onClick = ClickUIButton;
 
-        mPositiveTween.onFinished.Add(new EventDelegate());
+        mPositiveTween.onFinished.Add(new EventDelegate(PositiveEventDelegate));
         // When the reverse face finishes, ReverseEventDelegate may rotate the positive face back
         // into view.
         mReverseTween.onFinished.Add(new EventDelegate(ReverseEventDelegate));
