@@ -403,7 +403,7 @@ public class MenPiaoCompoundPanel : ComponentBase
                     m_subGrid.gameObject.SetActive(false);
                     m_mainGrid.Reposition();
                     // ResetPosition的时候不会执行layout，因此这里需要layout再重置位置（如果修改scrollview设置，那么这个重定位可以移到MainTableItemOnClick最后去）
-                    if (m_curMainTableItem.Index <= (m_mainGrid.transform.childCount - 1))
+                    if (m_curMainTableItem.transform.GetSiblingIndex() <= (m_mainGrid.transform.childCount - 1))
                     {
                         m_newScrollView.ResetPosition();
                     }
@@ -429,7 +429,7 @@ public class MenPiaoCompoundPanel : ComponentBase
                 {
                     m_subGrid.gameObject.SetActive(false);
                     // ResetPosition的时候不会执行layout，因此这里需要layout再重置位置（如果修改scrollview设置，那么这个重定位可以移到MainTableItemOnClick最后去）
-                    if (m_curMainTableItem.Index <= (m_mainGrid.transform.childCount - 1))
+                    if (m_curMainTableItem.transform.GetSiblingIndex() <= (m_mainGrid.transform.childCount - 1))
                     {
                         m_newScrollView.ResetPosition();
                     }
@@ -494,7 +494,7 @@ public class MenPiaoCompoundPanel : ComponentBase
 
 		if (bExpand)
 		{
-			for (int i = (m_curMainTableItem.Index + 1); i < m_mainGrid.transform.childCount; ++i)
+			for (int i = (m_curMainTableItem.transform.GetSiblingIndex() + 1); i < m_mainGrid.transform.childCount; ++i)
 			{
                 // Rows after the open category move down by the sub grid height plus 6. For
                 // example, 3 sub rows with cellHeight 60 move them down by 3*60+6 = 186.
