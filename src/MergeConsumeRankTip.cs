@@ -128,12 +128,17 @@ public class MergeConsumeRankTip : ComponentBase
 			int index = 0;
 			for (int i = 0; i < rankData.RankList.Count; i++)
 			{
-				// Rows are reused by index. Extra rows from a longer earlier list are left as they
-				// are.
+				// Rows are reused by index. Extra rows from a longer earlier list are hidden below.
 				GameObject curObj = UITool.GetOrCreateGo(index, m_RankGrid.transform, m_RightRankItem);
+				curObj.SetActive(true);
 				MergeConsumeRankInfo item = this.CheckAndAddComp<MergeConsumeRankInfo>(curObj);
 				item.OnInitData(rankData.RankList[i], i);
 				index++;
+			}
+
+			for (int j = index; j < m_RankGrid.transform.childCount; j++)
+			{
+				m_RankGrid.transform.GetChild(j).gameObject.SetActive(false);
 			}
 
 			m_RankGrid.Reposition();
