@@ -200,6 +200,11 @@ public class MergeXianShiBox : ComponentBase
                 continue;
             }
 
+            if (nIndex == -1)
+            {
+                nIndex = i;
+            }
+
             GameObject vObj = NGUITools.GetChild(m_TagGird.gameObject, itemRoot01, m_TagObj);
             vObj.transform.Find("Active/Label").GetComponent<UILabel>().text = StrDictionary.GetClientDictionaryString(170501 + i);
             vObj.transform.Find("UnActive/Label").GetComponent<UILabel>().text = StrDictionary.GetClientDictionaryString(170501 + i);
@@ -210,8 +215,12 @@ public class MergeXianShiBox : ComponentBase
             vObj.SetActive(true);
         }
 
-        nIndex = 0;
         m_TagGird.Reposition();
+        if (nIndex == -1)
+        {
+            AwItemCount = 0;
+            return;
+        }
         SwitchTag();
     }
 
@@ -304,9 +313,8 @@ public class MergeXianShiBox : ComponentBase
         for (int i = 0; i < vTrans.childCount; i++)
         {
             Transform vTab = vTrans.GetChild(i);
-            // Matches by child position, which equals the tier index only when no tier was skipped
-            // for a negative cost.
-            if (nIndex == i)
+            // Matches by the tier index stored in the tag's name.
+            if (vTab.name == nIndex.ToString())
             {
                 vTab.Find("Active").gameObject.SetActive(true);
                 vTab.Find("UnActive").gameObject.SetActive(false);
