@@ -84,8 +84,8 @@ public class MergeYuanBaoTouZi : ComponentBase
         m_BindYuanBao.text = GameManager.gameManager.PlayerDataPool.Money.GetMoney_BindYuanBao().ToString();
         m_YuanBao.text = GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao().ToString();
 
-        // The 1-second repeating timer is created only once; the direct call right after fills the
-        // label without waiting a tick.
+        // The 1-second repeating timer is created when none is running; the direct call right
+        // after fills the label without waiting a tick.
         if (timerID < 0) timerID = TimerManager.Inst.CreateTimer(0, 1, -1, false, UpdateCoolDown);
         UpdateCoolDown(null);
     }
@@ -94,6 +94,11 @@ public class MergeYuanBaoTouZi : ComponentBase
     {
         CEventManager.Instance.UnRegisterEvent<int>(EEventType.Event_SelectYuanBao, SelectUpdateInfo);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_UpdateYueKaPanel, UpdateReqInfo);
+        if (timerID >= 0)
+        {
+            TimerManager.Inst.RemoveTimer(timerID);
+            timerID = -1;
+        }
     }
     public void UpdateReqInfo()
     {
