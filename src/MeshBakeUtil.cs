@@ -33,7 +33,7 @@ public sealed class MeshBakeUtil
             dic = new Dictionary<int, Matrix4x4>();
             for (int i = 0; i < boneCount; i++)
             {
-                dic[i] = bones[i].localToWorldMatrix;
+                dic[i] = Matrix4x4.TRS(bones[i].localPosition, bones[i].localRotation, bones[i].localScale);
             }
             ResetBones(source, boneFilter);
         }
@@ -47,16 +47,18 @@ public sealed class MeshBakeUtil
         }
         for (int i = 0; i < vertexCount; i++)
         {
-            ApplyBoneMatrix(boneWeights[i], boneMatrixs, vertices[i], normals[i], tangents[i], out Vector3 newVector, out Vector3 newNormal, out Vector4 newTangent);
+            Vector3 normal = normals.Length > 0 ? normals[i] : Vector3.zero;
+            Vector4 tangent = tangents.Length > 0 ? tangents[i] : Vector4.zero;
+            ApplyBoneMatrix(boneWeights[i], boneMatrixs, vertices[i], normal, tangent, out Vector3 newVector, out Vector3 newNormal, out Vector4 newTangent);
             newVertices[i] = newVector;
             newNormals[i] = newNormal;
             // The tangent's w (handedness) comes from the source, so mirrored UVs keep their sign
             // after the bake.
-            newTangents[i] = new Vector4(newTangent.x, newTangent.y, newTangent.z, tangents[i].w);
+            newTangents[i] = new Vector4(newTangent.x, newTangent.y, newTangent.z, tangent.w);
         }
         mesh.vertices = newVertices;
-        mesh.normals = newNormals;
-        mesh.tangents = newTangents;
+        if (normals.Length > 0) mesh.normals = newNormals;
+        if (tangents.Length > 0) mesh.tangents = newTangents;
 		// These are the source bounds, which are not recomputed. Verts that move far from the bind
 		// pose can end up outside them.
 		mesh.bounds = bounds;
@@ -76,9 +78,10 @@ public sealed class MeshBakeUtil
         {
             for (int i = 0; i < boneCount; i++)
             {
-                // Only the position and scale from the saved matrix come back. Rotation is left as
-                // the reset set it.
-                SetTransformMatrix(bones[i], dic[i]);
+                // The saved local position, rotation and scale all come back.
+                bones[i].localPosition = dic[i].GetColumn(3);
+                bones[i].localRotation = dic[i].rotation;
+                bones[i].localScale = dic[i].lossyScale;
             }
         }
         return mesh;
@@ -125,13 +128,15 @@ public sealed class MeshBakeUtil
     }
 
     /// <summary>
-    /// Copies only the translation column of m into the world position. The scale line reads the
+    /// Copies the translation column of m into the world position and its rotation into the world
+    /// rotation. The scale line reads the
     /// bone's own lossy scale and divides by its parent's, so the local scale ends up relative to
     /// the parent. Any bone passed in needs a parent, or trans.parent throws.
     /// </summary>
     private static void SetTransformMatrix(Transform trans, Matrix4x4 m)
     {
         trans.position = new Vector3(m.m03, m.m13, m.m23);
+        trans.rotation = m.rotation;
         Vector3 lscale = trans.lossyScale;
         Vector3 pScale = trans.parent.lossyScale;
         trans.localScale = new Vector3(lscale.x / pScale.x, lscale.y / pScale.y, lscale.z / pScale.z);
@@ -153,14 +158,27 @@ public sealed class MeshBakeUtil
             // Add throws if the same transform appears twice in bones.
             dic.Add(bones[i], bindposes[i]);
         }
+        Matrix4x4 rootM = smr.rootBone.localToWorldMatrix;
+        // Parents are reset before their children, so a later parent does not move a child that
+        // was already reset.
+        Transform[] order = (Transform[])bones.Clone();
+        System.Array.Sort(order, (x, y) => Depth(x).CompareTo(Depth(y)));
         // reset all bone
         for (int i = 0; i < boneCount; i++)
         {
-            Transform trans = bones[i];
+            Transform trans = order[i];
             if (exclude != null && exclude.Contains(trans))
                 continue;
-            Matrix4x4 localM = smr.rootBone.worldToLocalMatrix * bindposes[i].inverse;
+            Matrix4x4 localM = rootM * dic[trans].inverse;
             SetTransformMatrix(trans, localM);
         }
+    }
+
+    private static int Depth(Transform trans)
+    {
+        int depth = 0;
+        for (; trans.parent != null; trans = trans.parent)
+            depth++;
+        return depth;
     }
 }
