@@ -12,6 +12,7 @@ public class MeshChange : ComponentBase
     public GameDefine_Globe.OBJ_TYPE m_ObjType;
     public SMDKneadFaceFinalData m_OtherPlayerKneadFaceData;
     MaterialPropertyBlock m_prop = null;
+    Mesh m_OtherPlayerMesh = null;
 
     public override void OnEnable()
     {
@@ -188,6 +189,11 @@ public class MeshChange : ComponentBase
                     mesh.triangles = renderer.sharedMesh.triangles;
                     mesh.uv = renderer.sharedMesh.uv;
                     renderer.sharedMesh = mesh;
+                    if (m_OtherPlayerMesh != null)
+                    {
+                        UnityEngine.Object.Destroy(m_OtherPlayerMesh);
+                    }
+                    m_OtherPlayerMesh = mesh;
                 }
             }
 
