@@ -182,8 +182,8 @@ public class MessageTips : ComponentBase
         MessageTipItem item = m_lstAvailable[m_lstAvailable.Count - 1];
         m_lstAvailable.RemoveAt(m_lstAvailable.Count - 1);
         // At most four notices show at once. A fifth tip has already been dequeued from the
-        // manager and taken from the pool, so it is dropped and that pool item is not returned
-        // here; only the oldest visible notice is recycled.
+        // manager and taken from the pool, so it is dropped, that pool item is returned, and the
+        // oldest visible notice is recycled.
         if (m_lstUsing.Count >= 0 && m_lstUsing.Count < 4)
         {
             m_lstUsing.Add(item);
@@ -215,6 +215,7 @@ public class MessageTips : ComponentBase
         }
         else
         {
+            m_lstAvailable.Add(item);
             RecycleTop();
         }
     }
