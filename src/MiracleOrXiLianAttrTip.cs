@@ -161,8 +161,8 @@ public class MiracleOrXiLianAttrTip : ComponentBase
 		BaseCombatPower = 0f;
 		m_TitleLabel.text = StrDictionary.GetClientDictionaryString(1662199, null);
 		MiracleAttrHeight = 40;
-		Shark.Tab_BenYuanItemBase dataById = Shark.DataInstance<Shark.Tab_BenYuanItemBase>.Instance.GetDataById(vEquipItem.Id);
-		if (dataById == null)
+		Shark.Tab_BenYuanItemBase dataById = (vEquipItem != null) ? Shark.DataInstance<Shark.Tab_BenYuanItemBase>.Instance.GetDataById(vEquipItem.Id) : null;
+		if (dataById == null && vEquipItem != null)
 		{
 			return;
 		}
@@ -555,8 +555,8 @@ public class MiracleOrXiLianAttrTip : ComponentBase
 	/// <summary>
 	/// Shared row writer. A negative id hides the label and leaves the height unchanged. Every
 	/// shown row adds 25 to the height of its section, which starts at 40. For example, three shown
-	/// rows give 40 + 3*25 = 115, and the divider is then placed at y = -115. No method in this
-	/// class turns a hidden label back on.
+	/// rows give 40 + 3*25 = 115, and the divider is then placed at y = -115. A shown row turns
+	/// its label back on.
 	/// </summary>
 	private void SetAttr(UILabel vLabel, int nAttrId, int nAttrValue, bool bIsMiracle, bool bIsRandom = false)
 	{
@@ -565,6 +565,7 @@ public class MiracleOrXiLianAttrTip : ComponentBase
 			UIChecker.SetActive(vLabel.gameObject, false);
 			return;
 		}
+		UIChecker.SetActive(vLabel.gameObject, true);
 		if (bIsMiracle)
 		{
 			MiracleAttrHeight += 25;
@@ -662,7 +663,7 @@ public class MiracleOrXiLianAttrTip : ComponentBase
 				attrValue = vEquipItem.AttrAndValue[i] / 1000;
 				SetAttrXingZhang(m_AttrList[i], attrId, attrValue, true);
 				UIManager.SetLabelColor(m_AttrList[i], GameManager.Instance.ColorManager.GetGuShenMiracleAttrColor(vEquipItem, i));
-				BaseCombatPower += Shark.MyUtility.CalcCombatPowerByAdd(attrId, attrValue);
+				BaseCombatPower += Shark.MyUtility.CalcCombatPowerByAdd(attrValue, attrId);
 			}
 			else
 			{
@@ -682,6 +683,7 @@ public class MiracleOrXiLianAttrTip : ComponentBase
 			vLabel.gameObject.SetActive(false);
 			return;
 		}
+		vLabel.gameObject.SetActive(true);
 		if (bIsMiracle)
 		{
 			MiracleAttrHeight += 25;
@@ -711,6 +713,7 @@ public class MiracleOrXiLianAttrTip : ComponentBase
 			vLabel.gameObject.SetActive(false);
 			return;
 		}
+		vLabel.gameObject.SetActive(true);
 		if (bIsMiracle)
 		{
 			MiracleAttrHeight += 25;
