@@ -104,6 +104,11 @@ public class MissionBottomDesc : ComponentBase
             }
             else
             {
+                if (endCallBack != null)
+                {
+                    endCallBack(CurMissionId);
+                    endCallBack = null;
+                }
                 HideBottomDesc(m_nMissionId);
             }
         }
@@ -122,6 +127,9 @@ public class MissionBottomDesc : ComponentBase
             // tick inside the DELAY_TIME window.
             m_fTime = DELAY_TIME + _data.BottomDelay;
             CurMissionId = nMissionId;
+            PlayNext = false;
+            NextId = -1;
+            Playing = false;
         }
     }
 
@@ -136,17 +144,10 @@ public class MissionBottomDesc : ComponentBase
             return;
         }
 
-        // Chained lines come from NextId rather than the mission table; the end callback fires
-        // once, then is cleared.
+        // Chained lines come from NextId rather than the mission table.
         if (PlayNext && NextId != -1)
         {
             InitFakeObj(NextId);
-        
-            if (endCallBack != null)
-            {
-                endCallBack(CurMissionId);
-                endCallBack = null;
-            }
             return;
         }
         
