@@ -50,7 +50,7 @@ public class MissionCSStage : ComponentBase
     {
         // Show requests are ignored while the copy-scene stage panel is inactive, so the
         // evaluation panel cannot appear without it.
-        if (!RightMissionPanel.CopySceneStagePanel.gameObject.activeSelf)
+        if (bShow && !RightMissionPanel.CopySceneStagePanel.gameObject.activeSelf)
             return;
         CSEvaluetionPanel.gameObject.SetActive(bShow);
         if (bShow)
