@@ -164,6 +164,10 @@ public class MissionLogic_Other : MissionLogic_Base
         // id matches the current unit is selected, or every row in turn when it is null, so the
         // last one wins.
         m_nSelectMissionId = GetTingMingMissionId(acceptMs, unAcceptMs);
+        if (m_nSelectMissionId != -1 && !acceptMs.Exists(m => m.MissionId == m_nSelectMissionId) && !unAcceptMs.Exists(m => m.MissionId == m_nSelectMissionId))
+        {
+            m_nSelectMissionId = -1;
+        }
 
         for (int i = 0; i < acceptMs.Count; i++)
         {
