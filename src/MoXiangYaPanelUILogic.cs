@@ -90,7 +90,7 @@ internal class MoXiangYaPanelUILogic : ComponentBase
     /// <summary>
     /// Order matters here. InitAttribute assigns UnitList and the other widgets before anything
     /// uses them. It may also select a floor button, based on BOSSGaoBaoID, and that overrides the
-    /// default challenge floor 1 set just below it.
+    /// default challenge floor 1 set just before it.
     /// </summary>
     public override void Awake()
     {
@@ -100,12 +100,12 @@ internal class MoXiangYaPanelUILogic : ComponentBase
         m_StrId.Add(31);
         m_StrId.Add(5);
         m_StrId.Add(6);
-        InitAttribute();
-
         CurClassId = 4;
         CurFloorId = 1;
         CurTypeId = CurType.MoXiangYa_Challenge;
         CurSelectId = 1;
+
+        InitAttribute();
 
         //排序相关
         UnitList.sorting = UIGrid.Sorting.Custom;
@@ -851,6 +851,8 @@ internal class MoXiangYaPanelUILogic : ComponentBase
                 importantItemCount++;
             }
         }
+
+        UITool.SetChildActiveFalse(importantItemCount, SureItemList.transform);
 
         // The guaranteed-drop panel is hidden when the boss has no valid guaranteed items.
         if (importantItemCount == 0)
