@@ -325,7 +325,7 @@ public class MoXiangYaStageUILogic : ComponentBase
     {
         if (!IsInChallengeMXY())
             return;
-        foreach (int key in m_TimeDic.Keys)
+        foreach (int key in m_TimeDic.Keys.ToList())
         {
             // Inactive rows are skipped, so a row hidden by ResetBossUnit stops being counted
             // down, although it stays in the dictionary.
