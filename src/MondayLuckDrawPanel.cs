@@ -733,6 +733,7 @@ internal class MondayLuckDrawPanel : ComponentBase
             }
             else
             {
+                if (m_DrawAllEndEffect.activeSelf) return;
                 m_tweenRotate.enabled = false;
                 m_tweenRotate2.enabled = false;
                 m_tweenRotate2.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, (-45) * nEndSeat));
