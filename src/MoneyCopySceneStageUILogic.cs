@@ -386,9 +386,9 @@ public class MoneyCopySceneStageUILogic : ComponentBase
             {
                 string m_StageIconDescStr = "-1";
                 GameObject CopySceneStageItemIcon = null;
-                // With no children yet the icon row is spawned as the first child; otherwise child
-                // 1 is taken, which needs at least two children.
-                if (m_TableTr.childCount < 1)
+                // With fewer than two children the icon row is spawned as a new child; otherwise
+                // child 1 is taken, which needs at least two children.
+                if (m_TableTr.childCount < 2)
                 {
                     CopySceneStageItemIcon = NGUITools.GetChild(m_Table.gameObject, itemRoot01, StageInfo);
                 }
@@ -415,7 +415,7 @@ public class MoneyCopySceneStageUILogic : ComponentBase
                 GameObject StageTipsItem = null;
                 // When an icon row exists, a new tips item is always spawned rather than reusing
                 // child 1, which then holds the icon.
-                if (m_TableTr.childCount == 1 || t.IconId != -1)
+                if (m_TableTr.childCount <= 1 || t.IconId != -1)
                 {
                     StageTipsItem = NGUITools.GetChild(m_Table.gameObject, itemRoot01, StageInfo);
                 }
