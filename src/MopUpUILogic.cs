@@ -69,9 +69,9 @@ public class MopUpUILogic : ComponentBase
         m_NoHaveCountPanel = objxList[9];
         m_effectRoot = objxList[10];
         m_effectPrefab = objxList[11];
-        attlist.m_lstUIButton[0].onClick.Add(new EventDelegate(ClickCloseBtn));
-        attlist.m_lstUIButton[1].onClick.Add(new EventDelegate(GoOnBtnClick));
-        attlist.m_lstUIButton[2].onClick.Add(new EventDelegate(ClickGoOnBtn));
+        EventDelegate.Add(attlist.m_lstUIButton[0].onClick, ClickCloseBtn);
+        EventDelegate.Add(attlist.m_lstUIButton[1].onClick, GoOnBtnClick);
+        EventDelegate.Add(attlist.m_lstUIButton[2].onClick, ClickGoOnBtn);
 
         if (itemRoot01 == null)
             itemRoot01 = UIManager.CreateEmptyNode(gameObject);   //物品父节点
@@ -332,8 +332,8 @@ public class MopUpUILogic : ComponentBase
             {
                 m_Money.text = string.Empty;
             }
-            // BossNum is stored only when it is sent and positive, so a later result without it
-            // keeps the earlier value.
+            // BossNum is stored only when it is sent and positive; otherwise it is zero.
+            m_BossNum = 0;
             if (vMsg.BossNumSpecified)
             {
                 if (vMsg.BossNum > 0)
