@@ -901,6 +901,8 @@ public class MyChatLabel : ComponentBase
             if (dataById == null)
             {
                 LogModule.ErrorLog("Emotion Id Is Not Find !");
+                int skipIndex = text2.IndexOf(item);
+                text2 = skipIndex >= 0 ? text2.Substring(skipIndex + item.Length) : "";
             }
             else
             {
