@@ -276,8 +276,8 @@ public class NewChangeJob : ComponentBase
             m_AFKBtn.gameObject.SetActive(!(m_CurChangeJobPhase.ParamIdList[m_CurChangeJobPhase.ParamIdList.Count - 1] == -1));
         }
         List<Tab_ShenYuFengHaoBase> l_visibleNameList = DataInstance<Tab_ShenYuFengHaoBase>.Instance.ListData;
-        // Children are hidden and reused rather than destroyed. Listeners added below stay on a
-        // reused item, so repeated refreshes stack onClick handlers.
+        // Children are hidden and reused rather than destroyed. Listeners on a reused item are
+        // cleared below before the new one is added.
         NGUITools.HideChildren(m_Grid, itemRoot01);
         Tab_ChangeJobPhase vChangeJobPhase = DataInstance<Tab_ChangeJobPhase>.Instance.GetDataById(m_SelectChangeJobBase.FinalPhase);
         if (vChangeJobPhase != null)
@@ -309,6 +309,7 @@ public class NewChangeJob : ComponentBase
                             string vColor = AchDic.ContainsKey(vData.ID) ? m_GreenColor : m_GrayColor;
                             goToBtn.gameObject.SetActive(!AchDic.ContainsKey(vData.ID));
                             lbDesc.text = vColor + StrDictionary.GetClientDictionaryString(vData.StrDictID);
+                            goToBtn.onClick.Clear();
                             goToBtn.onClick.Add(new EventDelegate(() =>
                             {
                                 int vIndex = int.Parse(vGo.name);
@@ -477,9 +478,8 @@ public class NewChangeJob : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1.0f);
         CG_NextChangeJobStage_Ask vContent = new CG_NextChangeJobStage_Ask();
-        // The selected ID is sent as the mission ID, and the arrows can change it, so a player who
-        // has browsed away from the current rank sends that browsed rank instead.
-        vContent.MissionId = m_SelectId;
+        // The rank in progress is sent as the mission ID, whichever rank the arrows have selected.
+        vContent.MissionId = m_MaxZhuanZhiID;
         NetworkSystem.Instance.SendMessage(vContent);
         UIManager.CloseUI(243);
     }
