@@ -262,7 +262,7 @@ public class NewFirstRechargePanel : ComponentBase
         var bRedPoint = ifSatisfyCondition && (GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)vTab.MDId) & (1 << rewardIndex)) == 0;
         m_GetBtn.isEnabled = CanGetTodayReward();
         // Priority: buy if locked, claim if claimable today, a disabled claim button before the
-        // first-recharge time, otherwise claimed.
+        // selected day is reached, otherwise claimed.
         if (!ifSatisfyCondition)
         {
             // 未满足条件，显示立刻购买按钮
@@ -416,13 +416,13 @@ public class NewFirstRechargePanel : ComponentBase
         return false;
     }
 
-    // 当前服务器时间是否已到首充时间
+    // 当前服务器时间是否已到首充时间及当前所选天数
     private bool CanGetTodayReward()
     {
         System.DateTime curTime = ServerTimeHelper.GetCurDateTime();
         // FirstRechargeTime is taken as DateTime ticks.
         System.DateTime firstRechargeTime = new System.DateTime(GameManager.gameManager.PlayerDataPool.FirstRechargeTime);
-        return curTime >= firstRechargeTime;
+        return curTime >= firstRechargeTime && (curTime.Date - firstRechargeTime.Date).Days >= vTab.ID % 100;
     }
 
     // 获得领奖的index
