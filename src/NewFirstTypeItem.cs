@@ -65,6 +65,7 @@ public class NewFirstTypeItem : ComponentBase
 		this.m_SelectBg.SetActive(false);
 		this.m_TypeName.color = Utils.GetColorByString("B8D7FF", false, 1);
 		this.m_Arrow.transform.localRotation = Quaternion.Euler(0f, 0f, 180f);
+		this.m_bSelect = false;
 	}
 
 	/// <summary>
