@@ -210,7 +210,8 @@ public partial class NewMianUIControlLogic : ComponentBase
             //事件类型：角色信息打点（必须）
             jsonData["event_type"] = "EventGameUserInfo";
             //角色ID(必须)
-            jsonData["RoleID"] = Singleton<ObjManager>.Instance.MainPlayer.GUID.ToString();
+            jsonData["RoleID"] = Singleton<ObjManager>.Instance.MainPlayer != null
+                ? Singleton<ObjManager>.Instance.MainPlayer.GUID.ToString() : string.Empty;
             //等级(必须)
             jsonData["Level"] = $"{GameManager.Instance.PlayerDataPool.AttrData.Level}";
             //战力(必须)
