@@ -73,6 +73,10 @@ public class NewSiftItem : ComponentBase
 		switch (this.m_nType)
 		{
 		case 0:
+			if (this.m_ThirdItem == null)
+			{
+				return;
+			}
 			CEventManager.Instance.FireEvent<int, string>(EEventType.Event_UpdateSelectName, 0, this.m_ThirdItem.Name, null);
 			GameManager.gameManager.AuctionManager.CacheSearchId = this.m_ThirdItem.ID;
 			break;
