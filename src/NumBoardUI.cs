@@ -5,6 +5,7 @@ public class NumBoardUI : ComponentBase
     private int m_Num = 1;
     private int m_MaxNum = 99;
     private int m_MixNum = 0;
+    private bool m_HasMaxNum = false;
     /// <summary>
     /// True while digits are being appended; false means the next digit starts a new number.
     /// </summary>
@@ -32,11 +33,16 @@ public class NumBoardUI : ComponentBase
             return m_Num;
         }
 
-        // Values below the minimum are clamped and end digit entry; the maximum set by
-        // SetMaxMinNum is not applied here.
+        // Values below the minimum, or above the maximum set by SetMaxMinNum, are clamped
+        // and end digit entry.
         set
         {
             m_Num = value;
+            if (m_HasMaxNum && m_Num > m_MaxNum)
+            {
+                m_Num = m_MaxNum;
+                m_Flag = false;
+            }
             if (m_Num < m_MixNum)
             {
                 m_Num = m_MixNum;
@@ -161,6 +167,7 @@ public class NumBoardUI : ComponentBase
     public void SetMaxMinNum(int max,int min)
     {
         this.m_MaxNum = max;
+        this.m_HasMaxNum = true;
         this.m_MixNum = min;
     }
     /// <summary>
