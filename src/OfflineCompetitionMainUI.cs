@@ -167,21 +167,27 @@ public class OfflineCompetitionMainUI : ComponentBase
                 if (GameManager.gameManager.PlayerDataPool.OfflineCompetionCurRank > lstTab[i].RankMax)
                     continue;
                 // ItemIdList and ItemCountList are read as parallel lists with the same index.
-                // Children are reused by the list index j, and a new child is created from the
-                // prefab only when j goes past the existing children.
+                // Children are reused in order for each positive item id, a new child is created
+                // from the prefab only when they run out, and leftover children are hidden.
+                int itemCount = 0;
                 for (int j = 0; j < lstTab[i].ItemIdList.Count; j++)
                 {
                     if (lstTab[i].ItemIdList[j] > 0)
                     {
                         GameObject item;
-                        if (j < m_RewardItemRoot.transform.childCount)
+                        if (itemCount < m_RewardItemRoot.transform.childCount)
                         {
-                            item = m_RewardItemRoot.transform.GetChild(j).gameObject;
+                            item = m_RewardItemRoot.transform.GetChild(itemCount).gameObject;
                         }
                         else
                         {
                             item = NGUITools.AddChild(m_RewardItemRoot, m_itemPre);
                         }
+                        if (!item.activeSelf)
+                        {
+                            item.SetActive(true);
+                        }
+                        ++itemCount;
 
                         CItem tempItem = new CItem();
                         tempItem.ItemId = lstTab[i].ItemIdList[j];
@@ -190,6 +196,10 @@ public class OfflineCompetitionMainUI : ComponentBase
                         itemCtrl.ChangeItem(tempItem, m_BitNum);
                         itemCtrl.SetBtnOnClickNoneBtn();
                     }
+                }
+                for (int k = itemCount; k < m_RewardItemRoot.transform.childCount; k++)
+                {
+                    m_RewardItemRoot.transform.GetChild(k).gameObject.SetActive(false);
                 }
                 m_rankRewardItemGrid.Reposition();
                 break;
