@@ -116,6 +116,7 @@ public class OnLineGiftTag : ComponentBase
             {
                 if (nTimeId > 0)
                 {
+                    RemoveTimer(nTimeId);
                     nTimeId = -1;
                 }
                 m_ActivityBtn.SetActive(true);
