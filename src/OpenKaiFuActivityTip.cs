@@ -59,6 +59,10 @@ public class OpenKaiFuActivityTip : ComponentBase
         var mType = DataInstance<Tab_KaiFuPaiHangType>.Instance.GetDataById(dataBase.TypeList[0]);
         if (mType == null)
             return;
+        for (int i = 0; i < m_grid.transform.childCount; i++)
+            m_grid.transform.GetChild(i).gameObject.SetActive(false);
+        if (m_grid.transform.childCount == 0)
+            NGUITools.AddChild(m_grid.gameObject, m_itemPrefab, false).SetActive(false);
         var playerDataPool = GameManager.gameManager.PlayerDataPool;
         // MenPai is turned into a zero-based index by dividing by 10 and subtracting one, e.g. 10
         // gives 0 and 30 gives 2; it indexes both RewardByJobList and RewardByJobNameList.
@@ -68,12 +72,13 @@ public class OpenKaiFuActivityTip : ComponentBase
         if (jobRewardId > 0)
         {
             GameObject Titemobj;
-            // A slot 0 already left over from an earlier call is reused, but it is not reactivated
-            // here as the reward slots are.
+            // A slot 0 already left over from an earlier call is reused and reactivated here as
+            // the reward slots are.
             if (m_grid.transform.childCount > 0)
                 Titemobj = m_grid.transform.GetChild(0).gameObject;
             else
                 Titemobj = NGUITools.AddChild(m_grid.gameObject, m_itemPrefab, false);
+            Titemobj.SetActive(true);
             Games.Item.CItem cItem = new Games.Item.CItem();
             cItem.BindFlag = mType.IsBind;  //是否绑定
             cItem.ItemId = jobRewardId;     //物品ID 
@@ -94,7 +99,9 @@ public class OpenKaiFuActivityTip : ComponentBase
                 continue;
             GameObject item;
             // Reuse only happens when enough children already exist; otherwise a new one is
-            // appended, which relies on the earlier slots already being present.
+            // appended after any missing earlier slots are added hidden.
+            while (m_grid.transform.childCount < rewardNum + 1)
+                NGUITools.AddChild(m_grid.gameObject, m_itemPrefab, false).SetActive(false);
             if (m_grid.transform.childCount > rewardNum + 1)
                 item = m_grid.transform.GetChild(rewardNum + 1).gameObject;
             else
