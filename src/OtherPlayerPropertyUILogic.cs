@@ -282,9 +282,9 @@ public class OtherPlayerPropertyUILogic : ComponentBase
         int starCount = 0;//其他玩家天工星级总数
         // Sums StarCount over every shown equip that is not null. Empty entries add nothing, so no
         // equipment gives 0.
-        for (int i = 0; i < m_OtherPlayerData.ShowEquipList.Count; i++)
+        for (int i = 0; m_OtherPlayerData.ShowEquipList != null && i < m_OtherPlayerData.ShowEquipList.Count; i++)
         {
-            if (null != m_OtherPlayerData.ShowEquipList[i].Equip)
+            if (null != m_OtherPlayerData.ShowEquipList[i] && null != m_OtherPlayerData.ShowEquipList[i].Equip)
             {
                 starCount += m_OtherPlayerData.ShowEquipList[i].Equip.StarCount;
             }
