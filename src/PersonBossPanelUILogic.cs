@@ -425,9 +425,9 @@ class PersonBossPanelUILogic : ComponentBase
             string tmpStr = tmpSb.ToString();
             MyStrBuilder.Recycle(tmpSb);
             UIManager.SetLabel(TireLabel, ChatTool.SetTextColor("[FBFFFF]", tmpStr));
+            // VIP label is set only when the table row exists.
+            VipSp.text = "V" + tabData.VIPLimit;
         }
-        // VIP label runs outside the null check, so a missing table row would throw here.
-        VipSp.text = "V" + tabData.VIPLimit;
     }
     void InitModel()
     {
@@ -526,6 +526,7 @@ class PersonBossPanelUILogic : ComponentBase
             index++;
         }
 
+        UITool.SetChildActiveFalse(index, SureItemList.transform);
         // Background height follows the number of sure drops shown, one cell height per item.
         SureItemListBg.height = (int)SureItemList.cellHeight * index;
         SureItemList.Reposition();
