@@ -1381,9 +1381,9 @@ public class PetShengLingUILogic : ComponentBase
                 MessageTipManager.ShowTips(16017);
                 return;
             }
-            // The cost is read from the row for the current step, matching what the panel showed
-            // as the requirement.
-            Tab_ShengLingLevelUp jieTable = DataInstance<Tab_ShengLingLevelUp>.Instance.GetDataById(200000 + this.m_Data.Id * 1000 + this.m_Item.Step);
+            // The cost is read from the row for the current step (step 1 when at step 0), matching
+            // what the panel showed as the requirement.
+            Tab_ShengLingLevelUp jieTable = DataInstance<Tab_ShengLingLevelUp>.Instance.GetDataById(200000 + this.m_Data.Id * 1000 + Math.Max(this.m_Item.Step, 1));
             if (jieTable == null)
             {
                 return;
