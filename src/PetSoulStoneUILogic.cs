@@ -242,10 +242,10 @@ public class PetSoulStoneUILogic : ComponentBase
             GameObject goChild = null;
             Transform child = null;
             // Existing children are reused in order. Extra children left from a longer list are
-            // not hidden here.
+            // hidden after this loop.
             if (nIndex < PetSoulStoneList.transform.childCount)
             {
-                goChild = PetSoulStoneList.GetChild(nIndex).gameObject;
+                goChild = PetSoulStoneList.transform.GetChild(nIndex).gameObject;
                 child = goChild.transform;
                 goChild.SetActive(true);
             }
@@ -501,6 +501,13 @@ public class PetSoulStoneUILogic : ComponentBase
             }
         }
 
+        for (int k = nIndex; k < PetSoulStoneList.transform.childCount; ++k)
+        {
+            Transform extra = PetSoulStoneList.transform.GetChild(k);
+            extra.gameObject.SetActive(false);
+            extra.name = string.Empty;
+        }
+
         InitBtn();
     }
 
@@ -511,7 +518,7 @@ public class PetSoulStoneUILogic : ComponentBase
     {
         for (int i = 0; i < PetSoulStoneList.transform.childCount; ++i)
         {
-            Transform t = PetSoulStoneList.GetChild(i);
+            Transform t = PetSoulStoneList.transform.GetChild(i);
             int tid = -1;
 
             if (!int.TryParse(t.name, out tid))
