@@ -240,9 +240,9 @@ public class PetTabCtrlLogic : PopUIControl
 
     private void GotoPetSkill(int nSkillId)
     {
-        // Example: skill 35 gives 20035, which opens tab 5, and tab 5 matches no case in
-        // InitPanel.
-        SwitchTab(20000 + nSkillId);
+        // Builds the 20000 + Id*10 code the train page reads, which opens tab 0 and its skill
+        // panel. Example: skill 35 gives 20350.
+        SwitchTab(20000 + (nSkillId > 0 ? nSkillId : 0) * 10);
     }
 
     public static void ItemButtonOnClick(bool bSuccess, System.Object[] param)
