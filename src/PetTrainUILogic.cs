@@ -583,7 +583,8 @@ public class PetTrainUILogic : ComponentBase {
             tween.Play(true);
         }
         
-        // Each reuse adds one more finish callback to the same tween.
+        // Each reuse replaces the finish callback of the same tween.
+        tween.onFinished.Clear();
         tween.onFinished.Add(new EventDelegate(delegate()
         {
             OnPlayTweenFinish(sprite);
@@ -932,8 +933,7 @@ public class PetTrainUILogic : ComponentBase {
         NetworkSystem.Instance.SendMessage(send_msg);
 
         // Item-paid auto responses skip the bar animation in ShowExpEffect.
-        if(nMoneyType==0)
-            IsAutoLevelUseItem = true;
+        IsAutoLevelUseItem = nMoneyType == 0;
     }
 
     /// <summary>
@@ -1143,6 +1143,7 @@ public class PetTrainUILogic : ComponentBase {
             return;
         // A single manual add always ends automatic mode.
         GameManager.gameManager.PlayerDataPool.CombatPowerDelayTime = 0.5f;
+        IsAutoLevelUseItem = false;
         CG_PetAddExp_Ask send_msg = new CG_PetAddExp_Ask();
         NetworkSystem.Instance.SendMessage(send_msg);
         AutoAddExp(false);
