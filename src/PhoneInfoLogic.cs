@@ -245,6 +245,7 @@ public class PhoneInfoLogic : ComponentBase
          *  动态计算网络状态
          */
         SetNet();
+        UpdateNet();
 
         // The clock is checked only on whole minutes of server time, and at most once per minute.
         // Battery level is checked every third minute. Charge state is checked every minute,
