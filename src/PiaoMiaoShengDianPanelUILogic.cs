@@ -1019,7 +1019,7 @@ internal class PiaoMiaoShengDianPanelUILogic : ComponentBase
         }
         if (rTBossForLeft.Type == 2)
         {
-            return -1;
+            return rTBoussForRight.Type == 2 ? 0 : -1;
         }
         if (rTBoussForRight.Type == 2)
         {
@@ -1027,7 +1027,7 @@ internal class PiaoMiaoShengDianPanelUILogic : ComponentBase
         }
         if (rTBossForLeft.Type == 1)
         {
-            return -1;
+            return rTBoussForRight.Type == 1 ? 0 : -1;
         }
         if (rTBoussForRight.Type == 1)
         {
@@ -1035,7 +1035,7 @@ internal class PiaoMiaoShengDianPanelUILogic : ComponentBase
         }
         if (rTBossForLeft.Type == 3)
         {
-            return -1;
+            return rTBoussForRight.Type == 3 ? 0 : -1;
         }
         if (rTBoussForRight.Type == 3)
         {
