@@ -214,8 +214,8 @@ public class PillarLogicHelper
             cameraAnimation02.name = "cameraAnimation2";
         }
         lookatParent.transform.position = m_SelfObj.transform.position;
-        lookatParent.transform.localRotation = Quaternion.Euler(m_SelfObj.transform.localRotation.x, m_SelfObj.transform.localRotation.y,
-            m_SelfObj.transform.localRotation.z);
+        lookatParent.transform.localRotation = Quaternion.Euler(m_SelfObj.transform.localEulerAngles.x, m_SelfObj.transform.localEulerAngles.y,
+            m_SelfObj.transform.localEulerAngles.z);
         lookatParent.transform.localScale = m_SelfObj.transform.localScale;
         // 父对象
         cameraAnimation01.transform.parent = lookatParent.transform;
