@@ -2777,13 +2777,14 @@ public class PlayerData
         // Walks each job change id from MenPai+1 up to MenPai+ChangeJobLevel. The last type 1
         // entry whose first parameter matches replaces the skill. With ChangeJobLevel 0 the loop
         // is skipped and the skill comes back unchanged.
+        int nResult = nSkillExId;
         for (int nJobId = mainPlayer.MenPai + 1; nJobId <= mainPlayer.MenPai + nChangeJobLevel; nJobId++)
         {
             Tab_ChangeJobBase changeJob = DataInstance<Tab_ChangeJobBase>.Instance.GetDataById(nJobId);
-            if (changeJob.Type == 1 && changeJob.ParamList[0] == nSkillExId)
-                return changeJob.ParamList[1];
+            if (changeJob != null && changeJob.Type == 1 && changeJob.ParamList[0] == nSkillExId)
+                nResult = changeJob.ParamList[1];
         }
-        return nSkillExId;
+        return nResult;
     }
 
     public int ChangeJobId { get { return m_MainPlayerBaseAttr.ChangeJobLevel + m_AttrData.m_MenPai; } }
