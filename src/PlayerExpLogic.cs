@@ -62,10 +62,8 @@ public class PlayerExpLogic : ComponentBase
 		m_YuanShenOldExp = GameManager.gameManager.PlayerDataPool.YuanShenData.YuanShenExp;
 		m_YuanShenOldLevel = GameManager.gameManager.PlayerDataPool.YuanShenData.YuanShenLevel;
 		Tab_YuanShenBase YuanShenLvExp = DataInstance<Tab_YuanShenBase>.Instance.GetDataById(m_YuanShenOldLevel);
-        // With no row for the current level, Start returns early and leaves the speed at zero, so
-        // the bar cannot move until MoveExpLabel sets a speed.
-        if(YuanShenLvExp == null) { return; }
-		m_YuanShenMaxExp = YuanShenLvExp.Exp;
+        // With no row for the current level, the previous maximum is kept.
+        if(YuanShenLvExp != null) { m_YuanShenMaxExp = YuanShenLvExp.Exp; }
 
 		m_IsMoving = false;
 		m_Speed = 270.5f;
@@ -161,9 +159,9 @@ public class PlayerExpLogic : ComponentBase
 			}
 			else
 			{
-				// Only an increase animates. An equal or lower value stops the motion and leaves
-				// the bar as it is.
-				if (m_YuanShenOldExp < YuanShen.YuanShenExp)
+				// Only an increase or a level-up animates. Otherwise the motion stops and the bar
+				// is left as it is.
+				if (m_YuanShenOldLevel < YuanShen.YuanShenLevel || m_YuanShenOldExp < YuanShen.YuanShenExp)
 				{
 					m_IsMoving = true;
 				}
@@ -307,7 +305,7 @@ public class PlayerExpLogic : ComponentBase
 			Tab_LevelExp CurLvExp = DataInstance<Tab_LevelExp>.Instance.GetDataById(10000 + RoleAttr.Level);
 			// A negative table value marks a level with no further experience, so the bar is shown
 			// full.
-			if (CurLvExp.Exp < 0)
+			if (CurLvExp != null && CurLvExp.Exp < 0)
 			{
 				m_ExpProgress.Set(1f);
 				UIManager.SetLabel(m_ExpLabel, "100.0%");
@@ -357,6 +355,7 @@ public class PlayerExpLogic : ComponentBase
 		int Int = (int)(Percent * 100);
 		int Dec = (int)(Percent * 10000) - Int * 100;
 		m_ExpProgress.Set(Percent);
+		UIManager.SetLabel(m_ExpLabel, Int + "." + Dec.ToString("00") + "%");
 
 		if (m_YuanShenOldLevel == YuanShen.YuanShenLevel && m_YuanShenOldExp == YuanShen.YuanShenExp)
 		{
@@ -367,6 +366,7 @@ public class PlayerExpLogic : ComponentBase
 			if (CurLvExp.Exp < 0)
 			{
 				m_ExpProgress.Set(1f);
+				UIManager.SetLabel(m_ExpLabel, "100.0%");
 			}
 
 			m_YuanShenEffect.SetActive(false);
