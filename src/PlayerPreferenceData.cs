@@ -115,7 +115,7 @@ public class PlayerPreferenceData
     static string keyDeviceActivationStep = "keyDeviceActivationStep";
     static string keyGuaJiSetParam = "keyGuaJiSetParam";
     static string keyShiLianBossCommit = "keyShiLianBossCommit";
-    static string keyBuyLadderCountCommit = "keyShiLianBossCommit";
+    static string keyBuyLadderCountCommit = "keyBuyLadderCountCommit";
     static string keyStarSoulHideMaxLevel = "keyStarSoulHideMaxLevel";
     static string keyActivityTuiSong = "keyActivityTuiSong";
     static string keyEquipTunShiQuality = "keyEquipTunShiQuality";
