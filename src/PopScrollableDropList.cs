@@ -79,8 +79,8 @@ public class PopScrollableDropList : ComponentBase
 
         GameObject childObj;
 
-        // Positive count means more entries than rows; rows are only relabelled when new ones are
-        // added, so a list of the same or smaller size keeps the previous labels.
+        // Positive count means more entries than rows; new rows are added only in that case, and
+        // every row needed by the list is shown and relabelled below.
         int count = m_listItem.Count - m_grid.transform.childCount;
 
         // 是否需要重设位置
@@ -94,15 +94,15 @@ public class PopScrollableDropList : ComponentBase
                 // This handler is replaced by OnListItemClick in the loop below.
                 UIEventListener.Get(childObj).onClick = onItemClick;
             }
+        }
 
-            for (int i = 0; i < m_grid.transform.childCount; ++i)
-            {
-                childObj = m_grid.GetChild(i).gameObject;
-                childObj.SetActive(true);
-                childObj.name = i.ToString();
-                childObj.transform.Find("Label").GetComponent<UILabel>().text = m_listItem[i];
-                UIEventListener.Get(childObj).onClick = OnListItemClick;
-            }
+        for (int i = 0; i < m_listItem.Count; ++i)
+        {
+            childObj = m_grid.GetChild(i).gameObject;
+            childObj.SetActive(true);
+            childObj.name = i.ToString();
+            childObj.transform.Find("Label").GetComponent<UILabel>().text = m_listItem[i];
+            UIEventListener.Get(childObj).onClick = OnListItemClick;
         }
 
         if(isNeedReset)
