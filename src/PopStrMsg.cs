@@ -122,6 +122,7 @@ public class PopStrMsg : ComponentBase
             if (Input.touchCount > 0)
             {
                 bool bCloseForFalseClick = true;
+                bool bHasBeganTouch = false;
 
                 for (int nTouchIndex = 0; nTouchIndex < Input.touchCount; ++nTouchIndex)
                 {
@@ -131,6 +132,7 @@ public class PopStrMsg : ComponentBase
                     // bubble on later frames.
                     if (touch.phase == TouchPhase.Began)
                     {
+                        bHasBeganTouch = true;
                         Ray ray = UICamera.mainCamera.ScreenPointToRay(touch.position); //Converting all inputs into rays 
 
                         RaycastHit[] hits = Physics.RaycastAll(ray);
@@ -153,7 +155,7 @@ public class PopStrMsg : ComponentBase
                     }
                 }
 
-                if (bCloseForFalseClick)
+                if (bCloseForFalseClick && bHasBeganTouch)
                 {
                     ClosePopStrMsgUI();
                 }
