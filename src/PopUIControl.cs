@@ -237,7 +237,7 @@ public abstract class PopUIControl : ComponentBase
         {
             // nIndex is one-based here, so m_lstPage.Count itself is allowed; the InitPage call
             // below reads m_lstPage[nIndex - 1].
-            if (nIndex < 0 || nIndex > m_lstPage.Count)
+            if (nIndex < 1 || nIndex > m_lstPage.Count)
             {
                 GameManager.gameManager.ABManager.Recycle(resItem);
                 return;
@@ -367,8 +367,8 @@ public abstract class PopUIControl : ComponentBase
     /// </summary>
     public void RemoveAllTab()
     {
-        // Only the GameObjects are destroyed; m_TabList and m_lstPageOnLoad still hold their
-        // entries, and m_TabList keeps destroyed references.
+        // The GameObjects are destroyed and m_TabList, m_lstPageOnLoad and the last tab index are
+        // reset, so opening a tab again loads its page anew.
         for (int i = 0; i < m_TabList.Count; i++)
         {
             if (m_TabList[i] != null)
@@ -376,6 +376,9 @@ public abstract class PopUIControl : ComponentBase
                 GameObject.Destroy(m_TabList[i]);
             }
         }
+        m_TabList.Clear();
+        m_lstPageOnLoad.Clear();
+        LastLoadTabIndex = -1;
         m_ComponentBaseList.Clear();
         m_PanelKeys.Clear();
     }
