@@ -138,7 +138,8 @@ public class PoseItem : ComponentBase
                         Shark.NetworkSystem.Instance.SendMessage(vPlayPose);
                         // The window closes once the play request is sent; the outcome is not
                         // awaited.
-                        m_PoseUILogic.gameObject.SetActive(false);
+                        if (m_PoseUILogic != null)
+                            m_PoseUILogic.gameObject.SetActive(false);
                     }
                     else
                     {
