@@ -507,6 +507,11 @@ public class PvPContestPanel : ComponentBase
 		}
 		else
 		{
+			if (m_isOnMatchingLabel.gameObject.activeSelf)
+			{
+				CancelMatch();
+				return;
+			}
 			// Matchmaking is refused in scene 53. While the player is in a team, the request
 			// becomes a prompt to leave the team, and no match is sent.
 			if (GameManager.gameManager.RunningScene == 53)
