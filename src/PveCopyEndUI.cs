@@ -304,7 +304,7 @@ public class PveCopyEndUI : ComponentBase
 
     /// <summary>
     /// Showing the panel that is already current just re-runs ShowPanel with the new message. On a
-    /// switch, every listed panel except the previously current one is deactivated before the new
+    /// switch, every listed panel except the new one is deactivated before the new
     /// one becomes current.
     /// </summary>
     void SetCurrentPanel(CopyEndBasePanel currPanel, object vObjMsg)
@@ -317,7 +317,7 @@ public class PveCopyEndUI : ComponentBase
         {
             for (int i = 0; i < m_allPanels.Count; i++)
             {
-                if (m_allPanels[i] != m_currentPanel)
+                if (m_allPanels[i] != currPanel)
                 {
                     m_allPanels[i].gameObject.SetActive(false);
                 }
@@ -964,6 +964,7 @@ public class PveCopyEndUI : ComponentBase
         CEventManager.Instance.UnRegisterEvent<GC_CopySceneEnd>(EEventType.Event_UpdateSealCopyEndPanel, UpdateSealPanel);
         CEventManager.Instance.UnRegisterEvent<GC_BossGongChengEnd>(EEventType.Event_UpdateQianFaEndPanel, UpDateQianFaMoKuPanel);
         CEventManager.Instance.UnRegisterEvent<GC_TianDaoShengYuanEnd>(EEventType.Event_ShowTianDaoShengYuan, UpdateTianDaoShengYuanEndUI);
+        CEventManager.Instance.UnRegisterEvent<GC_HuanTianShenDianEnd>(EEventType.Event_ShowHuanTianShenDian, UpdateHuanTianShenDianEndUI);
         CEventManager.Instance.UnRegisterEvent<GC_CopySceneEnd>(EEventType.Event_UpdateMarryFubenEndPanel, UpdateMarryFubenUI);
         CEventManager.Instance.UnRegisterEvent<GC_CopySceneEnd>(EEventType.Event_UpdateGoldEndPanel, UpdateCoinSceneSelect);
         CEventManager.Instance.UnRegisterEvent<GC_CopySceneEnd>(EEventType.Event_UpdateXiLianEndPanel, UpdateXiLianWinPanel);
