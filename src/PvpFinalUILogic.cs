@@ -10,17 +10,21 @@ public class PvpFinalUILogic : ComponentBase
     public GameObject LosePanel = null;
 
     /// <summary>
-    /// The handlers are registered in Awake, so they are in place before ToShowWin or ToShowLose
-    /// can fire the events.
+    /// The handlers are registered in OnEnable, so they are in place before ToShowWin or ToShowLose
+    /// can fire the events, also each time the window is shown again.
     /// </summary>
     public override void Awake()
+    {
+    }
+
+    public override void OnEnable()
     {
         CEventManager.Instance.RegisterEvent(EEventType.Event_PvPWin, InitWinPanel);
         CEventManager.Instance.RegisterEvent(EEventType.Event_PvPLose, InitLosePanel);
     }
 
     /// <summary>
-    /// OnDisable unregisters the handlers that Awake registered, so a disabled window no longer
+    /// OnDisable unregisters the handlers that OnEnable registered, so a disabled window no longer
     /// reacts to the win and lose events.
     /// </summary>
     public override void OnDisable()
