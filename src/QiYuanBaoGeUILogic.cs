@@ -289,6 +289,8 @@ public class QiYuanBaoGeUILogic : ComponentBase
     /// </summary>
     void OnClickAwardRecord()
     {
+        if (m_vMsg == null)
+            return;
         m_AwardRecordPanel.SetRootObjActive(true);
 
         m_AwardRecordPanel.Init(m_vMsg.QiYuanBaoGeBigRecord);
