@@ -129,6 +129,7 @@ public class QiYuanResultUI : ComponentBase {
         if (m_Cor != null)
         {
             RemoveCoroutine(m_Cor);
+            m_AwardScrollView2.enabled = true;
         }
     }
 
@@ -266,6 +267,7 @@ public class QiYuanResultUI : ComponentBase {
         QiYuanBaoGeUILogic.m_isInAnim = false;
         UIGrid parent = ItemId.Count >= 5 ? m_AwardGrid2 : m_AwardGrid;
         m_AwardGrid2.transform.localPosition = new Vector3(-226, 35, 0);
+        m_AwardScrollView2.enabled = true;
         m_AwardScrollView2.transform.localPosition = Vector3.zero;
         m_AwardScrollView2.gameObject.GetComponent<UIPanel>().clipOffset = Vector2.zero;
         m_AwardScrollView2.ResetPosition();
