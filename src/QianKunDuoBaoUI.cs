@@ -41,6 +41,7 @@ public class QianKunDuoBaoUI : ComponentBase
     private int stopIndex = 0;
     private bool isMoving = false;
     private int timerId = -1;
+    private float trDuration;
 
     public override void Awake()
     {
@@ -66,6 +67,7 @@ public class QianKunDuoBaoUI : ComponentBase
         missionObjs[9] = attrList.m_lstGameObj[15];
 
         tr = attrList.m_lstGameObj[16].GetComponent<TweenRotation>();
+        trDuration = tr.duration;
         slider = attrList.m_lstGameObj[17].GetComponent<UISlider>();
         ts = attrList.m_lstGameObj[17].GetComponent<TweenSlider>();
         progressLabel = attrList.m_lstGameObj[18].GetComponent<UILabel>();
@@ -580,6 +582,7 @@ public class QianKunDuoBaoUI : ComponentBase
         // RewIndex. For example, going from slot 2 to slot 4 tweens z from -120 to -2040.
         tr.from.z = -stopIndex * 60;
         tr.to.z = -1800 - index * 60;
+        tr.duration = trDuration;
         tr.ResetToBeginning();
         tr.PlayForward();
 
