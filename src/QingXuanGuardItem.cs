@@ -48,10 +48,10 @@ class QingXuanGuardItem : ComponentBase
         {
             m_RoleBaseId = data.RoleBaseId;
 
-            // Status 1 means died. With that status the m_Died object is turned off; with any
-            // other status it is turned on.
+            // Status 1 means died. With that status the m_Died object is turned on; with any
+            // other status it is turned off.
             bool bDied = (data.Status == 1);
-            if (m_Died != null && m_Died.activeSelf == bDied) m_Died.SetActive(!bDied);
+            if (m_Died != null && m_Died.activeSelf != bDied) m_Died.SetActive(bDied);
 
             Shark.Tab_RoleBaseAttr dataRBAttr = Shark.DataInstance<Shark.Tab_RoleBaseAttr>.Instance.GetDataById(data.RoleBaseId);
             if (dataRBAttr != null)
