@@ -109,10 +109,11 @@ public class QuickChangeEquipPanel : ComponentBase
         for (int i = 0; i < dataList.Count; i++)
         {
             // Existing grid children are reused and only extra ones are instantiated; surplus
-            // children from a longer earlier list stay in the grid.
+            // children from a longer earlier list are hidden.
             if (i < m_GridTr.childCount)
             {
                 go = m_GridTr.GetChild(i).gameObject;
+                UIChecker.SetActive(go, true);
             }
             else
             {
@@ -124,6 +125,8 @@ public class QuickChangeEquipPanel : ComponentBase
             dropDownBtn.Init(itemData);
             dropDownBtn.SetBtnOnClick(SubBtnOnClick, go);
         }
+        for (int i = dataList.Count; i < m_GridTr.childCount; i++)
+            UIChecker.SetActive(m_GridTr.GetChild(i).gameObject, false);
         // Reposition after adding or rebinding children so the grid lays out any newly
         // instantiated buttons.
         m_Grid.Reposition();
@@ -278,13 +281,13 @@ public class QuickChangeEquipPanel : ComponentBase
     /// </summary>
     void UpdateItemUnlockPanel()
     {
-        // Picks the first grid child whose "Lock" child is still active and handles it as if it
-        // were clicked.
+        // Picks the first visible grid child whose "Lock" child is still active and handles it as
+        // if it were clicked.
         for (int i = 0; i < m_GridTr.childCount; i++)
         {
             Transform tr = m_GridTr.GetChild(i);
             Transform tfLock = tr.Find("Lock");
-            if (tfLock != null && tfLock.gameObject.activeSelf)
+            if (tfLock != null && tr.gameObject.activeSelf && tfLock.gameObject.activeSelf)
             {
                 SubBtnOnClick(tfLock.parent.gameObject);
                 return;
