@@ -334,7 +334,7 @@ public class RotateFakeObject : ComponentBase
                     // Half the near-plane height, from the tangent of half the vertical field of
                     // view. Near plane 0.3 with fov 60 gives 0.3*tan(30°) ≈ 0.173.
                     camDis = m_FakeObjectCamera.nearClipPlane * Mathf.Tan(m_FakeObjectCamera.fieldOfView / 2 * Mathf.Deg2Rad);
-                    camHarf2Width = camDis / m_FakeObjectCamera.aspect;
+                    camHarf2Width = camDis * m_FakeObjectCamera.aspect;
                     camPlanePos = camTransform.position + camTransform.forward * m_FakeObjectCamera.nearClipPlane;
                     Vector3 targetInWorld = camPlanePos + camTransform.up * camHeightScaler * camDis + camTransform.right * camWidthScaler * camHarf2Width;
 
@@ -463,7 +463,7 @@ public class RotateFakeObject : ComponentBase
                     camWidthScaler = targetPos.x / camHarf2Width;
 
                     camDis = m_FakeObjectCamera.nearClipPlane * Mathf.Tan(m_FakeObjectCamera.fieldOfView / 2 * Mathf.Deg2Rad);
-                    camHarf2Width = camDis / m_FakeObjectCamera.aspect;
+                    camHarf2Width = camDis * m_FakeObjectCamera.aspect;
                     camPlanePos = camTransform.position + camTransform.forward * m_FakeObjectCamera.nearClipPlane;
                     Vector3 targetInWorld = camPlanePos + camTransform.up * camHeightScaler * camDis + camTransform.right * camWidthScaler * camHarf2Width;
 
@@ -474,6 +474,7 @@ public class RotateFakeObject : ComponentBase
                         if (hitA.collider != m_Collider)
                             return;
                         m_OldPos = curTouch.position;
+                        m_TouchedFingerId = curTouch.fingerId;
                         m_IsBeginRotate = true;
 
 
@@ -483,6 +484,7 @@ public class RotateFakeObject : ComponentBase
                 else
                 {
                     m_OldPos = curTouch.position;
+                    m_TouchedFingerId = curTouch.fingerId;
                     m_IsBeginRotate = true;
 
                     return;
@@ -532,11 +534,12 @@ public class RotateFakeObject : ComponentBase
         {
             // 注意：UI摄像机的touches.position是物体的实时位置，主摄像机的touches.position是手指的真实位置
             // GetTouch中的i要取其他下标，否则返回的是默认的初始值
+            m_Speed = 0f;
             for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch touch = Input.GetTouch(i);
                 // Only a moved touch with the tracked finger id updates the speed. Otherwise the
-                // previous frame's speed is reused.
+                // speed stays zero for this frame.
                 if (touch.phase == TouchPhase.Moved && (m_TouchedFingerId == touch.fingerId))
                 {
                     m_Speed = Mathf.Abs(touch.deltaPosition.x) * m_SpeedPercent;
