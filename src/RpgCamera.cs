@@ -70,7 +70,7 @@ public class RpgCamera : BaseStoryCamera
 		// This runs after the target line, so lookTarget wins when both are set.
 		if(lookTarget != null) look.position = lookTarget.position;
 
-		eye.position = look.position + vecOffset + Vector3.up*offsetHight + Vector3.up*0.1f;
+		if(eyeTarget == null) eye.position = look.position + vecOffset + Vector3.up*offsetHight + Vector3.up*0.1f;
 		cam.transform.LookAt(look.position + Vector3.up * offsetHight);
     }
 
