@@ -194,9 +194,10 @@ class RuneComposeUILogic : ComponentBase
         if (CurId < 0)
             return;
 
-        // IsComposeUnLock looks CurId up in Tab_RuneAttr, while the item click checks
-        // data.CompoundID. This only matches when both ids are the same.
-        if (IsComposeUnLock(CurId) == false)
+        // IsComposeUnLock looks the recipe's CompoundID up in Tab_RuneAttr, the same id the item
+        // click checks.
+        Tab_ItemCompoundBase data = DataInstance<Tab_ItemCompoundBase>.Instance.GetDataById(CurId);
+        if (data == null || IsComposeUnLock(data.CompoundID) == false)
             return;
 
         CG_NewCompound_Ask packet = new CG_NewCompound_Ask();
@@ -527,7 +528,7 @@ class RuneComposeUILogic : ComponentBase
             if (item == null)
                 item = new CItem();
             item.CleanUp();
-            item.ItemId = CurId;
+            item.ItemId = data.CompoundID;
 
             TargetItemCtrl.ChangeItem(item, m_ComposeTargetNum);
             TargetItemCtrl.SetBtnOnClickNoneBtn();
