@@ -170,10 +170,10 @@ class RuneControlUILogic : PopUIControl
 
     private void OnItemButtonClick(int nTabId, int nIndex)
     {
-        // Encodes the pair as nIndex × 10 + nTabId. For example, tab 1 with index 2 gives 21. A
+        // The tab id alone selects the panel; the index does not change which tab opens. A
         // negative index is clamped to 0.
         nIndex = Mathf.Max(0, nIndex);
-        SwitchTab(nIndex * 10 + nTabId);
+        SwitchTab(nTabId);
     }
 
     private void UpdateRedPoint()
