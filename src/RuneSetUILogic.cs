@@ -665,9 +665,7 @@ internal class RuneSetUILogic : ComponentBase
 					UIButton component3 = transform2.GetComponent<UIButton>();
 					if (component3 != null)
 					{
-						// This adds a delegate on every call, so repeated refreshes can stack more
-						// than one handler on the same button.
-						component3.onClick.Add(new EventDelegate(new EventDelegate.Callback(this.RuneEmputyOnClick)));
+						EventDelegate.Add(component3.onClick, new EventDelegate.Callback(this.RuneEmputyOnClick));
 					}
 				}
 			}
@@ -768,7 +766,7 @@ internal class RuneSetUILogic : ComponentBase
 				UIButton component3 = transform2.GetComponent<UIButton>();
 				if (component3 != null)
 				{
-					component3.onClick.Add(new EventDelegate(new EventDelegate.Callback(this.SpecialRuneEmputyOnClick)));
+					EventDelegate.Add(component3.onClick, new EventDelegate.Callback(this.SpecialRuneEmputyOnClick));
 				}
 			}
 			this.CheckSpecialRune(nRuneType, trans);
