@@ -22,8 +22,8 @@ public class SealCSUI : ComponentBase
     private GameObject m_Potion;
 
     /// <summary>
-    /// The best valid protection item found so far and its rate. These values are never reset
-    /// between openings, so a result from an earlier opening carries over.
+    /// The best valid protection item found so far and its rate. These values are reset at the
+    /// start of each opening of the protection panel.
     /// </summary>
     private int m_BestShouHuItemId = 0;
     private int m_BestShouHuRate = 0;
@@ -278,6 +278,8 @@ public class SealCSUI : ComponentBase
 
             CItemContainer vCItemContainer = GameManager.gameManager.PlayerDataPool.BackPack;
             CItem vCItem;
+            m_BestShouHuItemId = 0;
+            m_BestShouHuRate = 0;
 
             // Scans the whole backpack for each protection id and keeps the unexpired item with
             // the highest rate. On a tie, the first found wins.
@@ -432,7 +434,7 @@ public class SealCSUI : ComponentBase
         {
             // The first unexpired copy of the best protection item is sent as a Type 1 request
             // using its real guid. If none is left valid, nothing is sent.
-            if (vCItemContainer.ItemList[i].ItemId == m_BestShouHuItemId)
+            if (vCItemContainer.ItemList[i] != null && vCItemContainer.ItemList[i].ItemId == m_BestShouHuItemId)
             {
                 if (vCItemContainer.ItemList[i].ActiveTime >= ServerTimeHelper.CurServerTime)// 是否在有效时间内
                 {
