@@ -108,9 +108,8 @@ public class SealCopySceneStageUILogic : ComponentBase
     private void UpdateCopySceneStage()
     {
         SealCSData nData = GameManager.gameManager.PlayerDataPool.SealCSData;
-        // nData is dereferenced here before its null check, and a StageTime of zero returns early,
-        // which also avoids the division below.
-        if (nData.StageTime == 0) return;
+        // Missing data or a StageTime of zero returns early, which also avoids the division below.
+        if (nData == null || nData.StageTime == 0) return;
         if (nData != null)
         {
             Tab_CopySceneLimit emaxbg = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(702);
