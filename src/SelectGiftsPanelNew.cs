@@ -65,13 +65,14 @@ public class SelectGiftsPanelNew : ComponentBase
             int itemNum = vCurTab.ItemNumList[i];
             if (itemId < 0 || itemNum <= 0)
                 continue;
-            // Rows are reused by raw list position i, while index counts only valid rewards and is
+            // Rows are reused by index, which counts only valid rewards and is
             // what the server receives as Param.
-            TempItem = UITool.GetOrCreateGo(i, m_Grid.transform, m_ItemObj);
+            TempItem = UITool.GetOrCreateGo(index, m_Grid.transform, m_ItemObj);
             SelectGiftItemNew comp = CheckAndAddComp<SelectGiftItemNew>(TempItem);
             comp.OnInitData(vCurTab, itemId, itemNum, index);
             index++;
         }
+        UITool.SetChildActiveFalse(index, m_Grid.transform);
         // Reposition after filling so the grid lays out the rows created or reused above, then the
         // scroll view returns to its start.
         m_Grid.Reposition();
