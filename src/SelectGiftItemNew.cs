@@ -54,6 +54,10 @@ public class SelectGiftItemNew : ComponentBase
         m_Index = nIndex;
         var nType = ItemTool.GetItemClass(nItemId);
         GameObject vItem = null;
+        for (int c = 0; c <= 4 && c < m_ItemRootTr.childCount; c++)
+        {
+            m_ItemRootTr.GetChild(c).gameObject.SetActive(false);
+        }
         switch (nType)
         {
             case EItemClass.Shenshou:
@@ -92,8 +96,8 @@ public class SelectGiftItemNew : ComponentBase
                 vUIItemCtrl.SetBtnOnClickNoneBtnAndNoneGetPath();
                 break;
         }
-        // The chosen child is shown and renamed to the item id; the other template children keep
-        // their current active state.
+        // The chosen child is shown and renamed to the item id; the other template children are
+        // hidden above.
         vItem.SetActive(true);
         vItem.name = nItemId.ToString();
     }

@@ -87,6 +87,10 @@ public class SelectGiftsResultTip: ComponentBase
         EItemClass itClass = Games.Item.ItemTool.GetItemClass(nItemId);
         // 定义下面使用的物体
         GameObject ItemObj = null;
+        for (int c = 0; c <= 4 && c < itemTran.childCount; c++)
+        {
+            itemTran.GetChild(c).gameObject.SetActive(false);
+        }
         // Child index in the template picks the widget: 0 generic, 1 cloak, 2 origin, 3 awakening
         // part, 4 ancient god.
         switch (itClass)
