@@ -116,7 +116,7 @@ public class SelectZhanBu:ComponentBase
                 uiName = "scroll_title_daji";
                 break;
             case (int)Shark.QiYuanTalentLevel.TalentLv_ZhongJi:
-                uiName = "scroll_title_zhong]ji";
+                uiName = "scroll_title_zhongji";
                 break;
             case (int)Shark.QiYuanTalentLevel.TalentLv_XiaoJi:
                 uiName = "scroll_title_xiaoji";
