@@ -1287,8 +1287,9 @@ public class ChatWindow : ComponentBase
     /// Counts message length with each recognised emoticon "[:name]" weighing 3 characters.
     /// Rewrites newStr so each recognised emoticon becomes "[:index]", where index is its position
     /// in the expression table, and shifts link start positions by the change in length. Returns
-    /// false when the weighted length is over MSGMAXLENGTH (50). Example: "hi[:smile]" with "smile"
-    /// found in the table becomes "hi[:k]", and its length counts as 2 + 3 = 5.
+    /// false when the weighted length is over MSGMAXLENGTH (50), with the link positions put back.
+    /// Example: "hi[:smile]" with "smile" found in the table becomes "hi[:k]", and its length
+    /// counts as 2 + 3 = 5.
     /// </summary>
     private bool ChackMsgLength(string msg, ref string newStr)
     {
@@ -1298,6 +1299,11 @@ public class ChatWindow : ComponentBase
         Stack<int> emotionStack = new Stack<int>();
 
         List<Tab_ChatExpression> tabChatEmotionList = DataInstance<Tab_ChatExpression>.Instance.ListData;
+        List<int> oldStartPos = new List<int>();
+        for (int i = 0; i < mUrlDataList.Count; i++)
+        {
+            oldStartPos.Add(mUrlDataList[i].StartPos);
+        }
 
         string tempStr = msg;
         string tempStr1 = msg;
@@ -1415,6 +1421,10 @@ public class ChatWindow : ComponentBase
         if (msgLength > MSGMAXLENGTH)
         {
             flagLength = false;
+            for (int i = 0; i < mUrlDataList.Count && i < oldStartPos.Count; i++)
+            {
+                mUrlDataList[i].StartPos = oldStartPos[i];
+            }
         }
         return flagLength;
     }

@@ -327,8 +327,17 @@ public class SendMessagePanelLogic : ComponentBase
         string new1 = old;
         // new1 gets emoticon names swapped for table indices, and link positions are adjusted to
         // match. Messages over the limit are refused, and the input and links are kept.
+        List<int> oldStartPos = new List<int>();
+        for (int i = 0; i < mUrlDataList.Count; i++)
+        {
+            oldStartPos.Add(mUrlDataList[i].StartPos);
+        }
         if (!ChackMsgLength(old,ref new1))
         {
+            for (int i = 0; i < mUrlDataList.Count && i < oldStartPos.Count; i++)
+            {
+                mUrlDataList[i].StartPos = oldStartPos[i];
+            }
             MessageTipManager.ShowTips(2220);
             return;
         }
