@@ -584,15 +584,14 @@ public class ServerTimeHelper
                 // Key is YYMMDD followed by the next refresh hour, 12 or 18; after 18:00 it points
                 // to the next day's 12:00.
                 int nLast = (dateTime.Year % 100) * 10000 + dateTime.Month * 100 + dateTime.Day;
-                // This hour check uses the device clock while the date comes from server time, so
-                // the two can disagree near the boundaries.
-                if (DateTime.Now.Hour >= 18)
+                // This hour check uses server time, the same as the date.
+                if (dateTime.Hour >= 18)
                 {
                     DateTime cTime = dateTime.AddDays(1);
                     nLast = (cTime.Year % 100) * 10000 + cTime.Month * 100 + cTime.Day;
                     nLast = nLast * 100 + 12;
                 }
-                else if (DateTime.Now.Hour >= 12)
+                else if (dateTime.Hour >= 12)
                 {
                     nLast = nLast * 100 + 18;
                 }
