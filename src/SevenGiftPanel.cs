@@ -489,8 +489,16 @@ class SevenGiftPanel : ComponentBase
         tempItemCtrl.SetBtnOnClickNoneBtnAndNoneGetPath();
 
         tempItemCtrl.gameObject.SetActive(true);
-        // Star children are named "Star/1" to "Star/N". Only the first nStar are switched on here,
-        // and none are switched off.
+        // Star children are named "Star/1" to "Star/N". All are switched off first, then only the
+        // first nStar are switched on here.
+        Transform starRoot = tempItemCtrl.transform.Find("Star");
+        if (starRoot != null)
+        {
+            for (int i = 0; i < starRoot.childCount; i++)
+            {
+                starRoot.GetChild(i).gameObject.SetActive(false);
+            }
+        }
         for (int i = 1; i <= nStar; i++)
         {
             tempItemCtrl.transform.Find("Star/" + i.ToString()).gameObject.SetActive(true);
