@@ -202,7 +202,7 @@ namespace Shark
 			{
 				// The mission row decides whether mount and fly path are allowed; a missing row
 				// means no walk starts.
-				GotoPickupGroupPoint(endPoint, missionData.IsUseMount, missionData.IsUseFlyPath, vObjGroupPoint);
+				GotoPickupGroupPoint(endPoint, missionData.IsUseFlyPath, missionData.IsUseMount, vObjGroupPoint);
 			}
 		}
 
@@ -368,7 +368,7 @@ namespace Shark
             GenerateOrderObj( nGroupPointId, count );
 
             // 自动巡路找到第一个采集点
-            FindNextGroupPoint( isUseFlyPath, isUseMount );
+            FindNextGroupPoint( isUseMount, isUseFlyPath );
         }
 
         /// <summary>
