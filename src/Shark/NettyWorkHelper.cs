@@ -102,11 +102,15 @@ namespace Shark
         public void ReceiveMessage()
         {
             var stream = tcpClient.GetStream();
-            var reader = new StreamReader(stream);
-            var line = reader.ReadToEnd();
+            var data = new byte[1024000];
+            int len = 0;
+            int n;
+            while (len < data.Length && (n = stream.Read(data, len, data.Length - len)) > 0)
+            {
+                len += n;
+            }
 
-            object obj = ProtoNetSerializeHelper.Decode(new byte[1024000], line.Length);
-            reader.Close();
+            object obj = ProtoNetSerializeHelper.Decode(data, len);
             NetWorkHelper.Instance.m_ActProcessData(obj);
         }
 
