@@ -62,13 +62,13 @@ namespace Shark
                 // 2024-03-09 14:00 gives 24030918.
                 case ERefreshType.EAnniversarySigned:
                     curTime = now.Year % 100 * 10000 + now.Month * 100 + now.Day;
-                    if (DateTime.Now.Hour >= 18)
+                    if (now.Hour >= 18)
                     {
                         var nextDate = now.AddDays(1);
                         curTime = nextDate.Year % 100 * 10000 + nextDate.Month * 100 + nextDate.Day;
                         curTime = curTime * 100 + 12;
                     }
-                    else if (DateTime.Now.Hour >= 12)
+                    else if (now.Hour >= 12)
                     {
                         curTime = curTime * 100 + 18;
                     }
