@@ -649,7 +649,7 @@ public class ShenMoJiangYuLogic : ComponentBase
                 if (tempNameTrans != null)
                 {
                     tempLabel = tempNameTrans.GetComponent<UILabel>();
-                    UIManager.SetLabel(tempLabel, tempName + "Lv." + tempAttrData.Level);
+                    UIManager.SetLabel(tempLabel, tempName + (tempAttrData != null ? "Lv." + tempAttrData.Level : ""));
                 }
             }
         }
@@ -688,7 +688,7 @@ public class ShenMoJiangYuLogic : ComponentBase
                 if (tempNameTrans != null)
                 {
                     tempLabel = tempNameTrans.GetComponent<UILabel>();
-                    UIManager.SetLabel(tempLabel, tempName + "Lv." + tempAttrData.Level);
+                    UIManager.SetLabel(tempLabel, tempName + (tempAttrData != null ? "Lv." + tempAttrData.Level : ""));
                 }
             }
         }
@@ -773,10 +773,10 @@ public class ShenMoJiangYuLogic : ComponentBase
                 Tab_WorldBoss tempData = DataInstance<Tab_WorldBoss>.Instance.GetDataById(bossId);
                 if (tempData != null)
                 {
-                    // The label sits under "Normal/CountDown", so its parent is that "Normal" node
-                    // and not the unit root. ResetUnit looks up children relative to whatever it
-                    // is given.
-                    ResetUnit(countLabel.transform.parent, tempData);
+                    // The label sits on the "Normal/CountDown" node, so its parent is "Normal" and
+                    // the unit root is one level above that. ResetUnit looks up children relative
+                    // to whatever it is given.
+                    ResetUnit(countLabel.transform.parent.parent, tempData);
                 }
             }
             else
