@@ -74,6 +74,8 @@ public class ShenPuTreasurePanel : ComponentBase
 
     private bool IsStop = false;            //奖品是否预取
 
+    private bool m_IsEnabled = false;       //事件是否已注册
+
     private int m_TreasureValueInt = 0;     //珍宝值
     private DateTime vThisEndTime;          //当前cd结束时间
     #endregion
@@ -156,8 +158,8 @@ void InitInspector()
 
     /// <summary>
     /// The order matters: the fields must be set before OnEnable and Init touch the labels and
-    /// sliders, and OnEnable is called here as well as when the object is enabled, which registers
-    /// the handlers again.
+    /// sliders, and OnEnable is called here as well as when the object is enabled, which would register
+    /// the handlers again unless OnEnable skips a call made while the panel is already enabled.
     /// </summary>
     public override void Awake()
     {
@@ -180,6 +182,8 @@ void InitInspector()
 
     public override void OnEnable()
     {
+        if (m_IsEnabled) return;
+        m_IsEnabled = true;
         CEventManager.Instance.FireEvent(EEventType.Event_CheckAllRedPoint, (Action)null);
         CEventManager.Instance.RegisterEvent<int, int>(EEventType.Event_ShowHunJiangXunBaoItem, PlayItemEffect);
 
@@ -197,6 +201,7 @@ void InitInspector()
 
     public override void OnDisable()
     {
+        m_IsEnabled = false;
         CEventManager.Instance.UnRegisterEvent<int, int>(EEventType.Event_ShowHunJiangXunBaoItem, PlayItemEffect);
         CEventManager.Instance.UnRegisterEvent<List<CItem>, int, int, int>(EEventType.Event_ShowTreasureShowPanel, ShowTreasureShowPanel);
         CEventManager.Instance.UnRegisterEvent(EEventType.Event_UpdateTreasureValue, SetXunBaoValue);
