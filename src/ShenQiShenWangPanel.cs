@@ -54,6 +54,7 @@ public class ShenQiShenWangPanel : ComponentBase
         m_SignObj = lstGameObj[1];
         m_LevelObj = lstGameObj[2];
         m_ShenQiRenZhuObj = lstGameObj[3];
+        m_ShenQiRenZhuPanelScript = CheckAndAddComp<ShenQiRenZhuPanel>(m_ShenQiRenZhuObj);
         m_KaiFuJiZiObj = lstGameObj[4];
         m_OnLineObj = lstGameObj[5];
         m_CDKObj = lstGameObj[6];
@@ -98,8 +99,8 @@ public class ShenQiShenWangPanel : ComponentBase
     {
         CloseAllTabAndPanel();
         OpenRenZhuPanel();
-        // m_ShenQiRenZhuPanelScript is never assigned in this class, so this call depends on it
-        // being set before any tab click.
+        // m_ShenQiRenZhuPanelScript is taken from m_ShenQiRenZhuObj in InitInspector before any
+        // tab click.
         m_ShenQiRenZhuPanelScript.SwitchTag(0);
     }
 
@@ -304,28 +305,28 @@ public class ShenQiShenWangPanel : ComponentBase
     /// </summary>
     public void CheckAllKaiQi()
     {
-        if (!IsOpenKaiFuJiZi())
+        if (!IsOpenKaiFuJiZi() && m_KaiFuJiZiTag != null)
         {
             m_KaiFuJiZiTag.SetActive(false);
         }
-        if (!IsOpenOnLine())
+        if (!IsOpenOnLine() && m_OnLineTag != null)
         {
             m_OnLineTag.SetActive(false);
         }
-        if (!IsOpenLevel())
+        if (!IsOpenLevel() && m_LevelTag != null)
         {
             m_LevelTag.SetActive(false);
         }
-        if (!IsOppoChannel())
+        if (!IsOppoChannel() && m_OppoTag != null)
         {
             m_OppoTag.SetActive(false);
         }
         // When the iOS review check is true, the CDK tab is hidden no matter what the server
         // config says.
-        if (Utils.IsIosPingShen())            m_CDKTag.SetActive(false);   //待过审
+        if (Utils.IsIosPingShen() && m_CDKTag != null)            m_CDKTag.SetActive(false);   //待过审
         else
         {
-            if (vConfig.ISCanShowCDk == 0)
+            if (m_CDKTag != null && vConfig.ISCanShowCDk == 0)
             {
                 m_CDKTag.SetActive(false);
             }
