@@ -410,9 +410,9 @@ public class ShenShouData
                 nValue += vEquip.AttrValueList[j] * Shark.DataInstance<Shark.Tab_AttrPowerBase>.Instance.GetDataById(nAttrId).Ratio;
             }
 
-            // This looks up the level-up row by the item id itself, not by Component * 1000 +
-            // Level as the other methods here do.
-            Shark.Tab_ShenShouEquipLevelUp vLevelUp = Shark.DataInstance<Shark.Tab_ShenShouEquipLevelUp>.Instance.GetDataById(vItem.Id);
+            // This looks up the level-up row by Component * 1000 + Level, as the other methods
+            // here do.
+            Shark.Tab_ShenShouEquipLevelUp vLevelUp = Shark.DataInstance<Shark.Tab_ShenShouEquipLevelUp>.Instance.GetDataById(vEquip.Component * 1000 + vItem.Level);
             if (vLevelUp != null)
             {
                 for (int j = 0; j < vLevelUp.AttrIdList.Count; j++)
@@ -470,7 +470,7 @@ public class ShenShouData
                 nValue += vEquip.AttrValueList[j];
             }
 
-            Shark.Tab_ShenShouEquipLevelUp vLevelUp = Shark.DataInstance<Shark.Tab_ShenShouEquipLevelUp>.Instance.GetDataById(vItem.Id);
+            Shark.Tab_ShenShouEquipLevelUp vLevelUp = Shark.DataInstance<Shark.Tab_ShenShouEquipLevelUp>.Instance.GetDataById(vEquip.Component * 1000 + vItem.Level);
             if (vLevelUp != null)
             {
                 for (int j = 0; j < vLevelUp.AttrIdList.Count; j++)
