@@ -317,7 +317,7 @@ public class ShenShouEquipUILogic : ComponentBase
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
 		this.SetSelectAll(!this.IsSelectAll);
-		this.ResetEquipPanel();
+		this.ResetBagList();
 	}
 
 	private void SetSelectAll(bool bSelect)
@@ -784,6 +784,10 @@ public class ShenShouEquipUILogic : ComponentBase
 					this.DecomposeList.Add(smdshenShouItem2);
 					shenShouItemCtrl.SetSelect(true);
 				}
+				else
+				{
+					shenShouItemCtrl.SetSelect(false);
+				}
 			}
 			// Clearing the UIButton's own onClick leaves the UIEventListener handler as the only
 			// click action.
@@ -893,7 +897,10 @@ public class ShenShouEquipUILogic : ComponentBase
 		{
 			this.MoneyCost = num;
 			UIManager.SetLabel(this.DoubleLabel, this.MoneyCost.ToString());
-			// Only the visible button's enabled state is updated.
+		}
+		// Only the visible button's enabled state is updated.
+		if (flag)
+		{
 			this.DoubleStrengthenBtn.isEnabled = (this.CurItem != null && this.ShenShouData.CanStrengthenItem(this.CurItem) && this.DecomposeList.Count > 0);
 		}
 		else
