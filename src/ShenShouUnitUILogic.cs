@@ -202,7 +202,7 @@ public class ShenShouUnitUILogic : ComponentBase
     // 正常部件
     private GameObject[] BagEquipEffectNormal = new GameObject[5];
 
-    private GameObject BagquipEffectNormalPrefab = new GameObject();
+    private GameObject BagquipEffectNormalPrefab = null;
 
     // 背包界面神兽激活特效
     private GameObject BagActiveEffect = null;
