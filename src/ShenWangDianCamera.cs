@@ -134,7 +134,7 @@ public class ShenWangDianCamera : MonoBehaviour
         factorX = 1f;
         factorXXX = 1;
         isFinish = true;
-        selectTarget = true;
+        selectTarget = false;
         factorXX = 1;
         if (m_ImageEffect != null)
             m_ImageEffect.enabled = false;
