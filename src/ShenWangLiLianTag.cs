@@ -57,8 +57,10 @@ internal class ShenWangLiLianTag : ComponentBase
     {
         m_Index = nIndex;
         m_Stage = nStage;
-        // Only one state object is ever turned on, and the others are never turned off, so a
-        // reused row can show two states at once.
+        // All state objects are turned off first, then only the one for this stage is turned on.
+        m_Opened.SetActive(false);
+        m_CanOpen.SetActive(false);
+        m_NoOpen.SetActive(false);
         switch(m_Stage)
         {
             case 1:
@@ -83,6 +85,7 @@ internal class ShenWangLiLianTag : ComponentBase
 
     void InitReward()
     {
+        ComponentTools.DestroyChildrenComponents(m_Grid.transform, this);
         Tab_ShenWangLiLian kData = DataInstance<Tab_ShenWangLiLian>.Instance.GetDataById(m_Index);
         if (kData == null)
             return;
@@ -96,8 +99,7 @@ internal class ShenWangLiLianTag : ComponentBase
             
             CItem kItem = new CItem();
             kItem.ItemId = kData.ItemIdList[i];
-            // Reward icons are added as new children on each InitTag and are not removed, so
-            // reinitializing a row adds them again.
+            // Reward icons are added as new children on each InitTag after the old ones are removed.
             GameObject kObj = NGUITools.AddChild(m_Grid.gameObject,m_ItemCtrl,false);
             UIItemCtrl script = CheckAndAddComp<UIItemCtrl>(kObj);
             script.ChangeItem(kItem);
