@@ -154,6 +154,7 @@ internal class ShenWangZhanLingItem : ComponentBase
 				m_WuShuangItem.gameObject.SetActive(false);
 				return;
 			}
+			m_WuShuangItem.gameObject.SetActive(true);
 			CItem wsItem = new CItem();
 			wsItem.ItemId = wsItemId;
         	wsItem.ItemCount = wsItemNum;
@@ -255,6 +256,7 @@ internal class ShenWangZhanLingItem : ComponentBase
 				m_ShenWangItem.gameObject.SetActive(false);
 				return;
 			}
+			m_ShenWangItem.gameObject.SetActive(true);
 			CItem swItem = new CItem();
 			swItem.ItemId = swItemId;
 			swItem.ItemCount = swItemNum;
