@@ -638,9 +638,9 @@ public class ShenYuBoss : ComponentBase
                 if (vData == null)
                     continue;
 
-                // The label's parent is the row transform that ResetUnit expects. The label is
-                // taken to sit directly under that row.
-                ResetUnit(vText.transform.parent, vData);
+                // The label's grandparent is the row transform that ResetUnit expects. The label is
+                // taken to sit under the row's Normal child.
+                ResetUnit(vText.transform.parent.parent, vData);
             }
             else
                 UIManager.SetLabel(vText, UITool.GetLeftTimeString(vRespawnTime));
