@@ -521,7 +521,7 @@ public class ShopJiFenOnlyPanel : ComponentBase
     void InitNormalInfo(List<Shark.ShopGoodsInfo> itemList)
     {
         if (mListShopInfo.Count != 0) mListShopInfo.Clear();
-        if (m_GridItem.transform.childCount != 0) NGUITools.HideChildren(m_GridItem, itemRoot01);
+        if (m_GridItem.transform.childCount != 0) NGUITools.HideChildren(m_GridItem, itemRoot02);
         if (mShopTypeId == (int)Shark.SHOPTYPE.SHOPTYPE_FLOWER)
         {
             // The flower shop only keeps goods whose hundreds digit matches the player's MenPai /
@@ -570,9 +570,9 @@ public class ShopJiFenOnlyPanel : ComponentBase
                 }
             }
         }
-        else
+        else if (m_GridItem.transform.childCount > 0)
         {
-            // The default path selects the first cell. This relies on the list being non-empty.
+            // The default path selects the first cell when the list is non-empty.
             GameObject go = m_GridItem.transform.GetChild(0).gameObject;
             OnClickNormalItem(go);
             HaveClickedBuyItem = true;
