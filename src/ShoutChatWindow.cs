@@ -127,6 +127,9 @@ public class ShoutChatWindow : ComponentBase
             if(null==data)
             {
                 LogModule.ErrorLog("Emotion Id Is Not Find !");
+                tempText = text.Substring(end+1);
+                text = text.Substring(0,start) + SPACE_STRING + text.Substring(end+1);
+                continue;
             }
 
             GameObject emotion = null;
