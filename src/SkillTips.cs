@@ -771,6 +771,10 @@ public class SkillTips : ComponentBase {
                 }
         }
 
+        if (BaseUiTips_PassiveSkillBase == null) {
+            return;
+        }
+
         // Icon
         UIManager.SetSkillIcon(m_SkillIcon, BaseUiTips_PassiveSkillBase.Icon);
 
@@ -1253,7 +1257,7 @@ public class SkillTips : ComponentBase {
             m_DescLabel1.text = StrDictionary.GetClientDictionaryString(vNextData.SkillDescId);
             m_SkillRoot2.SetActive(true);
             m_SkillDesc2.text = StrDictionary.GetClientDictionaryString(1662362) + nMaxLevel;
-            m_DescLabel2.text = StrDictionary.GetClientDictionaryString(vMaxLevelData.SkillDescId);
+            m_DescLabel2.text = StrDictionary.GetClientDictionaryString((vMaxLevelData ?? vNextData).SkillDescId);
         } else {
             if (isMaxLevel) {
                 m_IsJustOne = true;
