@@ -838,6 +838,8 @@ class SoulBossPanelUILogic : ComponentBase
         }
 
 
+        UITool.SetChildActiveFalse(nCount, SureItemList.transform);
+
         // The background height follows the number of guaranteed items, e.g. 3 items in 80 high
         // cells make 240.
         SureItemListBg.height = (int)SureItemList.cellHeight * nCount;
