@@ -96,9 +96,9 @@ public class SoulPowerCompoundPanel : ComponentBase
         {
             int itemId = cacheUiInfo / 10;
             Tab_ItemCompoundBase tabItemCom = DataInstance<Tab_ItemCompoundBase>.Instance.GetDataById(itemId);
-            // A requested item is preselected only when its compound type falls in the 900 range.
+            // A requested item is preselected only when its compound type falls in the 1200 range.
             // Any other id leaves the previous selection in place.
-            if (tabItemCom != null && tabItemCom.Type / 100 == 9)
+            if (tabItemCom != null && tabItemCom.Type / 100 == 12)
                 m_CurId = itemId;
         }
         CheckSelectItem();
@@ -251,9 +251,7 @@ public class SoulPowerCompoundPanel : ComponentBase
                     value = i;
                     continue;
                 }
-                // Passing false has no effect on the fold state, because SetComposeParentActive
-                // overrides bActive with the opposite of the ChildList's current state. Each call
-                // toggles that ChildList.
+                // Passing false collapses that ChildList, while passing true toggles it.
                 SetComposeParentActive(trans, false);
             }
         }
@@ -271,7 +269,7 @@ public class SoulPowerCompoundPanel : ComponentBase
         Transform childTrans = trans.Find("ChildList");
         if(childTrans != null)
         {
-            bTemp = !childTrans.gameObject.activeSelf;
+            bTemp = bActive && !childTrans.gameObject.activeSelf;
             childTrans.gameObject.SetActive(bTemp);
             //resetposition
             if(bTemp)
