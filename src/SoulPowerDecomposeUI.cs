@@ -152,7 +152,7 @@ public class SoulPowerDecomposeUI : ComponentBase
             }
         }
         // Preselection happens only on the first fill; later refills after a successful decompose
-        // keep the player's own choices.
+        // start with nothing selected.
         m_IsAwake = false;
         UpdateSelectMoney();
         m_Grid.Reposition();
@@ -325,9 +325,8 @@ public class SoulPowerDecomposeUI : ComponentBase
     void OnDecomposeSuccess()
     {
         GameManager.gameManager.UpAndRedPointManager.CheckSoulPowerRedPoint();
-        // Refilling the grid runs before the effects loop, which then plays on the controls still
+        // The effects loop runs before the grid is refilled, so it plays on the controls still
         // held in m_SelectList.
-        InitItemList();
         for (int i = 0; i < m_SelectList.Count; i++)
         {
             // The per-item effect plays unless the SoulPower tutorial flag is set and the item
@@ -338,6 +337,16 @@ public class SoulPowerDecomposeUI : ComponentBase
             }
             GameManager.gameManager.SoundManager.PlaySoundEffect(23051, 1f);
         }
+        for (int i = 0; i < m_SelectList.Count; i++)
+        {
+            m_SelectList[i].SetSelect(false);
+        }
+        m_SelectList.Clear();
+        m_ShowItemList.Clear();
+        List<CItem> items = SoulPowerData.GetDecomposeItemList();
+        m_ShowItemList.AddRange(items);
+        SoulPowerData.RecycleCItemLst(items);
+        InitItemList();
         EffectManager.Instance.CreateEffect("WSUIEffect/WS_ui_shenwen_06", m_EffectPoint, 0, "WS_ui_shenwen_06", 1000);
 
         TweenAlpha ta = gameObject.GetComponent<TweenAlpha>();
