@@ -196,7 +196,7 @@ public class SoulPowerMoveControl : MonoBehaviour {
 
         m_CurFloor = nCurFloor;
         m_RotateTargetY = y;
-        m_MoveDir = m_HunHuans[m_CurFloor].transform.localRotation.y % 360 > m_RotateTargetY ? (-1f) : (1f);
+        m_RotateDir = m_HunHuans[m_CurFloor].transform.localRotation.eulerAngles.y % 360 > m_RotateTargetY ? (-1f) : (1f);
 
         if (!IsStart) {
             if (OnDelMoveStart != null) {
