@@ -343,7 +343,6 @@ public class SoulPowerPanel : ComponentBase
 
     private void ShowPanel()
     {
-        SoulPowerRedPointType type = SoulPowerData.GetRedPointTypeById(m_SelectBaseId);
         if (m_IsLevelUpPanel)
         {
             ShowLevelUpPanel();
@@ -352,6 +351,7 @@ public class SoulPowerPanel : ComponentBase
         {
             ShowJieUpPanel();
         }
+        SoulPowerRedPointType type = SoulPowerData.GetRedPointTypeById(m_SelectBaseId);
         UpdateRedPoint(type);
         UpdetaSoulPointModelState();
         UpdateInfo(true);
@@ -820,7 +820,7 @@ public class SoulPowerPanel : ComponentBase
                 if (i >= mLevelUpTab.AttrIdList.Count)
                 {
                     m_LvlUpAttrObjs[i].SetActive(false);
-                    break;
+                    continue;
                 }
                 int attrValue = SoulPowerData.GetSoulPowerLevelUpAttrValue(mLevelUpTab, nLevel, i);
                 // A row is hidden when its attribute id is negative or its value is not positive;
@@ -926,7 +926,7 @@ public class SoulPowerPanel : ComponentBase
                 if (i >= mLevelUpTab.AttrIdList.Count)
                 {
                     m_LvlUpAttrObjs[i].SetActive(false);
-                    break;
+                    continue;
                 }
                 int attrValue = SoulPowerData.GetSoulPowerLevelUpAttrValue(mLevelUpTab, nLevel, i);
                 // At max level mNextLevelUpTab is null. In that case only the current value is
