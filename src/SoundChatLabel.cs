@@ -85,11 +85,11 @@ class SoundChatLabel : ComponentBase
         }
         if (lAttr.m_lstUIButton[0] != null)
         {
-            lAttr.m_lstUIButton[0].onClick.Add(new EventDelegate(OnHeadIconBtnClick));
+            EventDelegate.Add(lAttr.m_lstUIButton[0].onClick, OnHeadIconBtnClick);
         }
         if (lAttr.m_lstUIButton[1] != null)
         {
-            lAttr.m_lstUIButton[1].onClick.Add(new EventDelegate(OnSoundBtnClick));
+            EventDelegate.Add(lAttr.m_lstUIButton[1].onClick, OnSoundBtnClick);
         }
         var arrValue = lAttr.m_lstIntValue;
         // Exactly three ints mark the friend-chat layout: index 0 is the shared Y, index 1 the
