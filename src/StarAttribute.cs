@@ -72,9 +72,9 @@ public class StarAttribute : ComponentBase
             // The reached tier is taken as the row whose ID is one less than the next tier's, so
             // IDs must be consecutive in star order.
             Tab_StarAttribute newTableData = DataInstance<Tab_StarAttribute>.Instance.GetDataById(oldTableData.ID - 1);
-            // A total above the last row's StarNum means every tier is reached. The last row then
+            // A total at or above the last row's StarNum means every tier is reached. The last row then
             // becomes the current tier and there is no next one.
-            if (totalLevel > oldTableData.StarNum)
+            if (totalLevel >= oldTableData.StarNum)
             {
                 newTableData = oldTableData;
                 oldTableData = null;
