@@ -46,6 +46,7 @@ public class StarSkyUILogic : ComponentBase
     private FakeObject FakeObj = null;
     private int MenPai = -1;
     private int CurSelectId = -1;
+    private int m_DescLevelOffset = 0;
     #endregion
 
     #region Data
@@ -558,7 +559,9 @@ public class StarSkyUILogic : ComponentBase
     private void UpdateLevelUpPanel()
     {
         SetSkillDesc(CurDesc, CurSelectId, MenPai);
+        m_DescLevelOffset = 1;
         SetSkillDesc(NextDesc, CurSelectId, MenPai);
+        m_DescLevelOffset = 0;
         Tab_SkillEx tmp = DataInstance<Tab_SkillEx>.Instance.GetDataById(StarSoulData.GetSkillExId(CurSelectId, MenPai));
         if (tmp == null) return;
         int nLevelId = tmp.TheurgyUpID + StarSoulData.GetSkillLevel(tmp.SkillExID);
@@ -595,7 +598,7 @@ public class StarSkyUILogic : ComponentBase
     private void SetSkillDesc(Transform nTrans, int nId, int nMenPai)
     {
         string sSkillDesc = null;
-        int nLevel = StarSoulData.GetSkillLevel(nId, nMenPai);
+        int nLevel = StarSoulData.GetSkillLevel(nId, nMenPai) + m_DescLevelOffset;
         // A locked skill shows its unlock text instead of scaled numbers.
         if (nLevel <= 0)
         {
