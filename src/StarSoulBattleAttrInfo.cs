@@ -124,7 +124,7 @@ class StarSoulBattleAttrInfo : ComponentBase
 
         var index = 0;
         // Negative attribute ids hide the row at the current index without advancing it, so the
-        // next valid attribute writes into that same row.
+        // next valid attribute writes into that same row and shows it again.
         foreach (var key in dicWholeAttr.Keys)
         {
             if (key < 0)
@@ -135,6 +135,8 @@ class StarSoulBattleAttrInfo : ComponentBase
             else
             {
                 string attrValueTxt = UIManager.GetAttrValueTxt(dicWholeAttr[key], (EPropertyType)key);
+                attrValueArray[index].gameObject.SetActive(true);
+                attrNameArray[index].gameObject.SetActive(true);
                 UIManager.SetLabel(attrNameArray[index], UITool.GetFormatAttrName(key, true));
                 UIManager.SetLabel(attrValueArray[index], attrValueTxt);
                 index++;
