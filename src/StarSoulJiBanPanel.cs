@@ -809,7 +809,7 @@ public class StarSoulJiBanPanel : ComponentBase
 
         // The skill-level slot exists only if there is room for it. A deployed-all bond shows the
         // skill level raised by 5, the same offset SetYokeSkill uses.
-        if (nIndex < m_YokeAttrList.Length - 1)
+        if (nIndex < m_YokeAttrList.Length)
         {
             int nNextAttrEffectLevel = nLevel;
             if (bAllIn) nNextAttrEffectLevel += 5;
