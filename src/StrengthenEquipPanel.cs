@@ -394,9 +394,9 @@ public class StrengthenEquipPanel : ComponentBase
                 for (int i = 0; i < vEquipList.Count; i++)
                 {
                     int nComponent = pd.EquipPack.GetEquipComponetByGuId(vEquipList[i].ItemGuid);
-                    // Slots whose index is above the level list's count are skipped, because they
-                    // have no strengthen level to read.
-                    if (nComponent > pd.EquipStrengthenLvl.Count)
+                    // Slots whose index is at or above the level list's count are skipped, because
+                    // they have no strengthen level to read.
+                    if (nComponent >= pd.EquipStrengthenLvl.Count)
                     {
                         continue;
                     }
@@ -458,6 +458,10 @@ public class StrengthenEquipPanel : ComponentBase
                 for (int i = 0; i < vEquipList.Count; i++)
                 {
                     int nComponent = pd.EquipPack.GetEquipComponetByGuId(vEquipList[i].ItemGuid);
+                    if (nComponent >= pd.EquipStrengthenLvl.Count)
+                    {
+                        continue;
+                    }
                     Tab_EquipSlotStrengthen tabTemp = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(nComponent * 1000 + pd.EquipStrengthenLvl[nComponent]);
                     if (tabTemp != null)
                     {
@@ -715,6 +719,10 @@ public class StrengthenEquipPanel : ComponentBase
         PlayerData pd = GameManager.gameManager.PlayerDataPool;
         // nNowEquipType is the slot last shown by UpdateEquipLvl.
         Tab_EquipSlotStrengthen tab = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(nNowEquipType * 1000 + pd.EquipStrengthenLvl[nNowEquipType]);
+        if (tab == null)
+        {
+            return;
+        }
         if (IsOnclickBtn == true)
         {
             if (tab != null)
@@ -1223,7 +1231,8 @@ public class StrengthenEquipPanel : ComponentBase
     private bool CanQuickStrengthen()
     {
         bool canQuickStrengthReturn = false;
-        // Every branch breaks, so only the first tag in the grid decides the result.
+        // A slot at its top level is passed over; every other branch breaks, so the first tag
+        // with a next level decides the result.
         for (int i = 0; i < m_EquipGrid.GetChildList().Count; i++)
         {
             Tab_CommonItem tabItem = DataInstance<Tab_CommonItem>.Instance.GetDataById(EquipItem.ItemId);
@@ -1232,6 +1241,10 @@ public class StrengthenEquipPanel : ComponentBase
             int lv = GameManager.gameManager.PlayerDataPool.EquipStrengthenLvl[nComponent];
             Tab_EquipSlotStrengthen tabSlot = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(1000 * nComponent + lv);
             Tab_EquipSlotStrengthen tabSlotNext = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(1000 * nComponent + lv + 1);
+            if (tabSlot == null || tabSlotNext == null)
+            {
+                continue;
+            }
             long curMoney = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(tabSlot.MoneyType);
             if (curMoney >= tabSlotNext.MoneyNum)
             {
