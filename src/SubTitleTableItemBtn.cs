@@ -108,7 +108,7 @@ public class SubTitleTableItemBtn : ComponentBase
             UIManager.Set1stLevelUILabelColorByQuality(m_ownedNormalNameLabel, tb.Quality);
         }
         // Type 0 titles are text; every other type is shown as an image.
-        if (m_tb.Type == 0)
+        if (m_tb == null || m_tb.Type == 0)
         {
             // All four name labels copy the owned normal label's text and colour so switching
             // state never changes the visible name.
@@ -182,7 +182,7 @@ public class SubTitleTableItemBtn : ComponentBase
             {
                 m_unOwnedSelectedObj.SetActive(m_selected);
                 m_ownedSelectedObj.SetActive(!m_selected);
-                if (m_tb.Type == 0)
+                if (m_tb == null || m_tb.Type == 0)
                 {
                     m_unownedSelectedNameLabel.gameObject.SetActive(m_selected);
                     m_unownedNormalNameLabel.gameObject.SetActive(!m_selected);
