@@ -272,6 +272,10 @@ public class SuitEquipData
     /// </summary>
     public void SetFinalEquipSuitEquipData(int nIndex)
     {
+        if (GetEquipSuitEquipData(nIndex) == null)
+        {
+            return;
+        }
         PlayerData tmpPlayerData = GameManager.gameManager.PlayerDataPool;
         CItemContainer tmpEquipPack = tmpPlayerData.EquipPack;
         tmpPlayerData.OldStarCount = tmpEquipPack.GetEquipStarCount();
