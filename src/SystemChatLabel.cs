@@ -219,6 +219,10 @@ public class SystemChatLabel : ComponentBase
         if (nIndex >= 0)
         {
             int nSpaceIndex = nFullstring.Substring(nIndex + SPACE.Length).IndexOf("]");
+            if (nSpaceIndex < 0)
+            {
+                return nFullstring;
+            }
             string name = nFullstring.Substring(nIndex + SPACE.Length, nSpaceIndex);
             m_SpriteList.Add(name);
             nFullstring = nFullstring.Remove(nIndex + SPACE.Length, name.Length + 1);
