@@ -150,7 +150,7 @@ public class SystemShoutChatWindow : ComponentBase
     private void ShowHideGongGao(bool bShow)
     {
         if (!m_isOnShow) return;
-        m_Main.SetActive(false);
+        m_Main.SetActive(bShow);
     }
 
     public override void OnEnable()
