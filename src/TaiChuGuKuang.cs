@@ -583,7 +583,7 @@ public class TaiChuGuKuang : ComponentBase
                 if (data != null)
                 {
                     // The countdown label's parent is the "Normal" node, not the unit root.
-                    ResetUnit(label.transform.parent, data);
+                    ResetUnit(label.transform.parent.parent, data);
                 }
                 continue;
             }
@@ -749,10 +749,12 @@ public class TaiChuGuKuang : ComponentBase
         {
             Color = ColorManager.ItemQualityColor[5];
             string TimeString1 = ChatTool.SetTextColor(Color, StrDictionary.GetClientDictionaryString(4711));
+            UIManager.SetLabel(TuTengTimeLabel, TimeString1);
         }
         else
         {
             string TimeString = ChatTool.SetTextColor(Color, Utils.GetTimeStrByMilSec(BossData.ShenShiTuTengTimeList[CurFloorId - 1 + 3] - curServerTime));
+            UIManager.SetLabel(TuTengTimeLabel, TimeString);
         }
 
     }
