@@ -35,10 +35,15 @@ public class TeZhiFenJieUILogic : ComponentBase
     {
         public int Compare(SMDTeZhiItem x, SMDTeZhiItem y)
         {
-            // Both lookups assume the table has a row for every bag item; a missing row throws
-            // here, before the refresh can skip it.
+            // Items without a table row are sorted after all others; the refresh skips them.
             Tab_XingHunItemBase xitem = DataInstance<Tab_XingHunItemBase>.Instance.GetDataById(x.Id);
             Tab_XingHunItemBase yitem = DataInstance<Tab_XingHunItemBase>.Instance.GetDataById(y.Id);
+            if (xitem == null || yitem == null)
+            {
+                if (xitem == null && yitem == null)
+                    return 0;
+                return xitem == null ? 1 : -1;
+            }
 
             // Subtraction is used as the comparison result; this is fine for the small Quality and
             // Component values, but very large table values could overflow.
