@@ -638,7 +638,7 @@ public class TeamManager
         pMsg.InviteResult = bAgree;
         NetworkSystem.Instance.SendMessage(pMsg);
 
-        BitOperator.SetBitFlag(m_Type, cType_InviteJoinTeam, false);
+        m_Type = BitOperator.SetBitFlag(m_Type, cType_InviteJoinTeam, false);
     }
 
     public void ReturnAcceptInvite(object param)
@@ -652,7 +652,7 @@ public class TeamManager
         if (pMessage.SenderGuidSpecified)
         {
             RequestInvitePlayer(pMessage.UserGuid, pMessage.UserName);
-            BitOperator.SetBitFlag(m_Type, cType_InviteJoinTeam, false);
+            m_Type = BitOperator.SetBitFlag(m_Type, cType_InviteJoinTeam, false);
         }
         else
         {
@@ -810,7 +810,7 @@ public class TeamManager
             NGUIText.Alignment.Center, 30, -1,
             StrDictionary.GetClientDictionaryString(1672012), StrDictionary.GetClientDictionaryString(1672013));
 
-       BitOperator.SetBitFlag(m_Type, cType_InviteJoinTeam, true);
+       m_Type = BitOperator.SetBitFlag(m_Type, cType_InviteJoinTeam, true);
     }
 
     //  发送：请求队伍更换队长
@@ -892,7 +892,7 @@ public class TeamManager
         pMsg.UserGuid = lUserGuid;
         pMsg.Result = bResult;
         NetworkSystem.Instance.SendMessage(pMsg);
-        BitOperator.SetBitFlag(m_Type, cType_BecomeTeamLeader, false);
+        m_Type = BitOperator.SetBitFlag(m_Type, cType_BecomeTeamLeader, false);
     }
 
     //  发送：请求Machine Reply，队员们是否都处于同一个场景中
@@ -949,7 +949,7 @@ public class TeamManager
             NGUIText.Alignment.Center, 30, -1,
             StrDictionary.GetClientDictionaryString(1672012), StrDictionary.GetClientDictionaryString(1672013));
         
-        BitOperator.SetBitFlag(m_Type, cType_BecomeTeamLeader, true);
+        m_Type = BitOperator.SetBitFlag(m_Type, cType_BecomeTeamLeader, true);
     }
 
     //  发送：请求TeamListPanel数据
@@ -1022,7 +1022,7 @@ public class TeamManager
         pMsg.Result = false;
         NetworkSystem.Instance.SendMessage(pMsg);
 
-        BitOperator.SetBitFlag(m_Type, cType_JoinTeamShip, false);
+        m_Type = BitOperator.SetBitFlag(m_Type, cType_JoinTeamShip, false);
     }
 
     public void ShowJoinTeamShip(GC_AskBoardTeamShip vMsg)
@@ -1042,7 +1042,7 @@ public class TeamManager
             }     
         }
 
-        BitOperator.SetBitFlag(m_Type, cType_JoinTeamShip, true);
+        m_Type = BitOperator.SetBitFlag(m_Type, cType_JoinTeamShip, true);
         MessageBoxLogic.OpenOKCancelBox(StrDictionary.GetClientDictionaryString(1039), null, RequestJoinTeamShip, RequestRefuseJoinTeamShip, vMsg, vMsg,
             NGUIText.Alignment.Center, 30, -1,
             StrDictionary.GetClientDictionaryString(1672012), StrDictionary.GetClientDictionaryString(1672013));
@@ -1054,7 +1054,7 @@ public class TeamManager
         if ( !BitOperator.GetBitFlag(m_Type, (int)vType) )
             return;
 
-        BitOperator.SetBitFlag(m_Type, (int)vType, false);
+        m_Type = BitOperator.SetBitFlag(m_Type, (int)vType, false);
         UIManager.CloseUI(UIInfo.TeamInviteEntryWindow);
     }
 
