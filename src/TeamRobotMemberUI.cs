@@ -79,7 +79,7 @@ public class TeamRobotMemberUI : ComponentBase
         {
             m_RobatItem2.SetActive(true);
             int robatId1 = UnityEngine.Random.Range(platForm.MinRobotId, platForm.MaxRobotId + 1);
-            int robatId2 = UnityEngine.Random.Range(platForm.MaxRobotId, platForm.MaxRobotId + 1);
+            int robatId2 = UnityEngine.Random.Range(platForm.MinRobotId, platForm.MaxRobotId + 1);
             // When both picks collide, the second id is moved one up, or two down if that passes
             // MaxRobotId, so the two bots always have different ids. With Min 10 and Max 12, a
             // clash on 12 becomes 13 and then 11.
