@@ -44,6 +44,7 @@ public class TemporaryDonateTipPanel : ComponentBase
         mDonateType = Type;
         mToDonatePlayerGuid = toDonatePlayerId;
         mRequestPlayerName = requestName;
+        SetChooseItemStateDefualt();
 
         // If the present row is missing the list is left as it was, so stale items from an earlier
         // call may still show.
