@@ -79,6 +79,15 @@ public class TianDaoShengYuanDropBox : ComponentBase
 
         m_MiaoSuLabel.text = StrDictionary.GetClientDictionaryString(TianDaoTab.LabelStrId);
 
+        for (int c = m_Grid.transform.childCount - 1; c >= 0; c--)
+        {
+            GameObject oldChild = m_Grid.transform.GetChild(c).gameObject;
+            if (oldChild != m_Item)
+            {
+                NGUITools.Destroy(oldChild);
+            }
+        }
+
         for (int i = 0; i < RewardTab.ItemIDList.Count; i++)
         {
             if (RewardTab.ItemIDList[i] <= 0)
@@ -86,7 +95,7 @@ public class TianDaoShengYuanDropBox : ComponentBase
                 continue;
             }
 
-            // New children are added on every Init without removing earlier ones.
+            // Children from an earlier Init are removed above; one new child is added per reward.
             GameObject ChildObj = NGUITools.AddChild(m_Grid.gameObject, m_Item, false);
 
             CItem item = new CItem();
