@@ -104,7 +104,7 @@ public class TianDaoShengYuanPanel : ComponentBase
                 continue;
             }
 
-            GameObject TagObj = NGUITools.AddChild(m_Grid.gameObject, m_Tag, false);
+            GameObject TagObj = i < m_Grid.transform.childCount ? m_Grid.transform.GetChild(i).gameObject : NGUITools.AddChild(m_Grid.gameObject, m_Tag, false);
 
             TianDaoShengYuanTag ChildTag = this.CheckAndAddComp<TianDaoShengYuanTag>(TagObj);
 
@@ -161,6 +161,7 @@ public class TianDaoShengYuanPanel : ComponentBase
             }
 
             ChildTag.Init(info.ID, nStage);
+            ChildTag.SetActiveBg(false);
         }
 
         m_Grid.Reposition();

@@ -144,6 +144,11 @@ public class TianDaoShengYuanTag : ComponentBase
             // An Id of 0 or less reaches this branch and indexes below zero.
             number = list[Id - 1].PlayerGuid.Count;
         }
+        // A reused card shows every seat again first, so a smaller count than before hides fewer.
+        for (int index = 0; index < m_Sprite.Count; index++)
+        {
+            m_Sprite[index].SetActive(true);
+        }
         // m_Sprite holds five entries, so a player count above five runs past its end.
         for (int index = 0; index < number; index++)
         {
