@@ -100,6 +100,12 @@ public class TianDaoShengYuanRank : ComponentBase
                 continue;
             }
             Transform trans = m_GameObjectList[i].transform.Find("Grid/");
+            for (int k = 0; k < 2; k++)
+            {
+                Transform slot = trans.Find(k.ToString());
+                if (slot != null)
+                    slot.gameObject.SetActive(false);
+            }
             for (int j = 0; j < rankReward.ItemIDList.Count; j++)
             {
                 if (rankReward.ItemIDList[j] <= 0)
