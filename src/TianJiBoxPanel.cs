@@ -430,6 +430,7 @@ public class TianJiBoxPanel : ComponentBase
         SetResetBtnState();
         SetRefreshBtnState();
         UpdateItemList(temp_StepIndex);
+        SetConfirmItem();
         m_ResetPanel.SetActive(false);
         m_ConfirmPanel.SetActive(false);
         m_OptionPanel.SetRootObjActive(false);
