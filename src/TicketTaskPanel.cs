@@ -376,11 +376,11 @@ public class TicketTaskPanel : ComponentBase
 
     public void OnEvent_BlackCard_GetTaskRewards(int id)
     {
-        // The tab check uses Tab_LotteryMission.Type for this id, not the BlackCardTick ClassID
+        // The tab check uses the BlackCardTick ClassID for this id, the same field
         // that was used to build the list.
-        Tab_LotteryMission cell = DataInstance<Tab_LotteryMission>.Instance.GetDataById(id);
+        Tab_BlackCardTick cell = DataInstance<Tab_BlackCardTick>.Instance.GetDataById(id);
 
-        if (cell.Type == m_CurTabIndex)
+        if (cell != null && cell.ClassID == m_CurTabIndex)
         {
             TicketTaskItem card;
             if (m_ItemList.TryGetValue(id, out card))
