@@ -43,6 +43,7 @@ public class TimerManager
         cTimer.delayTimeOrFrame = delayOnceTime;
         cTimer.cachedelayTimeOrFrame = delayOnceTime;
         cTimer.loopCount = loopCount;
+        cTimer.curCount = 0;
         if (isFrame == true)
             cTimer.timerType = timerType.FRAME;
         else
@@ -155,9 +156,8 @@ public class TimerManager
             // countdown.
             if (nowTimer.delayStartTimeOrFrame > 0)
             {
-                // Subtracts seconds even for frame timers, so their start delay is measured in
-                // time.
-                nowTimer.delayStartTimeOrFrame -= delataTime;
+                // Subtracts seconds for time-based timers and one per frame for frame timers.
+                nowTimer.delayStartTimeOrFrame -= nowTimer.timerType == timerType.FRAME ? 1f : delataTime;
                 if (nowTimer.delayStartTimeOrFrame > 0)
                     continue;
             }
