@@ -79,12 +79,13 @@ internal class TipGotoWorldBossUILogic : ComponentBase
     private void InitPanel(WorldBossData.PositionData data)
     {
         vData = data;
+        Del = null;
         ShowEnterCopyScenePanel();
     }
 
     /// <summary>
-    /// Once set, Del is never cleared, so after a delegate open the OK button keeps resetting scene
-    /// points instead of entering the boss scene.
+    /// Sets Del so the OK button resets a scene point instead of entering the boss scene; a normal
+    /// open through InitPanel clears it again.
     /// </summary>
     private void InitPanelWithDel(int nId)
     {
