@@ -79,8 +79,8 @@ public class TipQiYuanMission : ComponentBase
     }
 
     /// <summary>
-    /// Refreshes existing rows in place by index; it creates none, so a list longer than the grid's
-    /// children makes GetChild throw.
+    /// Refreshes existing rows in place by index and adds rows for missions beyond the grid's
+    /// children.
     /// </summary>
     void UpdateMissioList()
     {
@@ -92,8 +92,11 @@ public class TipQiYuanMission : ComponentBase
                 for (int i = 0; i < data.Count; i++)
                 {
                     // Child i is assumed to hold mission i, as built in InitMissinListAfterGet.
+                    if (i >= m_MissionGrid.transform.childCount)
+                        NGUITools.AddChild(m_MissionGrid.gameObject, m_MissionItemObj);
                     this.CheckAndAddComp<QiYuanMissionItem>(m_MissionGrid.transform.GetChild(i).gameObject).InitItem(data[i]);
                 }
+                m_MissionGrid.Reposition();
             }
         }
     }
