@@ -162,7 +162,7 @@ public class TipShengLingSkillItem : ComponentBase
 
             m_SkillRoot2.SetActive(true);
             m_SkillDesc2.text = StrDictionary.GetClientDictionaryString(1662362) + nMaxLevel;
-            m_DescLabel2.text = StrDictionary.GetClientDictionaryString(kNextData.SkillDescId);
+            m_DescLabel2.text = StrDictionary.GetClientDictionaryString((kNextData != null ? kNextData : kData).SkillDescId);
         }
         else
         {
