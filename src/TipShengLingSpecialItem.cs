@@ -50,9 +50,10 @@ public class TipShengLingSpecialItem : ComponentBase
         // Slot count is fixed by the prefab. Entries beyond the child count are dropped.
         for (int i = 0; i < m_SkillGrid.transform.childCount; i++)
         {
-            Transform ChildTransform = m_SkillGrid.GetChild(i);
+            Transform ChildTransform = m_SkillGrid.transform.GetChild(i);
             if (i < kList.Count)
             {
+                ChildTransform.gameObject.SetActive(true);
                 Tab_ShengLingLevelUp kData = DataInstance<Tab_ShengLingLevelUp>.Instance.GetDataById(kList[i]);
                 if (kData == null)
                 {
