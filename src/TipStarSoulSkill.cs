@@ -82,6 +82,8 @@ public class TipStarSoulSkill : ComponentBase
 
 		Tab_PassiveSkillBase replacedata = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(ttss.ReplacePassiveSkillId);
 		Tab_PassiveSkillBase invaliddata = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(ttss.InvalidPassiveSkillId);
+		CDTime.gameObject.SetActive(true);
+		Level.gameObject.SetActive(false);
 		UIManager.SetSkillIcon(Icon, data.Icon);
 		// 设置技能名称
 		UIManager.SetLabel(Name, data.Name);
@@ -148,6 +150,8 @@ public class TipStarSoulSkill : ComponentBase
 		UIManager.SetLabel(Name, data2.Name);
 		// 设置CD时间
 		UIManager.SetLabel(CDTime, Mathf.Max(0, GetCoolDownTime(data2.CoolDownTime)) + Utils.Second);
+		CDTime.gameObject.SetActive(true);
+		Level.gameObject.SetActive(false);
 		// 设置技能描述
 		UIManager.SetLabel(SkillDesc, StrDictionary.GetClientDictionaryString(data2.SkillDescId));
 		// 设置技能替换
@@ -173,6 +177,8 @@ public class TipStarSoulSkill : ComponentBase
 		Tab_PassiveSkillBase data = DataInstance<Tab_PassiveSkillBase>.Instance.GetDataById(nId);
 		if (data == null)
 			return;
+		CDTime.gameObject.SetActive(true);
+		Level.gameObject.SetActive(false);
 
 		UIManager.SetSkillIcon(Icon, data.Icon);
 		// 设置技能名称
@@ -217,7 +223,8 @@ public class TipStarSoulSkill : ComponentBase
 		UnLockDesc.gameObject.SetActive(false);
 		//设置技能cd
 		CDTime.gameObject.SetActive(false);
-		// CDTime is hidden here and in InitShenShouSkill, and no handler turns it back on.
+		Level.gameObject.SetActive(false);
+		// CDTime is hidden here and in InitShenShouSkill; the other handlers turn it back on.
 		UpdatePosition(bIsRight, pos);
 		m_ButtonGo = go;
     }
@@ -236,12 +243,13 @@ public class TipStarSoulSkill : ComponentBase
 		// 设置技能名称
 		UIManager.SetLabel(Name, data2.Name);
 		CDTime.gameObject.SetActive(false);
-		// Level is turned on here but never hidden by the other handlers.
+		// Level is turned on here and hidden by the other handlers.
 		Level.gameObject.SetActive(true);
 		UIManager.SetLabel(Level, data.Level.ToString());
 		// 设置技能被动描述
 		UIManager.SetLabel(SkillDesc, StrDictionary.GetClientDictionaryString(data2.SkillDescId));
 		// 设置技能描述
+		ReplaceDesc.gameObject.SetActive(true);
 		UIManager.SetLabel(ReplaceDesc, StrDictionary.GetClientDictionaryString(data.SkillDescId));
 		// 设置技能解锁
 		UnLockDesc.gameObject.SetActive(false);
