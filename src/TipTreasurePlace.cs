@@ -59,8 +59,9 @@ public class TipTreasurePlace : ComponentBase
             // layout is used; otherwise the player must choose one of the two.
             if (SYHBonusByState.ItemIDList[1] == -1)
             {
-                // Neither layout root is hidden again here, so the one shown last stays active
-                // unless something else turns it off.
+                // Each layout hides the other layout root, so only the one for this box stays
+                // active.
+                m_TwoObj.SetActive(false);
                 m_OneObj.SetActive(true);
                 CItem item = new CItem();
                 item.ItemId = SYHBonusByState.ItemIDList[0];
@@ -72,6 +73,7 @@ public class TipTreasurePlace : ComponentBase
             }
             else
             {
+                m_OneObj.SetActive(false);
                 m_TwoObj.SetActive(true);
                 CItem item = new CItem();
                 item.ItemId = SYHBonusByState.ItemIDList[0];
