@@ -190,10 +190,13 @@ public class TowerNormalWinPanel : CopyEndBasePanel
                 Tab_CommonItem vCom =
                         DataInstance<Tab_CommonItem>.Instance.GetDataById(m_rewardItemId[i]);
                 // An unknown item or a missing grid skips the entry with no delay. If the last
-                // entry is skipped, CheckLastBossLevel is never called and the buttons never
-                // appear.
+                // entry is skipped, the chain still moves on to CheckLastBossLevel.
                 if (vCom == null || m_grid == null)
                 {
+                    if (i == m_rewardItemId.Count - 1)
+                    {
+                        CheckLastBossLevel();
+                    }
                     continue;
                 }
                 GameObject vObj =
