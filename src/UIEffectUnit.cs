@@ -101,9 +101,18 @@ class UIEffectUnit
         {
             if (fTimeNow > m_fDelayTime)
             {
-                // When the parent is gone, the unit keeps waiting and never starts. Its expiry is
-                // not checked until it has started.
-                if (null != m_objToAttach)
+                // When the parent is gone, the unit never starts; its object is destroyed and the
+                // unit removed once its expiry passes.
+                if (null == m_objToAttach)
+                {
+                    if (fTimeNow > m_fDeleteTime)
+                    {
+                        if (null != m_objEffect)
+                            GameObject.DestroyImmediate(m_objEffect);
+                        vManager.RemoveEffect(this);
+                    }
+                }
+                else
                 {
                     m_objEffect.transform.parent = m_objToAttach.transform;
                     m_objEffect.transform.localScale = Vector3.one;
