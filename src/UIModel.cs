@@ -206,6 +206,8 @@ public class UIModel : ComponentBase
         // param2 is the TipsPreviewType given when the load was queued. Casting null here would
         // throw, so the task must carry it.
         TipsPreviewType nType = (TipsPreviewType)param2;
+        if (instRes == null)
+            return;
         m_ModelObj = instRes;
         CombineSmrMgr combineSmrMgr = this.CheckAndAddComp<CombineSmrMgr>(instRes, true);
         combineSmrMgr.ObjType = GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER;
@@ -310,6 +312,8 @@ public class UIModel : ComponentBase
     public void OnLoadParnerOver(string strPath, GameObject instRes, object param1 = null, object param2 = null, object param3 = null)
     {
         TipsPreviewType nType = (TipsPreviewType)param2;
+        if (instRes == null)
+            return;
         m_ModelObj = instRes;
         CombineSmrMgr combineSmrMgr = this.CheckAndAddComp<CombineSmrMgr>(instRes, true);
         combineSmrMgr.ObjType = GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER;
