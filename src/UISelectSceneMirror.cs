@@ -137,7 +137,7 @@ public class UISelectSceneMirror : ComponentBase
 
     public void OnClickClose()
     {
-        UIManager.CloseUI(UIInfo.SelectChanelPanel);
+        UIManager.CloseUI(UIInfo.SelectSceneMirror);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
     }
 
