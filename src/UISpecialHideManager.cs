@@ -52,13 +52,14 @@ public class UISpecialHideManager
 
     IEnumerator UIActiceEffect()
     {
+        Tab_UISpecialHide data = m_Data;
         UIManager.CloseMainUI(m_Data.HideTime);
         // ShowStartTime is in milliseconds. Example: 1500 waits 1.5 s.
         yield return new WaitForSeconds(m_Data.ShowStartTime/1000.0f);
         //  还需要判断是否有弹窗
         if (!UIManager.IsHavePopUI())
         {
-            UIManager.ShowMainUI(m_Data.ShowTime);
+            UIManager.ShowMainUI(data.ShowTime);
         }
         m_Data = null;
     }
