@@ -32,6 +32,7 @@ public partial class UpAndRedPointManager
     public List<int> m_OtherRedPointList;
 
     private int nCheckCollectSuit;
+    private int nCheckCollectSuitCount;
     public UpAndRedPointManager()
     {
         m_UpAndRedPointList = new List<int>();
@@ -240,7 +241,7 @@ public partial class UpAndRedPointManager
             // refresh.
             if (UpdateIdx < updatelst.Count) 
             {
-                var updater = updatelst[UpdateIdx];
+                var updater = updatelst[UpdateIdx++];
                 if (updater.needUpdate)
                 {
                     // A frameMode of 0 means the check finishes in one call. A frameMode of 1
@@ -264,7 +265,6 @@ public partial class UpAndRedPointManager
                         updater.frameMode = 2;
                     }
                 }
-                UpdateIdx++;
             }
            
             if(frameIngLst.Count>0)
@@ -755,6 +755,8 @@ public partial class UpAndRedPointManager
     }
 
     private int nCheckEquipTunShi = 0;
+    private int nTunShiItemCount = 0;
+    private long nTunShiVal = 0;
     /// <summary>
     /// 装备吞噬
     /// 优先级：吞噬积分>=60000>30件蓝装及以上>不红点
@@ -775,12 +777,17 @@ public partial class UpAndRedPointManager
         int itemCount = 0;  //蓝色可吞噬装备数量
         long tunshiVal = 0;
        
-        // Dividing the cursor by the item count leaves 0 for any cursor smaller than the pack, so
-        // the scan starts from the first item.
-        int curIdx = nCheckEquipTunShi = nCheckEquipTunShi/ vItems.Count;
+        // The cursor wraps at the item count, so a pack that shrank since the last call still
+        // starts inside it. A scan that starts at the first item clears the running totals.
+        int curIdx = nCheckEquipTunShi = nCheckEquipTunShi % vItems.Count;
+        if (curIdx == 0)
+        {
+            nTunShiItemCount = 0;
+            nTunShiVal = 0;
+        }
         // Each call scans about a thirtieth of the pack. For example, 90 items gives 3 per call.
-        // With fewer than 30 items, num is 0 and the loop body never runs.
-        int num = vItems.Count/(30);
+        // With fewer than 30 items, one item is scanned per call.
+        int num = Mathf.Max(1, vItems.Count/(30));
         for (int i = curIdx; i < vItems.Count&&i< nCheckEquipTunShi+ num; i++)
         {
             CItem vItemData = vItems[i];
@@ -788,7 +795,7 @@ public partial class UpAndRedPointManager
             {
                 continue;
             }
-            if (vItemData.m_vItemInfo == null && vItemData.GetCommonItemTab == null)
+            if (vItemData.m_vItemInfo == null)
                 continue;
 
             if (vItemData.m_vItemInfo.ClassID == (int)EItemType.EIT_EquipTunShi)
@@ -800,21 +807,29 @@ public partial class UpAndRedPointManager
                 itemCount++;
             }
         }
+        nTunShiItemCount += itemCount;
+        nTunShiVal += tunshiVal;
+        nCheckEquipTunShi += num;
+        if (nCheckEquipTunShi >= vItems.Count)
+        {
+            nCheckEquipTunShi = 0;
+        }
         // Either total consumable value of at least 60000, or more than 30 qualifying
-        // blue-or-better equipment items, shows the badge. Both totals cover only the slice
-        // scanned in this call.
-        bool vIsCanTunshi = tunshiVal >= 60_000 || itemCount > 30;
+        // blue-or-better equipment items, shows the badge. Both totals cover the items scanned
+        // so far in this run; the badge is removed only once the whole pack has been scanned.
+        bool vIsCanTunshi = nTunShiVal >= 60_000 || nTunShiItemCount > 30;
         if (vIsCanTunshi)
         {
+            nCheckEquipTunShi = 0;
             AddUpAndRedPoint(EUpAndRedPointType.Type_EquipTunShi);
         }
-        else
+        else if (nCheckEquipTunShi == 0)
         {
             DelUpAndRedPoint(EUpAndRedPointType.Type_EquipTunShi);
         }
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateBottomMenuRedPoint);
-        // A true return ends the multi-frame run. Because the cursor is always 0 here, this always
-        // returns true after a single call.
+        // A true return ends the multi-frame run, once the badge is shown or the whole pack has
+        // been scanned.
         return vIsCanTunshi|| nCheckEquipTunShi==0;
     }
 

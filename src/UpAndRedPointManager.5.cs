@@ -44,7 +44,7 @@ public partial class UpAndRedPointManager
         // Advances the start index on every call, so repeated calls walk through the suit list in
         // slices instead of scanning it all at once. Example: with 60 suits and a counter of 61,
         // the scan starts at suit 1.
-        nCheckCollectSuit = (nCheckChangeEquip++) % suits.Count;
+        nCheckCollectSuit = (nCheckCollectSuitCount++) % suits.Count;
         // Each call looks at suits.Count/30 entries, stopping early at the end of the list. With
         // fewer than 30 suits the window is zero wide and no suit is looked at.
         for (int i = nCheckCollectSuit; i < suits.Count && i < (nCheckCollectSuit + (suits.Count/30)); ++i)

@@ -75,11 +75,11 @@ public partial class UpAndRedPointManager
 		if (bagList.Count <= 0)return true;
 
 		int iNum = 0;
-		// The start index is nCheckChangeEquip divided by the bag count, and that quotient is
-		// written back into the field before the scan. Each call then checks at most Count / 30
-		// items from there. For example, 90 items gives a window of 3, and fewer than 30 items
-		// gives an empty window.
-		for (int j = (nCheckChangeEquip /= bagList.Count), iCount = bagList.Count / 30; j < bagList.Count && j < nCheckChangeEquip + iCount; j++)
+		// The start index wraps at the bag count. Each call then checks Count / 30 items from
+		// there, at least one. For example, 90 items gives a window of 3, and fewer than 30 items
+		// a window of 1.
+		int iCount = Mathf.Max(1, bagList.Count / 30);
+		for (int j = (nCheckChangeEquip %= bagList.Count); j < bagList.Count && j < nCheckChangeEquip + iCount; j++)
 		{
 			CItem item = bagList[j];
 			if (item.IsEquipMent())
@@ -91,17 +91,22 @@ public partial class UpAndRedPointManager
 				}
 			}
 		}
+		nCheckChangeEquip += iCount;
+		if (nCheckChangeEquip >= bagList.Count)
+		{
+			nCheckChangeEquip = 0;
+		}
 		if (iNum > 0)
 		{
+			nCheckChangeEquip = 0;
 			AddUpAndRedPoint(EUpAndRedPointType.Type_ChangeEquip);
 		}
-		else
+		else if (nCheckChangeEquip == 0)
 		{
 			DelUpAndRedPoint(EUpAndRedPointType.Type_ChangeEquip);
 		}
 
-		// Reports true when a better item was found in this window, or when the stored start index
-		// is zero.
+		// Reports true when a better item was found, or when the whole bag has been checked.
 		return iNum > 0 || nCheckChangeEquip == 0;
 	}
 	
