@@ -99,8 +99,12 @@ public partial class UpAndRedPointManager
 
 	public void UpdateEquipRedPoint()
 	{
-		// This only ever adds the equip badge and never clears it.
-		this.AddOtherRedPoint(ETopLeftRedPointType.Type_Equip);
+		// The equip badge is raised while something can be strengthened or recast. It is cleared
+		// by CheckEquipRedPoint, which also weighs inlay, fusion and the other equip checks.
+		if (this.IsStrengthenRedPoint() || this.IsXiLianRedPoint())
+		{
+			this.AddOtherRedPoint(ETopLeftRedPointType.Type_Equip);
+		}
 	}
 
 	public bool IsStrengthenRedPoint()
