@@ -902,6 +902,10 @@ public class UpdateUILogic : MonoBehaviour
                         // failed or interrupted unzip leaves the old local version and the next
                         // version check sees the update as still needed. File.Move throws if the
                         // target already exists.
+                        if (File.Exists(PathConfig.Instance.LocalVersionFilePath))
+                        {
+                            File.Delete(PathConfig.Instance.LocalVersionFilePath);
+                        }
                         File.Move(PathConfig.Instance.PersistenPath + PathConfig.Instance.VersionFileName, PathConfig.Instance.LocalVersionFilePath);
                         if (File.Exists(PathConfig.Instance.DownLoadCachePath + PathConfig.Instance.BatchPatch))
                         {
@@ -934,9 +938,9 @@ public class UpdateUILogic : MonoBehaviour
         using (UnityWebRequest verRequest = UnityWebRequest.Get(URLConfig.Instance.GetVersionInfoURL()))
         {
             yield return verRequest.SendWebRequest();
-            // Only HTTP errors retry here. Network errors pass through and are then parsed as
-            // text. Each retry starts a new coroutine with no delay or limit.
-            if (verRequest.isHttpError)
+            // HTTP and network errors retry here. Each retry starts a new coroutine with no delay
+            // or limit.
+            if (!string.IsNullOrEmpty(verRequest.error) || verRequest.isHttpError)
             {
                 OutLog.Log(123, new object[] { "### get remote version info error. \nurl:" + verRequest.url + ",\n " + verRequest.error });
                 StartCoroutine(DownloadDepInfo());
