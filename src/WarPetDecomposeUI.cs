@@ -297,6 +297,7 @@ public class WarPetDecomposeUI : ComponentBase
         // count.
         bool bSelectAll = m_SelectList.Count >= m_ShowItemList.Count ? true : false;
         m_CheckSprit.SetActive(bSelectAll);
+        bSeletBtnAll = bSelectAll;
         UpdateSelectMoney();
     }
     void ShowFrag()
