@@ -112,7 +112,7 @@ public class WarPetSkillLearnPanel : ComponentBase
                 case 1:
                     if (m_LowLevelIndex < m_LowGrid.transform.childCount)
                     {
-                        skillItem = m_LowGrid.GetChild(m_LowLevelIndex).gameObject;
+                        skillItem = m_LowGrid.transform.GetChild(m_LowLevelIndex).gameObject;
                     }
                     else
                     {
@@ -123,7 +123,7 @@ public class WarPetSkillLearnPanel : ComponentBase
                 case 2:
                     if (m_MidLevelIndex < m_MiddleGrid.transform.childCount)
                     {
-                        skillItem = m_MiddleGrid.GetChild(m_MidLevelIndex).gameObject;
+                        skillItem = m_MiddleGrid.transform.GetChild(m_MidLevelIndex).gameObject;
                     }
                     else
                     {
@@ -134,7 +134,7 @@ public class WarPetSkillLearnPanel : ComponentBase
                 case 3:
                     if (m_HighLevelIndex < m_HighGrid.transform.childCount)
                     {
-                        skillItem = m_HighGrid.GetChild(m_HighLevelIndex).gameObject;
+                        skillItem = m_HighGrid.transform.GetChild(m_HighLevelIndex).gameObject;
                     }
                     else
                     {
@@ -167,9 +167,25 @@ public class WarPetSkillLearnPanel : ComponentBase
         m_MiddleGrid.transform.parent.localPosition = new Vector3(-140F, m_LowGrid.transform.parent.localPosition.y - (float)Math.Ceiling((lowCount / 4d)) * 80 -70, 0F);
         m_HighGrid.transform.parent.localPosition = new Vector3(-140F, m_MiddleGrid.transform.parent.localPosition.y - (float)Math.Ceiling((midCount / 4d)) * 80 - 70, 0F);
 
-        // Selects the first low-quality child by default. This throws if the low grid has no
-        // children at all, and if no low skill is listed it picks a hidden leftover item.
-        OnAddSkillIconClick(m_LowGrid.transform.GetChild(0).gameObject);
+        // Selects the first listed child by default, looking at the low, middle and high grids in
+        // that order. With none listed, no skill is selected, so the learn button sends no earlier
+        // skill's id.
+        if (lowCount > 0)
+        {
+            OnAddSkillIconClick(m_LowGrid.transform.GetChild(0).gameObject);
+        }
+        else if (midCount > 0)
+        {
+            OnAddSkillIconClick(m_MiddleGrid.transform.GetChild(0).gameObject);
+        }
+        else if (m_HighLevelIndex > 0)
+        {
+            OnAddSkillIconClick(m_HighGrid.transform.GetChild(0).gameObject);
+        }
+        else
+        {
+            CurSelectSkillId = -1;
+        }
     }
 
     /// <summary>
@@ -280,15 +296,15 @@ public class WarPetSkillLearnPanel : ComponentBase
     {
         for (int i = 0; i < m_HighGrid.transform.childCount; ++i)
         {
-            m_HighGrid.GetChild(i).gameObject.SetActive(false);
+            m_HighGrid.transform.GetChild(i).gameObject.SetActive(false);
         }
         for (int i = 0; i < m_MiddleGrid.transform.childCount; ++i)
         {
-            m_MiddleGrid.GetChild(i).gameObject.SetActive(false);
+            m_MiddleGrid.transform.GetChild(i).gameObject.SetActive(false);
         }
         for (int i = 0; i < m_LowGrid.transform.childCount; ++i)
         {
-            m_LowGrid.GetChild(i).gameObject.SetActive(false);
+            m_LowGrid.transform.GetChild(i).gameObject.SetActive(false);
         }
     }
 
