@@ -25,7 +25,7 @@ public class WingSpiritBtn : ComponentBase
     int m_itemID = -1;
     int m_PetSoulID = -1;
     /// <summary>
-    /// Set to -1 here and expected to be set elsewhere to the stone being levelled, so only the
+    /// Set to the stone being levelled when this button sends the request, so only the
     /// button that sent the request plays the effect.
     /// </summary>
     int curPetSoulId = -1;
@@ -152,6 +152,7 @@ public class WingSpiritBtn : ComponentBase
             // Delays the combat power display so it updates after the upgrade lands.
             GameManager.gameManager.PlayerDataPool.CombatPowerDelayTime = 0.5f;
             GameManager.gameManager.SoundManager.PlaySoundEffect(22022, 1f);
+            curPetSoulId = m_PetSoulID;
             PetData.SendBatchUseItemMsg(m_PetSoulID, QuickUseSoulStoneType.Wing);
         }
         else 
