@@ -225,6 +225,7 @@ public class Wish : ComponentBase
             {
                 m_FreeCountLabel.gameObject.SetActive(false);
             }
+            nFreeCount = -1;
         }
     }
     /// <summary>
