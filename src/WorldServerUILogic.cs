@@ -187,6 +187,7 @@ public class WorldServerUILogic : ComponentBase
             if (nDay < 10)
                 builder.Append("0");
             builder.Append(nDay);
+            builder.Append(":");
             if (nSecond < 10)
                 builder.Append("0");
             builder.Append(nSecond);
