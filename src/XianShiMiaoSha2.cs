@@ -101,7 +101,8 @@ public class XianShiMiaoSha2 : ComponentBase
 
     public void OnShow()
     {
-        // Only the right side is filled; SetLeftInfo is not called from here.
+        // Fills the model preview on the left and the rewards and price on the right.
+        SetLeftInfo();
         SetRightInfo();
     }
 
