@@ -209,7 +209,7 @@ public class XianShiQiangGouPanel : ComponentBase
 		{
 			// Tiers with a negative id get no tag, but their index i is still used as the child
 			// name. Tag positions in the grid can therefore differ from RMBList indices, and
-			// SwitchTag highlights by grid position.
+			// SwitchTag highlights by child name.
 			if (vTab.RMBList[i] < 0)
 			{
 				continue;
@@ -223,9 +223,13 @@ public class XianShiQiangGouPanel : ComponentBase
 			child.SetActive(true);
 		}
 		m_TagGird.Reposition();
-		// Selection resets to the first tier whenever the list is rebuilt, and the contents for
+		// Selection resets to the first shown tier whenever the list is rebuilt, and the contents for
 		// that tier are requested again.
 		nIndex = 0;
+		while (nIndex < vTab.RMBList.Count - 1 && vTab.RMBList[nIndex] < 0)
+		{
+			nIndex++;
+		}
 		SwitchTag();
 	}
 
@@ -264,7 +268,7 @@ public class XianShiQiangGouPanel : ComponentBase
 		for (int i = 0; i < transform.childCount; i++)
 		{
 			Transform child = transform.GetChild(i);
-			if (nIndex == i)
+			if (child.name == nIndex.ToString())
 			{
 				child.Find("Active").gameObject.SetActive(true);
 				child.Find("UnActive").gameObject.SetActive(false);
