@@ -1167,7 +1167,7 @@ public class XianYuMainPanel : PopUIControl
         }
         else
         {
-            m_XianShiQiangGouTag.SetActive(false);
+            m_XianShiQiangGouTag.SetActive(true);
         }
         if (IsOpenTreasurePlace() == false)
         {
