@@ -489,9 +489,9 @@ public class YuanBaoInvestLogic : ComponentBase
            
        }
 
-       // Reads vRmbData.ID with no null check. It is only set while a type 4 plan is shown, so
-       // this line throws if no RMB plan has been selected yet.
-       if (!CanBuyItemByRefresh(vRmbData.ID))
+       // Reads vRmbData.ID. It is only set while a type 4 plan is shown, so this check is
+       // skipped if no RMB plan has been selected yet.
+       if (vRmbData != null && !CanBuyItemByRefresh(vRmbData.ID))
        {
            m_Type3.SetActive(true);
            m_Type2.SetActive(false);
