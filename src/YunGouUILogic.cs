@@ -308,8 +308,8 @@ public class YunGouUILogic : PopUIControl
 
     /// <summary>
     /// Day-rollover reset. It writes fixed starting values (300 remaining, period 1) instead of
-    /// waiting for the server, and reuses the existing grid children. It therefore relies on
-    /// InitBuyPanel having already created at least RewardList.Count children.
+    /// waiting for the server, and reuses the existing grid children, adding or hiding children so
+    /// the grid matches RewardList.Count.
     /// </summary>
     private void ResetBuyPanel()
     {
@@ -324,7 +324,8 @@ public class YunGouUILogic : PopUIControl
             this.m_CurPeriod.text = this.GetCurPeriodStr(1);
             for (int i = 0; i < baoDiYunGouGift.RewardList.Count; i++)
             {
-                GameObject gameObject = this.m_RewardGrid.GetChild(i).gameObject;
+                GameObject gameObject = (i < this.m_RewardGrid.transform.childCount) ? this.m_RewardGrid.transform.GetChild(i).gameObject : NGUITools.AddChild(this.m_RewardGrid.gameObject, this.m_YunGouGiftItemObj, false);
+                gameObject.SetActive(true);
                 UIItemCtrl comp = base.CheckAndAddComp<UIItemCtrl>(gameObject, true, null);
                 CItem item = new CItem {
                     ItemId = baoDiYunGouGift.RewardList[i],
@@ -332,6 +333,10 @@ public class YunGouUILogic : PopUIControl
                 };
                 comp.ChangeItem(item, this.m_BitNum);
                 comp.SetBtnOnClickNoneBtnAndNoneGetPath();
+            }
+            for (int k = baoDiYunGouGift.RewardList.Count; k < this.m_RewardGrid.transform.childCount; k++)
+            {
+                this.m_RewardGrid.transform.GetChild(k).gameObject.SetActive(false);
             }
             this.m_RewardGrid.Reposition();
             // Only an active reward tab is told to refresh; other tabs pick up the new state when
@@ -348,8 +353,8 @@ public class YunGouUILogic : PopUIControl
     }
 
     /// <summary>
-    /// Builds the buy panel from a full server message. Reward items are added as new children on
-    /// each call, so a second call appends to the grid rather than replacing it.
+    /// Builds the buy panel from a full server message. Existing grid children are reused, new ones
+    /// are added only when needed, and surplus ones are hidden.
     /// </summary>
     private void InitBuyPanel(GC_YunGou_Ret vMsg)
     {
@@ -371,7 +376,8 @@ public class YunGouUILogic : PopUIControl
             this.m_CurPeriod.text = this.GetCurPeriodStr(vMsg.CurPeriod);
             for (int i = 0; i < baoDiYunGouGift.RewardList.Count; i++)
             {
-                GameObject go = NGUITools.AddChild(this.m_RewardGrid.gameObject, this.m_YunGouGiftItemObj, false);
+                GameObject go = (i < this.m_RewardGrid.transform.childCount) ? this.m_RewardGrid.transform.GetChild(i).gameObject : NGUITools.AddChild(this.m_RewardGrid.gameObject, this.m_YunGouGiftItemObj, false);
+                go.SetActive(true);
                 UIItemCtrl comp = base.CheckAndAddComp<UIItemCtrl>(go, true, null);
                 CItem item = new CItem {
                     ItemId = baoDiYunGouGift.RewardList[i],
@@ -379,6 +385,10 @@ public class YunGouUILogic : PopUIControl
                 };
                 comp.ChangeItem(item, this.m_BitNum);
                 comp.SetBtnOnClickNoneBtnAndNoneGetPath();
+            }
+            for (int k = baoDiYunGouGift.RewardList.Count; k < this.m_RewardGrid.transform.childCount; k++)
+            {
+                this.m_RewardGrid.transform.GetChild(k).gameObject.SetActive(false);
             }
             this.m_RewardGrid.Reposition();
             this.m_UsingNameStrList.Clear();
