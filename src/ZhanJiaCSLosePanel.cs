@@ -133,8 +133,8 @@ public class ZhanJiaCSLosePanel : CopyEndBasePanel
             }
         }
 
-        // Order is quality descending, then Component ascending, then ID ascending. Every id must
-        // be present in Tab_ShenWangZhanJiaEquip, or Sort reads from null.
+        // Order is quality descending, then Component ascending, then ID ascending. Ids absent
+        // from Tab_ShenWangZhanJiaEquip are placed last.
         nItemList.Sort((int x, int y) => 
         {
             return Sort(x, y);
@@ -202,6 +202,10 @@ public class ZhanJiaCSLosePanel : CopyEndBasePanel
     {
         Tab_ShenWangZhanJiaEquip first = DataInstance<Tab_ShenWangZhanJiaEquip>.Instance.GetDataById(x);
         Tab_ShenWangZhanJiaEquip second = DataInstance<Tab_ShenWangZhanJiaEquip>.Instance.GetDataById(y);
+        if (first == null || second == null)
+        {
+            return (first == null ? 1 : 0) - (second == null ? 1 : 0);
+        }
 
         if (first.Quality == second.Quality)
         {
