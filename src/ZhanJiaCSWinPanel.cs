@@ -208,8 +208,11 @@ public class ZhanJiaCSWinPanel : CopyEndBasePanel
     {
         Shark.Tab_ShenWangZhanJiaEquip x1 = DataInstance<Tab_ShenWangZhanJiaEquip>.Instance.GetDataById(x);
         Shark.Tab_ShenWangZhanJiaEquip y1 = DataInstance<Tab_ShenWangZhanJiaEquip>.Instance.GetDataById(y);
-        // Both lookups must return a row; an id with no table row is dereferenced here before the
-        // reveal loop filters it out.
+        // Ids with no table row sort after all others; the reveal loop filters them out.
+        if (x1 == null || y1 == null)
+        {
+            return (x1 == null ? 1 : 0) - (y1 == null ? 1 : 0);
+        }
         if (x1.Quality == y1.Quality)
         {
             if (x1.Component == y1.Component)
