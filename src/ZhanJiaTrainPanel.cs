@@ -166,8 +166,8 @@ public class ZhanJiaTrainPanel : ComponentBase
             // While a level-up is still pending, the bar must fill to totalExp and wrap, rather
             // than stop at the target exp.
             bool isLevelUp = UpdateOldLevel < CurMakeLevel;
-            // The cast truncates, so a frame shorter than 1/Speed seconds adds nothing.
-            UpdateOldExp += (long) (Speed * Time.deltaTime);
+            // The cast truncates, so every frame adds at least one exp to keep the bar moving.
+            UpdateOldExp += Math.Max(1L, (long) (Speed * Time.deltaTime));
             // The target is reached only on the final level. Snapping to the exact server values
             // stops the animation from overshooting.
             if (UpdateOldExp >= CurMakeExp && !isLevelUp)
@@ -239,7 +239,7 @@ public class ZhanJiaTrainPanel : ComponentBase
             {
                 long totalExp = practiceData.Exp;
                 bool isLevelUp = UpdatePracticeOldLevel < CurPracticeLevel;
-                UpdatePracticeOldExp += (long) (PracticeSpeed * Time.deltaTime);
+                UpdatePracticeOldExp += Math.Max(1L, (long) (PracticeSpeed * Time.deltaTime));
                 if (UpdatePracticeOldExp >= CurPracticeExp && !isLevelUp)
                 {
                     UpdatePracticeOldLevel = CurPracticeLevel;
