@@ -396,7 +396,10 @@ public class ZhiLiBiPinUILogic : ComponentBase
             {
                 // On expiry the question counts as unanswered. AnswerWrong(true) reveals the right
                 // option and sends a type 2 request to the server.
-                AnswerWrong(true);
+                if (!IsAnswerQuestion)
+                {
+                    AnswerWrong(true);
+                }
                 IsStartQuestionCountDowm = false;
             }
         }
@@ -538,6 +541,7 @@ public class ZhiLiBiPinUILogic : ComponentBase
             // wait before the next question.
             case 0:
                 {
+                    IsStartQuestionCountDowm = false;
                     DateTime dtNow = ServerTimeHelper.GetCurDateTime();
                     TimeSpan ts = new TimeSpan(0, 0, WaitToNextQuestTime);
                     m_waitNextQuestionCountDownDataTime = dtNow + ts;
@@ -566,6 +570,7 @@ public class ZhiLiBiPinUILogic : ComponentBase
 
             case 2:
                 {
+                    IsStartQuestionCountDowm = false;
                     DateTime dtNow = ServerTimeHelper.GetCurDateTime();
                     TimeSpan ts = new TimeSpan(0, 0, WaitToNextQuestTime);
                     m_waitNextQuestionCountDownDataTime = dtNow + ts;
@@ -733,6 +738,10 @@ public class ZhiLiBiPinUILogic : ComponentBase
     /// </summary>
     public void OnAnswerClick(UnityEngine.GameObject AnswerGo)
     {
+        if (IsAnswerQuestion || IsWaitNextQuestion)
+        {
+            return;
+        }
         IsAnswerQuestion = true;
         int answerId = int.Parse(AnswerGo.name) - 1;
         int answerTab = randomAnswerList[answerId];
@@ -744,8 +753,7 @@ public class ZhiLiBiPinUILogic : ComponentBase
         vReq.type = 0;
         NetworkSystem.Instance.SendMessage(vReq);
 
-        // While the wait after an answer is running, the pick is still sent to the server but
-        // nothing is highlighted locally.
+        // While the wait after an answer is running, a pick is neither sent nor highlighted.
         if (!IsWaitNextQuestion)
         {
             Tab_WitCompete nowQuestionData = DataInstance<Tab_WitCompete>.Instance.GetDataById(m_allQuestionList[QuestionId]);
