@@ -34,4 +34,27 @@ public class WelfareWindowTests
         GameStart.RunUntil(() => Shows(Window + "/MainPanelInfo/ShenWangLiLian"), 60);
         Assert.False(Shows(Window + "/MainPanelInfo/CollectLogic"));
     }
+
+    [Fact]
+    public void AShenWangGoalShowsItsRewardOnceAfterItsClaimIsAnswered()
+    {
+        // A new role with the 神王 function open: its one goal (Tab_ShenWangLiLian 1, one reward item) is claimable,
+        // and the server answers a claim (Ret_Type 1).
+        using var play = new Play("welfare",
+            "on CG_OpenShenWangShiLian GC_OpenShenWangShiLian {\"Ret_Type\": 1}\n" +
+            "GC_SyncFunctionOpen {\"FunctionOpenData\": \"VwAIAAgACAAAAAAAAAAAAAAAAAAAgAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAIAAAAAAAAAAAAAAgA==\"}\n");
+        GameStart.RunUntil(() => BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 6), 600);
+        EngineHost.Click(Welfare);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIConfig.GmPanel) != null, 120);
+        GameStart.Click(Window + "/Scrollview/Grid/ShenWang/UnActive");
+        string row = Window + "/MainPanelInfo/ShenWangLiLian/TagList/ScrollView/Table/ShenWangLiLian";
+        GameStart.RunUntil(() => Shows(row + "/ItemList/Item"), 60);
+
+        // The claim refreshes the page, which fills the same row again: a new reward cell, and still one, not two.
+        GameObject first = EngineHost.Find(row + "/ItemList/Item");
+        Transform rewards = first.transform.parent;
+        GameStart.Click(row + "/m_lstUIButton/0");
+        GameStart.RunUntil(() => rewards.GetChild(rewards.childCount - 1).gameObject != first, 600);
+        Assert.Equal(1, rewards.childCount);
+    }
 }
