@@ -583,7 +583,7 @@ public class ZhuanTelvarelLogic : ComponentBase
                 {
                     // A second-page node counts only when its conditions are met, it is below max
                     // level, and the points are strictly greater than the cost.
-                    if (curLvl < tmpList[i].MaxLevel && GameManager.gameManager.PlayerDataPool.XingHunData.ZhuanTelvarelPoint > tmpData.MoneyCost)
+                    if (tmpData != null && curLvl < tmpList[i].MaxLevel && GameManager.gameManager.PlayerDataPool.XingHunData.ZhuanTelvarelPoint > tmpData.MoneyCost)
                     {
                         ++tmpNextUpgradeNum;
                     }
