@@ -414,11 +414,10 @@ private  UIGrid m_BtnGrid=null;
           }
 
           GameObject go = null;
-          if (initCount < parent.transform.childCount && i < parent.transform.childCount)
+          if (initCount < parent.transform.childCount)
           {
-              // Picks the child by the reward's original index i, not by placement order, so this
-              // reuse does not follow the quality order.
-              go = parent.transform.GetChild(i).gameObject;
+              // Picks the child by placement order, so this reuse follows the quality order.
+              go = parent.transform.GetChild(initCount).gameObject;
           }
           else
           {
