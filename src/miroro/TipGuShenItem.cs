@@ -266,7 +266,7 @@ namespace miroro
         }
 
         /// <summary>
-        /// With no selected control, the button object's active state is left unchanged, and
+        /// With no selected control, the button object is hidden, and
         /// UpdateSize reads that state.
         /// </summary>
         private void ShowBtn()
@@ -274,6 +274,7 @@ namespace miroro
             if (this.m_SelectItemCtrl == null)
             {
                 this.m_IsShowButton = false;
+                this.m_ButtonObj.SetActive(false);
             }
             else
             {
