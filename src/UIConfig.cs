@@ -8,7 +8,7 @@ public static class UIConfig
     public const int OppoVerifyPanel = UIInfo.OppoPrivilegeUI;
     public const int OpenVipPanel = UIInfo.VipProbationPanel;
     public const int OpenItemTreasurePanel = UIInfo.TreasureUI;
-    public const int OpenRunesTreasury = 2355;
+    public const int OpenRunesTreasury = UIInfo.baoxiangUI;
     public const int ChallengePanel = UIInfo.ActivityQuestionUI;
     public const int VipProgressUpPanel = 2356;
 }
