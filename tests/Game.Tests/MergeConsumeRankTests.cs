@@ -7,15 +7,15 @@ public class MergeConsumeRankTests
     [Fact]
     public void AShorterLeaderboardHidesTheRowsOfTheLongerOne()
     {
-        using var play = new Play("hero",
-            "wait 1\n" +
-            "GC_MergeRankActivity_Ret {\"Action\": 0, \"ActivityId\": 0, \"Data\": {\"RankList\": [{\"StrParam1\": \"Ann\", \"IntParam1\": 900}, {\"StrParam1\": \"Bob\", \"IntParam1\": 800}, {\"StrParam1\": \"Cid\", \"IntParam1\": 700}]}}\n" +
-            "wait 1\n" +
-            "GC_MergeRankActivity_Ret {\"Action\": 0, \"ActivityId\": 0, \"Data\": {\"RankList\": [{\"StrParam1\": \"Dan\", \"IntParam1\": 999}]}}\n");
-        // The consume rank tip (830) shows the three ranked players, then the update with one.
+        using var play = new Play("hero");
+        // The consume rank tip (830) shows the three ranked players, then the update with one
+        // (each sent at the client's next ping, once the tip is open).
         UIManager.ShowUI(830);
-        GameStart.RunUntil(() => EngineHost.Screen().Contains("[UILabel: Cid]"), 1500);
-        GameStart.RunUntil(() => EngineHost.Screen().Contains("[UILabel: Dan]"), 1500);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(830) != null, 300);
+        System.IO.File.WriteAllText(play.Script, "on Msg_Ping GC_MergeRankActivity_Ret {\"Action\": 0, \"ActivityId\": 0, \"Data\": {\"RankList\": [{\"StrParam1\": \"Ann\", \"IntParam1\": 900}, {\"StrParam1\": \"Bob\", \"IntParam1\": 800}, {\"StrParam1\": \"Cid\", \"IntParam1\": 700}]}}\n");
+        GameStart.RunUntil(() => EngineHost.Screen().Contains("[UILabel: Cid]"), 6000);
+        System.IO.File.WriteAllText(play.Script, "on Msg_Ping GC_MergeRankActivity_Ret {\"Action\": 0, \"ActivityId\": 0, \"Data\": {\"RankList\": [{\"StrParam1\": \"Dan\", \"IntParam1\": 999}]}}\n");
+        GameStart.RunUntil(() => EngineHost.Screen().Contains("[UILabel: Dan]"), 6000);
 
         string screen = EngineHost.Screen();
         Assert.DoesNotContain("[UILabel: Bob]", screen);
