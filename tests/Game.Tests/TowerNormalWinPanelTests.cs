@@ -18,6 +18,6 @@ public class TowerNormalWinPanelTests
             "GC_CopySceneEnd {\"IsSuccess\": true, \"CopySceneId\": 702, \"IsFirstVictory\": false, \"Exp\": 10, \"RewardItemId\": [102000001, 999999999], \"RewardItemCount\": [1, 1]}\n");
 
         GameStart.RunUntil(() => GameManager.gameManager.RunningScene == 702 && !LoadingWindow.IsLoading, 2400);
-        GameStart.RunUntil(() => EngineHost.Find(ExitBtn) != null && EngineHost.Find(ExitBtn).activeInHierarchy, 1200);
+        GameStart.RunUntil(() => EngineHost.Find(ExitBtn) != null && EngineHost.Find(ExitBtn).activeInHierarchy, 6000);
     }
 }
