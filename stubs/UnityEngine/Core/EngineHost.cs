@@ -586,7 +586,7 @@ namespace UnityEngine
             dst.layer = src.layer;
             dst.isStatic = src.isStatic;
             dst.m_ActiveSelf = src.m_ActiveSelf;
-            dst.m_Placeholder = EngineHostIsPlaceholderSelfOrUp(src);
+            dst.m_Placeholder = IsPlaceholder(src);
             dst.m_AutoFilled = src.m_AutoFilled;
             dst.m_Unlisted = src.m_Unlisted;
             Transform st = src.m_Transform, dt = dst.m_Transform;
@@ -616,8 +616,6 @@ namespace UnityEngine
             }
             return dst;
         }
-
-        static bool EngineHostIsPlaceholderSelfOrUp(GameObject go) { return IsPlaceholder(go); }
 
         static readonly object Skip = new object();
         static readonly Dictionary<Type, FieldInfo[]> s_SerializedFields = new Dictionary<Type, FieldInfo[]>();
