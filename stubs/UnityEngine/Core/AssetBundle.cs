@@ -86,8 +86,7 @@ namespace UnityEngine
         public static AssetBundle LoadFromMemory(byte[] binary) { return LoadFromMemory(binary, 0u); }
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc)
         {
-            var ab = FromBytes("memory", binary ?? new byte[0]);
-            return ab;
+            return FromBytes("memory", binary ?? new byte[0]);
         }
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return Done(new AssetBundleCreateRequest { m_Bundle = LoadFromFile(path) }); }
