@@ -43,7 +43,7 @@ namespace UnityEngine
             else if (line.EndsWith(" =", StringComparison.Ordinal)) { value = ""; line = line.Substring(0, line.Length - 2).TrimEnd(); }
             int sp = line.LastIndexOf(' ');
             if (sp < 0) throw new FormatException("expected OBJECT COMPONENT[.MEMBER = VALUE]");
-            GameObject go = Object(root, line.Substring(0, sp).Trim());
+            GameObject go = ObjectAt(root, line.Substring(0, sp).Trim());
             string spec = line.Substring(sp + 1), member = null;
             int dot = spec.IndexOf('.');
             if (dot >= 0) { member = spec.Substring(dot + 1); spec = spec.Substring(0, dot); }
@@ -56,7 +56,7 @@ namespace UnityEngine
             Set(root, target, member, index, value);
         }
 
-        static GameObject Object(GameObject root, string path)
+        static GameObject ObjectAt(GameObject root, string path)
         {
             return path == "." || path.Length == 0 ? root : root.transform.Find(path).gameObject;
         }
@@ -122,7 +122,7 @@ namespace UnityEngine
             if (typeof(Object).IsAssignableFrom(type))
             {
                 if (s.Length == 0 || s == "null") return null;
-                GameObject go = Object(root, s);
+                GameObject go = ObjectAt(root, s);
                 if (type == typeof(GameObject)) return go;
                 if (type == typeof(Transform)) return go.transform;
                 return go.GetComponent(type);
