@@ -152,7 +152,7 @@ public class UIPanel : UIRect
         mClipRange = new Vector4(x, y, width, height);
     }
 
-    /// Whether a panel-local rectangle's centre lies within the clip region.
+    /// Whether a world position lies within the clip region.
     public bool IsVisible(Vector3 worldPos)
     {
         if (mClipping == UIDrawCall.Clipping.None) return true;
