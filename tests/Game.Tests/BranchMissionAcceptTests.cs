@@ -12,7 +12,7 @@ public class BranchMissionAcceptTests
     {
         GameStart.Click(MissionTab);
         GameStart.Click(MissionTab);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(82) != null, 600);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MissionList) != null, 600);
         GameStart.Click(BranchTab);
         EngineHost.RunFrames(30);
     }

@@ -13,7 +13,7 @@ public class MissionListTests
         // The mission tab a second time opens the mission list (82).
         EngineHost.Click(MissionTab);
         GameStart.Click(MissionTab);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(82) != null, 600);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MissionList) != null, 600);
         EngineHost.RunFrames(5);
         // Its main page shows the main mission the server sent, as its Tab_MissionDictionary name.
         Assert.Contains("UI Root/PopUIRoot/MissionLogic/m_lstGameObj/0/Right/m_lstLabel/1  [UILabel: [FBFFFF]拜见村长]", EngineHost.Screen());

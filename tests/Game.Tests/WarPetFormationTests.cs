@@ -15,7 +15,7 @@ public class WarPetFormationTests
 
         // The function menu's 战宠 (585), its 阵型 tab.
         GameStart.ClickMenuEntry(24);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.CombatPetUI) != null, 300);
         EngineHost.RunFrames(30);
         GameStart.Click("UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
         GameStart.RunUntil(() => EngineHost.Find(Page + "/m_lstLabel/2") != null, 300);
@@ -37,7 +37,7 @@ public class WarPetFormationTests
 
         // The war pet window (585), its 阵型 tab with the fourth background.
         GameStart.ClickMenuEntry(24);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.CombatPetUI) != null, 300);
         EngineHost.RunFrames(30);
         GameStart.Click(Window + "/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
         GameStart.RunUntil(() => EngineHost.Find(Page) != null, 300);
@@ -58,7 +58,7 @@ public class WarPetFormationTests
 
         // The 阵型 tab of a formation at level 0, which has no table row: level 1's values are next.
         GameStart.ClickMenuEntry(24);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.CombatPetUI) != null, 300);
         EngineHost.RunFrames(30);
         GameStart.Click("UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#5");
         GameStart.RunUntil(() => EngineHost.Find(Page + "/m_lstGameObj/15/0/1") != null, 300);

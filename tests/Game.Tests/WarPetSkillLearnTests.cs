@@ -15,7 +15,7 @@ public class WarPetSkillLearnTests
 
         // The war pet window (585), its 技能 tab, the learn panel closed.
         GameStart.ClickMenuEntry(24);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(585) != null, 300);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.CombatPetUI) != null, 300);
         EngineHost.RunFrames(30);
         GameStart.Click("UI Root/PopUIRoot/CombatPetUI/m_lstGameObj/1/m_lstGameObj/1/0(Clone)#2");
         GameStart.RunUntil(() => EngineHost.Find(Skill) != null, 300);
