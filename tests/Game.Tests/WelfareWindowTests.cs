@@ -24,7 +24,7 @@ public class WelfareWindowTests
 
         // Its online gift is not done, so that tab shows; its page (104) has no row and loads nothing.
         EngineHost.Click(Welfare);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIConfig.GmPanel) != null, 120);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.FuLi) != null, 120);
         Assert.True(Shows(Window + "/Scrollview/Grid/OnLine"));
 
         // 集赞 then 神王: each tab shows its own page, though the online page before them loaded none.
@@ -45,7 +45,7 @@ public class WelfareWindowTests
             "GC_SyncFunctionOpen {\"FunctionOpenData\": \"VwAIAAgACAAAAAAAAAAAAAAAAAAAgAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAIAAAAAAAAAAAAAAgA==\"}\n");
         GameStart.RunUntil(() => BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 6), 600);
         EngineHost.Click(Welfare);
-        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIConfig.GmPanel) != null, 120);
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.FuLi) != null, 120);
         GameStart.Click(Window + "/Scrollview/Grid/ShenWang/UnActive");
         string row = Window + "/MainPanelInfo/ShenWangLiLian/TagList/ScrollView/Table/ShenWangLiLian";
         GameStart.RunUntil(() => Shows(row + "/ItemList/Item"), 60);
