@@ -24,7 +24,7 @@ public class ItemTipsTests
         Assert.True(play.Received("CG_USE_ITEM") > 0);
     }
 
-    // The shop's balance label switches on the first commit's money numbers (yuanbao 1), which the money sync fires.
+    // The shop's balance label switches on the money type numbers (MONEYTYPE: yuanbao 1), which the money sync fires.
     [Fact]
     public void TheShopShowsTheBalanceOfTheChosenGoodsCurrencyAndABuyChangesIt()
     {
