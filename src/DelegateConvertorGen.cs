@@ -138,19 +138,19 @@ public unsafe class DelegateConvertorGen
             });
         });
 
-        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<UnityEngine.GameObject, System.Collections.Generic.List<System.String>, JaltaVan.USGameSetMainPlayer>>((act) =>
+        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<UnityEngine.GameObject, System.Collections.Generic.List<System.String>, WellFired.USGameSetMainPlayer>>((act) =>
         {
-            return new GfxMyEventHandler<UnityEngine.GameObject, System.Collections.Generic.List<System.String>, JaltaVan.USGameSetMainPlayer>((arg1, arg2, arg3) =>
+            return new GfxMyEventHandler<UnityEngine.GameObject, System.Collections.Generic.List<System.String>, WellFired.USGameSetMainPlayer>((arg1, arg2, arg3) =>
             {
-                ((Action<UnityEngine.GameObject, System.Collections.Generic.List<System.String>, JaltaVan.USGameSetMainPlayer>)act)(arg1, arg2, arg3);
+                ((Action<UnityEngine.GameObject, System.Collections.Generic.List<System.String>, WellFired.USGameSetMainPlayer>)act)(arg1, arg2, arg3);
             });
         });
 
-        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<JaltaVan.USGameSetWing>>((act) =>
+        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<WellFired.USGameSetWing>>((act) =>
         {
-            return new GfxMyEventHandler<JaltaVan.USGameSetWing>((arg) =>
+            return new GfxMyEventHandler<WellFired.USGameSetWing>((arg) =>
             {
-                ((Action<JaltaVan.USGameSetWing>)act)(arg);
+                ((Action<WellFired.USGameSetWing>)act)(arg);
             });
         });
 
@@ -162,11 +162,11 @@ public unsafe class DelegateConvertorGen
             });
         });
 
-        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<System.Int32, System.Single, JaltaVan.USUIShowDialog>>((act) =>
+        appdomain.DelegateManager.RegisterDelegateConvertor<GfxMyEventHandler<System.Int32, System.Single, WellFired.USUIShowDialog>>((act) =>
         {
-            return new GfxMyEventHandler<System.Int32, System.Single, JaltaVan.USUIShowDialog>((arg1, arg2, arg3) =>
+            return new GfxMyEventHandler<System.Int32, System.Single, WellFired.USUIShowDialog>((arg1, arg2, arg3) =>
             {
-                ((Action<System.Int32, System.Single, JaltaVan.USUIShowDialog>)act)(arg1, arg2, arg3);
+                ((Action<System.Int32, System.Single, WellFired.USUIShowDialog>)act)(arg1, arg2, arg3);
             });
         });
 
@@ -567,9 +567,9 @@ public unsafe class DelegateConvertorGen
             });
         });
 
-        appdomain.DelegateManager.RegisterDelegateConvertor<JaltaVan.TheInheritMovState>((act) =>
+        appdomain.DelegateManager.RegisterDelegateConvertor<WellFired.TheInheritMovState>((act) =>
         {
-            return new JaltaVan.TheInheritMovState(() =>
+            return new WellFired.TheInheritMovState(() =>
             {
                 return ((Func<System.Boolean>)act)();
             });

@@ -1,6 +1,6 @@
 using System;
 using Games.LogicObj;
-using JaltaVan;
+using WellFired;
 using Shark;
 using UnityEngine;
 

@@ -2,7 +2,7 @@
 using System;
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class USequencerEventAttribute : Attribute

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
     public class USTimelineAnimation : MonoBehaviour
     {

@@ -371,8 +371,8 @@ namespace ILRuntime.Runtime.Generated
 			ModifyDataGroup_Binding.Register(app);
 			ModifyData_Binding.Register(app);
 			AnimationLoadTask_Binding.Register(app);
-			JaltaVan_USGameSetMainPlayer_Binding.Register(app);
-			JaltaVan_USGameSetWing_Binding.Register(app);
+			WellFired_USGameSetMainPlayer_Binding.Register(app);
+			WellFired_USGameSetWing_Binding.Register(app);
 			UnityEngine_SkinnedMeshRenderer_Binding.Register(app);
 			System_Collections_Generic_Dictionary_2_Int64_String_Binding.Register(app);
 			UnityEngine_Rigidbody_Binding.Register(app);
@@ -391,7 +391,7 @@ namespace ILRuntime.Runtime.Generated
 			UnityEngine_AudioListener_Binding.Register(app);
 			StoryAnimationLoadTask_Binding.Register(app);
 			USSetLabel_Binding.Register(app);
-			JaltaVan_USSequencer_Binding.Register(app);
+			WellFired_USSequencer_Binding.Register(app);
 			System_Collections_Generic_Dictionary_2_String_String_Binding.Register(app);
 			System_Func_1_Boolean_Binding.Register(app);
 			System_Collections_Generic_List_1_Type_Binding.Register(app);
@@ -427,7 +427,7 @@ namespace ILRuntime.Runtime.Generated
 			System_Text_RegularExpressions_Regex_Binding.Register(app);
 			System_Collections_Generic_IDictionary_2_Int32_ILTypeInstance_Binding.Register(app);
 			GrayUITexture_Binding.Register(app);
-			JaltaVan_TheInheritEvent_Binding.Register(app);
+			WellFired_TheInheritEvent_Binding.Register(app);
 			System_Int32_Array2_Binding.Register(app);
 			UILabel_Array2_Binding.Register(app);
 			System_Collections_Generic_Queue_1_GameObject_Binding.Register(app);

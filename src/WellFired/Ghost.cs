@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	/// <summary>
 	/// Afterimage trail of the object it is on: every interval seconds it records where the object

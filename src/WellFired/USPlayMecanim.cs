@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	[USequencerFriendlyName("PlayMecanim")]
 	[USequencerEvent("Animation (Mecanim)/Animator/Play")]

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	//删除翅膀
 	[USequencerFriendlyName("SetWing")]

@@ -1,10 +1,10 @@
 namespace ILRuntime.Runtime.Generated
 {
-    class JaltaVan_USGameSetWing_Binding
+    class WellFired_USGameSetWing_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "JaltaVan_USGameSetWing");
+            ReflectionBinding.Register(app, "WellFired_USGameSetWing");
         }
     }
 }

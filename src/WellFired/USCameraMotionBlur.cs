@@ -1,5 +1,5 @@
 using UnityEngine;
-namespace JaltaVan
+namespace WellFired
 {
 	[USequencerFriendlyName("Motion Blur"), USequencerEvent("Camera/Motion Blur")]
 	public class USCameraMotionBlur : USEventBase

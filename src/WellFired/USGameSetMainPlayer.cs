@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-namespace JaltaVan
+namespace WellFired
 {
 	[USequencerFriendlyName("SetMainPlayer")]
 	[USequencerEvent("Game/SetMainPlayer")]

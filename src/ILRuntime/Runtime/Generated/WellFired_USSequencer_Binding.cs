@@ -1,10 +1,10 @@
 namespace ILRuntime.Runtime.Generated
 {
-    class JaltaVan_USSequencer_Binding
+    class WellFired_USSequencer_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "JaltaVan_USSequencer");
+            ReflectionBinding.Register(app, "WellFired_USSequencer");
         }
     }
 }

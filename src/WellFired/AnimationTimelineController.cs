@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	[ExecuteInEditMode]
 	public class AnimationTimelineController : MonoBehaviour 

@@ -1,11 +1,11 @@
 using UnityEngine;
-namespace JaltaVan
+namespace WellFired
 {
-	//水纹特效
-	[USequencerFriendlyName("RippleEffect")]
-	[USequencerEvent("Camera/RippleEffect")]
-     [ExecuteInEditMode]
-	public class USCameraRippleEffect : USEventBase
+	///RadialBlur模糊效果
+	[USequencerFriendlyName("RadialBlur")]
+	[USequencerEvent("Camera/RadialBlur")]
+    [ExecuteInEditMode]
+	public class USCameraRadialBlur : USEventBase
 	{
 		[SerializeField] 
 		private bool enable = true;
@@ -23,7 +23,7 @@ namespace JaltaVan
         }
         
         /// <summary>
-        /// Shows or hides the ripple on the affected object's camera, depending on enable. Nothing
+        /// Shows or hides the blur on the affected object's camera, depending on enable. Nothing
         /// happens without an affected object or an effect manager.
         /// </summary>
         public override void FireEvent ()
@@ -39,12 +39,12 @@ namespace JaltaVan
 				{
 					if(null!=GfxLogicBrige.Instance.CameraEffectManager)
 					{
-						GfxLogicBrige.Instance.CameraEffectManager.Show<RippleEffect>("RippleEffect",blurCamera);
+						GfxLogicBrige.Instance.CameraEffectManager.Show<Shark.RadialBlur>("RadialBlur",blurCamera);
 					}
 				}else{
 					if(null!=GfxLogicBrige.Instance.CameraEffectManager)
 					{
-						GfxLogicBrige.Instance.CameraEffectManager.Hide<RippleEffect>("RippleEffect",blurCamera);
+						GfxLogicBrige.Instance.CameraEffectManager.Hide<Shark.RadialBlur>("RadialBlur",blurCamera);
 					}
 				}
 			}
@@ -71,7 +71,7 @@ namespace JaltaVan
 			// nothing is hidden if the event never fired.
 			if(blurCamera && null!=GfxLogicBrige.Instance.CameraEffectManager)
 			{
-				GfxLogicBrige.Instance.CameraEffectManager.Hide<RippleEffect>("RippleEffect",blurCamera);
+				GfxLogicBrige.Instance.CameraEffectManager.Hide<Shark.RadialBlur>("RadialBlur",blurCamera);
 			}
 		}
 	}

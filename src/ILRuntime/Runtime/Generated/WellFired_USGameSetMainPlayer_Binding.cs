@@ -1,10 +1,10 @@
 namespace ILRuntime.Runtime.Generated
 {
-    class JaltaVan_USGameSetMainPlayer_Binding
+    class WellFired_USGameSetMainPlayer_Binding
     {
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            ReflectionBinding.Register(app, "JaltaVan_USGameSetMainPlayer");
+            ReflectionBinding.Register(app, "WellFired_USGameSetMainPlayer");
         }
     }
 }

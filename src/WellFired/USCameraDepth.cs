@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	[USequencerFriendlyName("Depth"), USequencerEvent("Camera/Depth"), ExecuteInEditMode()]
 	public class USCameraDepth : USEventBase

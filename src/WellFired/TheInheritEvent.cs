@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan {
+namespace WellFired {
     //是否有选择武魂
     public delegate bool TheInheritMovState();
 

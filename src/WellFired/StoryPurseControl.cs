@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan {
+namespace WellFired {
     [USequencerFriendlyName("StoryPurseControl"),
     USequencerEvent("Time/StoryPurseControl")]
     public class StoryPurseControl : USEventBase {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	[USequencerFriendlyName("StoryEnd")]
 	[USequencerEvent("Game/StoryEnd")]

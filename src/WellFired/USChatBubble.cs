@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace JaltaVan
+namespace WellFired
 {
 	[USequencerFriendlyName("ChatBubble")]
 	[USequencerEvent("UI/ChatBubble")]
