@@ -186,8 +186,7 @@ public class FestivalMonster : ComponentBase
 					flag = true;
 				}
 			}
-			bool flag2 = flag;
-			if (flag2)
+			if (flag)
 			{
 				if (!this.GoToMapBtn.activeSelf)
 				{
@@ -203,11 +202,9 @@ public class FestivalMonster : ComponentBase
 		}
 		// If the list was not yet built when this runs from InitIconAndDic, the countdown text is
 		// left unchanged.
-		bool activeSelf = this.MonsterCD.gameObject.activeSelf;
-		if (activeSelf)
+		if (this.MonsterCD.gameObject.activeSelf)
 		{
-			bool flag2 = this.m_MonsterList != null;
-			if (flag2)
+			if (this.m_MonsterList != null)
 			{
 				Tab_SYHFestivalMonster tab_SYHFestivalMonster = null;
 				// This takes the first entry whose spawn time is still ahead, so table rows must
@@ -215,27 +212,24 @@ public class FestivalMonster : ComponentBase
 				// ActivityTime minutes.
 				for (int i = 0; i < this.m_MonsterList.Count; i++)
 				{
-					DateTime t = festivalMonsterStart.AddMinutes((double)this.m_MonsterList[i].ActivityTime);
-					bool flag3 = t > curDateTime;
-					if (flag3)
+					DateTime t = festivalMonsterStart.AddMinutes(this.m_MonsterList[i].ActivityTime);
+					if (t > curDateTime)
 					{
 						tab_SYHFestivalMonster = this.m_MonsterList[i];
 						break;
 					}
 				}
-				bool flag4 = tab_SYHFestivalMonster == null;
-				if (flag4)
+				if (tab_SYHFestivalMonster == null)
 				{
 					this.MonsterCD.text = StrDictionary.GetClientDictionaryString(1671021, new object[0]);
 				}
 				else
 				{
-					DateTime t2 = festivalMonsterStart.AddMinutes((double)tab_SYHFestivalMonster.ActivityTime);
+					DateTime t2 = festivalMonsterStart.AddMinutes(tab_SYHFestivalMonster.ActivityTime);
 					TimeSpan timeSpan = t2 - curDateTime;
 					// Days are never shown here. A gap of 1 day 2 hours is displayed as 2 hours
 					// plus minutes and seconds.
-					bool flag5 = timeSpan.Hours != 0;
-					if (flag5)
+					if (timeSpan.Hours != 0)
 					{
 						string clientDictionaryString = StrDictionary.GetClientDictionaryString(1671022, new object[0]);
 						this.MonsterCD.text = string.Concat(new object[]
@@ -269,8 +263,7 @@ public class FestivalMonster : ComponentBase
 	public void OnClickEchange()
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
-		bool flag = UIManager.GetUIByUIInfo(32) != null;
-		if (!flag)
+		if (UIManager.GetUIByUIInfo(32) == null)
 		{
 			UIManager.ShowUI(41, (bool bSync, object[] vParam) => CEventManager.Instance.FireEvent(EEventType.Event_OnOpenMiniMap, null), new object[0]);
 		}
@@ -298,8 +291,7 @@ public class FestivalMonster : ComponentBase
 	{
 		this.m_MonsterList = this.GetAwardList();
 		Tab_SYHXianYuShengHuiBase dataById = DataInstance<Tab_SYHXianYuShengHuiBase>.Instance.GetDataById(6);
-		bool flag = dataById == null;
-		if (!flag)
+		if (dataById != null)
 		{
 			this.m_Dic.text = StrDictionary.GetClientDictionaryString(dataById.DicId, new object[0]);
 			// The shown end day is one day before FestivalMonsterEnd, so an end at midnight on the
@@ -315,15 +307,13 @@ public class FestivalMonster : ComponentBase
 			});
 			int startId = dataById.StartId;
 			Tab_SYHXianYuShengHuiAward dataById2 = DataInstance<Tab_SYHXianYuShengHuiAward>.Instance.GetDataById(startId);
-			bool flag2 = dataById2 == null;
-			if (!flag2)
+			if (dataById2 != null)
 			{
 				// Zero and negative ids are skipped. The grid is repositioned after every entry,
 				// not only after added children.
 				for (int i = 0; i < dataById2.ShowItemList.Count; i++)
 				{
-					bool flag3 = dataById2.ShowItemList[i] > 0;
-					if (flag3)
+					if (dataById2.ShowItemList[i] > 0)
 					{
 						GameObject gameObject = NGUITools.AddChild(this.m_RewardGrid.gameObject, this.m_RewardObj, false);
 						UIItemCtrl uIItemCtrl = this.CheckAndAddComp<UIItemCtrl>(gameObject, true, null);
