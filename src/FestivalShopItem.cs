@@ -17,13 +17,11 @@ public class FestivalShopItem : ComponentBase
 		int num = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)this.m_MissionDataId + this.vInfo.ItemIndex - 1));
 		// Fewer than 10 remaining buys one at once. With 10 or more, the tip panel opens so a
 		// quantity can be chosen.
-		bool flag = num < 10;
-		if (flag)
+		if (num < 10)
 		{
 			// Item-priced entries check the item count; money-priced entries check the money of that type.
-			long itemCountByDataId = (this.vInfo.ConsumMoney < 0) ? (long)GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId) : GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
-			bool flag2 = itemCountByDataId < this.vInfo.ConsumNum;
-			if (flag2)
+			long itemCountByDataId = (this.vInfo.ConsumMoney < 0) ? GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId) : GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
+			if (itemCountByDataId < this.vInfo.ConsumNum)
 			{
 				Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById((this.vInfo.ConsumMoney < 0) ? this.vInfo.ConsumItemId : ShopMoneyId);
 				MessageTipManager.ShowTips(2713, new object[]
@@ -36,8 +34,7 @@ public class FestivalShopItem : ComponentBase
 				// At least one free bag slot is required before the request is sent. The server
 				// applies the purchase and updates the counter.
 				int canContainerSize = GameManager.gameManager.PlayerDataPool.BackPack.GetCanContainerSize();
-				bool flag3 = canContainerSize > 0;
-				if (flag3)
+				if (canContainerSize > 0)
 				{
 					CG_TimeLimitActivity_Ask cg_TimeLimitActivity_Ask = new CG_TimeLimitActivity_Ask();
 					cg_TimeLimitActivity_Ask.TimeLimitActivityId = (int)this.m_Type;
@@ -66,18 +63,15 @@ public class FestivalShopItem : ComponentBase
 	/// </summary>
 	public void OnEcharge()
 	{
-		bool flag = this.vInfo.ConsumMoney < 0;
-		if (flag)
+		if (this.vInfo.ConsumMoney < 0)
 		{
 			int itemCountByDataId = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId);
 			int num = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)this.m_MissionDataId + this.vInfo.ItemIndex - 1));
-			bool flag2 = num < 0;
-			if (flag2)
+			if (num < 0)
 			{
 				num = 0;
 			}
-			bool flag3 = num <= 0 || this.vInfo.ConsumNum > itemCountByDataId;
-			if (flag3)
+			if (num <= 0 || this.vInfo.ConsumNum > itemCountByDataId)
 			{
 				this.CanBtn.SetActive(false);
 				this.NoBtn.SetActive(true);
@@ -89,8 +83,7 @@ public class FestivalShopItem : ComponentBase
 			}
 			// The red and white NGUI color tags show whether the player's amount "have/need"
 			// covers the cost.
-			bool flag4 = this.vInfo.ConsumNum > itemCountByDataId;
-			if (flag4)
+			if (this.vInfo.ConsumNum > itemCountByDataId)
 			{
 				StringBuilder stringBuilder = MyStrBuilder.Get();
 				stringBuilder.Append("[F93F4C]");
@@ -112,13 +105,11 @@ public class FestivalShopItem : ComponentBase
 				MyStrBuilder.Recycle(stringBuilder2);
 				this.m_Cost.text = text2;
 			}
-			bool flag5 = this.m_ItemEchNum != null;
-			if (flag5)
+			if (this.m_ItemEchNum != null)
 			{
 				this.m_ItemEchNum.text = num.ToString();
 				// The red color is never reset here; it relies on a fresh instance.
-				bool flag6 = num <= 0;
-				if (flag6)
+				if (num <= 0)
 				{
 					this.m_ItemEchNum.color = Utils.GetColorByString("F93F4C", false, 1);
 				}
@@ -128,13 +119,11 @@ public class FestivalShopItem : ComponentBase
 		{
 			long moneyByType = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
 			int num2 = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)((int)this.m_MissionDataId + this.vInfo.ItemIndex - 1));
-			bool flag7 = num2 < 0;
-			if (flag7)
+			if (num2 < 0)
 			{
 				num2 = 0;
 			}
-			bool flag8 = num2 <= 0 || this.vInfo.ConsumNum > moneyByType;
-			if (flag8)
+			if (num2 <= 0 || this.vInfo.ConsumNum > moneyByType)
 			{
 				this.CanBtn.SetActive(false);
 				this.NoBtn.SetActive(true);
@@ -144,8 +133,7 @@ public class FestivalShopItem : ComponentBase
 				this.CanBtn.SetActive(true);
 				this.NoBtn.SetActive(false);
 			}
-			bool flag9 = this.vInfo.ConsumNum > moneyByType;
-			if (flag9)
+			if (this.vInfo.ConsumNum > moneyByType)
 			{
 				StringBuilder stringBuilder3 = MyStrBuilder.Get();
 				stringBuilder3.Append("[F93F4C]");
@@ -167,12 +155,10 @@ public class FestivalShopItem : ComponentBase
 				MyStrBuilder.Recycle(stringBuilder4);
 				this.m_Cost.text = text4;
 			}
-			bool flag10 = this.m_ItemEchNum != null;
-			if (flag10)
+			if (this.m_ItemEchNum != null)
 			{
 				this.m_ItemEchNum.text = num2.ToString();
-				bool flag11 = num2 <= 0;
-				if (flag11)
+				if (num2 <= 0)
 				{
 					this.m_ItemEchNum.color = Utils.GetColorByString("F93F4C", false, 1);
 				}
@@ -194,8 +180,7 @@ public class FestivalShopItem : ComponentBase
 		this.m_ItemName = lstLabel[0];
 		this.m_Cost = lstLabel[1];
 		// Some prefabs have no remaining-count label, so m_ItemEchNum can stay null.
-		bool flag = lstLabel.Count > 2;
-		if (flag)
+		if (lstLabel.Count > 2)
 		{
 			this.m_ItemEchNum = lstLabel[2];
 		}
@@ -206,8 +191,7 @@ public class FestivalShopItem : ComponentBase
 		this.m_BuyTip.SetActive(false);
 		// The child-count check stops the hint effect from stacking when InitItem runs again on
 		// the same object.
-		bool flag2 = this.m_effectRoot.transform.childCount == 0;
-		if (flag2)
+		if (this.m_effectRoot.transform.childCount == 0)
 		{
 			EffectManager.Instance.CreateEffect("WSUIeffect/WS_UI_anniutishi_01_smaller", this.m_effectRoot, 0, "WS_UI_anniutishi_01_smaller", -1, null, false);
 		}
@@ -223,8 +207,7 @@ public class FestivalShopItem : ComponentBase
 		this.m_Type = Type;
 		this.m_MissionDataId = MissionDataId;
 		Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById(Info.ItemId);
-		bool flag = dataById == null;
-		if (!flag)
+		if (dataById != null)
 		{
 			this.m_ItemName.text = dataById.Name;
 			this.OnEcharge();
@@ -235,8 +218,7 @@ public class FestivalShopItem : ComponentBase
 			this.m_ShowItem.SetBtnOnClickNoneBtnAndNoneGetPath();
 			// A ConsumMoney of 0 falls through to the item-cost icon, while OnEcharge treats 0 as
 			// money.
-			bool flag2 = this.vInfo.ConsumMoney > 0;
-			if (flag2)
+			if (this.vInfo.ConsumMoney > 0)
 			{
 				this.m_CostItem.ChangeItem(new CItem
 				{

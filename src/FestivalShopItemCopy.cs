@@ -15,13 +15,11 @@ public class FestivalShopItemCopy : ComponentBase
 		int num = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(1677 + this.vInfo.ItemIndex - 1));
 		// Below 10 remaining buys one directly, otherwise the quantity tip opens. No click sound
 		// is played here.
-		bool flag = num < 10;
-		if (flag)
+		if (num < 10)
 		{
 			// Item-priced entries check the item count; money-priced entries check the money of that type.
-			long itemCountByDataId = (this.vInfo.ConsumMoney < 0) ? (long)GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId) : GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
-			bool flag2 = itemCountByDataId < this.vInfo.ConsumNum;
-			if (flag2)
+			long itemCountByDataId = (this.vInfo.ConsumMoney < 0) ? GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId) : GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
+			if (itemCountByDataId < this.vInfo.ConsumNum)
 			{
 				Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById((this.vInfo.ConsumMoney < 0) ? this.vInfo.ConsumItemId : ShopMoneyId);
 				MessageTipManager.ShowTips(2713, new object[]
@@ -32,8 +30,7 @@ public class FestivalShopItemCopy : ComponentBase
 			else
 			{
 				int canContainerSize = GameManager.gameManager.PlayerDataPool.BackPack.GetCanContainerSize();
-				bool flag3 = canContainerSize > 0;
-				if (flag3)
+				if (canContainerSize > 0)
 				{
 					CG_TimeLimitActivity_Ask cg_TimeLimitActivity_Ask = new CG_TimeLimitActivity_Ask();
 					// The activity id is fixed, unlike the configurable m_Type in
@@ -59,18 +56,15 @@ public class FestivalShopItemCopy : ComponentBase
 
 	public void OnEcharge()
 	{
-		bool flag = this.vInfo.ConsumMoney < 0;
-		if (flag)
+		if (this.vInfo.ConsumMoney < 0)
 		{
 			int itemCountByDataId = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(this.vInfo.ConsumItemId);
 			int num = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(1677 + this.vInfo.ItemIndex - 1));
-			bool flag2 = num < 0;
-			if (flag2)
+			if (num < 0)
 			{
 				num = 0;
 			}
-			bool flag3 = num <= 0 || this.vInfo.ConsumNum > itemCountByDataId;
-			if (flag3)
+			if (num <= 0 || this.vInfo.ConsumNum > itemCountByDataId)
 			{
 				this.CanBtn.SetActive(false);
 				this.NoBtn.SetActive(true);
@@ -80,8 +74,7 @@ public class FestivalShopItemCopy : ComponentBase
 				this.CanBtn.SetActive(true);
 				this.NoBtn.SetActive(false);
 			}
-			bool flag4 = this.vInfo.ConsumNum > itemCountByDataId;
-			if (flag4)
+			if (this.vInfo.ConsumNum > itemCountByDataId)
 			{
 				StringBuilder stringBuilder = MyStrBuilder.Get();
 				stringBuilder.Append("[F93F4C]");
@@ -106,8 +99,7 @@ public class FestivalShopItemCopy : ComponentBase
 			// This variant requires the remaining-count label. A prefab with only two labels fails
 			// in SetAttributeList.
 			this.m_ItemEchNum.text = num.ToString();
-			bool flag5 = num <= 0;
-			if (flag5)
+			if (num <= 0)
 			{
 				this.m_ItemEchNum.color = Utils.GetColorByString("F93F4C", false, 1);
 			}
@@ -116,13 +108,11 @@ public class FestivalShopItemCopy : ComponentBase
 		{
 			long moneyByType = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(this.vInfo.ConsumMoney);
 			int num2 = this.vInfo.CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(1677 + this.vInfo.ItemIndex - 1));
-			bool flag6 = num2 < 0;
-			if (flag6)
+			if (num2 < 0)
 			{
 				num2 = 0;
 			}
-			bool flag7 = num2 <= 0 || this.vInfo.ConsumNum > moneyByType;
-			if (flag7)
+			if (num2 <= 0 || this.vInfo.ConsumNum > moneyByType)
 			{
 				this.CanBtn.SetActive(false);
 				this.NoBtn.SetActive(true);
@@ -132,8 +122,7 @@ public class FestivalShopItemCopy : ComponentBase
 				this.CanBtn.SetActive(true);
 				this.NoBtn.SetActive(false);
 			}
-			bool flag8 = this.vInfo.ConsumNum > moneyByType;
-			if (flag8)
+			if (this.vInfo.ConsumNum > moneyByType)
 			{
 				StringBuilder stringBuilder3 = MyStrBuilder.Get();
 				stringBuilder3.Append("[F93F4C]");
@@ -156,8 +145,7 @@ public class FestivalShopItemCopy : ComponentBase
 				this.m_Cost.text = text4;
 			}
 			this.m_ItemEchNum.text = num2.ToString();
-			bool flag9 = num2 <= 0;
-			if (flag9)
+			if (num2 <= 0)
 			{
 				this.m_ItemEchNum.color = Utils.GetColorByString("F93F4C", false, 1);
 			}
@@ -183,8 +171,7 @@ public class FestivalShopItemCopy : ComponentBase
 		// The tip panel must sit four levels up, named "ByShopItemTip".
 		this.m_BuyTip = base.transform.parent.parent.parent.parent.Find("ByShopItemTip").gameObject;
 		this.m_BuyTip.SetActive(false);
-		bool flag = this.m_effectRoot.transform.childCount == 0;
-		if (flag)
+		if (this.m_effectRoot.transform.childCount == 0)
 		{
 			EffectManager.Instance.CreateEffect("WSUIeffect/WS_UI_anniutishi_01_smaller", this.m_effectRoot, 0, "WS_UI_anniutishi_01_smaller", -1, null, false);
 		}
@@ -199,8 +186,7 @@ public class FestivalShopItemCopy : ComponentBase
 		this.SetAttributeList();
 		this.vInfo = Info;
 		Tab_CommonItem dataById = DataInstance<Tab_CommonItem>.Instance.GetDataById(Info.ItemId);
-		bool flag = dataById == null;
-		if (!flag)
+		if (dataById != null)
 		{
 			this.m_ItemName.text = dataById.Name;
 			this.OnEcharge();
@@ -209,8 +195,7 @@ public class FestivalShopItemCopy : ComponentBase
 				ItemId = this.vInfo.ItemId
 			}, this.m_BitNum);
 			this.m_ShowItem.SetBtnOnClickNoneBtnAndNoneGetPath();
-			bool flag2 = this.vInfo.ConsumMoney > 0;
-			if (flag2)
+			if (this.vInfo.ConsumMoney > 0)
 			{
 				this.m_CostItem.ChangeItem(new CItem
 				{
