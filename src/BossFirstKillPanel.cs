@@ -325,8 +325,7 @@ internal class BossFirstKillPanel : ComponentBase
             bool canGet = GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((EMissionFlagId)node.WorldBossKillMFid);
             if (canGet)
             {
-                bool flag = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)node.GetRewardMdId) > 0;
-                if (!flag)//没有领取过首杀奖励
+                if (!(GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)node.GetRewardMdId) > 0))//没有领取过首杀奖励
                 {
                     selectId = node.Id;
                     break;
@@ -749,8 +748,7 @@ internal class BossFirstKillPanel : ComponentBase
             bool canGet = GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((EMissionFlagId)config.WorldBossKillMFid);
             if (canGet)
             {
-                bool flag = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)config.GetRewardMdId) > 0;
-                if (flag)
+                if (GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)config.GetRewardMdId) > 0)
                 {
                     btnState = EBtnState.AlreadyGet;
                 }
