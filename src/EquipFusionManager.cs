@@ -116,8 +116,7 @@ public class EquipFusionManager
         //激活道具
         int itemId = ea.CostItemId;
         int itemCount = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(itemId);
-        bool flag = (itemCount >= ea.CostItemNum && GameManager.gameManager.PlayerDataPool.MainPlayerBaseAttr.ChangeJobLevel >= baseData.Unlock);
-        return flag;
+        return itemCount >= ea.CostItemNum && GameManager.gameManager.PlayerDataPool.MainPlayerBaseAttr.ChangeJobLevel >= baseData.Unlock;
     }
 
     public bool IsActivited(int attrId, int baseId)
