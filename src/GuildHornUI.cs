@@ -66,8 +66,7 @@ internal class GuildHornUI : ComponentBase
         {
             GameManager.gameManager.PlayerDataPool.GuildName
         });
-        bool flag = this.m_SuggestionInput != null;
-        if (flag)
+        if (this.m_SuggestionInput != null)
         {
             // Seeds the input with the default suggestion text built from the guild name;
             // processedText is the label's rendered text.
@@ -90,8 +89,7 @@ internal class GuildHornUI : ComponentBase
     public void OnClickBtn(GameObject go)
     {
         // Below VIP 4, the recharge tip opens and this panel (UI 384) closes; nothing is sent.
-        bool flag = GameManager.gameManager.PlayerDataPool.VipLvl < 4;
-        if (flag)
+        if (GameManager.gameManager.PlayerDataPool.VipLvl < 4)
         {
             UIManager.ShowUI(281, new UILoadTask.OnOpenUIDelegate(TipRecharge.OnOpenUI), new object[]
             {
@@ -104,8 +102,7 @@ internal class GuildHornUI : ComponentBase
         {
             // The item shortage route opens UI 491 only when mission flag 362 is set. With the
             // flag unset, the ask is sent even with no horn item.
-            bool flag2 = this.ownItemCount < 1 && GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((EMissionFlagId)362);
-            if (flag2)
+            if (this.ownItemCount < 1 && GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((EMissionFlagId)362))
             {
                 UIManager.ShowUI(491, null, new object[0]);
             }
