@@ -1524,8 +1524,7 @@ public class SkillBarLogic : ComponentBase
 			return;
 		}
 		byte[] functionOpen = GameManager.gameManager.PlayerDataPool.FunctionOpen;
-		bool flag = BitOperator.GetBitFlag(functionOpen, 197);
-		if (!flag)
+		if (!BitOperator.GetBitFlag(functionOpen, 197))
 		{
 			return;
 		}
@@ -1567,8 +1566,7 @@ public class SkillBarLogic : ComponentBase
 			return;
 		}
 		byte[] functionOpen = GameManager.gameManager.PlayerDataPool.FunctionOpen;
-		bool flag = BitOperator.GetBitFlag(functionOpen, 197);
-		if (!flag)
+		if (!BitOperator.GetBitFlag(functionOpen, 197))
 		{
 			return;
 		}
@@ -1631,8 +1629,7 @@ public class SkillBarLogic : ComponentBase
 					else
 					{
 						m_StarSoulSkillSprite.SetNormal();
-						bool flag3 = !m_StarSoulSkillEffect.activeSelf;
-						if (flag3)
+						if (!m_StarSoulSkillEffect.activeSelf)
 						{
 							m_StarSoulSkillEffect.SetActive(true);
 						}
@@ -1657,8 +1654,7 @@ public class SkillBarLogic : ComponentBase
 			return;
 		}
 		byte[] functionOpen = GameManager.gameManager.PlayerDataPool.FunctionOpen;
-		bool flag = BitOperator.GetBitFlag(functionOpen, 197);
-		if (!flag)
+		if (!BitOperator.GetBitFlag(functionOpen, 197))
 		{
 			return;
 		}
@@ -1686,8 +1682,7 @@ public class SkillBarLogic : ComponentBase
 			m_StarSoulSkillEffect.SetActive(false);
 		}
 		Transform transform = m_StarSoulSkill.transform.Find("Lock");
-		bool flag2 = transform != null;
-		if (flag2)
+		if (transform != null)
 		{
 			activeSelf = transform.gameObject.activeSelf;
 			if (activeSelf)
@@ -1745,8 +1740,7 @@ public class SkillBarLogic : ComponentBase
 				else
 				{
 					m_StarSoulSkillSprite.SetNormal();
-					bool flag3 = !m_StarSoulSkillEffect.activeSelf;
-					if (flag3)
+					if (!m_StarSoulSkillEffect.activeSelf)
 					{
 						m_StarSoulSkillEffect.SetActive(true);
 					}
