@@ -583,8 +583,7 @@ public class TipUILogic : ComponentBase
 			{
 				// Total recharge of zero or less selects the first top-up art. A total from 1 to
 				// 359 selects the repeat art. At 360 or more the button stays hidden.
-				bool flag = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.Mission_Data_Total_Recharge) > 0;
-				if (!flag)
+				if (!(GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.Mission_Data_Total_Recharge) > 0))
 				{
 					if (bShowRecharge)
 					{
@@ -1288,8 +1287,7 @@ public class TipUILogic : ComponentBase
 		CloseBtnOnClick();
 		// Function 175 gates all three BenYuan handlers. When it is locked, the table's locked tip
 		// is shown if the row exists; otherwise nothing is shown.
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175);
-		if (bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175))
 		{
 			UIManager.ShowUI(370);
 			return;
@@ -1304,8 +1302,7 @@ public class TipUILogic : ComponentBase
 	private void OnBenYuanLevelUp(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175);
-		if (bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175))
 		{
 			UIManager.ShowUI(370);
 			return;
@@ -1320,8 +1317,7 @@ public class TipUILogic : ComponentBase
 	private void OnBenYuanStepUp(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175);
-		if (bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175))
 		{
 			UIManager.ShowUI(370);
 			return;
