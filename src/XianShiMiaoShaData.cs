@@ -35,8 +35,7 @@ public class XianShiMiaoShaData
                 {
                     Tab_RMB dataById = DataInstance<Tab_RMB>.Instance.GetDataById(tab_IapGift.RmbIdList[0]);
                     Tab_IapGiftReward2 dataById2 = DataInstance<Tab_IapGiftReward2>.Instance.GetDataById(tab_IapGift.RmbIdList[0]);
-                    bool result = IsBought(dataById2, dataById);
-                    return result;
+                    return IsBought(dataById2, dataById);
                 }
                 // Only the first type-21 gift row matching the activity id is considered; if its
                 // window is not active the search moves to the next activity.
@@ -142,11 +141,9 @@ public class XianShiMiaoShaData
         {
             return;
         }
-        bool num = ActivityUtils.IsXianshiActOopen((int)Games.GlobeDefine.EActivityType.EActivityType_DirectBuyItem, 21);
-        if (num)
+        if (ActivityUtils.IsXianshiActOopen((int)Games.GlobeDefine.EActivityType.EActivityType_DirectBuyItem, 21))
         {
-            bool flag = GameManager.gameManager.PlayerDataPool.XianShiMiaoShaData.IsBought();
-            if (!flag)
+            if (!GameManager.gameManager.PlayerDataPool.XianShiMiaoShaData.IsBought())
             {
                 UIManager.ShowUI(UIInfo.XianShiMiaoShaLogic);
             }
