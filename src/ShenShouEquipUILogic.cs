@@ -281,8 +281,7 @@ public class ShenShouEquipUILogic : ComponentBase
 		{
 			return;
 		}
-		bool isSelect = shenShouItemCtrl.IsSelect;
-		if (!isSelect)
+		if (!shenShouItemCtrl.IsSelect)
 		{
 			if (this.CurItem != null)
 			{
