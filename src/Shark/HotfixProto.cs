@@ -976,7 +976,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.num;
 				return this.numHasVal;
 			}
 		}

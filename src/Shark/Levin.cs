@@ -40,8 +40,7 @@ namespace Shark
 		{
 			get
 			{
-				// The value read here is discarded. The result depends only on the HasVal flag.
-				int num = this.UseMoneyType;
+				// The result depends only on the HasVal flag, not on the value.
 				return this.UseMoneyTypeHasVal;
 			}
 		}
@@ -64,7 +63,6 @@ namespace Shark
 		{
 			get
 			{
-				bool flag = this.IsAutoAddExp;
 				return this.IsAutoAddExpHasVal;
 			}
 		}
@@ -87,7 +85,6 @@ namespace Shark
 		{
 			get
 			{
-				bool flag = this.IsUseMoney;
 				return this.IsUseMoneyHasVal;
 			}
 		}
@@ -139,7 +136,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.CurExp;
 				return this.CurExpHasVal;
 			}
 		}
@@ -162,7 +158,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Level;
 				return this.LevelHasVal;
 			}
 		}
@@ -189,7 +184,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.MoneyCost;
 				return this.MoneyCostHasVal;
 			}
 		}
@@ -212,7 +206,6 @@ namespace Shark
 		{
 			get
 			{
-				bool flag = this.IsQuick;
 				return this.IsQuickHasVal;
 			}
 		}
@@ -235,7 +228,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SmallLevel;
 				return this.SmallLevelHasVal;
 			}
 		}
@@ -258,7 +250,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SmallTotalLevel;
 				return this.SmallTotalLevelHasVal;
 			}
 		}
@@ -322,7 +313,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Index;
 				return this.IndexHasVal;
 			}
 		}
@@ -358,7 +348,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Index;
 				return this.IndexHasVal;
 			}
 		}
@@ -398,7 +387,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Id;
 				return this.IdHasVal;
 			}
 		}
@@ -421,7 +409,6 @@ namespace Shark
 		{
 			get
 			{
-				long num = this.ExpireTime;
 				return this.ExpireTimeHasVal;
 			}
 		}
@@ -465,7 +452,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Index;
 				return this.IndexHasVal;
 			}
 		}
@@ -501,7 +487,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ObjId;
 				return this.ObjIdHasVal;
 			}
 		}
@@ -524,7 +509,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.CharMountId;
 				return this.CharMountIdHasVal;
 			}
 		}
@@ -547,7 +531,6 @@ namespace Shark
 		{
 			get
 			{
-				float num = this.MoveSpeed;
 				return this.MoveSpeedHasVal;
 			}
 		}
@@ -591,7 +574,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ObjId;
 				return this.ObjIdHasVal;
 			}
 		}
@@ -627,7 +609,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ObjId;
 				return this.ObjIdHasVal;
 			}
 		}
@@ -663,7 +644,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SkillId;
 				return this.SkillIdHasVal;
 			}
 		}
@@ -699,7 +679,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SkillId;
 				return this.SkillIdHasVal;
 			}
 		}
@@ -722,7 +701,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Level;
 				return this.LevelHasVal;
 			}
 		}
@@ -778,7 +756,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Id;
 				return this.IdHasVal;
 			}
 		}
@@ -814,7 +791,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Id;
 				return this.IdHasVal;
 			}
 		}
@@ -837,7 +813,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.LevelID;
 				return this.LevelIDHasVal;
 			}
 		}
@@ -860,7 +835,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SmallLevel;
 				return this.SmallLevelHasVal;
 			}
 		}
@@ -883,7 +857,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SmallTotalLevel;
 				return this.SmallTotalLevelHasVal;
 			}
 		}
@@ -931,7 +904,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Id;
 				return this.IdHasVal;
 			}
 		}
@@ -990,7 +962,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.StoryAnimationId;
 				return this.StoryAnimationIdHasVal;
 			}
 		}
@@ -1013,7 +984,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ObjId;
 				return this.ObjIdHasVal;
 			}
 		}
@@ -1036,7 +1006,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.NpcPaoPaoId;
 				return this.NpcPaoPaoIdHasVal;
 			}
 		}
@@ -1059,7 +1028,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.NpcAnimationId;
 				return this.NpcAnimationIdHasVal;
 			}
 		}
@@ -1082,7 +1050,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ClientStoryId;
 				return this.ClientStoryIdHasVal;
 			}
 		}
@@ -1105,7 +1072,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.EffectId;
 				return this.EffectIdHasVal;
 			}
 		}
@@ -1131,7 +1097,6 @@ namespace Shark
 		{
 			get
 			{
-				float num = this.EffectPosX;
 				return this.EffectPosXHasVal;
 			}
 		}
@@ -1154,7 +1119,6 @@ namespace Shark
 		{
 			get
 			{
-				float num = this.EffectPosZ;
 				return this.EffectPosZHasVal;
 			}
 		}
@@ -1177,7 +1141,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ObjRoleBaseId;
 				return this.ObjRoleBaseIdHasVal;
 			}
 		}
@@ -1245,7 +1208,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.StartMoneyType;
 				return this.StartMoneyTypeHasVal;
 			}
 		}
@@ -1268,7 +1230,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.EndMoneyType;
 				return this.EndMoneyTypeHasVal;
 			}
 		}
@@ -1291,7 +1252,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.MoneyNum;
 				return this.MoneyNumHasVal;
 			}
 		}
@@ -1339,7 +1299,6 @@ namespace Shark
 		{
 			get
 			{
-				bool flag = this.Succ;
 				return this.SuccHasVal;
 			}
 		}
@@ -1375,7 +1334,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.StoryAnimationId;
 				return this.StoryAnimationIdHasVal;
 			}
 		}
@@ -1398,7 +1356,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ClientStoryId;
 				return this.ClientStoryIdHasVal;
 			}
 		}
@@ -1438,7 +1395,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SearchType;
 				return this.SearchTypeHasVal;
 			}
 		}
@@ -1461,7 +1417,6 @@ namespace Shark
 		{
 			get
 			{
-				long num = this.Guid;
 				return this.GuidHasVal;
 			}
 		}
@@ -1563,7 +1518,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.RecommendType;
 				return this.RecommendTypeHasVal;
 			}
 		}
@@ -1632,7 +1586,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SearchType;
 				return this.SearchTypeHasVal;
 			}
 		}
@@ -1675,7 +1628,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ChangeType;
 				return this.ChangeTypeHasVal;
 			}
 		}
@@ -1698,7 +1650,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ChangeBindId;
 				return this.ChangeBindIdHasVal;
 			}
 		}
@@ -1721,7 +1672,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.SceneId;
 				return this.SceneIdHasVal;
 			}
 		}
@@ -1748,7 +1698,6 @@ namespace Shark
 		{
 			get
 			{
-				bool flag = this.UseFlyShoe;
 				return this.UseFlyShoeHasVal;
 			}
 		}
@@ -1771,7 +1720,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.ShoeType;
 				return this.ShoeTypeHasVal;
 			}
 		}
@@ -1794,7 +1742,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.InstId;
 				return this.InstIdHasVal;
 			}
 		}
@@ -1850,7 +1797,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.Type;
 				return this.TypeHasVal;
 			}
 		}
@@ -1873,7 +1819,6 @@ namespace Shark
 		{
 			get
 			{
-				long num = this.RecGuid;
 				return this.RecGuidHasVal;
 			}
 		}
@@ -1995,7 +1940,6 @@ namespace Shark
 		{
 			get
 			{
-				int num = this.TransPointId;
 				return this.TransPointIdHasVal;
 			}
 		}
