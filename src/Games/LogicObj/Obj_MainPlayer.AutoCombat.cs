@@ -19,8 +19,7 @@ namespace Games.LogicObj
         public override void OnAnimationFinish(int animationID)
 		{
 			base.OnAnimationFinish(animationID);
-			bool flag = animationID == 27;
-			if (flag)
+			if (animationID == 27)
 			{
 				Vector3 position = this.ObjTransform.position;
 				// Sends the final position after the jump animation (id 27), so the server knows
@@ -34,12 +33,10 @@ namespace Games.LogicObj
 				CameraLogic.Instance.ResetCameraPosition(position, true, 7f);
 				MissionManager missionManager = GameManager.gameManager.MissionManager;
 				Tab_MissionBase dataById = DataInstance<Tab_MissionBase>.Instance.GetDataById(9);
-				bool flag2 = dataById != null;
-				if (flag2)
+				if (dataById != null)
 				{
 					MissionUnit missionUnit = null;
-					bool flag3 = missionManager.Missions.MissionDict.TryGetValue(dataById.NextMissionID, out missionUnit);
-					if (flag3)
+					if (missionManager.Missions.MissionDict.TryGetValue(dataById.NextMissionID, out missionUnit))
 					{
 						GameManager.gameManager.MissionManager.OnMissionPathSearch(missionUnit, false, false);
 					}
@@ -49,8 +46,7 @@ namespace Games.LogicObj
 				Transform transform2 = transform.Find("JumpMask");
 				// The jump mask is hidden only if it exists and is active, after the camera goes
 				// back to following the player.
-				bool flag4 = transform2 != null && transform2.gameObject.activeSelf;
-				if (flag4)
+				if (transform2 != null && transform2.gameObject.activeSelf)
 				{
 					transform2.gameObject.SetActive(false);
 				}
@@ -62,8 +58,7 @@ namespace Games.LogicObj
 			base.OnBloodAwaken(nBloodAwakenId);
 			CEventManager.Instance.FireEvent<bool>(EEventType.Event_BloodActive, nBloodAwakenId >= 0, null);
 			this.ResetAutoCombat();
-			bool flag = nBloodAwakenId >= 0;
-			if (flag)
+			if (nBloodAwakenId >= 0)
 			{
 				UIManager.ShowUI(UIInfo.BloodEvolution, null, new object[]
 				{
@@ -74,12 +69,10 @@ namespace Games.LogicObj
 
 		public void SetShouHuVisible(bool bShowModel)
 		{
-			bool flag = this.ShouHuLogic != null;
-			if (flag)
+			if (this.ShouHuLogic != null)
 			{
 				// SetActive is called only when the state changes.
-				bool flag2 = this.ShouHuLogic.gameObject.activeSelf != bShowModel;
-				if (flag2)
+				if (this.ShouHuLogic.gameObject.activeSelf != bShowModel)
 				{
 					this.ShouHuLogic.gameObject.SetActive(bShowModel);
 				}
@@ -98,8 +91,7 @@ namespace Games.LogicObj
 			else
 			{
 				Tab_WorldBoss dataById = DataInstance<Tab_WorldBoss>.Instance.GetDataById(tab_RoleBaseAttr.WorldBossType);
-				bool flag2 = dataById == null;
-				if (flag2)
+				if (dataById == null)
 				{
 					result = true;
 				}
@@ -107,8 +99,7 @@ namespace Games.LogicObj
 				{
 					int num = -1;
 					int worldBossTireCount = GameManager.gameManager.PlayerDataPool.WorldBossData.GetWorldBossTireCount(dataById.Tired, out num);
-					bool flag3 = num < 0;
-					if (flag3)
+					if (num < 0)
 					{
 						result = true;
 					}
@@ -116,8 +107,7 @@ namespace Games.LogicObj
 					{
 						// Attacks are blocked only when the tire count has reached the limit; a
 						// negative limit, or missing table rows, allow attacking.
-						bool flag4 = worldBossTireCount >= num;
-						if (flag4)
+						if (worldBossTireCount >= num)
 						{
 							result = false;
 						}
@@ -163,26 +153,22 @@ namespace Games.LogicObj
 
 		public void Clear()
 		{
-			bool flag = this.m_playerHeadInfo != null;
-			if (flag)
+			if (this.m_playerHeadInfo != null)
 			{
 				ComponentFactory.Inst.RemoveComponent(this.m_playerHeadInfo);
 				this.m_playerHeadInfo = null;
 			}
-			bool flag2 = this.ShouHuLogic != null;
-			if (flag2)
+			if (this.ShouHuLogic != null)
 			{
 				ComponentFactory.Inst.RemoveComponent(this.ShouHuLogic);
 				this.ShouHuLogic = null;
 			}
-			bool flag3 = this.m_StarSoulObj != null;
-			if (flag3)
+			if (this.m_StarSoulObj != null)
 			{
 				ObjFactory.Inst.RemoveComponent(this.m_StarSoulObj);
 				this.m_StarSoulObj = null;
 			}
-			bool flag4 = this.m_WarPetObj != null;
-			if (flag4)
+			if (this.m_WarPetObj != null)
 			{
 				ObjFactory.Inst.RemoveComponent(this.m_WarPetObj);
 				this.m_WarPetObj = null;
@@ -193,11 +179,9 @@ namespace Games.LogicObj
 		{
 			// Function bit 51 gates auto combat; when it is locked, calls do nothing and show no
 			// tip.
-			bool flag = !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 51);
-			if (!flag)
+			if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 51))
 			{
-				bool isFlying = this.IsFlying;
-				if (isFlying)
+				if (this.IsFlying)
 				{
 					MessageTipManager.ShowTips(3802, new object[0]);
 				}
@@ -221,8 +205,7 @@ namespace Games.LogicObj
 			this.m_nSearchRange = PlayerPreferenceData.AutoCombatRange;
 			this.m_nHpPercentUseDrug = PlayerPreferenceData.AutoCombatHpUseDrug;
 			this.m_nSkillUseDrug = PlayerPreferenceData.AutoCombatSkillUseDrug;
-			bool isAutoCombat = GameManager.gameManager.IsAutoCombat;
-			if (isAutoCombat)
+			if (GameManager.gameManager.IsAutoCombat)
 			{
 				this.OnBeginAutoCombat();
 			}
@@ -237,16 +220,13 @@ namespace Games.LogicObj
 			// currently is, so auto combat stays near where it started.
 			this.m_AutoCombatStarPos = this.Position;
 			byte[] functionOpen = GameManager.gameManager.PlayerDataPool.FunctionOpen;
-			bool flag = !BitOperator.GetBitFlag(functionOpen, 51);
-			if (!flag)
+			if (BitOperator.GetBitFlag(functionOpen, 51))
 			{
 				GameManager.gameManager.SetAutocombat(true);
-				bool isInCopyScene = GameManager.gameManager.IsInCopyScene || GameManager.gameManager.PlayerDataPool.DimensionId > 0;
-				if (isInCopyScene)
+				if (GameManager.gameManager.IsInCopyScene || GameManager.gameManager.PlayerDataPool.DimensionId > 0)
 				{
 					Tab_SceneClass runningSceneClass = GameManager.gameManager.m_RunningSceneClass;
-					bool flag2 = runningSceneClass != null;
-					if (flag2)
+					if (runningSceneClass != null)
 					{
 						// In copy scenes and dimensions the search radius comes from the scene's
 						// zone size times 3, e.g. ZoneSize 20 gives 60, and replaces the player's
@@ -256,8 +236,7 @@ namespace Games.LogicObj
 				}
 				else
 				{
-					bool flag4 = Utils.IsInYiLuoZhanTelvarel(GameManager.gameManager.PlayerDataPool.CurSceneClassId);
-					if (flag4)
+					if (Utils.IsInYiLuoZhanTelvarel(GameManager.gameManager.PlayerDataPool.CurSceneClassId))
 					{
 						// Fixed radius of 10 for this scene, whatever the player preference says.
 						this.m_nSearchRange = 10;
@@ -267,8 +246,7 @@ namespace Games.LogicObj
 						this.m_nSearchRange = PlayerPreferenceData.AutoCombatRange;
 					}
 				}
-				bool isUnity_Editor = EnvUtils.IsUnity_Editor();
-				if (isUnity_Editor)
+				if (EnvUtils.IsUnity_Editor())
 				{
 					UnityEngine.Debug.Log(string.Format("OnBeginAutoCombat range:{0} IsInCopyScene:{1} DimensionId:{2}", new object[]
 					{
@@ -291,23 +269,19 @@ namespace Games.LogicObj
 				this.AdaptDelegate();
 				CEventManager.Instance.FireEvent(EEventType.Event_AutoCombatStatus, null);
 				Tab_OccupationBase dataById = DataInstance<Tab_OccupationBase>.Instance.GetDataById(this.MenPai);
-				bool flag5 = dataById == null;
-				if (!flag5)
+				if (dataById != null)
 				{
 					List<int> list = null;
-					bool flag6 = this.BloodAwakenId > 0;
-					if (flag6)
+					if (this.BloodAwakenId > 0)
 					{
 						Tab_BloodPossessed dataById2 = DataInstance<Tab_BloodPossessed>.Instance.GetDataById(this.BloodAwakenId);
-						bool flag7 = dataById2 != null;
-						if (flag7)
+						if (dataById2 != null)
 						{
 							// Picks the model for this MenPai by MenPai / 10 - 1, e.g. MenPai 20
 							// gives index 1; a MenPai below 10 gives index -1 and the list access
 							// throws.
 							Tab_BloodPossessedModel dataById3 = DataInstance<Tab_BloodPossessedModel>.Instance.GetDataById(dataById2.JobModelIDList[this.MenPai / 10 - 1]);
-							bool flag8 = dataById3 != null;
-							if (flag8)
+							if (dataById3 != null)
 							{
 								list = dataById3.SkillIDList;
 							}
@@ -317,14 +291,11 @@ namespace Games.LogicObj
 					{
 						list = GameManager.gameManager.PlayerDataPool.MenPaiSkills;
 					}
-					bool flag9 = list == null;
-					if (!flag9)
+					if (list != null)
 					{
-						bool flag10 = GameManager.gameManager.PlayerDataPool.XingHunData.IsStarSoulSkillLearn();
-						if (flag10)
+						if (GameManager.gameManager.PlayerDataPool.XingHunData.IsStarSoulSkillLearn())
 						{
-							bool flag11 = !list.Contains(dataById.StarSoulSkillId);
-							if (flag11)
+							if (!list.Contains(dataById.StarSoulSkillId))
 							{
 								// Appends to the list that was fetched, not a copy, so the star
 								// soul skill stays in MenPaiSkills or the model's SkillIDList
@@ -339,8 +310,7 @@ namespace Games.LogicObj
 						for (int i = 0; i < ownSkillInfo.Length; i++)
 						{
 							int nSkillId = ownSkillInfo[i].m_nSkillId;
-							bool flag12 = nSkillId < 0;
-							if (!flag12)
+							if (!(nSkillId < 0))
 							{
 								// Every learned skill starts at priority 0 and turns on only if a
 								// list entry matches it and its bit in m_nSkillUseDrug is set, so
@@ -353,11 +323,9 @@ namespace Games.LogicObj
 									// While blood awakened, only an exact id match is considered;
 									// the shen tong substitution below applies only when not
 									// awakened.
-									bool flag13 = this.m_nBloodAwakenId >= 0 && list[j] != nSkillId;
-									if (!flag13)
+									if (!(this.m_nBloodAwakenId >= 0 && list[j] != nSkillId))
 									{
-										bool flag14 = this.m_nBloodAwakenId < 0;
-										if (flag14)
+										if (this.m_nBloodAwakenId < 0)
 										{
 											k = 0;
 											while (k < shenTongList.Count)
@@ -367,35 +335,30 @@ namespace Games.LogicObj
 												// shen tong variant takes the place of the base
 												// skill in list slot j. If several match, the last
 												// one wins.
-												bool flag15 = list[j] / 100 == shenTongList[k] / 100;
-												if (flag15)
+												if (list[j] / 100 == shenTongList[k] / 100)
 												{
 													num = shenTongList[k];
 												}
 												k++;
 											}
 										}
-										bool flag16 = num == -1;
-										if (flag16)
+										if (num == -1)
 										{
 											num = list[j];
 										}
-										bool flag17 = num == nSkillId;
-										if (flag17)
+										if (num == nSkillId)
 										{
 											// Bit j of m_nSkillUseDrug is the player's on/off
 											// setting for list slot j, so the order of the skill
 											// list decides which setting a skill reads.
-											bool bitFlag = BitOperator.GetBitFlag(this.m_nSkillUseDrug, j);
-											if (bitFlag)
+											if (BitOperator.GetBitFlag(this.m_nSkillUseDrug, j))
 											{
 												ownSkillInfo[i].PriorityAutoCombat = 1;
 												// Slots 1 to 6 also need their function to be
 												// unlocked (slot 6 needs the star soul skill
 												// learned); a set preference bit alone does not
 												// enable a locked slot.
-												bool flag18 = j >= 1 && j <= 6 && BloodAwakenId < 0;
-												if (flag18)
+												if (j >= 1 && j <= 6 && BloodAwakenId < 0)
 												{
 													bool flag19 = false;
 													switch (j)
@@ -419,8 +382,7 @@ namespace Games.LogicObj
 														flag19 = playerDataPool.XingHunData.IsStarSoulSkillLearn();
 														break;
 													}
-													bool flag20 = !flag19;
-													if (flag20)
+													if (!flag19)
 													{
 														ownSkillInfo[i].PriorityAutoCombat = 0;
 													}
@@ -438,8 +400,7 @@ namespace Games.LogicObj
 
 		public void LeaveAutoCombat()
 		{
-			bool isAutoCombat = GameManager.gameManager.IsAutoCombat;
-			if (isAutoCombat)
+			if (GameManager.gameManager.IsAutoCombat)
 			{
 				GameManager.gameManager.IsAutoCombat = false;
 				CEventManager.Instance.FireEvent(EEventType.Event_AutoCombatStatus, null);
@@ -473,13 +434,11 @@ namespace Games.LogicObj
 		public bool UpdatePickUp()
 		{
 			bool flag = false;
-			bool isPicking = Singleton<DropItemManager>.Instance.IsPicking;
-			if (isPicking)
+			if (Singleton<DropItemManager>.Instance.IsPicking)
 			{
 				// A pick in progress ends once the player stops moving; it keeps blocking combat
 				// only while the walk to the drop goes on.
-				bool flag2 = !base.IsMoving;
-				if (flag2)
+				if (!base.IsMoving)
 				{
 					Singleton<DropItemManager>.Instance.StopPick();
 				}
@@ -491,23 +450,19 @@ namespace Games.LogicObj
 			else
 			{
 				this.m_fPickDropCheckTime += Time.deltaTime;
-				bool bStartPickCounter = this.m_bStartPickCounter;
-				if (bStartPickCounter)
+				if (this.m_bStartPickCounter)
 				{
 					this.m_fStartPickDropCheckTime += Time.deltaTime;
 				}
 				// Drops are scanned at most every 0.5 seconds, and only while AttrData.AutoPickUp
 				// is below 50.
-				bool flag3 = this.m_fPickDropCheckTime >= 0.5f && GameManager.gameManager.PlayerDataPool.AttrData.AutoPickUp < 50;
-				if (flag3)
+				if (this.m_fPickDropCheckTime >= 0.5f && GameManager.gameManager.PlayerDataPool.AttrData.AutoPickUp < 50)
 				{
 					this.m_fPickDropCheckTime = 0f;
 					// A full backpack or no ability to move never starts the pick counter.
-					bool flag4 = this.IsCanOperate_Move() && !this.BackPackIsFull(-1, false);
-					if (flag4)
+					if (this.IsCanOperate_Move() && !this.BackPackIsFull(-1, false))
 					{
-						bool flag5 = Singleton<DropItemManager>.Instance.DropItemsCanPickup.Count > 0;
-						if (flag5)
+						if (Singleton<DropItemManager>.Instance.DropItemsCanPickup.Count > 0)
 						{
 							this.m_bStartPickCounter = true;
 						}
@@ -515,8 +470,7 @@ namespace Games.LogicObj
 				}
 				// After drops are seen, pickup starts 3 seconds later, or at once if an auto path
 				// search is running.
-				bool flag6 = this.m_bStartPickCounter && (this.m_fStartPickDropCheckTime >= 3f || GameManager.gameManager.AutoSearch.IsAutoSearching);
-				if (flag6)
+				if (this.m_bStartPickCounter && (this.m_fStartPickDropCheckTime >= 3f || GameManager.gameManager.AutoSearch.IsAutoSearching))
 				{
 					this.m_fStartPickDropCheckTime = 0f;
 					this.m_bStartPickCounter = false;
@@ -528,34 +482,28 @@ namespace Games.LogicObj
 
 		public void UpdateAutoCombat()
 		{
-			bool flag = base.IsDie();
-			if (flag)
+			if (base.IsDie())
 			{
 				this.LeaveAutoCombat();
 			}
 			else
 			{
-				bool isTempManualModel = this.IsTempManualModel;
-				if (!isTempManualModel)
+				if (!this.IsTempManualModel)
 				{
-					bool flag2 = !GameManager.gameManager.IsAutoCombat;
-					if (flag2)
+					if (!GameManager.gameManager.IsAutoCombat)
 					{
-						bool isInCopyScene = GameManager.Instance.IsInCopyScene;
-						if (isInCopyScene)
+						if (GameManager.Instance.IsInCopyScene)
 						{
 							// Zero means the idle timer is unset; the first idle frame only
 							// records the time, and a mission search runs every 8 seconds after
 							// that.
-							bool flag3 = this.m_fWaitMissAutoSearch == 0f;
-							if (flag3)
+							if (this.m_fWaitMissAutoSearch == 0f)
 							{
 								this.m_fWaitMissAutoSearch = Time.time;
 							}
 							else
 							{
-								bool flag4 = Time.time - this.m_fWaitMissAutoSearch > 8f;
-								if (flag4)
+								if (Time.time - this.m_fWaitMissAutoSearch > 8f)
 								{
 									this.FindCopyMissionAndAutoSearch();
 									this.m_fWaitMissAutoSearch = Time.time;
@@ -565,30 +513,24 @@ namespace Games.LogicObj
 					}
 					else
 					{
-						bool flag5 = this.UpdatePickUp();
-						if (!flag5)
+						if (!this.UpdatePickUp())
 						{
 							// Limits combat decisions to one per 0.1 real seconds, unless a queued
 							// next skill is waiting.
-							bool flag6 = Time.realtimeSinceStartup - this.m_fAutoLastTime < 0.1f && this.m_nNextSkill == -1;
-							if (!flag6)
+							if (!(Time.realtimeSinceStartup - this.m_fAutoLastTime < 0.1f && this.m_nNextSkill == -1))
 							{
-								bool isInCopyScene2 = GameManager.Instance.IsInCopyScene;
-								if (isInCopyScene2)
+								if (GameManager.Instance.IsInCopyScene)
 								{
 									// Nothing happens before the copy scene's server start time,
 									// and in destiny copies nothing happens until the camera
 									// animation has finished.
-									bool flag7 = GameManager.Instance.CopySceneStartTime > ServerTimeHelper.CurServerTime;
-									if (flag7)
+									if (GameManager.Instance.CopySceneStartTime > ServerTimeHelper.CurServerTime)
 									{
 										return;
 									}
-									bool flag8 = GameManager.gameManager.TheDestinyManager.IsDestinyCopyScene(GameManager.gameManager.RunningScene);
-									if (flag8)
+									if (GameManager.gameManager.TheDestinyManager.IsDestinyCopyScene(GameManager.gameManager.RunningScene))
 									{
-										bool isOverDestinyCopySceneCameraAnim = GameManager.gameManager.PlayerDataPool.IsOverDestinyCopySceneCameraAnim;
-										if (!isOverDestinyCopySceneCameraAnim)
+										if (!GameManager.gameManager.PlayerDataPool.IsOverDestinyCopySceneCameraAnim)
 										{
 											return;
 										}
@@ -597,19 +539,16 @@ namespace Games.LogicObj
 								// The throttle time is updated only after the copy scene checks
 								// pass, so a blocked frame does not delay the next try.
 								this.m_fAutoLastTime = Time.realtimeSinceStartup;
-								bool flag9 = GameManager.gameManager.PlayerDataPool.CopySceneId == 803 && GameManager.gameManager.PlayerDataPool.CurSceneClassId == 203;
-								if (flag9)
+								if (GameManager.gameManager.PlayerDataPool.CopySceneId == 803 && GameManager.gameManager.PlayerDataPool.CurSceneClassId == 203)
 								{
-									bool flag10 = this.SelectTarget != null;
-									if (flag10)
+									if (this.SelectTarget != null)
 									{
 										// In this one scene and copy, a target within 65 units of
 										// this point makes the player path to a fixed spot first;
 										// auto combat then resumes through OnAutoStopAutoCombat
 										// when the path ends.
 										float num = Vector3.Distance(this.SelectTarget.Position, new Vector3(41.93f, 37f, 0f));
-										bool flag11 = num < 65f;
-										if (flag11)
+										if (num < 65f)
 										{
 											AutoSearchPoint autoPoint = new AutoSearchPoint(203, 41f, 69f, -1)
 											{
@@ -621,28 +560,24 @@ namespace Games.LogicObj
 										}
 									}
 								}
-								bool flag12 = !this.IsCanAttackObj(this.SelectTarget);
-								if (flag12)
+								if (!this.IsCanAttackObj(this.SelectTarget))
 								{
 									this.SeekNewTarget();
 								}
 								// Checked again after the search, since SeekNewTarget keeps the
 								// old target when it finds nothing.
-								bool flag13 = this.IsCanAttackObj(this.SelectTarget);
-								if (flag13)
+								if (this.IsCanAttackObj(this.SelectTarget))
 								{
 									int skill = this.SelectSkill();
 									this.UseSkillOpt(this.SelectTarget, skill);
 								}
 								else
 								{
-									bool flag14 = GameManager.Instance.IsInCopyScene && !GameManager.Instance.IsCopySceneEnd;
-									if (flag14)
+									if (GameManager.Instance.IsInCopyScene && !GameManager.Instance.IsCopySceneEnd)
 									{
 										this.FindCopyMissionAndAutoSearch();
 									}
-									bool flag15 = this.onFindNoEnemy != null;
-									if (flag15)
+									if (this.onFindNoEnemy != null)
 									{
 										this.onFindNoEnemy();
 									}
@@ -662,27 +597,23 @@ namespace Games.LogicObj
 
 		private void UpdateCurrentTarget()
 		{
-			bool flag = this.SelectTarget == null;
-			if (flag)
+			if (this.SelectTarget == null)
 			{
 				this.SeekNewTarget();
 			}
 			else
 			{
 				// Unlike IsCanAttackObj, this method drops neutral targets and keeps only enemies.
-				bool flag2 = this.SelectTarget.IsDie() || !Reputation.IsEnemy(this.SelectTarget);
-				if (flag2)
+				if (this.SelectTarget.IsDie() || !Reputation.IsEnemy(this.SelectTarget))
 				{
 					this.SeekNewTarget();
 				}
 				else
 				{
-					bool flag3 = this.SelectTarget.ObjType != GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER;
-					if (!flag3)
+					if (this.SelectTarget.ObjType == GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER)
 					{
 						Obj_OtherPlayer obj_OtherPlayer = this.SelectTarget as Obj_OtherPlayer;
-						bool flag4 = obj_OtherPlayer != null && obj_OtherPlayer.IsFlying;
-						if (flag4)
+						if (obj_OtherPlayer != null && obj_OtherPlayer.IsFlying)
 						{
 							this.SeekNewTarget();
 						}
@@ -696,8 +627,7 @@ namespace Games.LogicObj
 			Obj_Character obj_Character = null;
 			// Scene 54 uses a search that looks at objects sorted by ObjType in descending order
 			// and does not skip NpcType 9.
-			bool flag = GameManager.gameManager.m_RunningScene == 54;
-			if (flag)
+			if (GameManager.gameManager.m_RunningScene == 54)
 			{
 				obj_Character = this.GetCanAttackTarInBrawlCS();
 			}
@@ -705,8 +635,7 @@ namespace Games.LogicObj
 			{
 				obj_Character = this.GetCanAttackTar();
 			}
-			bool flag2 = obj_Character != null;
-			if (flag2)
+			if (obj_Character != null)
 			{
 				this.OnSelectTarget(obj_Character, false);
 			}
@@ -719,13 +648,11 @@ namespace Games.LogicObj
 
 		public void UpdateUseDrug()
 		{
-			bool flag = ObjManager.Instance.MainPlayer == null;
-			if (!flag)
+			if (ObjManager.Instance.MainPlayer != null)
 			{
 				// The potion timer starts once and is then reused; CountingTimer with the frame
 				// count limits how often a potion can be drunk.
-				bool flag2 = !this.m_HpDragTimer.IsSetTimer();
-				if (flag2)
+				if (!this.m_HpDragTimer.IsSetTimer())
 				{
 					this.m_HpDragTimer.BeginTimer(30L, 0L);
 				}
@@ -733,25 +660,20 @@ namespace Games.LogicObj
 				Tab_SceneClass dataById = DataInstance<Tab_SceneClass>.Instance.GetDataById(runningScene);
 				// dataById is read without a null check, so a RunningScene missing from
 				// Tab_SceneClass throws here.
-				bool canUseMedicine = dataById.CanUseMedicine;
-				if (canUseMedicine)
+				if (dataById.CanUseMedicine)
 				{
 					Tab_CommonItem dataById2 = DataInstance<Tab_CommonItem>.Instance.GetDataById(this.m_nHpDragItemId);
-					bool flag3 = dataById2 == null;
-					if (!flag3)
+					if (dataById2 != null)
 					{
-						bool flag4 = ObjManager.Instance.MainPlayer == null;
-						if (!flag4)
+						if (ObjManager.Instance.MainPlayer != null)
 						{
 							// MaxHP is multiplied as long before dividing, so large HP values do
 							// not overflow; e.g. MaxHP 10000 and 30 percent gives a threshold of
 							// 3000, and a potion is used when CurHp is below that.
-							bool flag5 = this.m_selfAttr.MaxHP * (long)this.m_nHpPercentUseDrug / 100L > (long)this.m_selfAttr.CurHp && this.m_HpDragTimer.CountingTimer(Time.frameCount) && !ObjManager.Instance.MainPlayer.IsDie() && GameManager.gameManager.PlayerDataPool.CoolDownData.WhetherOutCd(dataById2.CooldownId);
-							if (flag5)
+							if (this.m_selfAttr.MaxHP * this.m_nHpPercentUseDrug / 100L > this.m_selfAttr.CurHp && this.m_HpDragTimer.CountingTimer(Time.frameCount) && !ObjManager.Instance.MainPlayer.IsDie() && GameManager.gameManager.PlayerDataPool.CoolDownData.WhetherOutCd(dataById2.CooldownId))
 							{
 								Games.Item.CItem itemByItemId = GameManager.gameManager.PlayerDataPool.BackPack.GetItemByItemId(this.m_nHpDragItemId);
-								bool flag6 = itemByItemId != null && this.CheckUseItem(itemByItemId, false);
-								if (flag6)
+								if (itemByItemId != null && this.CheckUseItem(itemByItemId, false))
 								{
 									this.UseItem(itemByItemId, 1, false);
 								}
@@ -759,11 +681,9 @@ namespace Games.LogicObj
 								{
 									// Needs at least 2 free bag slots (default plus unlocked size
 									// minus items held) before trying to buy.
-									bool flag7 = (long)(GameManager.gameManager.PlayerDataPool.BagSizeDefault + GameManager.gameManager.PlayerDataPool.BagSizeYBUnlock - GameManager.gameManager.PlayerDataPool.BackPack.ItemList.Count) < 2L;
-									if (!flag7)
+									if (!((GameManager.gameManager.PlayerDataPool.BagSizeDefault + GameManager.gameManager.PlayerDataPool.BagSizeYBUnlock - GameManager.gameManager.PlayerDataPool.BackPack.ItemList.Count) < 2L))
 									{
-										bool flag8 = this.m_BuyHpCDTime >= 60f;
-										if (flag8)
+										if (this.m_BuyHpCDTime >= 60f)
 										{
 											this.m_BuyHpCDTime = 0f;
 											this.AutoBuyHp();
@@ -786,20 +706,17 @@ namespace Games.LogicObj
 
 		private void AutoBuyHp()
 		{
-			bool flag = GameManager.gameManager.IsGuaJiOpen(EGuaJiGameSetType.Hp);
-			if (flag)
+			if (GameManager.gameManager.IsGuaJiOpen(EGuaJiGameSetType.Hp))
 			{
 				Tab_ShopItem dataById = DataInstance<Tab_ShopItem>.Instance.GetDataById(this.m_nShopItemId_Hp);
-				bool flag2 = dataById == null;
-				if (flag2)
+				if (dataById == null)
 				{
 					LogModule.ErrorLog("表 Tab_ShopItem ID 為 " + this.m_nShopItemId_Hp + " 的數據不存在", new object[0]);
 				}
 				else
 				{
 					long moneyByType = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(dataById.GoldType);
-					bool flag3 = moneyByType < (long)dataById.PayGold;
-					if (flag3)
+					if (moneyByType < dataById.PayGold)
 					{
 						MessageTipManager.ShowTips(60007, new object[0]);
 					}
@@ -825,8 +742,7 @@ namespace Games.LogicObj
 				num = this.m_nNextSkill;
 				// A queued skill is returned for up to 1 second after it was set and then dropped;
 				// on the call that drops it, it is still returned one last time.
-				bool flag2 = Time.time - this.m_fNextSkillSetTime > 1f;
-				if (flag2)
+				if (Time.time - this.m_fNextSkillSetTime > 1f)
 				{
 					this.m_nNextSkill = -1;
 				}
@@ -840,27 +756,22 @@ namespace Games.LogicObj
 				{
 					OwnSkillData ownSkillData = this.OwnSkillInfo[i];
 					int nSkillId = ownSkillData.m_nSkillId;
-					bool flag4 = nSkillId == -1;
-					if (!flag4)
+					if (nSkillId != -1)
 					{
-						bool flag5 = ownSkillData.PriorityAutoCombat <= 0 || ownSkillData.CDTime > 0;
-						if (!flag5)
+						if (!(ownSkillData.PriorityAutoCombat <= 0 || ownSkillData.CDTime > 0))
 						{
 							Tab_SkillEx dataById = DataInstance<Tab_SkillEx>.Instance.GetDataById(nSkillId);
-							bool flag6 = dataById != null;
-							if (flag6)
+							if (dataById != null)
 							{
-								bool flag7 = !this.CheckBeforUseSkill(nSkillId, dataById, flag3);
-								if (!flag7)
+								if (this.CheckBeforUseSkill(nSkillId, dataById, flag3))
 								{
 									// Because of the >= test, a later slot with equal Priority
 									// replaces the earlier one. Since the loop runs backwards,
 									// equal priorities go to the lowest index.
-									bool flag8 = (int)dataById.Priority < num2;
-									if (!flag8)
+									if (!(dataById.Priority < num2))
 									{
 										num = nSkillId;
-										num2 = (int)dataById.Priority;
+										num2 = dataById.Priority;
 									}
 								}
 							}
@@ -880,20 +791,17 @@ namespace Games.LogicObj
 			List<Obj> list = Enumerable.ToList<Obj>(Enumerable.OrderByDescending<Obj, GameDefine_Globe.OBJ_TYPE>(Singleton<ObjManager>.GetInstance().ObjPoolsValues, (Obj o) => o.ObjType));
 			// Only targets strictly closer than the search range are picked, and each hit shrinks
 			// the range, so the result is the nearest one.
-			float num = (float)this.m_nSearchRange;
+			float num = this.m_nSearchRange;
 			Obj_Character result = null;
 			for (int i = 0; i < list.Count; i++)
 			{
-				bool flag = list[i] == null;
-				if (!flag)
+				if (list[i] != null)
 				{
 					Obj_Character obj_Character = list[i] as Obj_Character;
-					bool flag2 = !this.IsCanAttackObj(obj_Character);
-					if (!flag2)
+					if (this.IsCanAttackObj(obj_Character))
 					{
 						float num2 = Vector3.Distance(this.m_AutoCombatStarPos, obj_Character.Position);
-						bool flag3 = num2 < num;
-						if (flag3)
+						if (num2 < num)
 						{
 							num = num2;
 							result = obj_Character;
@@ -906,26 +814,22 @@ namespace Games.LogicObj
 
 		private Obj_Character GetCanAttackTar()
 		{
-			float num = (float)this.m_nSearchRange;
+			float num = this.m_nSearchRange;
 			Obj_Character result = null;
 			List<Obj> objPoolsValues = Singleton<ObjManager>.GetInstance().ObjPoolsValues;
 			for (int i = 0; i < objPoolsValues.Count; i++)
 			{
-				bool flag = objPoolsValues[i] == null;
-				if (!flag)
+				if (objPoolsValues[i] != null)
 				{
 					Obj_Character obj_Character = objPoolsValues[i] as Obj_Character;
-					bool flag2 = !this.IsCanAttackObj(obj_Character);
-					if (!flag2)
+					if (this.IsCanAttackObj(obj_Character))
 					{
 						Tab_RoleBaseAttr dataById = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(obj_Character.BaseAttr.RoleBaseID);
 						// NPCs of NpcType 9 are never picked as auto targets here.
-						bool flag3 = dataById != null && dataById.NpcType == 9;
-						if (!flag3)
+						if (!(dataById != null && dataById.NpcType == 9))
 						{
 							float num2 = Vector3.Distance(this.m_AutoCombatStarPos, obj_Character.Position);
-							bool flag4 = num2 < num;
-							if (flag4)
+							if (num2 < num)
 							{
 								num = num2;
 								result = obj_Character;
@@ -947,45 +851,38 @@ namespace Games.LogicObj
 			}
 			else
 			{
-				bool flag2 = targeObjCharacter.IsDie();
-				if (flag2)
+				if (targeObjCharacter.IsDie())
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag3 = targeObjCharacter.IsBorning();
-					if (flag3)
+					if (targeObjCharacter.IsBorning())
 					{
 						result = false;
 					}
 					else
 					{
-						bool flag4 = !Reputation.IsEnemy(targeObjCharacter) && !Reputation.IsNeutral(targeObjCharacter);
-						if (flag4)
+						if (!Reputation.IsEnemy(targeObjCharacter) && !Reputation.IsNeutral(targeObjCharacter))
 						{
 							result = false;
 						}
 						else
 						{
-							bool flag5 = targeObjCharacter.ObjType == GameDefine_Globe.OBJ_TYPE.OBJ_NPC;
-							if (flag5)
+							if (targeObjCharacter.ObjType == GameDefine_Globe.OBJ_TYPE.OBJ_NPC)
 							{
 								Obj_NPC obj_NPC = targeObjCharacter as Obj_NPC;
 								// NPCs with Force 2 are never attackable, even when hostile or
 								// neutral.
-								bool flag6 = obj_NPC != null && obj_NPC.BaseAttr.Force == 2;
-								if (flag6)
+								if (obj_NPC != null && obj_NPC.BaseAttr.Force == 2)
 								{
 									return false;
 								}
 							}
-							bool flag7 = targeObjCharacter.ObjType == GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER;
-							if (flag7)
+							if (targeObjCharacter.ObjType == GameDefine_Globe.OBJ_TYPE.OBJ_OTHER_PLAYER)
 							{
 								Obj_OtherPlayer obj_OtherPlayer = targeObjCharacter as Obj_OtherPlayer;
-								bool flag8 = obj_OtherPlayer != null && obj_OtherPlayer.IsFlying;
-								if (flag8)
+								if (obj_OtherPlayer != null && obj_OtherPlayer.IsFlying)
 								{
 									result = false;
 									return result;
@@ -1100,8 +997,7 @@ namespace Games.LogicObj
 		{
 			// The queued skill is cleared only when the skill that was cast is the one that was
 			// queued.
-			bool flag = this.m_nNextSkill == nSkillId;
-			if (flag)
+			if (this.m_nNextSkill == nSkillId)
 			{
 				this.m_nNextSkill = -1;
 			}
@@ -1117,8 +1013,7 @@ namespace Games.LogicObj
 			bool result;
 			if (flag)
 			{
-				bool goToAutoCombatSwitch = GameManager.gameManager.GoToAutoCombatSwitch;
-				if (goToAutoCombatSwitch)
+				if (GameManager.gameManager.GoToAutoCombatSwitch)
 				{
 					this.EnterAutoCombat();
 				}
@@ -1126,8 +1021,7 @@ namespace Games.LogicObj
 			}
 			else
 			{
-				bool flag2 = UIManager.GetUIByUIInfo(UIInfo.OfflinePopUI) != null;
-				if (flag2)
+				if (UIManager.GetUIByUIInfo(UIInfo.OfflinePopUI) != null)
 				{
 					result = false;
 				}
@@ -1135,8 +1029,7 @@ namespace Games.LogicObj
 				{
 					// The offline popup opens only when going to auto combat is switched on, the
 					// player is idle and a guaji offline spot exists.
-					bool flag3 = !GameManager.gameManager.GoToAutoCombatSwitch || GameManager.gameManager.AutoSearch.IsAutoSearching || GameManager.gameManager.IsAutoCombat || MiniMapData.GetPerfectGuaJiOffLineId() == -1;
-					if (flag3)
+					if (!GameManager.gameManager.GoToAutoCombatSwitch || GameManager.gameManager.AutoSearch.IsAutoSearching || GameManager.gameManager.IsAutoCombat || MiniMapData.GetPerfectGuaJiOffLineId() == -1)
 					{
 						result = false;
 					}
@@ -1159,8 +1052,7 @@ namespace Games.LogicObj
 		{
 			// ObjTransform may not be set yet when Awake runs, so it falls back to this
 			// GameObject's transform before anything uses it.
-			bool flag = null == this.ObjTransform;
-			if (flag)
+			if (null == this.ObjTransform)
 			{
 				this.m_ObjTransform = base.gameObject.transform;
 			}
@@ -1169,8 +1061,7 @@ namespace Games.LogicObj
 			this.m_GameManagerTrans = UnityInvoke.Instance.transform;
 			// Loads the range and potion settings from preferences before Start runs.
 			this.ResetAutoCombat();
-			bool flag2 = this.SkillCore != null;
-			if (flag2)
+			if (this.SkillCore != null)
 			{
 				this.SkillCore.ResetSkillState();
 			}
@@ -1179,11 +1070,9 @@ namespace Games.LogicObj
 
 		public void ShowAllUI()
 		{
-			bool flag = this.IsDie();
-			if (flag)
+			if (this.IsDie())
 			{
-				bool flag2 = !this.OnRelife();
-				if (flag2)
+				if (!this.OnRelife())
 				{
 					UIManager.ShowUI(UIInfo.LiveButUI, null, Array.Empty<object>());
 				}
@@ -1195,27 +1084,22 @@ namespace Games.LogicObj
 				int num = (curDateTime.Year % 100 * 10000 + curDateTime.Month * 100 + curDateTime.Day) % 1000000;
 				// Written only when the stored day differs, so repeated deaths on the same server
 				// day leave the value as it is.
-				bool flag3 = missionDataById != num;
-				if (flag3)
+				if (missionDataById != num)
 				{
 					GameManager.gameManager.MissionManager.Missions.SetMissionDataById(EMissionDataId.DeadDate, num);
 				}
-				bool isShowMain = GameManager.IsShowMain;
-				if (isShowMain)
+				if (GameManager.IsShowMain)
 				{
                     UIManager.ShowUI(UIInfo.MainCityScene, new UILoadTask.OnOpenUIDelegate(this.OnShowMainUI), Array.Empty<object>());
 				}
 			}
 			else
 			{
-				bool flag4 = GameManager.gameManager.TheDestinyManager.IsDestinyCopyScene(GameManager.gameManager.RunningScene);
-				if (flag4)
+				if (GameManager.gameManager.TheDestinyManager.IsDestinyCopyScene(GameManager.gameManager.RunningScene))
 				{
-					bool isDestinyCopySceneReconnect = GameManager.gameManager.PlayerDataPool.IsDestinyCopySceneReconnect;
-					if (isDestinyCopySceneReconnect)
+					if (GameManager.gameManager.PlayerDataPool.IsDestinyCopySceneReconnect)
 					{
-						bool isShowMain2 = GameManager.IsShowMain;
-						if (isShowMain2)
+						if (GameManager.IsShowMain)
 						{
                             UIManager.ShowUI(UIInfo.MainCityScene, new UILoadTask.OnOpenUIDelegate(this.OnShowMainUI), Array.Empty<object>());
 						}
@@ -1227,13 +1111,11 @@ namespace Games.LogicObj
 				}
 				else
 				{
-					bool isShowMain3 = GameManager.IsShowMain;
-					if (isShowMain3)
+					if (GameManager.IsShowMain)
 					{
                         UIManager.ShowUI(UIInfo.MainCityScene, new UILoadTask.OnOpenUIDelegate(this.OnShowMainUI), Array.Empty<object>());
 					}
-					bool flag5 = GameManager.gameManager.RunningScene == 55;
-					if (flag5)
+					if (GameManager.gameManager.RunningScene == 55)
 					{
 						GameManager.gameManager.LoadGroundOnCLick(base.gameObject);
 					}
@@ -1253,8 +1135,7 @@ namespace Games.LogicObj
 			// Same YYMMDD packing as in ShowAllUI, e.g. 2025-12-31 gives 251231; the two must stay
 			// in step because both write the same mission data slot.
 			int num = (curDateTime.Year % 100 * 10000 + curDateTime.Month * 100 + curDateTime.Day) % 1000000;
-			bool flag = missionDataById != num;
-			if (flag)
+			if (missionDataById != num)
 			{
 				GameManager.gameManager.MissionManager.Missions.SetMissionDataById(EMissionDataId.DeadDate, num);
 			}

@@ -717,8 +717,7 @@ namespace Games.LogicObj
                     }
                 case EItemUseLogicId.EmotionClass:
                     {
-                        bool ret = GameManager.gameManager.PlayerDataPool.EmotionData.IsEmotionClassActive(nTabCommonItem.UseParam);
-                        if (ret)
+                        if (GameManager.gameManager.PlayerDataPool.EmotionData.IsEmotionClassActive(nTabCommonItem.UseParam))
                         {
                             Singleton<FittingManager>.Instance.ShowGoToFittindDecomposeUI();
                         }

@@ -633,7 +633,7 @@ namespace Games.LogicObj
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_ShowMineCountInfo);
                 }
-                else if (Utils.IsInPiaoMiao((int)GameManager.gameManager.RunningScene))
+                else if (Utils.IsInPiaoMiao(GameManager.gameManager.RunningScene))
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_ShowChestCountInfo);
                 }
@@ -711,7 +711,7 @@ namespace Games.LogicObj
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_ShowMineCountInfo);
             }
-            else if (Utils.IsInPiaoMiao((int)GameManager.gameManager.RunningScene))
+            else if (Utils.IsInPiaoMiao(GameManager.gameManager.RunningScene))
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_ShowChestCountInfo);
             }

@@ -787,7 +787,7 @@ namespace Games.LogicObj
                     //普攻只允许连击1.5秒
                     if ((m_SkillCore.UsingSkillBaseInfo.SkillClass & (int)Tab_SkillBase.eSkillClass.SkillClass_PuGong) != 0)
                     {
-                        float dTime = Time.time - (float)m_fLastClickAttackBtTime;
+                        float dTime = Time.time - m_fLastClickAttackBtTime;
                         if (dTime < 1.5f)
                         {
                             return false;
