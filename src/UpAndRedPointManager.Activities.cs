@@ -637,8 +637,7 @@ public partial class UpAndRedPointManager
     // 超凡寻宝：免费寻宝时间已到时显示红点
     public bool CheckChaoFanTreasureHunt()
     {
-        bool bIsOpen = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 573);
-        if (!bIsOpen) return false;
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 573)) return false;
         long tempTime = GameManager.Instance.PlayerDataPool.ChaoFanTreasureFreeTime;
         // A free time of -1 means a free draw is available right away. Otherwise the draw is free
         // once that server time is reached.
@@ -653,8 +652,7 @@ public partial class UpAndRedPointManager
     //化神寻宝：免费寻宝时间已到时显示红点
     public bool CheckHuaShenTreasureHunt()
     {
-        bool bIsOpen = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 574);
-        if (!bIsOpen) return false;
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 574)) return false;
         long tempTime = GameManager.Instance.PlayerDataPool.HuaShenTreasureFreeTime;
         if (tempTime == -1 || tempTime <= ServerTimeHelper.CurServerTime)
         {
@@ -667,8 +665,7 @@ public partial class UpAndRedPointManager
     //灵宝寻宝：免费寻宝时间已到时显示红点
     public bool CheckLingBaoTreasureHunt()
     {
-        bool bIsOpen = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 575);
-        if (!bIsOpen) return false;
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 575)) return false;
         long tempTime = GameManager.Instance.PlayerDataPool.LingBaoTreasureFreeTime;
         if (tempTime == -1 || tempTime <= ServerTimeHelper.CurServerTime)
         {
@@ -681,8 +678,7 @@ public partial class UpAndRedPointManager
     //战魂寻宝：免费寻宝时间已到时显示红点
     public bool CheckZhanHunTreasureHunt()
     {
-        bool bIsOpen = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 576);
-        if (!bIsOpen) return false;
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 576)) return false;
         long tempTime = GameManager.Instance.PlayerDataPool.ZhanHunTreasureFreeTime;
         if (tempTime == -1 || tempTime <= ServerTimeHelper.CurServerTime)
         {
@@ -707,8 +703,7 @@ public partial class UpAndRedPointManager
     {
         // This is checked ahead of time so the panel does not have to recheck it. Unlike the
         // others, it fires no bottom-menu event.
-        bool isShow = GameManager.Instance.PlayerDataPool.ShenWangDianData.CheckShenWangDianHint();
-        if (isShow)
+        if (GameManager.Instance.PlayerDataPool.ShenWangDianData.CheckShenWangDianHint())
         {
             AddOtherRedPoint(ETopLeftRedPointType.Type_ShenWangDian);
         }
@@ -738,8 +733,7 @@ public partial class UpAndRedPointManager
     /// </summary>
     public bool CheckLuckyRollNewRed()
     {
-        bool freeRed = GameManager.gameManager.PlayerDataPool.LuckyRollNewData.CheckLuckyRollRedPoint();
-        return freeRed;
+        return GameManager.gameManager.PlayerDataPool.LuckyRollNewData.CheckLuckyRollRedPoint();
     }
 
 
@@ -1011,8 +1005,7 @@ public partial class UpAndRedPointManager
     /// </summary>
     public bool CheckActivityDaZhiGouRedPointByBaseId(int baseId)
     {
-        var gotty = GameManager.gameManager.PlayerDataPool.ActivityDaZhiGouData.CheckActivityRedPointByBaseId(baseId);
-        return gotty;
+        return GameManager.gameManager.PlayerDataPool.ActivityDaZhiGouData.CheckActivityRedPointByBaseId(baseId);
     }
 
     /// <summary>

@@ -127,8 +127,7 @@ public partial class UpAndRedPointManager
         }
 
         //灵宝二级页签红点
-        bool LingBaoRedPoint = GameManager.gameManager.PlayerDataPool.LingBaoData.CanShowLingBaoTabRedPoint();
-        if (LingBaoRedPoint)
+        if (GameManager.gameManager.PlayerDataPool.LingBaoData.CanShowLingBaoTabRedPoint())
         {
             // The tab point is set before the bottom menu refresh; the level-up and qi ling points
             // are updated after it.
@@ -141,8 +140,7 @@ public partial class UpAndRedPointManager
         //触发的红点表现
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateBottomMenuRedPoint);
         //灵宝升级红点
-        bool CanLevelUp = GameManager.gameManager.PlayerDataPool.LingBaoData.CanLevelUp();
-        if (CanLevelUp)
+        if (GameManager.gameManager.PlayerDataPool.LingBaoData.CanLevelUp())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_LingBaoLevelUp);
         }
@@ -151,8 +149,7 @@ public partial class UpAndRedPointManager
             DelUpAndRedPoint(EUpAndRedPointType.Type_LingBaoLevelUp);
         }
         //灵宝器灵红点
-        bool CanQiLing = GameManager.gameManager.PlayerDataPool.LingBaoData.CanQiLing();
-        if (CanQiLing)
+        if (GameManager.gameManager.PlayerDataPool.LingBaoData.CanQiLing())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_LingBaoQiLing);
         }
@@ -181,8 +178,7 @@ public partial class UpAndRedPointManager
             {
                 continue;
             }
-            var showRP = this.CanShowZhuHunUnitRedPoint(equip.GetEquipAttrTab.Component);
-            if (showRP)
+            if (this.CanShowZhuHunUnitRedPoint(equip.GetEquipAttrTab.Component))
             {
                 //清理每次更新的内容
                 ZhuHunEquipList.Clear();
@@ -300,8 +296,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bShowRedPoint = GameManager.gameManager.PlayerDataPool.SuitEquipData.CheckCollectRedPoint();
-        if (bShowRedPoint)
+        if (GameManager.gameManager.PlayerDataPool.SuitEquipData.CheckCollectRedPoint())
         {
             AddOtherRedPoint(ETopLeftRedPointType.Type_EquipCollect);
         }
@@ -452,8 +447,7 @@ public partial class UpAndRedPointManager
     /// <returns></returns>
     public bool CheckShengLingRedPoint()
     {
-        bool flag = GameManager.gameManager.PlayerDataPool.PetData.CheckShengLingRedPoint();
-        return flag;
+        return GameManager.gameManager.PlayerDataPool.PetData.CheckShengLingRedPoint();
     }
 
     /// <summary>
@@ -533,8 +527,7 @@ public partial class UpAndRedPointManager
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateBottomMenuRedPoint);
 
         //劫元装备红点
-        bool CanShowEquipRedPoint = GameManager.gameManager.PlayerDataPool.JieYuanData.CheckEquipRedPoint();
-        if (CanShowEquipRedPoint)
+        if (GameManager.gameManager.PlayerDataPool.JieYuanData.CheckEquipRedPoint())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_JieYuanEquip);
         }
@@ -544,8 +537,7 @@ public partial class UpAndRedPointManager
         }
 
         //劫元升级
-        bool CanShowLevelUpRedPoint = GameManager.gameManager.PlayerDataPool.JieYuanData.CheckLevelUpBtnRedPoint();
-        if (CanShowLevelUpRedPoint)
+        if (GameManager.gameManager.PlayerDataPool.JieYuanData.CheckLevelUpBtnRedPoint())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_JieYuanLevelUp);
         }
@@ -654,8 +646,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bShowRedPoint = GameManager.gameManager.PlayerDataPool.m_LingGangData.CanShowLingGangRedPoint();
-        if (bShowRedPoint)
+        if (GameManager.gameManager.PlayerDataPool.m_LingGangData.CanShowLingGangRedPoint())
         {
             AddOtherRedPoint(ETopLeftRedPointType.Type_LingGang);
         }
@@ -750,8 +741,7 @@ public partial class UpAndRedPointManager
     public void CheckSevenStarRedPoint()
     {
         // A result of -1 means nothing can be activated or levelled, so no point is shown.
-        bool bHasRedPoint = (GameManager.gameManager.SevenStarData.IsRedCanActiveOrLvUp() != -1);
-        if (bHasRedPoint)
+        if (GameManager.gameManager.SevenStarData.IsRedCanActiveOrLvUp() != -1)
         {
             AddOtherRedPoint(ETopLeftRedPointType.Type_SevenStar);
         }
@@ -1039,8 +1029,7 @@ public partial class UpAndRedPointManager
 
     public bool CheckActivityTreasureHunt()
     {
-        bool flag = GameManager.gameManager.PlayerDataPool.AcTreasureHuntDataList.IsRedCanShowMain();
-        return flag;
+        return GameManager.gameManager.PlayerDataPool.AcTreasureHuntDataList.IsRedCanShowMain();
     }
     /// <summary>
     /// 许愿池是否有红点
@@ -1063,7 +1052,6 @@ public partial class UpAndRedPointManager
 
     public bool CheckAcRedBag()
     {
-        bool flag = GameManager.gameManager.PlayerDataPool.AcRedBagData.IsRedCanShowMain();
-        return flag;
+        return GameManager.gameManager.PlayerDataPool.AcRedBagData.IsRedCanShowMain();
     }
 }

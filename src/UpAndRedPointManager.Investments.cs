@@ -42,8 +42,7 @@ public partial class UpAndRedPointManager
 			// Only guild positions below 3 see member-request alerts.
 			if (GameManager.Instance.PlayerDataPool.GuildPosition < 3)
 			{
-				bool memberAlert = GameManager.gameManager.PlayerDataPool.GuildAlert.MemberAlert;
-				if (memberAlert)
+				if (GameManager.gameManager.PlayerDataPool.GuildAlert.MemberAlert)
 				{
 					flag = true;
 				}
@@ -64,8 +63,7 @@ public partial class UpAndRedPointManager
 
 	public void CheckZhanZhen()
 	{
-		bool flag = GuildFormationUpgradeUI.CheckGuildFormationAlert();
-		if (flag)
+		if (GuildFormationUpgradeUI.CheckGuildFormationAlert())
 		{
 			this.AddUpAndRedPoint(EUpAndRedPointType.Type_ShiLiZhanZhen);
 		}
@@ -123,38 +121,32 @@ public partial class UpAndRedPointManager
 				int equipComponetByGuId = GameManager.gameManager.PlayerDataPool.EquipPack.GetEquipComponetByGuId(list[i].ItemGuid);
 				// Only slots 0 to 15 have a strengthen level. Other slot values are skipped before
 				// they are used to index EquipStrengthenLvl.
-				bool flag2 = equipComponetByGuId <= -1 || equipComponetByGuId >= 16;
-				if (flag2)
+				if (equipComponetByGuId <= -1 || equipComponetByGuId >= 16)
 				{
 					continue;
 				}
 				// Strengthen rows are keyed as slot * 1000 + current strengthen level, so slot 3
 				// at level 12 looks up row 3012.
 				Tab_EquipSlotStrengthen dataById = DataInstance<Tab_EquipSlotStrengthen>.Instance.GetDataById(equipComponetByGuId * 1000 + GameManager.gameManager.PlayerDataPool.EquipStrengthenLvl[equipComponetByGuId]);
-				bool flag3 = dataById == null;
-				if (flag3)
+				if (dataById == null)
 				{
 					continue;
 				}
 				// Items below quality 5 are checked against LowEquipNeedLevel and the rest against
 				// HighEquipNeedLevel. Apart from that threshold, both branches apply the same
 				// money test.
-				bool flag4 = list[i].GetCommonItemTab.Quality < 5;
-				if (flag4)
+				if (list[i].GetCommonItemTab.Quality < 5)
 				{
-					bool flag5 = (long)dataById.LowEquipNeedLevel > list[i].GetEquipAttrTab.JieLvl;
-					if (!flag5)
+					if (!(dataById.LowEquipNeedLevel > list[i].GetEquipAttrTab.JieLvl))
 					{
 						long moneyByType = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(dataById.MoneyType);
 						// Strengthening is offered only when the player keeps a money reserve of
 						// at least the larger of 1,000,000 and (level - 50) * 20000. At level 150
 						// that is max(1,000,000, 2,000,000) = 2,000,000. Below level 100 the floor
 						// of 1,000,000 applies.
-						bool flag6 = moneyByType < (long)Mathf.Max(1000000, (GameManager.gameManager.PlayerDataPool.AttrData.Level - 50) * 20000);
-						if (!flag6)
+						if (!(moneyByType < Mathf.Max(1000000, (GameManager.gameManager.PlayerDataPool.AttrData.Level - 50) * 20000)))
 						{
-							bool flag7 = moneyByType >= dataById.MoneyNum;
-							if (flag7)
+							if (moneyByType >= dataById.MoneyNum)
 							{
 								return true;
 							}
@@ -163,15 +155,12 @@ public partial class UpAndRedPointManager
 				}
 				else
 				{
-					bool flag8 = (long)dataById.HighEquipNeedLevel > list[i].GetEquipAttrTab.JieLvl;
-					if (!flag8)
+					if (!(dataById.HighEquipNeedLevel > list[i].GetEquipAttrTab.JieLvl))
 					{
 						long moneyByType2 = GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(dataById.MoneyType);
-						bool flag9 = moneyByType2 < (long)Mathf.Max(1000000, (GameManager.gameManager.PlayerDataPool.AttrData.Level - 50) * 20000);
-						if (!flag9)
+						if (!(moneyByType2 < Mathf.Max(1000000, (GameManager.gameManager.PlayerDataPool.AttrData.Level - 50) * 20000)))
 						{
-							bool flag10 = moneyByType2 >= dataById.MoneyNum;
-							if (flag10)
+							if (moneyByType2 >= dataById.MoneyNum)
 							{
 								return true;
 							}
@@ -199,8 +188,7 @@ public partial class UpAndRedPointManager
 			while (i < itemList.Count)
 			{
 				int equipComponetByGuId = GameManager.gameManager.PlayerDataPool.m_oEquipPack.GetEquipComponetByGuId(itemList[i].ItemGuid);
-				bool flag2 = equipComponetByGuId >= 10;
-				if (!flag2)
+				if (!(equipComponetByGuId >= 10))
 				{
 					int num = 0;
 					// Each slot below 10 has its own recast record at mission data 788 + slot. The
@@ -208,26 +196,22 @@ public partial class UpAndRedPointManager
 					int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(788 + equipComponetByGuId));
 					for (int j = 0; j < 4; j++)
 					{
-						bool bitFlag = BitOperator.GetBitFlag(missionDataById, j);
-						if (bitFlag)
+						if (BitOperator.GetBitFlag(missionDataById, j))
 						{
 							num++;
 						}
 					}
 					Tab_EquipRecast dataById = DataInstance<Tab_EquipRecast>.Instance.GetDataById(num);
-					bool flag3 = DataInstance<Tab_FunctionBase>.Instance.GetDataById(equipComponetByGuId + 71) == null;
-					if (!flag3)
+					if (DataInstance<Tab_FunctionBase>.Instance.GetDataById(equipComponetByGuId + 71) != null)
 					{
 						bool flag4 = DataInstance<Tab_FunctionBase>.Instance.GetDataById(equipComponetByGuId + 71).UnlockParam <= GameManager.gameManager.PlayerDataPool.m_AttrData.m_nLevel;
 						bool bitFlag2 = BitOperator.GetBitFlag(GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_FirstRecast), equipComponetByGuId);
-						bool flag5 = dataById != null;
-						if (flag5)
+						if (dataById != null)
 						{
 							// The badge shows if the player has the required items, has free
 							// recasts left in the low two digits, or is past the unlock level and
 							// has not used the first recast on this slot.
-							bool flag6 = (GameManager.gameManager.PlayerDataPool.m_oBackPack.GetItemCountByDataId(dataById.MustItemId) >= dataById.MustItemNum || GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_RecastFreeTimes) % 100 > 0) || (!bitFlag2 && flag4);
-							if (flag6)
+							if ((GameManager.gameManager.PlayerDataPool.m_oBackPack.GetItemCountByDataId(dataById.MustItemId) >= dataById.MustItemNum || GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_RecastFreeTimes) % 100 > 0) || (!bitFlag2 && flag4))
 							{
 								return true;
 							}
@@ -246,8 +230,7 @@ public partial class UpAndRedPointManager
 								num3 = missionDataById2 % 100;
 							}
 							int num4 = num3;
-							bool flag7 = num4 > 0;
-							if (flag7)
+							if (num4 > 0)
 							{
 								return true;
 							}
@@ -265,16 +248,14 @@ public partial class UpAndRedPointManager
 	{
 		bool result = false;
 		List<Tab_GodWeaponBase> listData = DataInstance<Tab_GodWeaponBase>.Instance.ListData;
-		bool flag = listData != null;
-		if (flag)
+		if (listData != null)
 		{
 			for (int i = 0; i < listData.Count; i++)
 			{
 				Tab_GodWeaponBase tab_GodWeaponBase = listData[i];
 				for (int j = 0; j < tab_GodWeaponBase.ItemIDList.Count; j++)
 				{
-					bool flag2 = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(tab_GodWeaponBase.ItemIDList[j]) >= 10;
-					if (flag2)
+					if (GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(tab_GodWeaponBase.ItemIDList[j]) >= 10)
 					{
 						result = true;
 					}
@@ -305,8 +286,7 @@ public partial class UpAndRedPointManager
 			bool flag2 = vipLvl > 0;
 			if (flag2)
 			{
-				bool flag3 = num2 >= num && num3 >= vipLvl;
-				if (flag3)
+				if (num2 >= num && num3 >= vipLvl)
 				{
 					flag2 = false;
 				}
@@ -328,8 +308,7 @@ public partial class UpAndRedPointManager
 		{
 			VIPInvestData vipinvestData = GameManager.gameManager.PlayerDataPool.VIPInvestData;
 			bool flag2 = false;
-			bool flag3 = vipinvestData.IsHaveVIPInvest();
-			if (flag3)
+			if (vipinvestData.IsHaveVIPInvest())
 			{
 				int investTags = vipinvestData.InvestTags;
 				int dayTags = vipinvestData.GetDayTags();
@@ -337,11 +316,9 @@ public partial class UpAndRedPointManager
 				// bit for today's day index is still clear, so later unclaimed days do not count.
 				for (int i = 0; i < 7; i++)
 				{
-					bool flag4 = !BitOperator.GetBitFlag(investTags, i);
-					if (flag4)
+					if (!BitOperator.GetBitFlag(investTags, i))
 					{
-						bool flag5 = i == dayTags;
-						if (flag5)
+						if (i == dayTags)
 						{
 							flag2 = true;
 						}
@@ -352,8 +329,7 @@ public partial class UpAndRedPointManager
 			{
 				// Before any VIP investment is bought, the badge shows once until
 				// GameManager.FirstVipInvestRedPoint is set.
-				bool firstVipInvestRedPoint = GameManager.FirstVipInvestRedPoint;
-				if (!firstVipInvestRedPoint)
+				if (!GameManager.FirstVipInvestRedPoint)
 				{
 					flag2 = true;
 				}
@@ -367,18 +343,15 @@ public partial class UpAndRedPointManager
 	{
 		RealPayInvestData realPayInvestData = GameManager.gameManager.PlayerDataPool.RealPayInvestData;
 		bool flag = false;
-		bool flag2 = realPayInvestData.IsHaveRealPayInvest();
-		if (flag2)
+		if (realPayInvestData.IsHaveRealPayInvest())
 		{
 			int investTags = realPayInvestData.InvestTags;
 			int dayTags = realPayInvestData.GetDayTags();
 			for (int i = 0; i < 7; i++)
 			{
-				bool flag3 = !BitOperator.GetBitFlag(investTags, i);
-				if (flag3)
+				if (!BitOperator.GetBitFlag(investTags, i))
 				{
-					bool flag4 = i == dayTags;
-					if (flag4)
+					if (i == dayTags)
 					{
 						flag = true;
 					}
@@ -404,8 +377,7 @@ public partial class UpAndRedPointManager
 		// The year and month are range-checked before the DateTime constructor runs, because it
 		// throws on an out-of-range month or year. A stored 0 fails the month test, so the start
 		// date stays at 0001-01-01 and the card counts as expired.
-		bool flag = num4 <= 12 && num4 >= 1 && num3 >= 1 && num3 <= 9999;
-		if (flag)
+		if (num4 <= 12 && num4 >= 1 && num3 >= 1 && num3 <= 9999)
 		{
 			dateTime = new DateTime(missionDataById / 10000 + 2000, missionDataById / 100 % 100, missionDataById % 100);
 		}
@@ -413,29 +385,25 @@ public partial class UpAndRedPointManager
 		for (int i = 0; i < listData.Count; i++)
 		{
 			Tab_YueKa tab_YueKa = listData[i];
-			bool flag2 = tab_YueKa == null;
-			if (!flag2)
+			if (tab_YueKa != null)
 			{
 				// Once more than 30 days have passed since the start date, the card is treated as
 				// ended. The result then comes from the first non-null row only, because both
 				// branches below return.
-				bool flag3 = (int)(curDateTime - dateTime).TotalDays > 30;
-				if (flag3)
+				if ((int)(curDateTime - dateTime).TotalDays > 30)
 				{
 					bool flag4 = true;
 					for (int j = 1; j <= 3; j++)
 					{
 						// Bits 1 to 3 of the plus-gain record must all be set, and bit 0 is never
 						// tested. One clear bit is enough to suppress the badge.
-						bool flag5 = (GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_YueKAplusgain) & 1 << j) == 0;
-						if (flag5)
+						if ((GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_YueKAplusgain) & 1 << j) == 0)
 						{
 							flag4 = false;
 							break;
 						}
 					}
-					bool flag6 = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_HistoryRecharge) == 0 || !flag4;
-					if (flag6)
+					if (GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_HistoryRecharge) == 0 || !flag4)
 					{
 						return false;
 					}
@@ -443,24 +411,20 @@ public partial class UpAndRedPointManager
 				}
 				else
 				{
-					bool flag7 = !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.YueKaStage, tab_YueKa.ID);
-					if (flag7)
+					if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.YueKaStage, tab_YueKa.ID))
 					{
 						// Inside the 30-day window, a row qualifies only when its ID minus 1 days
 						// have already passed since the start date.
-						bool flag8 = (int)(curDateTime - dateTime).TotalDays >= tab_YueKa.ID - 1 && (int)(curDateTime - dateTime).TotalDays <= 30;
-						if (flag8)
+						if ((int)(curDateTime - dateTime).TotalDays >= tab_YueKa.ID - 1 && (int)(curDateTime - dateTime).TotalDays <= 30)
 						{
 							// Row 0 is claimable on any day in the window while its stage bit is
 							// clear. Every other row is claimable only on the exact day given by
 							// its ID minus 1.
-							bool flag9 = tab_YueKa.ID == 0 && !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.YueKaStage, tab_YueKa.ID);
-							if (flag9)
+							if (tab_YueKa.ID == 0 && !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.YueKaStage, tab_YueKa.ID))
 							{
 								return true;
 							}
-							bool flag10 = tab_YueKa.ID != 0 && !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.YueKaStage, tab_YueKa.ID) && (int)(curDateTime - dateTime).TotalDays == tab_YueKa.ID - 1;
-							if (flag10)
+							if (tab_YueKa.ID != 0 && !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.YueKaStage, tab_YueKa.ID) && (int)(curDateTime - dateTime).TotalDays == tab_YueKa.ID - 1)
 							{
 								return true;
 							}
@@ -486,11 +450,9 @@ public partial class UpAndRedPointManager
 		{
 			// Type 13 is the plus tier. The first time it is seen, the open flag is latched and
 			// the recharge badge check is re-fired, so the event fires only once per flag set.
-			bool flag2 = missionDataById == 13;
-			if (flag2)
+			if (missionDataById == 13)
 			{
-				bool flag3 = !GameManager.gameManager.PlayerDataPool.IsOpenYuanBaoTouZiPlus;
-				if (flag3)
+				if (!GameManager.gameManager.PlayerDataPool.IsOpenYuanBaoTouZiPlus)
 				{
 					GameManager.gameManager.PlayerDataPool.IsOpenYuanBaoTouZiPlus = true;
 					CEventManager.Instance.FireEvent(EEventType.Event_CheckChongZhoRedPoint, null);
@@ -501,16 +463,13 @@ public partial class UpAndRedPointManager
 			{
 				// Invest rows are keyed as type * 100 + reward index; row 1305 is reward 5 of type
 				// 13. The index is also the bit tested in the claim record.
-				bool flag4 = listData[i].ID / 100 != missionDataById;
-				if (!flag4)
+				if (listData[i].ID / 100 == missionDataById)
 				{
 					int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
 					int num = listData[i].ID % 100;
-					bool flag5 = level < listData[i].LevelLimit;
-					if (!flag5)
+					if (!(level < listData[i].LevelLimit))
 					{
-						bool yuanBaoPlusInvest = this.GetYuanBaoPlusInvest(num);
-						if (yuanBaoPlusInvest)
+						if (this.GetYuanBaoPlusInvest(num))
 						{
 							return true;
 						}
@@ -527,8 +486,7 @@ public partial class UpAndRedPointManager
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_YuanBaoRecord);
 		// A clear bit means the reward is unclaimed. Indices of 32 or more wrap the shift, because
 		// C# masks int shift counts to 5 bits.
-		bool flag = (missionDataById & 1 << Index) == 0;
-		return flag;
+		return (missionDataById & 1 << Index) == 0;
 	}
 
 	public bool CheckYuanBaoInvestRedPoint()
@@ -537,11 +495,9 @@ public partial class UpAndRedPointManager
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_IsBuy);
 		// Buy state 3 latches the normal investment as opened once and re-fires the recharge badge
 		// check.
-		bool flag2 = missionDataById == 3;
-		if (flag2)
+		if (missionDataById == 3)
 		{
-			bool flag3 = !GameManager.gameManager.PlayerDataPool.IsOpenYuanBaoTouZi;
-			if (flag3)
+			if (!GameManager.gameManager.PlayerDataPool.IsOpenYuanBaoTouZi)
 			{
 				GameManager.gameManager.PlayerDataPool.IsOpenYuanBaoTouZi = true;
 				CEventManager.Instance.FireEvent(EEventType.Event_CheckChongZhoRedPoint, null);
@@ -559,16 +515,13 @@ public partial class UpAndRedPointManager
 			List<Tab_SYHYuanBaoInvest> listData = DataInstance<Tab_SYHYuanBaoInvest>.Instance.ListData;
 			for (int i = 0; i < listData.Count; i++)
 			{
-				bool flag5 = listData[i].ID / 100 != missionDataById;
-				if (!flag5)
+				if (listData[i].ID / 100 == missionDataById)
 				{
 					int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
-					bool flag6 = level < listData[i].LevelLimit;
-					if (!flag6)
+					if (!(level < listData[i].LevelLimit))
 					{
 						int num = listData[i].ID % 100;
-						bool yuanBaoInvest = this.GetYuanBaoInvest(num);
-						if (yuanBaoInvest)
+						if (this.GetYuanBaoInvest(num))
 						{
 							return true;
 						}
@@ -583,11 +536,9 @@ public partial class UpAndRedPointManager
 	public bool CheckBOSSInvestRedPoint()
 	{
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_BossInvestIsBuy);
-		bool flag = missionDataById == 1;
-		if (flag)
+		if (missionDataById == 1)
 		{
-			bool flag2 = !GameManager.gameManager.PlayerDataPool.IsOpenBOSSTouZi;
-			if (flag2)
+			if (!GameManager.gameManager.PlayerDataPool.IsOpenBOSSTouZi)
 			{
 				GameManager.gameManager.PlayerDataPool.IsOpenBOSSTouZi = true;
 				CEventManager.Instance.FireEvent(EEventType.Event_CheckChongZhoRedPoint, null);
@@ -598,8 +549,7 @@ public partial class UpAndRedPointManager
 			return false;
 		}
 		// This check is always true here, since every other value has already returned.
-		bool flag3 = 1 == missionDataById;
-		if (flag3)
+		if (1 == missionDataById)
 		{
 			HonorData honorData = GameManager.gameManager.PlayerDataPool.HonorData;
 			for (int i = 0; i < honorData.AchievementData.Count; i++)
@@ -609,18 +559,14 @@ public partial class UpAndRedPointManager
 				// Only achievements whose ID equals the AchievementBaseId of their BossInvest row
 				// are considered. The badge shows when the goal is met and the reward bit is still
 				// clear.
-				bool flag4 = dataById == null || sMDAchievementUnitData.Id != dataById.AchievementBaseId;
-				if (!flag4)
+				if (!(dataById == null || sMDAchievementUnitData.Id != dataById.AchievementBaseId))
 				{
 					Tab_AchievementBase dataById2 = DataInstance<Tab_AchievementBase>.Instance.GetDataById(sMDAchievementUnitData.Id);
-					bool flag5 = dataById2 == null;
-					if (!flag5)
+					if (dataById2 != null)
 					{
-						bool flag6 = sMDAchievementUnitData.Progress >= dataById2.GoalNum;
-						if (flag6)
+						if (sMDAchievementUnitData.Progress >= dataById2.GoalNum)
 						{
-							bool bOSSInvest = this.GetBOSSInvest(dataById.ID);
-							if (bOSSInvest)
+							if (this.GetBOSSInvest(dataById.ID))
 							{
 								return true;
 							}
@@ -635,8 +581,7 @@ public partial class UpAndRedPointManager
 	public bool GetBOSSInvest(int Index)
 	{
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_BossInvestRecord);
-		bool flag = (missionDataById & 1 << Index) == 0;
-		return flag;
+		return (missionDataById & 1 << Index) == 0;
 	}
 
 	public bool IsYuanBaoInvestPlusOpen()
@@ -651,23 +596,20 @@ public partial class UpAndRedPointManager
 		}
 		else
 		{
-			bool flag2 = level < dataById.Param;
-			if (flag2)
+			if (level < dataById.Param)
 			{
 				result = false;
 			}
 			else
 			{
 				int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_IsBuy);
-				bool flag3 = missionDataById != 3;
-				if (flag3)
+				if (missionDataById != 3)
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag4 = !this.IsCanYuanBaoInvestPlus();
-					if (flag4)
+					if (!this.IsCanYuanBaoInvestPlus())
 					{
 						result = false;
 					}
@@ -695,8 +637,7 @@ public partial class UpAndRedPointManager
 		{
 			// When no type is stored, or the type is not 13, the plus tier is reported as
 			// purchasable. For type 13 it stays available only while some reward is unclaimed.
-			bool flag2 = missionDataById != 13;
-			if (flag2)
+			if (missionDataById != 13)
 			{
 				result = true;
 			}
@@ -705,13 +646,11 @@ public partial class UpAndRedPointManager
 				List<Tab_SYHYuanBaoInvest> listData = DataInstance<Tab_SYHYuanBaoInvest>.Instance.ListData;
 				for (int i = 0; i < listData.Count; i++)
 				{
-					bool flag3 = listData[i].ID / 100 != missionDataById;
-					if (!flag3)
+					if (listData[i].ID / 100 == missionDataById)
 					{
 						int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
 						int num = listData[i].ID % 100;
-						bool yuanBaoInvestPlus = this.GetYuanBaoInvestPlus(num);
-						if (yuanBaoInvestPlus)
+						if (this.GetYuanBaoInvestPlus(num))
 						{
 							return true;
 						}
@@ -726,8 +665,7 @@ public partial class UpAndRedPointManager
 	public bool GetYuanBaoInvestPlus(int Index)
 	{
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_YuanBaoRecord);
-		bool flag = (missionDataById & 1 << Index) == 0;
-		return flag;
+		return (missionDataById & 1 << Index) == 0;
 	}
 
 	public bool IsYuanBaoInvestOpen()
@@ -743,11 +681,9 @@ public partial class UpAndRedPointManager
 		{
 			bool flag2 = this.CheckYuanBaoInvestRedPoint();
 			// Above level 350 the entry stays visible only while a reward is still claimable.
-			bool flag3 = level > 350;
-			if (flag3)
+			if (level > 350)
 			{
-				bool flag4 = !flag2;
-				if (flag4)
+				if (!flag2)
 				{
 					return false;
 				}
@@ -768,8 +704,7 @@ public partial class UpAndRedPointManager
 		}
 		else
 		{
-			bool flag2 = !this.CheckBOSSInvestRedPoint();
-			if (flag2)
+			if (!this.CheckBOSSInvestRedPoint())
 			{
 				result = false;
 			}
@@ -784,17 +719,14 @@ public partial class UpAndRedPointManager
 	public bool GetYuanBaoInvest(int Index)
 	{
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_YuanBaoInvestRecord);
-		bool flag = (missionDataById & 1 << Index) == 0;
-		return flag;
+		return (missionDataById & 1 << Index) == 0;
 	}
 
 	public void CheckJuHun()
 	{
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 149);
-		if (bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 149))
 		{
-			bool flag = GameManager.gameManager.PlayerDataPool.m_JuHunData.CanShowRedPoint();
-			if (flag)
+			if (GameManager.gameManager.PlayerDataPool.m_JuHunData.CanShowRedPoint())
 			{
 				this.AddOtherRedPoint(ETopLeftRedPointType.Type_JuHun);
 			}
@@ -808,8 +740,7 @@ public partial class UpAndRedPointManager
 
 	public void CheckExpblessing()
 	{
-		bool flag = GameManager.gameManager.PlayerDataPool.IsShowExpBlessingRedPoint();
-		if (flag)
+		if (GameManager.gameManager.PlayerDataPool.IsShowExpBlessingRedPoint())
 		{
 			this.AddOtherRedPoint(ETopLeftRedPointType.Type_Expblessing);
 		}
@@ -822,8 +753,7 @@ public partial class UpAndRedPointManager
 
 	public void CheckAvatar()
 	{
-		bool bitFlag = !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 48);
-		if (!bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 48))
 		{
 			bool flag = GameManager.gameManager.PlayerDataPool.m_AvatarData.CanShowDecomposeRedPoint() || GameManager.gameManager.PlayerDataPool.m_AvatarData.CheckFittingRedPoint();
 			bool flag2 = GameManager.gameManager.PlayerDataPool.m_AvatarData.CanShowNewAvatarRedPoint();
@@ -849,8 +779,7 @@ public partial class UpAndRedPointManager
 
 	public void CheckShenShou()
 	{
-		bool bitFlag = !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 163);
-		if (!bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 163))
 		{
 			bool flag = GameManager.gameManager.PlayerDataPool.m_ShenShouData.CanShowRedPoint();
 			this.CheckZhanShouZhuZhan();
@@ -893,12 +822,10 @@ public partial class UpAndRedPointManager
 		}
 		else
 		{
-			bool flag2 = this.IsMLDOpenTime();
-			if (flag2)
+			if (this.IsMLDOpenTime())
 			{
 				int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_JoinTime);
-				bool flag3 = missionDataById > 0;
-				if (flag3)
+				if (missionDataById > 0)
 				{
 					return true;
 				}
@@ -909,11 +836,9 @@ public partial class UpAndRedPointManager
 			for (int i = 0; i < 3; i++)
 			{
 				Tab_MondayLuckDrawMissions tab_MondayLuckDrawMissions = listData[i];
-				bool flag4 = tab_MondayLuckDrawMissions == null;
-				if (!flag4)
+				if (tab_MondayLuckDrawMissions != null)
 				{
-					bool flag5 = this.GetStage(tab_MondayLuckDrawMissions) == 1;
-					if (flag5)
+					if (this.GetStage(tab_MondayLuckDrawMissions) == 1)
 					{
 						return true;
 					}
@@ -945,8 +870,7 @@ public partial class UpAndRedPointManager
 		// A window that wraps across the week end is unrolled. For example, start day 6 and end
 		// day 2 become end day 9, and a current Monday (1) becomes 8, so the middle-day test still
 		// works.
-		bool flag = param4 < param3;
-		if (flag)
+		if (param4 < param3)
 		{
 			num = ((num < param3) ? (num + 7) : num);
 			param4 += 7;
@@ -980,15 +904,13 @@ public partial class UpAndRedPointManager
 			case 0:
 			{
 				int activityVitatly = this.GetActivityVitatly();
-				bool flag4 = missionDataById > 0;
-				if (flag4)
+				if (missionDataById > 0)
 				{
 					num = 0;
 				}
 				else
 				{
-					bool flag5 = activityVitatly >= vCurTab.TypeParam;
-					if (flag5)
+					if (activityVitatly >= vCurTab.TypeParam)
 					{
 						num = 1;
 					}
@@ -1002,8 +924,7 @@ public partial class UpAndRedPointManager
 			case 1:
 			{
 				int dailyRechargeMoney = this.GetDailyRechargeMoney();
-				bool flag2 = missionDataById > 0;
-				if (flag2)
+				if (missionDataById > 0)
 				{
 					num = 0;
 				}
@@ -1011,8 +932,7 @@ public partial class UpAndRedPointManager
 				{
 					// This test is strictly greater, unlike the vitality test above, which also
 					// accepts equality.
-					bool flag3 = dailyRechargeMoney > vCurTab.TypeParam;
-					if (flag3)
+					if (dailyRechargeMoney > vCurTab.TypeParam)
 					{
 						num = 1;
 					}
@@ -1025,8 +945,7 @@ public partial class UpAndRedPointManager
 			}
 			case 2:
 			{
-				bool flag = missionDataById > 0;
-				if (flag)
+				if (missionDataById > 0)
 				{
 					num = 0;
 				}
@@ -1084,23 +1003,19 @@ public partial class UpAndRedPointManager
 	{
 		// The list comes from MyListPool, so the caller owns it and should return it to the pool.
 		List<int> list = MyListPool<int>.Get();
-		bool flag = ActivityUtils.IsCanJoinActivity(4);
-		if (flag)
+		if (ActivityUtils.IsCanJoinActivity(4))
 		{
 			list.Add(50);
 		}
-		bool flag2 = ActivityUtils.IsCanJoinActivity(37);
-		if (flag2)
+		if (ActivityUtils.IsCanJoinActivity(37))
 		{
 			list.Add(51);
 		}
-		bool flag3 = this.CheckRedPoint_Wish();
-		if (flag3)
+		if (this.CheckRedPoint_Wish())
 		{
 			list.Add(52);
 		}
-		bool flag4 = ActivityUtils.IsCanJoinActivity(41);
-		if (flag4)
+		if (ActivityUtils.IsCanJoinActivity(41))
 		{
 			list.Add(53);
 		}
@@ -1110,8 +1025,7 @@ public partial class UpAndRedPointManager
 	public List<int> GetItemMissionList()
 	{
 		List<int> list = MyListPool<int>.Get();
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 36);
-		if (bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 36))
 		{
 			list.Add(55);
 		}
@@ -1126,16 +1040,12 @@ public partial class UpAndRedPointManager
 		for (int i = 0; i < listData.Count; i++)
 		{
 			Tab_RechargeGift tab_RechargeGift = listData[i];
-			bool flag = tab_RechargeGift == null;
-			if (!flag)
+			if (tab_RechargeGift != null)
 			{
 				int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_HistoryRecharge);
-				bool flag2 = missionDataById < tab_RechargeGift.Glod;
-				if (!flag2)
+				if (!(missionDataById < tab_RechargeGift.Glod))
 				{
-					bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_RechargeGiftMD), tab_RechargeGift.Id);
-					bool flag3 = bitFlag;
-					if (!flag3)
+					if (!BitOperator.GetBitFlag(GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_RechargeGiftMD), tab_RechargeGift.Id))
 					{
 						return true;
 					}
@@ -1149,12 +1059,10 @@ public partial class UpAndRedPointManager
 	{
 		ServerConfig serverCfg = GameManager.gameManager.ServerCfg;
 		DateTime curDateTime = ServerTimeHelper.GetCurDateTime();
-		bool flag = curDateTime >= serverCfg.ActivityRechargeStart && curDateTime < serverCfg.ActivityRechargeEnd;
-		if (flag)
+		if (curDateTime >= serverCfg.ActivityRechargeStart && curDateTime < serverCfg.ActivityRechargeEnd)
 		{
 			int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_IsBuy1001);
-			bool flag2 = missionDataById == 1;
-			if (flag2)
+			if (missionDataById == 1)
 			{
 				return true;
 			}
@@ -1166,19 +1074,16 @@ public partial class UpAndRedPointManager
 	{
 		ServerConfig serverCfg = GameManager.gameManager.ServerCfg;
 		DateTime curDateTime = ServerTimeHelper.GetCurDateTime();
-		bool flag = curDateTime >= serverCfg.ActivityAllPeopleStart && curDateTime < serverCfg.ActivityAllPeopleEnd;
-		if (flag)
+		if (curDateTime >= serverCfg.ActivityAllPeopleStart && curDateTime < serverCfg.ActivityAllPeopleEnd)
 		{
 			List<Tab_SYHXianYuQmlh> listData = DataInstance<Tab_SYHXianYuQmlh>.Instance.ListData;
 			int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_AllPeopleScore);
 			for (int i = 0; i < listData.Count; i++)
 			{
 				Tab_SYHXianYuQmlh tab_SYHXianYuQmlh = listData[i];
-				bool flag2 = this.GetTreasureRecord(tab_SYHXianYuQmlh.ID);
-				if (flag2)
+				if (this.GetTreasureRecord(tab_SYHXianYuQmlh.ID))
 				{
-					bool flag3 = missionDataById >= tab_SYHXianYuQmlh.ScoreLimit;
-					if (flag3)
+					if (missionDataById >= tab_SYHXianYuQmlh.ScoreLimit)
 					{
 						return true;
 					}
@@ -1191,8 +1096,7 @@ public partial class UpAndRedPointManager
 	public bool GetTreasureRecord(int Index)
 	{
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_AllPeopleRecord);
-		bool flag = (missionDataById & 1 << Index) == 0;
-		return flag;
+		return (missionDataById & 1 << Index) == 0;
 	}
 
 	public bool CheckOneRechargeRedPoint()
@@ -1202,8 +1106,7 @@ public partial class UpAndRedPointManager
 			int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)i);
 			// Mission data 330 to 349 hold per-tier single recharge records. A nonzero low two
 			// digits means a reward is pending.
-			bool flag = missionDataById % 100 > 0;
-			if (flag)
+			if (missionDataById % 100 > 0)
 			{
 				return true;
 			}
@@ -1224,8 +1127,7 @@ public partial class UpAndRedPointManager
 		else
 		{
 			Tab_SYHRechargeAndConsumeReward dataById2 = DataInstance<Tab_SYHRechargeAndConsumeReward>.Instance.GetDataById(GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)dataById.RewardMD));
-			bool flag2 = dataById2 == null;
-			if (flag2)
+			if (dataById2 == null)
 			{
 				result = false;
 			}
@@ -1237,11 +1139,9 @@ public partial class UpAndRedPointManager
 					int missionDataById2 = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_RechargeAndConsumeConsumeRecord);
 					// Tiers with a goal of 0 or less are ignored. A reached tier shows the badge
 					// while its bit, at the tier's list index, is clear.
-					bool flag3 = missionDataById2 >= dataById2.GoldList[i] && dataById2.GoldList[i] > 0;
-					if (flag3)
+					if (missionDataById2 >= dataById2.GoldList[i] && dataById2.GoldList[i] > 0)
 					{
-						bool flag4 = !BitOperator.GetBitFlag(missionDataById, i);
-						if (flag4)
+						if (!BitOperator.GetBitFlag(missionDataById, i))
 						{
 							return true;
 						}

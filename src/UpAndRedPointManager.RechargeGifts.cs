@@ -121,8 +121,7 @@ public partial class UpAndRedPointManager
         {
             int itemID = m_data.ItemIdList[i];
             int location = i;
-            bool bUnlock = CollectSuitUILogic.IsUnlock(itemID, location);
-            if (bUnlock)
+            if (CollectSuitUILogic.IsUnlock(itemID, location))
             {
                 num = num + 1;
             }
@@ -196,32 +195,27 @@ public partial class UpAndRedPointManager
 
     public bool CheckMergeRankRedPointByBaseId(int baseId)
     {
-        bool isShowRedPoint = GameManager.gameManager.PlayerDataPool.MergeConsumeRankData.CheckMergeRankRedPoint(baseId);
-        return isShowRedPoint;
+        return GameManager.gameManager.PlayerDataPool.MergeConsumeRankData.CheckMergeRankRedPoint(baseId);
     }
 
     public bool NewRechRedPoint(int baseId)
     {
-        bool isShowRedPoint = GameManager.gameManager.PlayerDataPool.NewRechargeDate.NewRechargeRedPoint(baseId);
-        return isShowRedPoint;
+        return GameManager.gameManager.PlayerDataPool.NewRechargeDate.NewRechargeRedPoint(baseId);
     }
 
     public bool RealPayTotalRechargeRedPoint(int baseId)
     {
-        bool isShowRedPoint = GameManager.gameManager.PlayerDataPool.RealPayTotalRechargeData.RealPayTotalRechargeRedPoint(baseId);
-        return isShowRedPoint;
+        return GameManager.gameManager.PlayerDataPool.RealPayTotalRechargeData.RealPayTotalRechargeRedPoint(baseId);
     }
 
     public bool CheckActivityZaDanRedPoint()
     {
-        bool isPinkEggRedPoint = GameManager.gameManager.PlayerDataPool.ActivityZaDanData.CheckActivityEggRedPoint();
-        return isPinkEggRedPoint;
+        return GameManager.gameManager.PlayerDataPool.ActivityZaDanData.CheckActivityEggRedPoint();
     }
 
     public bool CheckActivityAppleRedPoint()
     {
-        bool isShowRedPoint = GameManager.gameManager.PlayerDataPool.ActivityZaDanData.CheckActivityAppleRedPoint();
-        return isShowRedPoint;
+        return GameManager.gameManager.PlayerDataPool.ActivityZaDanData.CheckActivityAppleRedPoint();
     }
 
     public bool BaiWanJiJieRedPoint()
@@ -910,8 +904,7 @@ public partial class UpAndRedPointManager
     public bool CheckBossGBRedPoint()
     {
         byte[] open = GameManager.gameManager.PlayerDataPool.FunctionOpen;
-        bool bOpen = BitOperator.GetBitFlag(open, (int)FunctionSwitch.FunctionSwitch_WorldMap);
-        if (!bOpen)
+        if (!BitOperator.GetBitFlag(open, (int)FunctionSwitch.FunctionSwitch_WorldMap))
             return false;
 
         bool bRedPoint = false;

@@ -201,8 +201,7 @@ public partial class UpAndRedPointManager
 		{
 			return false;
 		}
-		bool isHaveCanActive = GameManager.gameManager.EquipFusionManager.IsHaveCanActiveEquip(false);
-		return isHaveCanActive;
+		return GameManager.gameManager.EquipFusionManager.IsHaveCanActiveEquip(false);
 	} 
 	#endregion
 
@@ -213,8 +212,7 @@ public partial class UpAndRedPointManager
 		{
 			return false;
 		}
-		bool bHaveCanIn = GameManager.gameManager.PlayerDataPool.m_inlayData.CheckShowHints();
-		return bHaveCanIn;
+		return GameManager.gameManager.PlayerDataPool.m_inlayData.CheckShowHints();
 	}
 
 	#endregion
@@ -416,8 +414,7 @@ public partial class UpAndRedPointManager
 			return;
 		}
 
-		bool existRed = GameManager.gameManager.PlayerDataPool.CardGameData.CheckCardBtnHint();
-		if (existRed)
+		if (GameManager.gameManager.PlayerDataPool.CardGameData.CheckCardBtnHint())
 		{
 			AddOtherRedPoint(ETopLeftRedPointType.Type_Card);
 		}
@@ -765,8 +762,7 @@ public partial class UpAndRedPointManager
 	public bool CheckRewardSurveyRedPoint()
 	{
 		// A survey state of 2 means the reward has been claimed, and then no hint shows.
-		bool isReceived = GameManager.gameManager.PlayerDataPool.SurveyRewardState == 2 ? true : false;
-		if (!isReceived)
+		if (GameManager.gameManager.PlayerDataPool.SurveyRewardState != 2)
 		{
 			Tab_RewardSurveyConfig tabSurveyConfig = DataInstance<Tab_RewardSurveyConfig>.Instance.GetDataById(1);
 			if (null != tabSurveyConfig)
@@ -1114,8 +1110,7 @@ public partial class UpAndRedPointManager
 		{
 			return;
 		}
-		bool bIsCanLvUp = GameManager.gameManager.PlayerDataPool.PetSoulStoneData.CanShowRedPoint(1);
-		if (bIsCanLvUp)
+		if (GameManager.gameManager.PlayerDataPool.PetSoulStoneData.CanShowRedPoint(1))
 		{
 			AddUpAndRedPoint(EUpAndRedPointType.Type_ZuoQiShouHun);
 		}
@@ -1133,8 +1128,7 @@ public partial class UpAndRedPointManager
 		{
 			return;
 		}
-		bool existRed = GameManager.gameManager.PlayerDataPool.StarSoulData.CanShowStarSoulRedPonit();
-		if (existRed)
+		if (GameManager.gameManager.PlayerDataPool.StarSoulData.CanShowStarSoulRedPonit())
 		{
 			AddOtherRedPoint(ETopLeftRedPointType.Type_StarSoul);
 		}
@@ -1154,8 +1148,7 @@ public partial class UpAndRedPointManager
 			return;
 		}
 		// The ShenWen hint and the Rune dot are always set together.
-		bool isCanNotify = GameManager.gameManager.PlayerDataPool.RuneData.CanShowRedPoint();
-		if (isCanNotify)
+		if (GameManager.gameManager.PlayerDataPool.RuneData.CanShowRedPoint())
 		{
 			AddUpAndRedPoint(EUpAndRedPointType.Type_ShenWen);
 
