@@ -1,6 +1,6 @@
 /// <summary>
 /// GlobalMsgIDDefine: the Tab_StrDictionary keys ("#{id}") of the tips the code shows by name; the ids
-/// (990001-990006) are ours, as nothing in the first commit gives them.
+/// (990001-990006) are ours.
 /// </summary>
 public static class GlobalMsgIDDefine
 {

@@ -50,7 +50,7 @@ public class TianFuData
         }
         if (UnusePoint <= 0)
         {
-            ShowRefusal(bShowTips, 4105); // the tip ids 4105 and 4106 are ours, as nothing in the first commit gives them
+            ShowRefusal(bShowTips, 4105); // the tip ids 4105 and 4106 are ours
             return false;
         }
         SMDTianFuUnit unit = GetTianFuUnit(nId);

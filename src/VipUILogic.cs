@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The VIP page (VIPMainPanel's VIP tab and window 877): the first commit's VIP page logic,
+/// The VIP page (VIPMainPanel's VIP tab and window 877): the VIP page logic of
 /// SVIPLogic (the VIP levels, their gifts and the gift buy); jumpTargetVipLv is the VIP level the
 /// page opens at (set before opening).
 /// </summary>
