@@ -47,7 +47,7 @@ public class CCoolDownData
         }
         long elapsed = ServerTimeHelper.CurServerTime - unit.m_nCdStartTime;
         if (elapsed < 0) elapsed = 0;
-        return (int)System.Math.Min(elapsed, (long)unit.m_nCdTime);
+        return (int)System.Math.Min(elapsed, unit.m_nCdTime);
     }
 
     /// <summary>Ms left, never below 0.</summary>

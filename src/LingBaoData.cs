@@ -42,7 +42,7 @@ public class LingBaoData
 
     private static int GetItemCount(int nItemId)
     {
-        return (int)GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(nItemId);
+        return GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(nItemId);
     }
 
     #region 解锁

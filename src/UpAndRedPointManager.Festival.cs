@@ -186,7 +186,7 @@ public partial class UpAndRedPointManager
 		long num = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.MissionDataTimeLimitActivity);
 		for (int i = 0; i < info.Count; i++)
 		{
-			int canGetNum = info[i].CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)(EMissionDataId.LuckyRollShopSelectNum + info[i].ItemIndex - 1));
+			int canGetNum = info[i].CanBuyNum - GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.LuckyRollShopSelectNum + info[i].ItemIndex - 1);
 			if (canGetNum > 0 && info[i].ConsumNum <= num)
 			{
 				return true;
