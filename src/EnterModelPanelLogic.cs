@@ -63,7 +63,7 @@ public class EnterModelPanelLogic : ComponentBase
     /// <summary>Team up for the copy scene: opens the team platform.</summary>
     public virtual void Btn1OnClick()
     {
-        UIManager.ShowUI(125, TeamRootUILogic.ShowPlatformUI);
+        UIManager.ShowUI(UIInfo.TeamRoot, TeamRootUILogic.ShowPlatformUI);
     }
 
     public virtual void Btn2OnClick()
