@@ -33,7 +33,7 @@ public class Level2PwdChangePwdPanel : ComponentBase
 
     private void InputClick()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
     }
 
     public override void OnDestroy()
@@ -43,7 +43,7 @@ public class Level2PwdChangePwdPanel : ComponentBase
 
     public void OnClickClose()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UISOUND_CLOSEBTN);
         OnDisable();
         UIAnimationUtil.CommonCloseUI(gameObject, new EventDelegate.Callback(FinishCallBack), null, false);
     }
@@ -55,7 +55,7 @@ public class Level2PwdChangePwdPanel : ComponentBase
 
     public void OnClickTrue()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         CG_SetLevel2Pwd_Ask msg = new CG_SetLevel2Pwd_Ask();
         msg.Level2PwdType = (int)Level2PwdType.Operate4PasswordAndCompareQuestion;
         msg.strParam_1 = m_OldInput.value;

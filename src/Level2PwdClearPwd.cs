@@ -29,7 +29,7 @@ public class Level2PwdClearPwd : ComponentBase
 
     private void InputClick()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
     }
 
     public override void OnDestroy()
@@ -39,7 +39,7 @@ public class Level2PwdClearPwd : ComponentBase
 
     public void OnClickClose()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UISOUND_CLOSEBTN);
         OnDisable();
         UIAnimationUtil.CommonCloseUI(gameObject, new EventDelegate.Callback(FinishCallBack), null, false);
     }
@@ -51,7 +51,7 @@ public class Level2PwdClearPwd : ComponentBase
 
     public void OnClickTrue()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         CG_SetLevel2Pwd_Ask msg = new CG_SetLevel2Pwd_Ask();
         msg.Level2PwdType = (int)Level2PwdType.ClearPassword;
         msg.strParam_1 = m_PwdInput.value;

@@ -20,7 +20,7 @@ public class Level2PwdForceLock2Panel : ComponentBase
 
     public void OnClickClose()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UISOUND_CLOSEBTN);
         UIAnimationUtil.CommonCloseUI(gameObject, new EventDelegate.Callback(FinishCallBack), null, false);
     }
 
@@ -31,7 +31,7 @@ public class Level2PwdForceLock2Panel : ComponentBase
 
     public void OnClickTrue()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         CG_SetLevel2Pwd_Ask msg = new CG_SetLevel2Pwd_Ask();
         msg.Level2PwdType = (int)Level2PwdType.ForceLock;
         NetworkSystem.Instance.SendMessage(msg);

@@ -39,7 +39,7 @@ public class MoBaiPanelLogic : ComponentBase
 
     private void OnMoBaiBtnClick()
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         UIManager.ShowUI(UIInfo.KingMoBaiUI);
     }
 }

@@ -12,7 +12,7 @@ public class SVIPBuyVIPLogic : ComponentBase
 
     private void OnBuyClick(GameObject go)
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         UIManager.ShowUI(UIInfo.VIPMainPanel);
     }
 }

@@ -504,7 +504,7 @@ public class UIItemCtrl : ComponentBase
     {
         if (m_IsNeedSound)
         {
-            GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
+            GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_BUT);
         }
         if (m_OnlySelectOnClick)
         {

@@ -39,7 +39,7 @@ public class WorldCupShopItem : ComponentBase
         {
             return;
         }
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         CG_BuyWorldCupShopItem req = new CG_BuyWorldCupShopItem();
         req.Id = m_Data.Id;
         req.Count = 1;

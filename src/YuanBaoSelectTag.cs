@@ -24,7 +24,7 @@ public class YuanBaoSelectTag : ComponentBase
 
     private void OnClick(GameObject go)
     {
-        GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
+        GameManager.gameManager.SoundManager.PlaySoundEffect(SOUND.UI_NORMAL_BTN_AUDIO);
         CEventManager.Instance.FireEvent<int>(EEventType.Event_SelectYuanBao, m_nId);
     }
 }
