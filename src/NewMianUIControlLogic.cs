@@ -394,10 +394,10 @@ public partial class NewMianUIControlLogic : ComponentBase
         switch (rewardData.RefreshType)
         {
             case 1:
-                refreshLeftCnt = TimeCheckHelp.CheckRefreshTime((int)(missionValue / 1000), ERefreshType.weekly);
+                refreshLeftCnt = TimeCheckHelp.CheckRefreshTime(missionValue / 1000, ERefreshType.weekly);
                 // The bought count is checked only while the period still matches; once it differs
                 // the count is treated as reset and the item can be bought again.
-                if ((int)(missionValue / 100) == refreshLeftCnt)
+                if (missionValue / 100 == refreshLeftCnt)
                 {
                     if (missionValue % 100 >= rewardData.LimitValue)
                     {
@@ -406,8 +406,8 @@ public partial class NewMianUIControlLogic : ComponentBase
                 }
                 break;
             case 2:
-                refreshLeftCnt = TimeCheckHelp.CheckRefreshTime((int)(missionValue / 1000), ERefreshType.daily);
-                if ((int)(missionValue / 100) == refreshLeftCnt)
+                refreshLeftCnt = TimeCheckHelp.CheckRefreshTime(missionValue / 1000, ERefreshType.daily);
+                if (missionValue / 100 == refreshLeftCnt)
                 {
                     if (missionValue % 100 >= rewardData.LimitValue)
                     {
@@ -416,8 +416,8 @@ public partial class NewMianUIControlLogic : ComponentBase
                 }
                 break;
             case 3:
-                refreshLeftCnt = TimeCheckHelp.CheckRefreshTime((int)(missionValue / 1000), ERefreshType.monthly);
-                if ((int)(missionValue / 100) == refreshLeftCnt)
+                refreshLeftCnt = TimeCheckHelp.CheckRefreshTime(missionValue / 1000, ERefreshType.monthly);
+                if (missionValue / 100 == refreshLeftCnt)
                 {
                     if (missionValue % 100 >= rewardData.LimitValue)
                     {
