@@ -413,7 +413,7 @@ public partial class TipsBtnItem : ComponentBase
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1.0f);
 
         // The request is sent only if the local check passes; the tips close either way.
-        if (GameManager.gameManager.PlayerDataPool.JuHunData.CanDecomposeJuHun((int)m_SelectItem.ItemId))
+        if (GameManager.gameManager.PlayerDataPool.JuHunData.CanDecomposeJuHun(m_SelectItem.ItemId))
         {
             CG_DecomposeJuHun_Ask ask = new CG_DecomposeJuHun_Ask();
             ask.List.Add(m_SelectItem.ItemGuid);
@@ -482,7 +482,7 @@ public partial class TipsBtnItem : ComponentBase
     {
         // When no recipe is found, nId is -1 and is still written as the current item of the
         // compose panel.
-        int nId = GetGotoComposeId((int)m_SelectItem.ItemId);
+        int nId = GetGotoComposeId(m_SelectItem.ItemId);
 
         // The current item id is set inside the show callback. This runs before the tab event
         // fires, so the tab reads the id when it switches.
@@ -508,13 +508,13 @@ public partial class TipsBtnItem : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1.0f);
 
-        if (GameManager.gameManager.PlayerDataPool.JuHunData.CanSplitJuHun((int)m_SelectItem.ItemId))
+        if (GameManager.gameManager.PlayerDataPool.JuHunData.CanSplitJuHun(m_SelectItem.ItemId))
         {
-            Tab_ItemCompoundBase tabItemBase = DataInstance<Tab_ItemCompoundBase>.Instance.GetDataById((int)m_SelectItem.ItemId);
+            Tab_ItemCompoundBase tabItemBase = DataInstance<Tab_ItemCompoundBase>.Instance.GetDataById(m_SelectItem.ItemId);
             if (tabItemBase == null)
                 return;
 
-            Tab_CommonItem commonItemTab = DataInstance<Tab_CommonItem>.Instance.GetDataById((int)m_SelectItem.ItemId);
+            Tab_CommonItem commonItemTab = DataInstance<Tab_CommonItem>.Instance.GetDataById(m_SelectItem.ItemId);
             if (commonItemTab == null)
                 return;
 
@@ -535,12 +535,12 @@ public partial class TipsBtnItem : ComponentBase
             // shows 0.
             if (tabItemBase.WuHunCostType > 0)
             {
-                content = StrDictionary.GetClientDictionaryString(85024, ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)commonItemTab.Quality], commonItemTab.Name),
-                           ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)tabBase.Quality], tabBase.Name),
+                content = StrDictionary.GetClientDictionaryString(85024, ChatTool.SetTextColor(ColorManager.ItemQualityColor[commonItemTab.Quality], commonItemTab.Name),
+                           ChatTool.SetTextColor(ColorManager.ItemQualityColor[tabBase.Quality], tabBase.Name),
                            tabItemBase.CostType == (int)MoneyType.Coin ? tabItemBase.CostValue : 0,        //铜钱消耗
                            tabItemBase.CostType == (int)MoneyType.Silver ? tabItemBase.CostValue : 0,      //银钱消耗
                            tabItemBase.WuHunCostType == (int)MoneyType.QiLingXiuWei ? tabItemBase.WuHunCostValue : 0, //气灵修为
-                           GameManager.gameManager.PlayerDataPool.JuHunData.GetJuHunComposeExp((int)m_SelectItem.ItemId, m_SelectItem.WuHunLvl));
+                           GameManager.gameManager.PlayerDataPool.JuHunData.GetJuHunComposeExp(m_SelectItem.ItemId, m_SelectItem.WuHunLvl));
             }
             else
             {
@@ -550,20 +550,20 @@ public partial class TipsBtnItem : ComponentBase
                     if (commonItemTab2 == null)
                         return;
 
-                    content = StrDictionary.GetClientDictionaryString(85005, ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)commonItemTab.Quality], commonItemTab.Name),
-                                                            ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)tabBase.Quality], tabBase.Name),
-                                                              ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)commonItemTab2.Quality], commonItemTab2.Name),
+                    content = StrDictionary.GetClientDictionaryString(85005, ChatTool.SetTextColor(ColorManager.ItemQualityColor[commonItemTab.Quality], commonItemTab.Name),
+                                                            ChatTool.SetTextColor(ColorManager.ItemQualityColor[tabBase.Quality], tabBase.Name),
+                                                              ChatTool.SetTextColor(ColorManager.ItemQualityColor[commonItemTab2.Quality], commonItemTab2.Name),
                                                               tabItemBase.CostType == (int)MoneyType.Coin ? tabItemBase.CostValue : 0,        //铜钱消耗
                                                               tabItemBase.CostType == (int)MoneyType.Silver ? tabItemBase.CostValue : 0,      //银钱消耗
-                                                              GameManager.gameManager.PlayerDataPool.JuHunData.GetJuHunComposeExp((int)m_SelectItem.ItemId, m_SelectItem.WuHunLvl));
+                                                              GameManager.gameManager.PlayerDataPool.JuHunData.GetJuHunComposeExp(m_SelectItem.ItemId, m_SelectItem.WuHunLvl));
                 }
                 else
                 {
-                    content = StrDictionary.GetClientDictionaryString(85002, ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)commonItemTab.Quality], commonItemTab.Name),
-                                                                                 ChatTool.SetTextColor(ColorManager.ItemQualityColor[(int)tabBase.Quality], tabBase.Name),
+                    content = StrDictionary.GetClientDictionaryString(85002, ChatTool.SetTextColor(ColorManager.ItemQualityColor[commonItemTab.Quality], commonItemTab.Name),
+                                                                                 ChatTool.SetTextColor(ColorManager.ItemQualityColor[tabBase.Quality], tabBase.Name),
                                                                                  tabItemBase.CostType == (int)MoneyType.Coin ? tabItemBase.CostValue : 0,        //铜钱消耗
                                                                                  tabItemBase.CostType == (int)MoneyType.Silver ? tabItemBase.CostValue : 0,      //银钱消耗
-                                                                                 GameManager.gameManager.PlayerDataPool.JuHunData.GetJuHunComposeExp((int)m_SelectItem.ItemId, m_SelectItem.WuHunLvl));
+                                                                                 GameManager.gameManager.PlayerDataPool.JuHunData.GetJuHunComposeExp(m_SelectItem.ItemId, m_SelectItem.WuHunLvl));
                 }
             }
 
@@ -644,7 +644,7 @@ public partial class TipsBtnItem : ComponentBase
             GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1.0f);
             // The enhance panel opens only when the base row exists. It opens preset to this
             // item's component, and the popup stays open if the row is missing.
-            Tab_JieYuanBase tabJieYuanBase = DataInstance<Tab_JieYuanBase>.Instance.GetDataById((int)m_SelectJieYuanItem.Id);
+            Tab_JieYuanBase tabJieYuanBase = DataInstance<Tab_JieYuanBase>.Instance.GetDataById(m_SelectJieYuanItem.Id);
             if( tabJieYuanBase != null )
             {
                 GameManager.gameManager.PlayerDataPool.JieYuanData.LevelUpSelectComponent = tabJieYuanBase.Component;
@@ -660,7 +660,7 @@ public partial class TipsBtnItem : ComponentBase
         if( m_SelectJieYuanItem != null )
         {
             GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1.0f);
-            Tab_JieYuanBase tabJieYuanBase = DataInstance<Tab_JieYuanBase>.Instance.GetDataById((int)m_SelectJieYuanItem.Id);
+            Tab_JieYuanBase tabJieYuanBase = DataInstance<Tab_JieYuanBase>.Instance.GetDataById(m_SelectJieYuanItem.Id);
             if (tabJieYuanBase == null)
                 return;
 
