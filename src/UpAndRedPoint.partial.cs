@@ -326,8 +326,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.LingGangData.CanShowSkillLevelUpRedPoint();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.LingGangData.CanShowSkillLevelUpRedPoint())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_LingGangSkill);
         } 
@@ -342,8 +341,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.LingGangData.CanShowFenJieRedPoint();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.LingGangData.CanShowFenJieRedPoint())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_LingGangStep);
         }
@@ -359,8 +357,7 @@ public partial class UpAndRedPointManager
             return;
         }
 
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.m_LingGangData.CanShowLevelUpRedPoint();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.m_LingGangData.CanShowLevelUpRedPoint())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_LingGangLevel);
         }
@@ -376,8 +373,7 @@ public partial class UpAndRedPointManager
             return;
         }
 
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.m_cardGameData.IsJiBanCanLevelUp();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.m_cardGameData.IsJiBanCanLevelUp())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_CardFetter);
         }
@@ -393,8 +389,7 @@ public partial class UpAndRedPointManager
             return;
         }
 
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.m_cardGameData.CheckCardLevelRed();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.m_cardGameData.CheckCardLevelRed())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_CardActive);
         }
@@ -410,8 +405,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.JuHunData.CanEquipJuHunAny();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.JuHunData.CanEquipJuHunAny())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_JuHunEquiped);
         }
@@ -428,8 +422,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.m_StarSoulData.CanLevelUp();
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.m_StarSoulData.CanLevelUp())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_ShenPuJinHua);
         }
@@ -444,8 +437,7 @@ public partial class UpAndRedPointManager
         {
             return;
         }
-        bool bCanShow = GameManager.gameManager.PlayerDataPool.m_PetSoulStoneData.CanShowRedPoint(2);
-        if (bCanShow)
+        if (GameManager.gameManager.PlayerDataPool.m_PetSoulStoneData.CanShowRedPoint(2))
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_ShenPuShenPo);
         }
@@ -654,8 +646,7 @@ public partial class UpAndRedPointManager
     /// </summary>
     public bool CheckRealmPracticeRedPoint()
     {
-        bool vIsLock = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 535);
-        if (!vIsLock) 
+        if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 535)) 
         {
             return false;
         }
@@ -743,8 +734,7 @@ public partial class UpAndRedPointManager
 
     public void CheckShenBingRedPoint()
     {
-        bool shenbing = GameManager.gameManager.PlayerDataPool.m_ArtifactData.ShenBingCanLevelUp();
-        if (shenbing)
+        if (GameManager.gameManager.PlayerDataPool.m_ArtifactData.ShenBingCanLevelUp())
         {
             AddUpAndRedPoint(EUpAndRedPointType.Type_ShenBing);
         }
@@ -854,9 +844,7 @@ public partial class UpAndRedPointManager
 
         // The || operator stops at the first true condition, so the later, more expensive checks
         // are skipped once any one of them already calls for the badge.
-        bool RedPoint = Type_XiLianbool || CheckEquipQH()|| CheckInlayRedPoint()|| CheckEquipFusionRedPoint()|| CheckSuiStoneRedPoint()|| CheckEquipGhostRedPoint()|| CheckEquipZhuHun()|| CheckShenZhuangEquipBool();
-
-        if (RedPoint)
+        if (Type_XiLianbool || CheckEquipQH()|| CheckInlayRedPoint()|| CheckEquipFusionRedPoint()|| CheckSuiStoneRedPoint()|| CheckEquipGhostRedPoint()|| CheckEquipZhuHun()|| CheckShenZhuangEquipBool())
         {
             AddOtherRedPoint(ETopLeftRedPointType.Type_Equip);
         }
