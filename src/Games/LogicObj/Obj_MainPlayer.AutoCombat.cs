@@ -82,9 +82,8 @@ namespace Games.LogicObj
 		public bool CanAttackWorldBoss(int roleBaseId)
 		{
 			Tab_RoleBaseAttr tab_RoleBaseAttr = DataInstance<Tab_RoleBaseAttr>.Instance.GetDataById(roleBaseId);
-			bool flag = tab_RoleBaseAttr == null;
 			bool result;
-			if (flag)
+			if (tab_RoleBaseAttr == null)
 			{
 				result = true;
 			}
@@ -123,9 +122,8 @@ namespace Games.LogicObj
 
 		public override bool CanActiveModel()
 		{
-			bool flag = !ObjManager.Instance.CanShowObj(this);
 			bool result;
-			if (flag)
+			if (!ObjManager.Instance.CanShowObj(this))
 			{
 				result = false;
 			}
@@ -138,9 +136,8 @@ namespace Games.LogicObj
 
 		public override bool CanActiveEffect()
 		{
-			bool flag = !ObjManager.Instance.CanShowObj(this);
 			bool result;
-			if (flag)
+			if (!ObjManager.Instance.CanShowObj(this))
 			{
 				result = false;
 			}
@@ -735,9 +732,8 @@ namespace Games.LogicObj
 		public int SelectSkill()
 		{
 			int num = -1;
-			bool flag = this.m_nNextSkill > 0;
 			int result;
-			if (flag)
+			if (this.m_nNextSkill > 0)
 			{
 				num = this.m_nNextSkill;
 				// A queued skill is returned for up to 1 second after it was set and then dropped;
@@ -843,9 +839,8 @@ namespace Games.LogicObj
 
 		private bool IsCanAttackObj(Obj_Character targeObjCharacter)
 		{
-			bool flag = targeObjCharacter == null;
 			bool result;
-			if (flag)
+			if (targeObjCharacter == null)
 			{
 				result = false;
 			}
@@ -1009,9 +1004,8 @@ namespace Games.LogicObj
 			this.m_AutoCombatStarPos = this.Position;
 			// The start point is reset first, so the search range is measured from the current
 			// position.
-			bool flag = this.GetCanAttackTar() != null;
 			bool result;
-			if (flag)
+			if (this.GetCanAttackTar() != null)
 			{
 				if (GameManager.gameManager.GoToAutoCombatSwitch)
 				{
