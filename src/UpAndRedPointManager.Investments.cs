@@ -107,9 +107,8 @@ public partial class UpAndRedPointManager
 
 	public bool IsStrengthenRedPoint()
 	{
-		bool flag = !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 31);
 		bool result;
-		if (flag)
+		if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 31))
 		{
 			result = false;
 		}
@@ -175,9 +174,8 @@ public partial class UpAndRedPointManager
 
 	public bool IsXiLianRedPoint()
 	{
-		bool flag = !BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 27);
 		bool result;
-		if (flag)
+		if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.m_FunctionOpen, 27))
 		{
 			result = false;
 		}
@@ -268,9 +266,8 @@ public partial class UpAndRedPointManager
 	public bool CheckVipGiftRedPoint()
 	{
 		int vipLvl = GameManager.gameManager.PlayerDataPool.VipLvl;
-		bool flag = vipLvl <= 0;
 		bool result;
-		if (flag)
+		if (vipLvl <= 0)
 		{
 			result = false;
 		}
@@ -298,9 +295,8 @@ public partial class UpAndRedPointManager
 
 	public bool CheckVipInvcestRedPoint()
 	{
-		bool flag = GameManager.gameManager.PlayerDataPool.VipLvl < 4;
 		bool result;
-		if (flag)
+		if (GameManager.gameManager.PlayerDataPool.VipLvl < 4)
 		{
 			result = false;
 		}
@@ -504,9 +500,8 @@ public partial class UpAndRedPointManager
 			}
 		}
 		Tab_SYHYuanBaoInvestType dataById = DataInstance<Tab_SYHYuanBaoInvestType>.Instance.GetDataById(missionDataById);
-		bool flag4 = dataById == null;
 		bool result;
-		if (flag4)
+		if (dataById == null)
 		{
 			result = false;
 		}
@@ -588,9 +583,8 @@ public partial class UpAndRedPointManager
 	{
 		int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
 		Tab_ClientConfig dataById = DataInstance<Tab_ClientConfig>.Instance.GetDataById(2600);
-		bool flag = dataById == null;
 		bool result;
-		if (flag)
+		if (dataById == null)
 		{
 			result = false;
 		}
@@ -627,9 +621,8 @@ public partial class UpAndRedPointManager
 	{
 		int missionDataById = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMissionDataId_YuanBaoType);
 		Tab_SYHYuanBaoInvestType dataById = DataInstance<Tab_SYHYuanBaoInvestType>.Instance.GetDataById(missionDataById);
-		bool flag = dataById == null;
 		bool result;
-		if (flag)
+		if (dataById == null)
 		{
 			result = true;
 		}
@@ -671,9 +664,8 @@ public partial class UpAndRedPointManager
 	public bool IsYuanBaoInvestOpen()
 	{
 		int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
-		bool flag = level < 100;
 		bool result;
-		if (flag)
+		if (level < 100)
 		{
 			result = false;
 		}
@@ -696,9 +688,8 @@ public partial class UpAndRedPointManager
 	public bool IsBOSSInvestOpen()
 	{
 		int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
-		bool flag = level < 50;
 		bool result;
-		if (flag)
+		if (level < 50)
 		{
 			result = false;
 		}
@@ -798,9 +789,8 @@ public partial class UpAndRedPointManager
 
 	public bool CheckWorldBoss()
 	{
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 84);
 		bool result;
-		if (bitFlag)
+		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 84))
 		{
 			result = (GameManager.gameManager.PlayerDataPool.WorldBossData.CanShowRedPoint() || GameManager.gameManager.PlayerDataPool.WorldBossData.CanShowFreePersonBossRedPoint());
 		}
@@ -813,10 +803,8 @@ public partial class UpAndRedPointManager
 
 	public bool CheckMondayLuckDraw()
 	{
-		bool bitFlag = BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 511);
-		bool flag = !bitFlag;
 		bool result;
-		if (flag)
+		if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 511))
 		{
 			result = false;
 		}
@@ -877,9 +865,8 @@ public partial class UpAndRedPointManager
 		}
 		// The first day after the server opens is always treated as open from 05:00. Otherwise the
 		// window runs from the start hour on the start day to the end hour on the end day.
-		bool flag2 = (curDateTime < d2 && hour >= 5 && hour < 24) || (num == param3 && hour >= param) || (num == param4 && hour < param2) || (num > param3 && num < param4);
 		bool result;
-		if (flag2)
+		if ((curDateTime < d2 && hour >= 5 && hour < 24) || (num == param3 && hour >= param) || (num == param4 && hour < param2) || (num > param3 && num < param4))
 		{
 			result = true;
 		}
@@ -967,9 +954,8 @@ public partial class UpAndRedPointManager
 		// belong to an earlier day and read as 0.
 		int num = missionDataById / 1000;
 		int num2 = TimeCheckHelp.CheckRefreshTime(num, ERefreshType.ERefreshType_Day);
-		bool flag = num2 != num && num != 0;
 		int result;
-		if (flag)
+		if (num2 != num && num != 0)
 		{
 			result = 0;
 		}
@@ -986,9 +972,8 @@ public partial class UpAndRedPointManager
 		// Recharge money counts only when its refresh flag matches the current weekly refresh
 		// stamp; otherwise it reads as 0.
 		int num = TimeCheckHelp.CheckRefreshTime(0, ERefreshType.ERefreshType_Week_6);
-		bool flag = missionDataById != num;
 		int result;
-		if (flag)
+		if (missionDataById != num)
 		{
 			result = 0;
 		}
@@ -1117,9 +1102,8 @@ public partial class UpAndRedPointManager
 	public bool CheckOneConsumeRedPoint()
 	{
 		Tab_RechargeAndConsumeBase dataById = DataInstance<Tab_RechargeAndConsumeBase>.Instance.GetDataById(102);
-		bool flag = dataById == null;
 		bool result;
-		if (flag)
+		if (dataById == null)
 		{
 			LogModule.ErrorLog("Tab_RechargeAndConsumeBase 102 為null", new object[0]);
 			result = false;
