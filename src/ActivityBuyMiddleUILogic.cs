@@ -369,8 +369,7 @@ public class ActivityBuyMiddleUILogic : ComponentBase
 
     private void UpdateRedPoint()
     {
-        bool flag = ActivityDaZhiGouData.CanGetRewardByActivityId(m_CurActivityID);
-        m_GetBtnRedPoint.SetActive(flag);
+        m_GetBtnRedPoint.SetActive(ActivityDaZhiGouData.CanGetRewardByActivityId(m_CurActivityID));
     }
 
     private void OnBuyBtnClick()
