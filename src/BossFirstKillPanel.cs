@@ -707,8 +707,7 @@ internal class BossFirstKillPanel : ComponentBase
             bool canGet = GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((EMissionFlagId)config.WorldBossKillMFid);
             if (canGet)
             {
-                bool flag = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)config.GetRewardMdId) > 0;
-                Obj.transform.Find("GetCheck").gameObject.SetActive(flag);
+                Obj.transform.Find("GetCheck").gameObject.SetActive(GameManager.gameManager.MissionManager.Missions.GetMissionDataById((EMissionDataId)config.GetRewardMdId) > 0);
             }
             else
             {
