@@ -1696,8 +1696,7 @@ public class StrengthenEquipPanel : ComponentBase
         }
 
         int playerLevel = GameManager.gameManager.PlayerDataPool.ServerLevel;
-        bool flag = playerLevel >= tabIapGift2.WorldLvList[0] && playerLevel <= tabIapGift2.WorldLvList[1];
-        GetAttrList().m_lstUIButton[4].gameObject.SetActive(flag);
+        GetAttrList().m_lstUIButton[4].gameObject.SetActive(playerLevel >= tabIapGift2.WorldLvList[0] && playerLevel <= tabIapGift2.WorldLvList[1]);
     }
 
     private void OnClickPrivilege()
