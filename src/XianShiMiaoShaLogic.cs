@@ -189,8 +189,7 @@ public class XianShiMiaoShaLogic : ComponentBase
     {
         // This flag mirrors the check sprite; when set, ShowXianShiMiaoShaUI no longer opens this
         // panel automatically.
-        bool xianShiMiaoShaPanel = GameManager.gameManager.XianShiMiaoShaPanel;
-        m_OptionCheckSp.SetActive(xianShiMiaoShaPanel);
+        m_OptionCheckSp.SetActive(GameManager.gameManager.XianShiMiaoShaPanel);
     }
 
     private void OnClickClose()
