@@ -1725,8 +1725,7 @@ internal class RuneSetUILogic : ComponentBase
 					else
 					{
 						list2.Add(dataById3.Name);
-						float num = (dataById.RuneSkillBaseValue + dataById.RuneSkillLevelValue * (float)(list[i].Level - 1) + dataById.RuneSkillJieValue * (float)list[i].Jie) / 10000f;
-						list3.Add(num + "%");
+						list3.Add((dataById.RuneSkillBaseValue + dataById.RuneSkillLevelValue * (float)(list[i].Level - 1) + dataById.RuneSkillJieValue * (float)list[i].Jie) / 10000f + "%");
 					}
 				}
 			}
