@@ -1676,16 +1676,14 @@ public class SkillBarLogic : ComponentBase
 		m_StarSoulApSprite.fillAmount = 0f;
 		UIManager.SetSkillIcon(m_StarSoulSkillSprite, instance2.Icon, 0);
 		m_StarSoulSkillSprite.SetGray();
-		bool activeSelf = m_StarSoulSkillEffect.activeSelf;
-		if (activeSelf)
+		if (m_StarSoulSkillEffect.activeSelf)
 		{
 			m_StarSoulSkillEffect.SetActive(false);
 		}
 		Transform transform = m_StarSoulSkill.transform.Find("Lock");
 		if (transform != null)
 		{
-			activeSelf = transform.gameObject.activeSelf;
-			if (activeSelf)
+			if (transform.gameObject.activeSelf)
 			{
 				transform.gameObject.SetActive(false);
 			}
