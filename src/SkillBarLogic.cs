@@ -2247,8 +2247,7 @@ public class SkillBarLogic : ComponentBase
 			BloodAwakeCDLabel.text = string.Empty;
 			// Duration in whole seconds, from an integer division. A duration under 1000 ms makes
 			// this divide by zero.
-			float num4 = (float)reat / (float)(m_BloodAwakeData.DurationTime/1000);
-			m_bloodAwakeBtn.UpdateBloodAwaken(num4, true);
+			m_bloodAwakeBtn.UpdateBloodAwaken((float)reat / (float)(m_BloodAwakeData.DurationTime/1000), true);
 		}
 		else
 		{
