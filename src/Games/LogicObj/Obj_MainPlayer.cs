@@ -961,8 +961,7 @@ namespace Games.LogicObj
             for (int j = 0; j < skillExByID.DelType_List.Count; j++)
             {
                 ESkillDelGainsType una_type = (ESkillDelGainsType)skillExByID.DelType_List[j];
-                int num = skillExByID.DelNum_List[j];
-                if (!CheckForUseSkillNeed(una_type, num))
+                if (!CheckForUseSkillNeed(una_type, skillExByID.DelNum_List[j]))
                     return false;
             }
             return true;
