@@ -515,8 +515,7 @@ public partial class UpAndRedPointManager
 					int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
 					if (!(level < listData[i].LevelLimit))
 					{
-						int num = listData[i].ID % 100;
-						if (this.GetYuanBaoInvest(num))
+						if (this.GetYuanBaoInvest(listData[i].ID % 100))
 						{
 							return true;
 						}
@@ -642,8 +641,7 @@ public partial class UpAndRedPointManager
 					if (listData[i].ID / 100 == missionDataById)
 					{
 						int level = GameManager.gameManager.PlayerDataPool.AttrData.Level;
-						int num = listData[i].ID % 100;
-						if (this.GetYuanBaoInvestPlus(num))
+						if (this.GetYuanBaoInvestPlus(listData[i].ID % 100))
 						{
 							return true;
 						}
