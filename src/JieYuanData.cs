@@ -1084,23 +1084,19 @@ public class JieYuanData
         // picks the unit; the quotient is truncated, so 123456789 shows as 1 with the Yi format.
         if (gm / 10000000000000000 > 0)
         {
-            long num = gm / 10000000000000000;
-            return string.Format(Utils.YiYi, num);
+            return string.Format(Utils.YiYi, gm / 10000000000000000);
         }
         else if (gm / 1000000000000 > 0)
         {
-            long num = gm / 1000000000000;
-            return string.Format(Utils.WanYi, num);
+            return string.Format(Utils.WanYi, gm / 1000000000000);
         }
         else if ( (gm / 100000000) > 0)
         {
-            long num = gm / 100000000;
-            return string.Format(Utils.Yi, num);
+            return string.Format(Utils.Yi, gm / 100000000);
         }
         else if ((gm / 1000000) > 0)
         {
-            long num = gm / 10000;
-            return string.Format(Utils.Wan, num);
+            return string.Format(Utils.Wan, gm / 10000);
         }
         else
         {
