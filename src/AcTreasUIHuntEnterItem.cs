@@ -190,7 +190,7 @@ class AcTreasUIHuntEnterItem : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
 
-        UIManager.ShowUI(526, OnShowTipAcTreasPreview, m_TreasId);
+        UIManager.ShowUI(UIInfo.TipAcTreasPreview, OnShowTipAcTreasPreview, m_TreasId);
     }
 
     /*

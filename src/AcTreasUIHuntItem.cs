@@ -472,7 +472,7 @@ class AcTreasUIHuntItem : ComponentBase
         // While this guide flag is set, another UI opens instead and no search request is sent.
         if (GameManager.gameManager.MissionManager.Missions.GetMissionFlagById(EMissionFlagId.eNewBeeGuide_AncientSeal))
         {
-            UIManager.ShowUI(491);
+            UIManager.ShowUI(UIInfo.Level2PwdUnLock);
             return;
         }
 

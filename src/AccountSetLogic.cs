@@ -148,7 +148,7 @@ public class AccountSetLogic : ComponentBase
     public void NoticeBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
-        UIManager.ShowUI(177, OnShowPlacardUIOver);
+        UIManager.ShowUI(UIInfo.PlacardUI, OnShowPlacardUIOver);
     }
 
     private void OnPrivacyBtnClick()

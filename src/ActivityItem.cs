@@ -1786,39 +1786,39 @@ public class ActivityItem : ComponentBase
                     //打开副本选择节点
                     if (m_Data.ID == 37)
                     {
-                        UIManager.ShowUI(314, (bSync, vParam) => 
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) => 
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_Exp, m_Data);
                         });
                     }
                     else if (m_Data.ID == 39)
                     {
-                        UIManager.ShowUI(314, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) =>
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_JalsaBexJiTanXu, m_Data);
                         });
                     }
                     else if (m_Data.ID == 48)
                     {
-                        UIManager.ShowUI(314, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) =>
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_JuHun, m_Data);
                         });
                     }
                     else if (m_Data.ID == 70)
                     {
-                        UIManager.ShowUI(587);
+                        UIManager.ShowUI(UIInfo.CombatPetEnterPanel);
                     }
                     else if (m_Data.ID == 45)
                     {
-                        UIManager.ShowUI(314, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) =>
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_XueShiBaoKu, m_Data);
                         });
                     }
                     else if (m_Data.ID == 700)
                     {
-                        UIManager.ShowUI(628, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.ShenYuServerUI, (bSync, vParam) =>
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_OnDiamondTabSelect, 5);
                         });
@@ -1828,7 +1828,7 @@ public class ActivityItem : ComponentBase
                     //打开副本选择节点
                     if (m_Data.ID == 44)
                     {
-                        UIManager.ShowUI(314, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) =>
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_LiTianHuanTelvarel, m_Data);
                         });
@@ -1836,12 +1836,12 @@ public class ActivityItem : ComponentBase
                     else if (m_Data.ID == 53)
                     {
                         CSJuLingEnterData.CurSelJuLingEnterId = m_Data.CopySceneID;
-                        UIManager.ShowUI(367);
+                        UIManager.ShowUI(UIInfo.JuLingEnter);
                     }
                     else if(m_Data.ID == 52)
                     {
                         CSJuLingEnterData.CurSelJuLingEnterId = m_Data.CopySceneID;
-                        UIManager.ShowUI(367);
+                        UIManager.ShowUI(UIInfo.JuLingEnter);
                     }
                     
                     break;
@@ -1871,27 +1871,27 @@ public class ActivityItem : ComponentBase
             // then opens on top for every copy scene.
             if (cTab.Id == 703)
             {
-                UIManager.ShowUI(314, (bSync, vParams) =>
+                UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParams) =>
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_JalsaBexJiTanXu, m_Data);
                 });
             }
             else if (cTab.Id == 702)
             {
-                UIManager.ShowUI(314, (bSync, vParams) =>
+                UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParams) =>
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_Exp, m_Data);
                 });
             }
             else if (cTab.Id == 958)
             {
-                UIManager.ShowUI(314, (bSync, vParams) =>
+                UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParams) =>
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_JuHun, m_Data);
                 });
             }
 
-            UIManager.ShowUI(228, (bSync, vParams) =>
+            UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bSync, vParams) =>
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_InitBuyCopySceneCountUI, cTab);
             });
@@ -1962,7 +1962,7 @@ public class ActivityItem : ComponentBase
                 switch (m_Data.UIID)
                 {
                     case 73:
-                        UIManager.ShowUI(73, OnShowSettingUI);
+                        UIManager.ShowUI(UIInfo.SystemInstallUI, OnShowSettingUI);
                         break;
                     case 41:
                         int sceneId = MiniMapData.GetPerfectGuaJiSceneId();
@@ -1986,19 +1986,19 @@ public class ActivityItem : ComponentBase
                         // Throws KeyNotFoundException for any activity routed to UI 314 that is
                         // not listed in this map.
                         param = dic[m_Data.ID];
-                        UIManager.ShowUI(314, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) =>
                         {
                             if(m_Data.ID == 45) UIManager.ClearAllCacheUI();
                             CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, param, m_Data);
                         });
                         break;
                     case 347://魂技界面
-                        UIManager.ShowUI(347);
+                        UIManager.ShowUI(UIInfo.LadderMatchUI);
                         //魂技界面开到活动页面，有点塌方式界面，先全部清除，若是底层界面打开，要清除该界面缓存一次
                         UIManager.ClearAllCacheUI();
                         break;
                     case 231://深渊恶魔的具体
-                        UIManager.ShowUI(231, WorldBossUILogic.OnItemBtnClick, m_Data.SubUIID);
+                        UIManager.ShowUI(UIInfo.WorldBossUI, WorldBossUILogic.OnItemBtnClick, m_Data.SubUIID);
                         break;
                     case 385:   //跳转到对应服务器天梯排位UI
                         if (m_Data.SubUIID != -1)
@@ -2015,7 +2015,7 @@ public class ActivityItem : ComponentBase
                         break;
                     case 367:
                         CSJuLingEnterData.CurSelJuLingEnterId = m_Data.CopySceneID;
-                        UIManager.ShowUI(367);
+                        UIManager.ShowUI(UIInfo.JuLingEnter);
                         break;
                     default:
                         UIManager.ShowUI(m_Data.UIID);
@@ -2079,7 +2079,7 @@ public class ActivityItem : ComponentBase
                 }
                 else if (m_Data.ID == 700)
                 {
-                    UIManager.ShowUI(385, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.WorldServerUI, (bSync, vParam) =>
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_OnDiamondTabSelect, 2);
                     });
@@ -2095,7 +2095,7 @@ public class ActivityItem : ComponentBase
                 else if (m_Data.UIID == 270)//贡献
                     UIManager.ShowUI(m_Data.UIID);
                 else if (m_Data.UIID == 100)//军团攻防战
-                    UIManager.ShowUI(100, (bSucc, param) =>
+                    UIManager.ShowUI(UIInfo.GuildChooseTabUI, (bSucc, param) =>
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_ShowGuildBattleUI);
                     });
@@ -2107,7 +2107,7 @@ public class ActivityItem : ComponentBase
             case 18:    //跳转到红点跳转
                 if (m_Data.UIID == 439)
                 {
-                    UIManager.ShowUI(439);
+                    UIManager.ShowUI(UIInfo.ChiJiMainUI);
                 }
 
                 break;

@@ -276,7 +276,7 @@ public class AnalyzeItem : ComponentBase
                 }
             }        
 
-            UIManager.ShowUI(506, delegate
+            UIManager.ShowUI(UIInfo.DestinyUI, delegate
             {
                 // The target is cached after the screen opens so it can pick its entry.
                 if(targetId > 0)

@@ -831,7 +831,7 @@ public class ArtifactUnitUILogic : ComponentBase
     public void OnGotoVIPBtnClick()
     {
         UIManager.AddCacheUIInfoToUI(877, 1);
-        UIManager.ShowUI(877);
+        UIManager.ShowUI(UIInfo.NewVIPMainUI);
     }
 
     private void OnLevelUp(int nId)
@@ -1086,7 +1086,7 @@ public class ArtifactUnitUILogic : ComponentBase
                 // 3 opens child 31 of UI 286.
                 int childIndex = findType.TypeIdList[0] * 10 + 1;
                 UIManager.AddCacheUIInfoToUI(286, childIndex);
-                UIManager.ShowUI(286);
+                UIManager.ShowUI(UIInfo.FuLi);
                 return;
             }
         }
@@ -1131,7 +1131,7 @@ public class ArtifactUnitUILogic : ComponentBase
     {
         int childIndex = 5011; //神器认主 - 蜂尾 - 蜂尾介绍
         UIManager.AddCacheUIInfoToUI(286, childIndex);
-        UIManager.ShowUI(286);
+        UIManager.ShowUI(UIInfo.FuLi);
     }
 
     //右侧话八卦介绍
@@ -2292,7 +2292,7 @@ public class ArtifactUnitUILogic : ComponentBase
             DefenseValue < instance.Defence||
             fightingValue < instance.CombatPower)
         {
-            UIManager.ShowUI(249,
+            UIManager.ShowUI(UIInfo.TipEnterCopyScene,
                 TipEnterCopySceneUILogic.OnOpenUI, GameDefine_Globe.AttrLessCopySceneType.Artifact, CurId, dataArtifactBase.AttributeLessId);
             return true;
         }
@@ -2486,7 +2486,7 @@ public class ArtifactUnitUILogic : ComponentBase
     private void OnClickPrivilege()
     {
         UIManager.AddCacheUIInfoToUI(824, 3);
-        UIManager.ShowUI(824);
+        UIManager.ShowUI(UIInfo.PrivilegeUI);
     }
 
     private bool CanShowBuyGift()

@@ -468,21 +468,21 @@ public class AuctionManager
                 switch (uiControl)
                 {
                     case -1:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 1, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 2:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 3, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 5:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 5, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
@@ -494,21 +494,21 @@ public class AuctionManager
                 switch (uiControl)
                 {
                     case -1:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 0, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 2:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 2, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 5:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 4, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
@@ -537,28 +537,28 @@ public class AuctionManager
                 switch (uiControl)
                 {
                     case -1:
-                        UIManager.ShowUI(261, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionEquipTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionEquipTip, 0, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 2:
-                        UIManager.ShowUI(261, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionEquipTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionEquipTip, 2, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 5:
-                        UIManager.ShowUI(261, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionEquipTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionEquipTip, 5, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 6:
-                        UIManager.ShowUI(261, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionEquipTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionEquipTip, 6, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
@@ -570,28 +570,28 @@ public class AuctionManager
                 switch (uiControl)
                 {
                     case -1:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 0, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 2:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 2, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 5:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 5, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
                         }, new object[0]);
                         break;
                     case 6:
-                        UIManager.ShowUI(260, delegate (bool bSync, object[] vParam)
+                        UIManager.ShowUI(UIInfo.AuctionItemTip, delegate (bool bSync, object[] vParam)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_InitAuctionItemTip, 6, null);
                             CEventManager.Instance.FireEvent(EEventType.Event_UpdateOtherPlayerSaleItem, null);
@@ -639,7 +639,7 @@ public class AuctionManager
         // fires only from its open callback.
         if (UIManager.GetUIByUIInfo(124) == null)
         {
-            UIManager.ShowUI(124, delegate (bool bSync, object[] vPavams)
+            UIManager.ShowUI(UIInfo.DealRecordUI, delegate (bool bSync, object[] vPavams)
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_UpdateRecordList, null);
             }, new object[0]);

@@ -1421,7 +1421,7 @@ public class BenYuanQiangHuaPanel : ComponentBase
         UIManager.CloseUI(371);
         // The init event is fired from the show callback, after the step-up UI exists to receive
         // it.
-        UIManager.ShowUI(373, (vSync, vParam) =>
+        UIManager.ShowUI(UIInfo.BenYuanStepUpUI, (vSync, vParam) =>
         {
             CEventManager.Instance.FireEvent(EEventType.Event_BenYuanStepUpInit,m_Unit);
         });

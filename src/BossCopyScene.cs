@@ -82,12 +82,12 @@ public class BossCopyScene : ComponentBase
 
     public void ShowTeamPlatform()
     {
-        UIManager.ShowUI(125, TeamRootUILogic.ShowPlatformUI);
+        UIManager.ShowUI(UIInfo.TeamUI, TeamRootUILogic.ShowPlatformUI);
     }
 
     public void ShowTeamInfo()
     {
-        UIManager.ShowUI(125);
+        UIManager.ShowUI(UIInfo.TeamUI);
     }
 
     private void InitCopySceneInfo()

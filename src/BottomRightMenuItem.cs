@@ -759,7 +759,7 @@ public class BottomRightMenuItem : ComponentBase
 
     private void HeChengBtnOnClick()
     {
-        UIManager.ShowUI(211, OnShowHeChengPanel);
+        UIManager.ShowUI(UIInfo.DiamondCompoundUI, OnShowHeChengPanel);
     }
 
     /// <summary>
@@ -884,7 +884,7 @@ public class BottomRightMenuItem : ComponentBase
 
     private void ShenWenBtnOnClick()
     {
-        UIManager.ShowUI(256, null);
+        UIManager.ShowUI(UIInfo.RuneUI, null);
     }
 
     /// <summary>

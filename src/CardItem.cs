@@ -332,7 +332,7 @@ public class CardItem : ComponentBase
     public void CardBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(487, SendInfo);
+        UIManager.ShowUI(UIInfo.CardTrainPanel, SendInfo);
     }
 
 }

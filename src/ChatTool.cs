@@ -1011,7 +1011,7 @@ internal class ChatTool
 			{
 				return;
 			}
-			UIManager.ShowUI(311, delegate(bool bSync, object[] vParam)
+			UIManager.ShowUI(UIInfo.AchvItemClickMenuPanel, delegate(bool bSync, object[] vParam)
 			{
 				AchieveParams achieveParams = new AchieveParams();
 				achieveParams.Id = id;
@@ -1041,7 +1041,7 @@ internal class ChatTool
 			{
 				if (chatInfo.IsRobot)
 				{
-					UIManager.ShowUI(67, new UILoadTask.OnOpenUIDelegate(ChatTool.OpenUIOnCall_PlayerDetail), new object[]
+					UIManager.ShowUI(UIInfo.PlayerDetailUI, new UILoadTask.OnOpenUIDelegate(ChatTool.OpenUIOnCall_PlayerDetail), new object[]
 					{
 						true,
 						chatInfo
@@ -1202,7 +1202,7 @@ internal class ChatTool
 					}
 					break;
 				}
-				UIManager.ShowUI(231, new UILoadTask.OnOpenUIDelegate(WorldBossUILogic.OnItemBtnClick), new object[]
+				UIManager.ShowUI(UIInfo.WorldBossUI, new UILoadTask.OnOpenUIDelegate(WorldBossUILogic.OnItemBtnClick), new object[]
 				{
 					num12
 				});
@@ -1283,7 +1283,7 @@ internal class ChatTool
 			int num16 = -1;
 			if (int.TryParse(array[1], out num16))
 			{
-				UIManager.ShowUI(385, new UILoadTask.OnOpenUIDelegate(WorldServerUIControlcs.OnOpenUI), new object[]
+				UIManager.ShowUI(UIInfo.WorldServerUI, new UILoadTask.OnOpenUIDelegate(WorldServerUIControlcs.OnOpenUI), new object[]
 				{
 					num16
 				});
@@ -1339,7 +1339,7 @@ internal class ChatTool
 			switch (num18)
 			{
 			case 1:
-				UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+				UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 				{
 					UIManager.AddCacheUIInfo(0);
 					CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);
@@ -1352,7 +1352,7 @@ internal class ChatTool
 				int dataById3 = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EM_SmithyMission);
 				if (dataById3 >= 101)
 				{
-					UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+					UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 					{
 						UIManager.AddCacheUIInfo(1);
 						CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);
@@ -1367,7 +1367,7 @@ internal class ChatTool
 			case 3:
 				if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 505))
 				{
-					UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+					UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 					{
 						UIManager.AddCacheUIInfo(2);
 						CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);
@@ -1381,7 +1381,7 @@ internal class ChatTool
 			case 4:
 				if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 237))
 				{
-					UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+					UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 					{
 						UIManager.AddCacheUIInfo(3);
 						CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);
@@ -1395,7 +1395,7 @@ internal class ChatTool
 			case 5:
 				if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 573))
 				{
-					UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+					UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 					{
 						UIManager.AddCacheUIInfo(4);
 						CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);
@@ -1409,7 +1409,7 @@ internal class ChatTool
 			case 6:
 				if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 574))
 				{
-					UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+					UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 					{
 						UIManager.AddCacheUIInfo(7);
 						CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);
@@ -1435,13 +1435,13 @@ internal class ChatTool
 			}
 			else
 			{
-				UIManager.ShowUI(308, null, new object[0]);
+				UIManager.ShowUI(UIInfo.GuildLuckyPacket, null, new object[0]);
 			}
 			return;
 		}
 		case EChatUrlType.TYPE_FLOWER:
 		{
-			UIManager.ShowUI(399, delegate(bool bSync, object[] vParam)
+			UIManager.ShowUI(UIInfo.FlowerUI, delegate(bool bSync, object[] vParam)
 			{
 				// chatInfo is read when the UI finishes opening, so flower links need a non-null
 				// chatInfo.

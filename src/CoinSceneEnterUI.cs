@@ -218,7 +218,7 @@ public class CoinSceneEnterUI : ComponentBase
 
     public void JumpTeamUI(object param)
     {
-        UIManager.ShowUI(125, (bool bSync, object[] vParam) =>
+        UIManager.ShowUI(UIInfo.TeamUI, (bool bSync, object[] vParam) =>
         {
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateTeamInfo);
         });

@@ -2002,6 +2002,6 @@ public class CombatPetSkillLogic : ComponentBase
     {
         // Caches the return target before opening the other UI.
         UIManager.AddCacheUIInfoToUI(585, 2);
-        UIManager.ShowUI(587);
+        UIManager.ShowUI(UIInfo.CombatPetEnterPanel);
     }
 }

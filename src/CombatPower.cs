@@ -151,7 +151,7 @@ public class CombatPower : ComponentBase
         // paths end by firing the continue event.
         if (!data.IsOnNotifying && data.IsShouldNotifyNewAchv())
         {
-            UIManager.ShowUI(183, delegate(bool b, object[] objs)
+            UIManager.ShowUI(UIInfo.AchievementNotify, delegate(bool b, object[] objs)
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_ContinueShowNewAchv);
             });

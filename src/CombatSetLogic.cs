@@ -1279,7 +1279,7 @@ public class CombatSetLogic : ComponentBase
         else
         {
             GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
-            UIManager.ShowUI(331);
+            UIManager.ShowUI(UIInfo.TipGotoOffLineCard);
         }
     }
 

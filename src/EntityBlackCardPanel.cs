@@ -263,7 +263,7 @@ public class EntityBlackCardPanel : ComponentBase
         // nothing.
         if (State_ClickMe.activeSelf)
         {
-            UIManager.ShowUI(852, null);
+            UIManager.ShowUI(UIInfo.NewFirstMainPanel, null);
 
         }
     }

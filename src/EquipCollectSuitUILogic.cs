@@ -633,7 +633,7 @@ public class EquipCollectSuitUILogic : ComponentBase
     {
         // Opens UI 142 and then fires the event to switch it to tab 4.
         UIManager.AddCacheUIInfoToUI(142, 4);
-        UIManager.ShowUI(142, (bSucc, param) =>
+        UIManager.ShowUI(UIInfo.ActivityUI, (bSucc, param) =>
         {
             CEventManager.Instance.FireEvent(EEventType.Event_ExShopOpenTab, 4);
         }); 

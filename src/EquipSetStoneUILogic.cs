@@ -1321,7 +1321,7 @@ public class EquipSetStoneUILogic : ComponentBase
         //显示所有魂魄功能
         if (GetEquipStoneList())
         {
-            UIManager.ShowUI(210);
+            UIManager.ShowUI(UIInfo.TipStoneEffect);
         }
         else
         {

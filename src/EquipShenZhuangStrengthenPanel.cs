@@ -912,7 +912,7 @@ public class EquipShenZhuangStrengthenPanel : ComponentBase
     /// </summary>
     void Btn_Decompose_OnClick()
     {
-        UIManager.ShowUI(751);
+        UIManager.ShowUI(UIInfo.ShenZhuangEquipDecomposeUI);
     }
     #endregion
 

@@ -265,7 +265,7 @@ public class FestivalMonster : ComponentBase
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
 		if (UIManager.GetUIByUIInfo(32) == null)
 		{
-			UIManager.ShowUI(41, (bool bSync, object[] vParam) => CEventManager.Instance.FireEvent(EEventType.Event_OnOpenMiniMap, null), new object[0]);
+			UIManager.ShowUI(UIInfo.MiniMapPanel, (bool bSync, object[] vParam) => CEventManager.Instance.FireEvent(EEventType.Event_OnOpenMiniMap, null), new object[0]);
 		}
 	}
 

@@ -1533,14 +1533,14 @@ public class FriendManager
             // contact is selected and moved to the top.
             if (!IsRecent(lGuid))
             {
-                UIManager.ShowUI(158,
+                UIManager.ShowUI(UIInfo.FriendUI,
                     delegate (bool bSync, object[] vParams)
                     {
                         AddRecent(lGuid, true);
                     });
             }
             else
-                UIManager.ShowUI(158, OpFriendUI_SendMessage, lGuid);
+                UIManager.ShowUI(UIInfo.FriendUI, OpFriendUI_SendMessage, lGuid);
         }
     }
 
@@ -1773,7 +1773,7 @@ public class FriendManager
         _Params[3] = lGuid;
         _Params[4] = bAddOrDel;
         _Params[5] = vSex;
-        UIManager.ShowUI(96, OpenUIOnCall_AddFriend, _Params);
+        UIManager.ShowUI(UIInfo.AddOrDelUI, OpenUIOnCall_AddFriend, _Params);
     }
     private void OpenUIOnCall_AddFriend(bool bSync, params object[] vParam)
     {

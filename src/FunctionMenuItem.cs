@@ -705,7 +705,7 @@ public class FunctionMenuItem : ComponentBase
 				case 14:
 				{
 					UIManager.AddCacheUIInfoToUI(77, 1);
-					UIManager.ShowUI(77);
+					UIManager.ShowUI(UIInfo.UIBag);
 					break;
 				}
 				case 15:
@@ -846,7 +846,7 @@ public class FunctionMenuItem : ComponentBase
 	// 游戏设置
 	private void GameSetBtnOnClick()
 	{
-		UIManager.ShowUI(73);
+		UIManager.ShowUI(UIInfo.SystemInstallUI);
 	}
 
 	// 个人
@@ -900,7 +900,7 @@ public class FunctionMenuItem : ComponentBase
 		{
 			tab = 5;
 		}
-		UIManager.ShowUI(17, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.SkillLevelUpRoot, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tab);
 		});
@@ -909,7 +909,7 @@ public class FunctionMenuItem : ComponentBase
 	// 合成
 	private void HeChengBtnOnClick()
 	{
-		UIManager.ShowUI(211, OnShowHeChengPanel);
+		UIManager.ShowUI(UIInfo.DiamondCompoundUI, OnShowHeChengPanel);
 	}
 
 	/// <summary>
@@ -934,7 +934,7 @@ public class FunctionMenuItem : ComponentBase
 	// 坐骑
 	private void WingBtnOnClick()
 	{
-		UIManager.ShowUI(48);
+		UIManager.ShowUI(UIInfo.WingPanel);
 	}
 
 	// 兽灵
@@ -956,7 +956,7 @@ public class FunctionMenuItem : ComponentBase
                 tab = 2;
             }
         }
-        UIManager.ShowUI(92, (bSync, vParam) =>
+        UIManager.ShowUI(UIInfo.PetUI, (bSync, vParam) =>
         {
             CEventManager.Instance.FireEvent<int>(EEventType.Event_IntegralItemBtnClick, tab);
         });
@@ -986,7 +986,7 @@ public class FunctionMenuItem : ComponentBase
                 tab = 0;
         }
 
-        UIManager.ShowUI(86, (bSync, vParam) =>
+        UIManager.ShowUI(UIInfo.StarSoulRoot, (bSync, vParam) =>
         {
             CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tab);
         });
@@ -1030,7 +1030,7 @@ public class FunctionMenuItem : ComponentBase
 		}
 		else
 			tab = 0;
-		UIManager.ShowUI(49, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.TattooPanel, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tab);
 		});
@@ -1039,7 +1039,7 @@ public class FunctionMenuItem : ComponentBase
 	// 神纹
 	private void ShenWenBtnOnClick()
 	{
-		UIManager.ShowUI(256);
+		UIManager.ShowUI(UIInfo.RuneUI);
 	}
 	
 	// 境界
@@ -1091,7 +1091,7 @@ public class FunctionMenuItem : ComponentBase
 		}
 		else
 			tab = 0;
-		UIManager.ShowUI(46, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.RealmPanel, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tab);
 		});
@@ -1111,7 +1111,7 @@ public class FunctionMenuItem : ComponentBase
         }
         else
             tab = 0;
-		UIManager.ShowUI(45, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.CardGamePanel, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tab);
 		});
@@ -1124,7 +1124,7 @@ public class FunctionMenuItem : ComponentBase
         // current guild's data is requested.
         if (GameManager.gameManager.PlayerDataPool.GuildId == -1)
         {
-            UIManager.ShowUI(98);
+            UIManager.ShowUI(UIInfo.GuildListPanel);
         }
         else
         {
@@ -1134,7 +1134,7 @@ public class FunctionMenuItem : ComponentBase
 
 	private void BloodBtnOnClick()
 	{
-		UIManager.ShowUI(330);
+		UIManager.ShowUI(UIInfo.BloodCulture);
 	}
 	
 	// 宝具
@@ -1155,24 +1155,24 @@ public class FunctionMenuItem : ComponentBase
 			tabIndex = 1;
 	    else
 		    tabIndex = 0;
-		UIManager.ShowUI(341, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.ShenShouUI, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tabIndex);
 		});
 	}
 
     public void BenYuanBtnOnClick() {
-        UIManager.ShowUI(370);
+        UIManager.ShowUI(UIInfo.BenYuanMainUI);
     }
 
     public void JieYuanBtnOnClick()
     {
-        UIManager.ShowUI(408);
+        UIManager.ShowUI(UIInfo.JieYuanMainUI);
     }
     
     public void StarSoulBtnOnClick()
     {
-	    UIManager.ShowUI(429);
+	    UIManager.ShowUI(UIInfo.NewStarSoulUI);
     }
     
     private void LingGangBtnOnClick()
@@ -1192,7 +1192,7 @@ public class FunctionMenuItem : ComponentBase
 			    tabIndex = 0;
 	    }
 	    
-	    UIManager.ShowUI(497, (bSync, vParam) =>
+	    UIManager.ShowUI(UIInfo.LingGangMainUI, (bSync, vParam) =>
 	    {
 		    CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, tabIndex);
 	    });
@@ -1202,38 +1202,38 @@ public class FunctionMenuItem : ComponentBase
     {
         // Reset so the artifact screen opens with no pending return jump.
         Singleton<ArtifactManager>.Instance.JumpIdForReturn = -1;
-        UIManager.ShowUI(230);
+        UIManager.ShowUI(UIInfo.ArtifactUI);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22019);
     }
 
     private void MarryBtnOnClick()
     {
-        UIManager.ShowUI(519);
+        UIManager.ShowUI(UIInfo.MarryUIRoot);
     }
 
     private void WarPetBtnOnClick()
     {
-	    UIManager.ShowUI(585);
+	    UIManager.ShowUI(UIInfo.CombatPetUI);
     }
 
     private void SoulPowerBtnOnClick()
     {
-	    UIManager.ShowUI(604);
+	    UIManager.ShowUI(UIInfo.SoulPowerPanel);
     }
     
     private void QiYuanBtnOnClick()
     {
-	    UIManager.ShowUI(605);
+	    UIManager.ShowUI(UIInfo.XingYun);
     }
     
     private void JiLingBtnOnClick()
     {
-	    UIManager.ShowUI(612);
+	    UIManager.ShowUI(UIInfo.JiLingPanel);
     }
     
     private void HuaShenBtnOnClick()
     {
-	    UIManager.ShowUI(701, (bSync, vParam) =>
+	    UIManager.ShowUI(UIInfo.YuanShenMainUI, (bSync, vParam) =>
 	    {
 		    CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 0);
 	    });
@@ -1241,12 +1241,12 @@ public class FunctionMenuItem : ComponentBase
     
     private void DiaBtnOnClick()
     {
-	    UIManager.ShowUI(625);
+	    UIManager.ShowUI(UIInfo.DiamondMainPanel);
     }
     
     private void ShenWangDianBtnOnClick()
     {
-		UIManager.ShowUI(627, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.ShenWangDianUI, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_OpenShenWangUIByOuter);
 		});
@@ -1254,30 +1254,30 @@ public class FunctionMenuItem : ComponentBase
 
     private void GuShenBtnOnClick()
     {
-	    UIManager.ShowUI(654);
+	    UIManager.ShowUI(UIInfo.GuShenUI);
     }
     private void LingBaoBtnOnClick()
     {
-        UIManager.ShowUI(873);
+        UIManager.ShowUI(UIInfo.LingBaoPanel);
     }
     
     private void MaiDianStarSoulBtnOnClick()
     {
-        UIManager.ShowUI(809);
+        UIManager.ShowUI(UIInfo.MaiDianStarSoulUI);
     }
     private void MaiDianGZLYBtnOnClick()
     {
-        UIManager.ShowUI(812);
+        UIManager.ShowUI(UIInfo.GuiZeLingYuUI);
     }
 
     private void CollectSuitBtnOnClick()
     {
-        UIManager.ShowUI(668);
+        UIManager.ShowUI(UIInfo.CollectSuitPanel);
     }
 
     private void RongYaoAwakeBtnOnClick()
     {
-        UIManager.ShowUI(842);
+        UIManager.ShowUI(UIInfo.RongYaoAwakePanel);
     }
 
     
@@ -1287,20 +1287,20 @@ public class FunctionMenuItem : ComponentBase
 	    // DestinyUI.jumpId must be set before ShowUI, because entries 38 and 36 open the same
 	    // screen 506 and differ only by this value.
 	    DestinyUI.jumpId = 1;
-	    UIManager.ShowUI(506);
+	    UIManager.ShowUI(UIInfo.DestinyUI);
     }
     
     //血脉
     private void BloodUIBtnOnClick()
     {
 	    DestinyUI.jumpId = 2;
-	    UIManager.ShowUI(506);
+	    UIManager.ShowUI(UIInfo.DestinyUI);
     }
     
     //龙魂
     private void LongHunBtnOnClick()
     {
-	    UIManager.ShowUI(844);
+	    UIManager.ShowUI(UIInfo.LongHunUI);
     }
     #endregion
 }

@@ -78,7 +78,7 @@ public class FunctionSetLogic : ComponentBase
     }
     private void OnShowGameSetUI()
     {
-        UIManager.ShowUI(73);
+        UIManager.ShowUI(UIInfo.SystemInstallUI);
     }
 
 

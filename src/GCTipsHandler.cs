@@ -105,7 +105,7 @@ public class GCTipsHandler
 		}
 		else
 		{
-			UIManager.ShowUI(175, delegate(bool bSync, object[] vParams)
+			UIManager.ShowUI(UIInfo.BossShutUI, delegate(bool bSync, object[] vParams)
 			{
 				CEventManager.Instance.FireEvent<int, string>(EEventType.Event_InitSystemTips, gc_Tips.TipsType, message, null);
 			}, Array.Empty<object>());

@@ -95,7 +95,7 @@ public class GCUserLevelUpHandler
 				//升级推首充
 				if(Utils.GetConGiftShowLevel(EConPurchaseType.TelvarelPinTeHui) == msgRet.Level)
 				{
-					UIManager.ShowUI(815);
+					UIManager.ShowUI(UIInfo.TelvarelPinTeHui);
 				}
                 // This fires only on the message that crosses 300, not on later level-ups above
                 // it.

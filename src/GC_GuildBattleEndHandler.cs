@@ -12,6 +12,6 @@ internal class GC_GuildBattleEndHandler
 		}
 		// End data is stored before screen 170 opens, so the screen can read it.
 		GameManager.gameManager.GuildManager.GuildBattle.SetGuildBattleEnd(gc_GuildBattleEnd);
-		UIManager.ShowUI(170, null, Array.Empty<object>());
+		UIManager.ShowUI(UIInfo.GuildBattleEndUI, null, Array.Empty<object>());
 	}
 }

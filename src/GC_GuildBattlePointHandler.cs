@@ -22,7 +22,7 @@ public class GC_GuildBattlePointHandler
 			// Screen 129 opens only while the battle has not begun yet.
 			if (!guildBattle.IsGuildBattleBegin)
 			{
-				UIManager.ShowUI(129, null, Array.Empty<object>());
+				UIManager.ShowUI(UIInfo.TowerCountDownEnterPanel, null, Array.Empty<object>());
 			}
 		}
 		else if (gc_GuildBattlePoint.IsBeginSpecified)

@@ -1360,7 +1360,7 @@ public class GameManager
                     if(currentUiId == 90)
                     {
                         NetworkSystem.Instance.Reset(true);
-                        UIManager.ShowUI(31);
+                        UIManager.ShowUI(UIInfo.UILoginInfo);
                         gameManager.PlayerDataPool.AvatarData.EquipHairId = -1;
                         gameManager.PlayerDataPool.AvatarData.EquipClothId = -1;
                         return;

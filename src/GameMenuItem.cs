@@ -900,15 +900,15 @@ public class GameMenuItem : ComponentBase
                             }
                             else if (GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.Mission_Data_1470) == 0)
                             {
-                                UIManager.ShowUI(852);
+                                UIManager.ShowUI(UIInfo.NewFirstMainPanel);
                             }
                             else if (!GameManager.gameManager.MissionManager.Missions.GetMissionFlagById(EMissionFlagId.Mission_English_Flag197))
                             {
-                                UIManager.ShowUI(852);
+                                UIManager.ShowUI(UIInfo.NewFirstMainPanel);
                             }
                             else
                             {
-                                UIManager.ShowUI(309);
+                                UIManager.ShowUI(UIInfo.VIPMainPanel);
                             }
                         }
                         else if (m_Data.ParamList[0] == (int)UIViewID.UIVID_ExchangeCenter)

@@ -479,7 +479,7 @@ public class GetPathItem : ComponentBase
 
                 if (vData.ParamList[1] == 1)
                 {
-                    UIManager.ShowUI(861, (bool success, object[] objs) =>
+                    UIManager.ShowUI(UIInfo.PlayerAttrUI, (bool success, object[] objs) =>
                     {
                         CEventManager.Instance.FireEvent<int>(EEventType.Event_SwitchToAchievementPanel, -1);
                     });
@@ -664,7 +664,7 @@ public class GetPathItem : ComponentBase
                 UIManager.ShowUI((int)EUIType.ShopItemMain, (bool bSync, object[] vParam) => CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel));
                 break;
             case 100:
-                UIManager.ShowUI(100, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.GuildChooseTabUI, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_SwitchPanel, vData.ParamList[1]);
                 });

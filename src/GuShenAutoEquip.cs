@@ -138,7 +138,7 @@ public class GuShenAutoEquip : ComponentBase
                 // auto-equip run.
                 GuShenData.AutoEquipList.Clear();
                 CEventManager.Instance.FireEvent(EEventType.Event_CloseGuShenAutoEquipUI, null);
-                UIManager.ShowUI(654, delegate (bool bSync, object[] vParam) {
+                UIManager.ShowUI(UIInfo.GuShenUI, delegate (bool bSync, object[] vParam) {
                     // Runs after the 654 screen opens and reads ItemCtrl as it stands then,
                     // meaning the piece last shown by Init.
                     if (ItemCtrl.ItemUnit.Guid > 0)

@@ -91,7 +91,7 @@ internal class GuildHornUI : ComponentBase
         // Below VIP 4, the recharge tip opens and this panel (UI 384) closes; nothing is sent.
         if (GameManager.gameManager.PlayerDataPool.VipLvl < 4)
         {
-            UIManager.ShowUI(281, new UILoadTask.OnOpenUIDelegate(TipRecharge.OnOpenUI), new object[]
+            UIManager.ShowUI(UIInfo.TipRecharge, new UILoadTask.OnOpenUIDelegate(TipRecharge.OnOpenUI), new object[]
             {
                 StrDictionary.GetClientDictionaryString(3347, new object[0]),
                 4
@@ -104,7 +104,7 @@ internal class GuildHornUI : ComponentBase
             // flag unset, the ask is sent even with no horn item.
             if (this.ownItemCount < 1 && GameManager.gameManager.MissionManager.Missions.GetMissionFlagById((EMissionFlagId)362))
             {
-                UIManager.ShowUI(491, null, new object[0]);
+                UIManager.ShowUI(UIInfo.Level2PwdUnLock, null, new object[0]);
             }
             else
             {

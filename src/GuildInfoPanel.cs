@@ -321,11 +321,11 @@ public class GuildInfoPanel : GuildTabTypeBase
         // passed along as the required level.
         if (GameManager.gameManager.PlayerDataPool.VipLvl >= 4)
         {
-            UIManager.ShowUI(384, null);
+            UIManager.ShowUI(UIInfo.GuildHornUI, null);
         }
         else
         {
-            UIManager.ShowUI(281, TipRecharge.OnOpenUI, StrDictionary.GetClientDictionaryString(3347), 4);
+            UIManager.ShowUI(UIInfo.TipRecharge, TipRecharge.OnOpenUI, StrDictionary.GetClientDictionaryString(3347), 4);
         }
     }
 
@@ -424,14 +424,14 @@ public class GuildInfoPanel : GuildTabTypeBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(169, null);
+        UIManager.ShowUI(UIInfo.GuildFormationUpgrade, null);
     }
 
     public void BossBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(270, null);
+        UIManager.ShowUI(UIInfo.GuildBoss, null);
     }
 
     public void WareHouseBtnOnClick()
@@ -446,7 +446,7 @@ public class GuildInfoPanel : GuildTabTypeBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(512, null);
+        UIManager.ShowUI(UIInfo.GuildShopUI, null);
     }
 
     private void ChangeGuildName()
@@ -465,7 +465,7 @@ public class GuildInfoPanel : GuildTabTypeBase
         {
             //帮主改名
             GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-            UIManager.ShowUI(535, null);
+            UIManager.ShowUI(UIInfo.TipChangeGuildName, null);
         }
     }
 

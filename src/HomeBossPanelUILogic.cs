@@ -320,7 +320,7 @@ class HomeBossPanelUILogic : ComponentBase
     public void OnShopBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
-        UIManager.ShowUI(540);
+        UIManager.ShowUI(UIInfo.HomeShopUI);
     }
 
     private void EnterAutoCombar(params object[] param)

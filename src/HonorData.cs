@@ -775,7 +775,7 @@ public class HonorData
         m_qeueNewAchvOnPlaying.Add(achvId);
         if (!IsOnNotifying)
         {
-            UIManager.ShowUI(183, (bSync, parms) =>
+            UIManager.ShowUI(UIInfo.AchievementNotify, (bSync, parms) =>
             {
                 StartCoroutineManager.inst.StartCoroutine(delayCall());
             });

@@ -259,7 +259,7 @@ public class HotFixStart
 
         AspectRatioController.Inst.RegQuitFunction(() =>
         {
-            UIManager.ShowUI(905);
+            UIManager.ShowUI(UIInfo.ExitUI);
         });
 
         // Only on the 360 build without a custom account does it log straight into a server; every
@@ -271,7 +271,7 @@ public class HotFixStart
         else
         {
 
-            UIManager.ShowUI(31, (bLoadFinish, param) => {
+            UIManager.ShowUI(UIInfo.UILoginInfo, (bLoadFinish, param) => {
                 ChanConnector.CustomizedEvent("HotFixStart.BeginShowLoginUI_True");
                 GfxLogicBrige.GfxEventManager.FireEvent(GfxEventType.Gfx_CloseUpdateUI);
             });

@@ -235,7 +235,7 @@ public class JuBaoPenUILogic : ComponentBase
     {
         if (UIManager.GetUIByUIInfo(881) == null)
         {
-            UIManager.ShowUI(881, (bool bSync, params object[] vParam) =>
+            UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (bool bSync, params object[] vParam) =>
              {
                  UIManager.AddCacheUIInfo(0);
              });

@@ -200,7 +200,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
                 }
                 else
                 {
-                    UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+                    UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
                     {
                         CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, m_CopySceneData);
                     });
@@ -217,7 +217,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
                 }
                 else
                 {
-                    UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+                    UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
                     {
                         CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, m_CopySceneData);
                     });
@@ -228,7 +228,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
 
         // Only reached when attempts remain or the stored count is from an earlier day. It opens
         // the mop-up requirements window, then closes the entry panel 314.
-        UIManager.ShowUI(326, (bool bSync, object[] vParam) =>
+        UIManager.ShowUI(UIInfo.TipJunSaoDang, (bool bSync, object[] vParam) =>
         {
             CEventManager.Instance.FireEvent<Tab_CopySceneLimit, Tab_ActivityBase>(EEventType.Event_InitJuHunMopUpNeedUI, m_CopySceneData, m_Data);
         });
@@ -267,7 +267,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
                 else
                 {
 
-                    UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+                    UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
                     {
                         CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, m_CopySceneData);
                     });
@@ -282,7 +282,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
                 }
                 else
                 {
-                    UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+                    UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
                     {
                         CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, m_CopySceneData);
                     });
@@ -318,7 +318,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
         base.BuyAddCountBtnOnClick();
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
 
-        UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+        UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
         {
             CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, m_CopySceneData);
         });

@@ -514,7 +514,7 @@ public class JuHunUILogic : ComponentBase
 
 	public void OnGotoComposeUIBtnClick(GameObject go)
 	{
-		UIManager.ShowUI(211, delegate
+		UIManager.ShowUI(UIInfo.DiamondCompoundUI, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_SetDiamondCompoundPanelActiveTab, 4);
 		});

@@ -149,7 +149,7 @@ public class JuLingCSitem : ComponentBase
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         // BaseId and CurCSBaseId are passed through the UI call and refired as the challenge-init
         // event once screen 518 is shown.
-        UIManager.ShowUI(518, EventJuLingEnter, new object[] { BaseId,CurCSBaseId });
+        UIManager.ShowUI(UIInfo.TipJulingEnter, EventJuLingEnter, new object[] { BaseId,CurCSBaseId });
     }
 
     private void EventJuLingEnter(bool bSync, object[] vParams) {

@@ -75,7 +75,7 @@ public class JuLingCopySceneEnterPanel : ComponentBase
         else if (m_curSelectTypeId == (int)EJuLingCsType.Def) pageInt = (int)ERankType.ERT_JuLingDef;
         if (pageInt == -1) return;
         GameManager.gameManager.RankManager.CacheRankeBaseId = pageInt;
-        UIManager.ShowUI(134);
+        UIManager.ShowUI(UIInfo.RankUI);
     }
 
     private void OnTogPage(GameObject go)

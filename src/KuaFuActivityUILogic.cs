@@ -632,7 +632,7 @@ public class KuaFuActivityUILogic : ComponentBase
         
         if (UIManager.GetUIByUIInfo(532) == null)
         {
-            UIManager.ShowUI(532);
+            UIManager.ShowUI(UIInfo.ChickenLittleHowToPlayUI);
         }
     }
 

@@ -90,7 +90,7 @@ public class LadderSmallResUILogic : ComponentBase
         m_ResultType = GetFinalResult();
         if (m_ResultType != -1)
         {
-            UIManager.ShowUI(179, (bool bSync, object[] vParam) =>
+            UIManager.ShowUI(UIInfo.PveCopyEndUI, (bool bSync, object[] vParam) =>
            {
                GC_CopySceneEnd vNetData = new GC_CopySceneEnd();
                vNetData.IsSuccess = m_ResultType == 1 ? true : false;

@@ -233,7 +233,7 @@ public class LevelSeal : ComponentBase
             // Activity row 1014 is fetched before the panel closes, and the callback captures it
             // for the entry panel.
             Tab_ActivityBase vActivityBase = DataInstance<Tab_ActivityBase>.Instance.GetDataById(1014);
-            UIManager.ShowUI(424,
+            UIManager.ShowUI(UIInfo.SealCopyScene,
             (bSync, vParam) =>
             {
                 GameObject panel = UIManager.GetUIByUIInfo(424);

@@ -475,7 +475,7 @@ public class LimitActivityLogic : ComponentBase
                 GameManager.gameManager.AutoSearch.BuildPath(vInfo, true, true, 2f, AutoPathCallBack);
                 return;
             } else if (m_Data.ActivityID == 1011) {
-                UIManager.ShowUI(396, (bSync, vParam) =>
+                UIManager.ShowUI(UIInfo.XinHunDaJi, (bSync, vParam) =>
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_XinHunDaJiPanelType, 2);
                 });
@@ -504,7 +504,7 @@ public class LimitActivityLogic : ComponentBase
             {
                 if (m_Data.ActivityID == 29)
                 {
-                    UIManager.ShowUI(100, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.GuildChooseTabUI, (bSync, vParam) =>
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_ShowGuildBattleUI);
                     });
@@ -512,7 +512,7 @@ public class LimitActivityLogic : ComponentBase
             }
             else
             {
-                UIManager.ShowUI(98);
+                UIManager.ShowUI(UIInfo.GuildListPanel);
                 return;
             }
         }
@@ -532,7 +532,7 @@ public class LimitActivityLogic : ComponentBase
                 switch (vActivityData.UIID)
                 {
                     case 73:
-                        UIManager.ShowUI(73, OnShowSettingUI);
+                        UIManager.ShowUI(UIInfo.SystemInstallUI, OnShowSettingUI);
                         break;
                     case 41:
                         // 设置当前自动战斗的地图
@@ -541,7 +541,7 @@ public class LimitActivityLogic : ComponentBase
                             GameManager.gameManager.PlayerDataPool.MiniMapData.SceneId = GameManager.gameManager.RunningScene;
                         else
                             GameManager.gameManager.PlayerDataPool.MiniMapData.SceneId = perfectSceneId;
-                        UIManager.ShowUI(41);
+                        UIManager.ShowUI(UIInfo.MiniMapPanel);
                         break;
                     case 314:
                         Dictionary<int, ECopySceneEnterType> vDicData = new Dictionary<int, ECopySceneEnterType>();
@@ -555,7 +555,7 @@ public class LimitActivityLogic : ComponentBase
                         // The lookup is keyed by the broadcast row ID (m_Data.ID), not the
                         // activity ID. An ID missing from this map throws KeyNotFoundException.
                         var param = vDicData[m_Data.ID];
-                        UIManager.ShowUI(314, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bSync, vParam) =>
                         {
                             if(m_Data.ID == 45)
                                 UIManager.ClearAllCacheUI();
@@ -563,11 +563,11 @@ public class LimitActivityLogic : ComponentBase
                         });
                         break;
                     case 347:
-                        UIManager.ShowUI(347);
+                        UIManager.ShowUI(UIInfo.LadderMatchUI);
                         UIManager.ClearAllCacheUI();
                         break;
                     case 231:
-                        UIManager.ShowUI(231, WorldBossUILogic.OnItemBtnClick,vActivityData.SubUIID);
+                        UIManager.ShowUI(UIInfo.WorldBossUI, WorldBossUILogic.OnItemBtnClick,vActivityData.SubUIID);
                         break;
                     case 385:
                         if (vActivityData.SubUIID == -1)
@@ -583,7 +583,7 @@ public class LimitActivityLogic : ComponentBase
                         break;
                     case 367:
                         CSJuLingEnterData.CurSelJuLingEnterId = vActivityData.CopySceneID;
-                        UIManager.ShowUI(367);
+                        UIManager.ShowUI(UIInfo.JuLingEnter);
                         break;
                     default:
                         UIManager.ShowUI(vActivityData.UIID);
@@ -663,7 +663,7 @@ public class LimitActivityLogic : ComponentBase
                 }
                 else if (vActivityData.UIID == 100)
                 {
-                    UIManager.ShowUI(100, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.GuildChooseTabUI, (bSync, vParam) =>
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_ShowGuildBattleUI);
                     });
@@ -691,7 +691,7 @@ public class LimitActivityLogic : ComponentBase
             case (int)ESearchType.Type_Chiji:
                 if (vActivityData.UIID == 439)
                 {
-                    UIManager.ShowUI(439);
+                    UIManager.ShowUI(UIInfo.ChiJiMainUI);
                 }
                 break;
         }

@@ -773,7 +773,7 @@ public class LingGangSkillUI : ComponentBase
         // If premium currency is short, UI 281 is opened instead of sending the request.
         if (moneyValues < nResetCost)
         {
-            UIManager.ShowUI(281, null);
+            UIManager.ShowUI(UIInfo.TipRecharge, null);
             return;
         }
         CG_ReSetLingGangSkill_Ask ask = new CG_ReSetLingGangSkill_Ask();

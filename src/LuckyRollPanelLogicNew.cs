@@ -422,7 +422,7 @@ public class LuckyRollPanelLogicNew : ComponentBase
             m_RollEff.SetActive(false);
             bShow = false;
             NowIndex = 0;
-            UIManager.ShowUI(509, UpdateShowPanel);
+            UIManager.ShowUI(UIInfo.LuckyRollShowPanel, UpdateShowPanel);
         }
         OnRollFinish();
     }
@@ -806,7 +806,7 @@ public class LuckyRollPanelLogicNew : ComponentBase
         else
         {
             StopRollAndClear();
-            UIManager.ShowUI(651, null);
+            UIManager.ShowUI(UIInfo.LuckyRollActivityTip, null);
         }
     }
 

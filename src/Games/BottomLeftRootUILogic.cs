@@ -123,7 +123,7 @@ namespace Games
 
 		void OnTakePhotoBtnClick()
 		{
-			UIManager.ShowUI(30);
+			UIManager.ShowUI(UIInfo.FreeViewUI);
 		}
 
 		void On3DBtnClick()

@@ -171,7 +171,7 @@ namespace Shark
                 {
                     string str = StrDictionary.GetClientDictionaryString(skillData.SkillTipId);
                     GameManager.gameManager.ChatManager.AddLocalChat( EChannalType.SYSTEM,str, StrDictionary.GetClientDictionaryString(1672014));
-                    UIManager.ShowUI(175, (t,s)=>
+                    UIManager.ShowUI(UIInfo.BossShutUI, (t,s)=>
                     {
                          CEventManager.Instance.FireEvent(EEventType.Event_InitSystemTips, 1, str);
                     });

@@ -21,7 +21,7 @@ namespace Shark
             if (null != UIManager.GetUIByUIInfo(138))
                 return;
 
-            UIManager.ShowUI(138, OnPuzzleLoad, new object[] { message.MissionRoundConfigId } );
+            UIManager.ShowUI(UIInfo.PuzzleRoot, OnPuzzleLoad, new object[] { message.MissionRoundConfigId } );
         }
 
         /// <summary>

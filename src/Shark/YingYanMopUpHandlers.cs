@@ -158,7 +158,7 @@ namespace Shark
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateAfterBuyCopySceneCount, null);
             // The result message reaches the screen only through this callback, when ShowUI
             // invokes it, not at this point.
-            UIManager.ShowUI(229, delegate (bool bSync, object[] vParams)
+            UIManager.ShowUI(UIInfo.MopUpUI, delegate (bool bSync, object[] vParams)
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_InitAfterMopUpUI, vMsg, null);
             });
