@@ -945,7 +945,7 @@ public class MainPlayerPropertyPanel : ComponentBase
     #region button Event
     public void VitalityBtnOnClick()
     {
-        UIManager.ShowUI(176);
+        UIManager.ShowUI(UIInfo.VitatlyUseUI);
     }
 
     public void OnAvatarBtnClick()
@@ -975,7 +975,7 @@ public class MainPlayerPropertyPanel : ComponentBase
 
     public void ShowExpBlessingBtnOnClick()
     {
-        UIManager.ShowUI(423);
+        UIManager.ShowUI(UIInfo.ExpBlessing);
     }
 
     public void IntroCloseBtnOnClick()
@@ -1109,7 +1109,7 @@ public class MainPlayerPropertyPanel : ComponentBase
   
     public void OnChangeNameBtnClick()
     {
-        UIManager.ShowUI(351);
+        UIManager.ShowUI(UIInfo.TipChangeName);
         // Adding 10 marks the rename dialog in the UI cache, so Start opens it again after the tab
         // is restored.
         UIManager.AddCacheUIInfo(10);
@@ -1195,7 +1195,7 @@ public class MainPlayerPropertyPanel : ComponentBase
     public void TouXiangKuangBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect((int)Shark.EClientAudioEffect.TAG_SWITCH);
-        UIManager.ShowUI(427, (bSync, vParam) => {
+        UIManager.ShowUI(UIInfo.PeiShiUI, (bSync, vParam) => {
             CEventManager.Instance.FireEvent(EEventType.Event_InitPeiShiPanel, EPeiShiType.JueSe);
         });
         // This assignment clears the shared GameManager flag and hides this dot in one step; the
@@ -1206,7 +1206,7 @@ public class MainPlayerPropertyPanel : ComponentBase
     public void QiPaoBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect((int)Shark.EClientAudioEffect.TAG_SWITCH);
-        UIManager.ShowUI(427, (bSync, vParam) => {
+        UIManager.ShowUI(UIInfo.PeiShiUI, (bSync, vParam) => {
             CEventManager.Instance.FireEvent(EEventType.Event_InitPeiShiPanel, EPeiShiType.QiPao);
         });
         m_RedPoint_PeiShi1.SetActive(GameManager.PeiShiOpRedPoint = false);

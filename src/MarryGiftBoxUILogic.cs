@@ -403,7 +403,7 @@ public class MarryGiftBoxUILogic : ComponentBase
 		// purchase does not go ahead from here.
 		if (GameManager.gameManager.MissionManager.Missions.GetMissionFlagById(EMissionFlagId.eMFID_Years_17_Marry_7_BuyGiftBox_A))
 		{
-			UIManager.ShowUI(491);
+			UIManager.ShowUI(UIInfo.Level2PwdUnLock);
 			return false;
 		}
 		return true;

@@ -113,7 +113,7 @@ public class MergeExpAddAct : ComponentBase
             // The jump happens only if the activity limits check passes. The event fires after the
             // UI with id 142 is shown.
             if (ActivityUtils.ActivityLimit(tempTab, true)) {
-                UIManager.ShowUI(142, (bSync, vParam) => {
+                UIManager.ShowUI(UIInfo.ActivityUI, (bSync, vParam) => {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_ActivityJump, 41, null);
                 });
             }

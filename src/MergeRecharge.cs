@@ -241,7 +241,7 @@ public class MergeRecharge : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
         if (UIManager.GetUIByUIInfo(881) == null) {
-            UIManager.ShowUI(881, (bSync, vParam) => {
+            UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (bSync, vParam) => {
                 // Resets the cache to zero, so reopening this popup later falls back to the first
                 // open event.
                 UIManager.AddCacheUIInfo(0);

@@ -46,7 +46,7 @@ public class MissionCompleteLogic : ComponentBase
             UIManager.CloseAllTipUI();
             // The extra values reach the callback as param[0..3] in this order: chapter string,
             // NPC, mission id, chapter name.
-            UIManager.ShowUI(72, OpenUIOnCall_MissionChap, MissionBase.ChapterStringID, SelectNpc, MissionBase.Id, MissionBase.ChapterNameStringID);//章节显示
+            UIManager.ShowUI(UIInfo.MissionChapUI, OpenUIOnCall_MissionChap, MissionBase.ChapterStringID, SelectNpc, MissionBase.Id, MissionBase.ChapterNameStringID);//章节显示
         }
 
         Destroy(gameObject);

@@ -748,7 +748,7 @@ public class MissionShortCutItem : ComponentBase
             {
                     // The mission id travels to the callback as vParams[0], so the quest log opens
                     // with this mission selected.
-                    UIManager.ShowUI(82, OpenUIOnCall_SetMissionSelect, MissionUnit.MissionId);
+                    UIManager.ShowUI(UIInfo.MissionList, OpenUIOnCall_SetMissionSelect, MissionUnit.MissionId);
             }
         }
 

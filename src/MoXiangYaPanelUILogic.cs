@@ -365,7 +365,7 @@ internal class MoXiangYaPanelUILogic : ComponentBase
     private void GoToBossGBBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
-        UIManager.ShowUI(885, null);
+        UIManager.ShowUI(UIInfo.BossGBMainPanel, null);
     }
     #endregion
 

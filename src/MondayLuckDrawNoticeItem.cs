@@ -122,7 +122,7 @@ public class MondayLuckDrawNoticeItem : ComponentBase
                 if (Singleton<ObjManager>.Instance.MainPlayer.GUID == nPlayerGuid)
                 {
                     UIManager.AddCacheUIInfoToUI(861, 0);
-                    UIManager.ShowUI(861, null);
+                    UIManager.ShowUI(UIInfo.PlayerAttrUI, null);
                 }
                 else
                 {

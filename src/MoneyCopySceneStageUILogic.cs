@@ -643,7 +643,7 @@ public class MoneyCopySceneStageUILogic : ComponentBase
     public void OnClickTianDaoShengYuan()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(375,
+        UIManager.ShowUI(UIInfo.TianDaoShengYuanRank,
                     (bSync, vParam) =>
                     {
                         // The rank panel is told to show the entry after the current mission

@@ -412,7 +412,7 @@ public class MopUpUILogic : ComponentBase
                 else
                 {
                     //购买副本次数
-                    UIManager.ShowUI(228,
+                    UIManager.ShowUI(UIInfo.TipBuyCopySceneCount,
                         (bool bSync, object[] vParams) =>
                         {
                             CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, this.m_CopySceneData);

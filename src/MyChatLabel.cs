@@ -1312,7 +1312,7 @@ public class MyChatLabel : ComponentBase
         // the server instead.
         if (m_CacheChatInfo.IsRobot)
         {
-            UIManager.ShowUI(67, OpenUIOnCall_PlayerDetail, new object[]
+            UIManager.ShowUI(UIInfo.PlayerDetailUI, OpenUIOnCall_PlayerDetail, new object[]
             {
                 true,
                 m_CacheChatInfo

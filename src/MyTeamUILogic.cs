@@ -307,7 +307,7 @@ public class MyTeamUILogic : ComponentBase
         }
         this.ClearAllMask();
         UIManager.AddCacheUIInfoToUI(49, 4);
-        UIManager.ShowUI(49);
+        UIManager.ShowUI(UIInfo.TattooPanel);
     }
     // 自动匹配目标
     public void OnAutoMatchBtnClick()

@@ -781,6 +781,6 @@ public class NewStarSoulCultivate:ComponentBase
     }
     public void OnClickFreeRoll()
     {
-        UIManager.ShowUI(433);
+        UIManager.ShowUI(UIInfo.StarSoulRoll);
     }
 }

@@ -331,7 +331,7 @@ public class OfflineCompetitionMainUI : ComponentBase
         {
             return;
         }
-        UIManager.ShowUI(847);
+        UIManager.ShowUI(UIInfo.BuyOfflineCompetitionCountUI);
     }
     void OnTopThreeBtnClick()
     {
@@ -351,7 +351,7 @@ public class OfflineCompetitionMainUI : ComponentBase
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         // The panel may finish loading after this call returns. The event is fired from the open
         // callback so SwitchPanel is registered before it receives tab 0.
-        UIManager.ShowUI(846, new UILoadTask.OnOpenUIDelegate(
+        UIManager.ShowUI(UIInfo.OfflineCompetitionRankRewardShowPanel, new UILoadTask.OnOpenUIDelegate(
             delegate (bool bSync, object[] vParam)
             {
                 CEventManager.Instance.FireEvent<int>(EEventType.Event_OfflineCompetitionRewardShowPanel, 0);
@@ -360,7 +360,7 @@ public class OfflineCompetitionMainUI : ComponentBase
     void OnTopRankRewardBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
-        UIManager.ShowUI(846, new UILoadTask.OnOpenUIDelegate(
+        UIManager.ShowUI(UIInfo.OfflineCompetitionRankRewardShowPanel, new UILoadTask.OnOpenUIDelegate(
             delegate (bool bSync, object[] vParam)
             {
                 // Same as the rank reward button, but opens tab 1, which shows the claimable
@@ -375,7 +375,7 @@ public class OfflineCompetitionMainUI : ComponentBase
         {
             return;
         }
-        UIManager.ShowUI(849);
+        UIManager.ShowUI(UIInfo.OfflineCompetitionRecordPanel);
     }
 
     void OnChangeBtnClick()

@@ -97,7 +97,7 @@ public class OtherBtnPanelLogic : ComponentBase
             if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen,btnNum))
             {
 
-                UIManager.ShowUI(46, delegate (bool bSynv, object[] vParam)
+                UIManager.ShowUI(UIInfo.RealmPanel, delegate (bool bSynv, object[] vParam)
                 {
                     UIManager.AddCacheUIInfo(1);
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -106,7 +106,7 @@ public class OtherBtnPanelLogic : ComponentBase
             else
             {
                 UIManager.AddCacheUIInfoToUI(142, 4);
-                UIManager.ShowUI(142, delegate(bool bSynv, object[] vParam)
+                UIManager.ShowUI(UIInfo.ActivityUI, delegate(bool bSynv, object[] vParam)
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
                 });
@@ -130,7 +130,7 @@ public class OtherBtnPanelLogic : ComponentBase
             pos.x -= m_AnalyzeBtn.transform.GetComponent<UIWidget>().width*1.8f;
             pos.y += m_AnalyzeBtn.transform.GetComponent<UIWidget>().height / 2;
             GameManager.gameManager.PlayerDataPool.ChatUrlPosition = pos;
-            UIManager.ShowUI(208, delegate(bool bSync, object[] vParam)
+            UIManager.ShowUI(UIInfo.TopUp, delegate(bool bSync, object[] vParam)
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_ShowRechargeBtn, true);
             });

@@ -326,7 +326,7 @@ class PaintMissionItem : ComponentBase
                     }
                     else
                     {
-                        UIManager.ShowUI(142, (bool bSync, object[] vParam) =>
+                        UIManager.ShowUI(UIInfo.ActivityUI, (bool bSync, object[] vParam) =>
                         {
                             if (GameManager.gameManager.PlayerDataPool.FuLiDaTing.IsFuLiDaTingActivity(nData.ParamList[0]))
                             {
@@ -361,7 +361,7 @@ class PaintMissionItem : ComponentBase
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_ShowCardCompoundDlg, nCardBase.ID);
                     break;
                 case (int)EGetPathType.Type_PeiShiHeCheng:
-                    UIManager.ShowUI(211, (bool bSync, object[] vParam) =>
+                    UIManager.ShowUI(UIInfo.DiamondCompoundUI, (bool bSync, object[] vParam) =>
                     {
                         // The item ID is set inside the callback, that is, only after panel 211
                         // has been shown.
@@ -377,14 +377,14 @@ class PaintMissionItem : ComponentBase
                     // JumpItemLevel is stored before the panels open, so the entry panel can read
                     // it.
                     GameManager.gameManager.PlayerDataPool.JumpItemLevel = nData.ParamList[1];
-                    UIManager.ShowUI(142, (bool bSync, object[] vParam) =>
+                    UIManager.ShowUI(UIInfo.ActivityUI, (bool bSync, object[] vParam) =>
                     {
                         CEventManager.Instance.FireEvent<int>(EEventType.Event_ActivityJump, nData.ParamList[0]);
                         var vData = DataInstance<Tab_ActivityBase>.Instance.GetDataById(nData.ParamList[0]);
                         // Panel 314 is opened only after 142 is shown and its jump event has
                         // fired, and the select event is sent only after 314 is shown. This
                         // chaining keeps the order fixed.
-                        UIManager.ShowUI(314, (bool bSync1, object[] vParam1) =>
+                        UIManager.ShowUI(UIInfo.CopyScenEnterUI, (bool bSync1, object[] vParam1) =>
                         {
                             CEventManager.Instance.FireEvent<ECopySceneEnterType, Tab_ActivityBase>(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_JalsaBexJiTanXu, vData);
                         });
@@ -423,19 +423,19 @@ class PaintMissionItem : ComponentBase
         switch (vData.ParamList[0])
         {
             case 107:
-                UIManager.ShowUI(107, null);
+                UIManager.ShowUI(UIInfo.AuctionUI, null);
                 if (UIManager.Instance().HaveSopThreeTipPanel)
                 {
                     UIManager.Instance().CloseOrOpenTipUI(false);
                 }
                 break;
             case 142:
-                UIManager.ShowUI(142, (bool bSync, object[] vParam) => { CEventManager.Instance.FireEvent<int>(EEventType.Event_InitActivityItemList, 1); });
+                UIManager.ShowUI(UIInfo.ActivityUI, (bool bSync, object[] vParam) => { CEventManager.Instance.FireEvent<int>(EEventType.Event_InitActivityItemList, 1); });
                 break;
             case 250:
                 if (vData.ParamList[1] == -1)
                 {
-                     UIManager.ShowUI(250, null);
+                     UIManager.ShowUI(UIInfo.TreasureUI, null);
                 }
                 else if(vData.ParamList[1]==1)
                 {
@@ -443,7 +443,7 @@ class PaintMissionItem : ComponentBase
                     // least 101. Otherwise a tip is shown.
                     if (GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.MDID_PlayerLogTime) >= 101)
                     {
-                        UIManager.ShowUI(250, (bSync, vParam) =>
+                        UIManager.ShowUI(UIInfo.TreasureUI, (bSync, vParam) =>
                         {
                             UIManager.AddCacheUIInfo(1);
                             CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -457,7 +457,7 @@ class PaintMissionItem : ComponentBase
                 }
                 else
                 {
-                    UIManager.ShowUI(250, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.TreasureUI, (bSync, vParam) =>
                     {
                         UIManager.AddCacheUIInfo(vData.ParamList[1]);
                         CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -466,24 +466,24 @@ class PaintMissionItem : ComponentBase
 
                 break;
             case 211:
-                UIManager.ShowUI(211, null);
+                UIManager.ShowUI(UIInfo.DiamondCompoundUI, null);
                 break;
             case 231:
                 if (Utils.IsInOtherWorld())
                     return;
                 // Like 309 below, this is blocked while Utils.IsInOtherWorld() is true.
-                UIManager.ShowUI(231, WorldBossUILogic.OnItemBtnClick, vData.ParamList[1]);
+                UIManager.ShowUI(UIInfo.WorldBossUI, WorldBossUILogic.OnItemBtnClick, vData.ParamList[1]);
                 break;
             case 16:
                 if (m_Data.ParamList[1] == 1)
                 {
-                    UIManager.ShowUI(861, (bool bSuccess, object[] objs) =>
+                    UIManager.ShowUI(UIInfo.PlayerAttrUI, (bool bSuccess, object[] objs) =>
                     { CEventManager.Instance.FireEvent<int>(EEventType.Event_SwitchToAchievementPanel, -1); });
                 }
                 else if (m_Data.ParamList[1] == 4)
                 {
                     UIManager.AddCacheUIInfoToUI(77, 4);
-                    UIManager.ShowUI(77, (bool bSuccess, object[] objs) =>
+                    UIManager.ShowUI(UIInfo.UIBag, (bool bSuccess, object[] objs) =>
                     {
                         CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 4);
                         CEventManager.Instance.FireEvent(EEventType.Event_ShowJuHunDecomposePanel);
@@ -495,7 +495,7 @@ class PaintMissionItem : ComponentBase
                     return;
                 if (m_Data.ParamList[1] != 4)
                 {
-                    UIManager.ShowUI(309, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.VIPMainPanel, (bSync, vParam) =>
                     {
                         UIManager.AddCacheUIInfoToUI(309, m_Data.ParamList[1]);
                         CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -510,7 +510,7 @@ class PaintMissionItem : ComponentBase
                         MessageTipManager.ShowTips(14516);
                         return;
                     }
-                    UIManager.ShowUI(309, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.VIPMainPanel, (bSync, vParam) =>
                     {
                         UIManager.AddCacheUIInfoToUI(309, m_Data.ParamList[1]);
                         CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -520,19 +520,19 @@ class PaintMissionItem : ComponentBase
             case 286:
                 if (m_Data.ParamList[1] == 3)
                 {
-                    UIManager.ShowUI(286, (bSync, vParam) =>
+                    UIManager.ShowUI(UIInfo.FuLi, (bSync, vParam) =>
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_ShowShenQiRenZhu);
                     });
                 }
                 else
                 {
-                    UIManager.ShowUI(286, null);
+                    UIManager.ShowUI(UIInfo.FuLi, null);
                 }
                 break;
 
             case 256:
-                UIManager.ShowUI(256, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.RuneUI, (bool bSync, object[] vParam) =>
                 {
                     UIManager.AddCacheUIInfoToUI(256, m_Data.ParamList[1]);
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -545,7 +545,7 @@ class PaintMissionItem : ComponentBase
                 // switches to tab 2.
                 if (UIManager.GetUIByUIInfo(45) == null)
                 {
-                    UIManager.ShowUI(45, (bool bSync, object[] vParam) =>
+                    UIManager.ShowUI(UIInfo.CardGamePanel, (bool bSync, object[] vParam) =>
                    { });
                     if (m_Data.ParamList[1] != -1)
                     {
@@ -578,18 +578,18 @@ class PaintMissionItem : ComponentBase
 
             case 49:
                 UIManager.AddCacheUIInfoToUI(49, m_Data.ParamList[1]);
-                UIManager.ShowUI(49, null);
+                UIManager.ShowUI(UIInfo.TattooPanel, null);
                 break;
             case 230:
                 GameManager.gameManager.PlayerDataPool.ArtifactData.ShowArtifactId = -1;
-                UIManager.ShowUI(230, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.ArtifactUI, (bool bSync, object[] vParam) =>
                 {
                     UIManager.AddCacheUIInfo(m_Data.ParamList[1]);
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
                 });
                 break;
             case 86:
-                UIManager.ShowUI(86, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.StarSoulRoot, (bool bSync, object[] vParam) =>
                 {
                     if (m_Data.ParamList[1] == 0)
                         CEventManager.Instance.FireEvent<int>(EEventType.Event_ShowPetSoulPanel, m_Data.ParamList[2]);
@@ -598,29 +598,29 @@ class PaintMissionItem : ComponentBase
                 });
                 break;
             case 92:
-                UIManager.ShowUI(92, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.PetUI, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_IntegralItemBtnClick, m_Data.ParamList[1]);
                 });
                 break;
             case 17:
                 UIManager.AddCacheUIInfoToUI(17, m_Data.ParamList[1]);
-                UIManager.ShowUI(17, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.SkillLevelUpRoot, (bool bSync, object[] vParam) =>
                    CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel));
                 break;
             case 341:
-                UIManager.ShowUI(341, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.ShenShouUI, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_IntegralItemBtnClick, m_Data.ParamList[1]);
                 });
                 break;
             case 77:
                 UIManager.AddCacheUIInfoToUI(77, m_Data.ParamList[1]);
-                UIManager.ShowUI(77, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.UIBag, (bool bSync, object[] vParam) =>
                    CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel));
                 break;
             case 100:
-                UIManager.ShowUI(100, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.GuildChooseTabUI, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_SwitchPanel, m_Data.ParamList[1]);
                 });
@@ -630,7 +630,7 @@ class PaintMissionItem : ComponentBase
                 // uses the same rule.
                 if (GameManager.gameManager.PlayerDataPool.GuildId >= 1)
                 {
-                    UIManager.ShowUI(169, null);
+                    UIManager.ShowUI(UIInfo.GuildFormationUpgrade, null);
                 }
                 else
                 {
@@ -639,7 +639,7 @@ class PaintMissionItem : ComponentBase
                 break;
             case 506:
                 DestinyUI.jumpId = m_Data.ParamList[1];
-                UIManager.ShowUI(506, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.DestinyUI, (bool bSync, object[] vParam) =>
                 {
                     UIManager.AddCacheUIInfoToUI(506, m_Data.ParamList[2]);
                 });
@@ -667,13 +667,13 @@ class PaintMissionItem : ComponentBase
                 }
                 else if (m_Data.ParamList[1] == 2)
                 {
-                    UIManager.ShowUI(313, null);
+                    UIManager.ShowUI(UIInfo.KaiFuPaiHang, null);
                 }
                 break;
             case 512:
                 if (GameManager.gameManager.PlayerDataPool.GuildId >= 1)
                 {
-                    UIManager.ShowUI(512, null);
+                    UIManager.ShowUI(UIInfo.GuildShopUI, null);
                 }
                 else
                 {
@@ -717,7 +717,7 @@ class PaintMissionItem : ComponentBase
                     case 1:
                         if (curr >= GameManager.gameManager.ServerCfg.FestivalShopStart3 && curr < GameManager.gameManager.ServerCfg.FestivalShopEnd3)
                         {
-                            UIManager.ShowUI(340, (bool bSync, object[] vParam) =>
+                            UIManager.ShowUI(UIInfo.XianYuMainPanel, (bool bSync, object[] vParam) =>
                             {
                                 CEventManager.Instance.FireEvent(EEventType.Event_OpenShop3);
                             });
@@ -730,7 +730,7 @@ class PaintMissionItem : ComponentBase
                     case 2:
                         if (curr >= GameManager.gameManager.ServerCfg.FestivalDropStart3 && curr < GameManager.gameManager.ServerCfg.FestivalDropEnd3)
                         {
-                            UIManager.ShowUI(340, (bool bSync, object[] vParam) =>
+                            UIManager.ShowUI(UIInfo.XianYuMainPanel, (bool bSync, object[] vParam) =>
                             {
                                 CEventManager.Instance.FireEvent(EEventType.Event_OpenDrop3);
                             });
@@ -743,7 +743,7 @@ class PaintMissionItem : ComponentBase
                 }
                 break;
             case 519:
-                UIManager.ShowUI(519, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.MarryUIRoot, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 2);
                 });
@@ -751,7 +751,7 @@ class PaintMissionItem : ComponentBase
             case 525:
                 break;
             case 385:
-                UIManager.ShowUI(385, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.WorldServerUI, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, m_Data.ParamList[1]);
                 });
@@ -763,7 +763,7 @@ class PaintMissionItem : ComponentBase
                     // Requires ChangeJobLevel 5 or higher.
                     if (nJpMgr >= 5)
                     {
-                        UIManager.ShowUI(587, null);
+                        UIManager.ShowUI(UIInfo.CombatPetEnterPanel, null);
                     }
                     else
                     {
@@ -773,7 +773,7 @@ class PaintMissionItem : ComponentBase
 
                 break;
             case 572:
-                UIManager.ShowUI(572, (bool bSync, object[] vParam) =>
+                UIManager.ShowUI(UIInfo.JieYuanShopUI, (bool bSync, object[] vParam) =>
                 {
                     CEventManager.Instance.FireEvent<int, int, int, int>(EEventType.Event_SetShopId, 103, 2030641, 25721, 25722);
                 });
@@ -786,7 +786,7 @@ class PaintMissionItem : ComponentBase
                 }
                 else
                 {
-                    UIManager.ShowUI(592, (bool bSync, object[] vParam) =>
+                    UIManager.ShowUI(UIInfo.ZhanJiaScene, (bool bSync, object[] vParam) =>
                     {
                         UIManager.AddCacheUIInfo(m_Data.ParamList[1]);
                         CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -796,7 +796,7 @@ class PaintMissionItem : ComponentBase
             case 586:
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_SetNeedShowScene, false);
-                    UIManager.ShowUI(586, null);
+                    UIManager.ShowUI(UIInfo.ShenWangZhanJiaPanel, null);
                 }
                 break;
             default:

@@ -66,7 +66,7 @@ public class PayTip : ComponentBase
 		Tab_RMB dataById = DataInstance<Tab_RMB>.Instance.GetDataById(rmbId);
 		// The fields are set inside the show callback because inst exists only after the UI has
 		// been created.
-		UIManager.ShowUI(862, delegate(bool a, object[] b)
+		UIManager.ShowUI(UIInfo.PayTip, delegate(bool a, object[] b)
 		{
 			PayTip.inst.mRmbId = rmbId;
 			PayTip.inst.UpdateContent(PayTip.inst.GetMyMoneyToken());

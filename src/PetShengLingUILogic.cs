@@ -994,7 +994,7 @@ public class PetShengLingUILogic : ComponentBase
         }
         // The event is fired from the open callback so the special-level list reaches UI 416 after
         // that UI has loaded.
-        UIManager.ShowUI(416, new UILoadTask.OnOpenUIDelegate((bSync, vParam) => 
+        UIManager.ShowUI(UIInfo.TipShengLingSpecialItem, new UILoadTask.OnOpenUIDelegate((bSync, vParam) => 
         {
             CEventManager.Instance.FireEvent<List<int>>(EEventType.Event_InitShengLingSpecial, this.m_Data.SpecialLevelList);
         }));

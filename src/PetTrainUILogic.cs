@@ -871,7 +871,7 @@ public class PetTrainUILogic : ComponentBase {
             {
                 if(nCostId == -2)
                 {
-                    UIManager.ShowUI(281);
+                    UIManager.ShowUI(UIInfo.TipRecharge);
                 }                
                 return false;
             }
@@ -922,7 +922,7 @@ public class PetTrainUILogic : ComponentBase {
                 {
                     //点击了快速补充 那么不需要执行下面的流程 直接出自动选定界面
                     OnCancleAutoBtnClick();
-                    UIManager.ShowUI(491);
+                    UIManager.ShowUI(UIInfo.Level2PwdUnLock);
                     return;
                 }
             }

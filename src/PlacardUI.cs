@@ -229,7 +229,7 @@ public class PlacardUI : ComponentBase
 
     public void ShowPlacardPanel()
     {
-        UIManager.ShowUI(177);
+        UIManager.ShowUI(UIInfo.PlacardUI);
     }
 
     void FillPlacardInfo()

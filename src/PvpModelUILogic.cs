@@ -92,7 +92,7 @@ public class PvpModelUILogic : ComponentBase
         }
         else
         {
-            UIManager.ShowUI(295);
+            UIManager.ShowUI(UIInfo.PkModeChange);
         }
     }
 }

@@ -387,7 +387,7 @@ public class QQDaWanKaUI : ComponentBase
         }
         else
         {
-            UIManager.ShowUI(309);
+            UIManager.ShowUI(UIInfo.VIPMainPanel);
         }
     }
 
@@ -420,7 +420,7 @@ public class QQDaWanKaUI : ComponentBase
         }
         else
         {
-            UIManager.ShowUI(309);
+            UIManager.ShowUI(UIInfo.VIPMainPanel);
         }
     }
 
@@ -431,7 +431,7 @@ public class QQDaWanKaUI : ComponentBase
 
     public void OnUnLockClick() //前往解锁
     {
-        UIManager.ShowUI(309);
+        UIManager.ShowUI(UIInfo.VIPMainPanel);
     }
 
     void OnRequestDaWanKaInfo()

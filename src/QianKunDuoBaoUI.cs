@@ -220,7 +220,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = delegate { UIManager.AddCacheUIInfoToUI(877, 1); UIManager.ShowUI(877); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = delegate { UIManager.AddCacheUIInfoToUI(877, 1); UIManager.ShowUI(UIInfo.NewVIPMainUI); };
         }
 
         t = missionObjs[1].transform;
@@ -246,7 +246,7 @@ public class QianKunDuoBaoUI : ComponentBase
                     return;
                 }
                 UIManager.AddCacheUIInfoToUI(309, 5);
-                UIManager.ShowUI(309);
+                UIManager.ShowUI(UIInfo.VIPMainPanel);
             };
         }
         else if (missionFlag == 3)
@@ -275,7 +275,7 @@ public class QianKunDuoBaoUI : ComponentBase
                     return;
                 }
                 UIManager.AddCacheUIInfoToUI(309, 5);
-                UIManager.ShowUI(309);
+                UIManager.ShowUI(UIInfo.VIPMainPanel);
             };
         }
 
@@ -299,7 +299,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 7); UIManager.ShowUI(309); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 7); UIManager.ShowUI(UIInfo.VIPMainPanel); };
         }
 
         t = missionObjs[3].transform;
@@ -320,7 +320,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 6); UIManager.ShowUI(309); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 6); UIManager.ShowUI(UIInfo.VIPMainPanel); };
         }
 
         t = missionObjs[4].transform;
@@ -341,7 +341,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 8); UIManager.ShowUI(309); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 8); UIManager.ShowUI(UIInfo.VIPMainPanel); };
         }
 
         t = missionObjs[5].transform;
@@ -365,7 +365,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.ShowUI(880); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.ShowUI(UIInfo.ZeroPurchaseMainUI); };
         }
 
         t = missionObjs[6].transform;
@@ -379,7 +379,7 @@ public class QianKunDuoBaoUI : ComponentBase
         EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
         UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => {
-            UIManager.ShowUI(250, (b, vParam) =>
+            UIManager.ShowUI(UIInfo.TreasureUI, (b, vParam) =>
             {
                 UIManager.AddCacheUIInfo((int)NewlifeSignInType.WingSettlementNewlife);
                 CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -403,7 +403,7 @@ public class QianKunDuoBaoUI : ComponentBase
 
             UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => 
             {
-                UIManager.ShowUI(250, (b, vParam) =>
+                UIManager.ShowUI(UIInfo.TreasureUI, (b, vParam) =>
                  {
                      UIManager.AddCacheUIInfo((int)NewlifeSignInType.MarriageNewlife);
                      CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -427,7 +427,7 @@ public class QianKunDuoBaoUI : ComponentBase
 
         UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => 
         {
-            UIManager.ShowUI(18);
+            UIManager.ShowUI(UIInfo.ShopTabLogicRoot);
         };
 
         // Repositioning runs after all renames so the grid's order reflects completed tasks.

@@ -102,24 +102,24 @@ public class RealPayVoucherUILogic : ComponentBase
     {
         DotUtil.Inst.Dot(11028);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(881);
+        UIManager.ShowUI(UIInfo.RMBRechargeMainPanel);
     }
     private void OnGetMoreBtnClick()
     {
         DotUtil.Inst.Dot(11025);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(634);
+        UIManager.ShowUI(UIInfo.RacingTask);
     }
     private void OnDailyMissionBtnClick()
     {
         DotUtil.Inst.Dot(11026);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(142);
+        UIManager.ShowUI(UIInfo.ActivityUI);
     }
     private void OnBossBtnClick()
     {
         DotUtil.Inst.Dot(11027);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(231);
+        UIManager.ShowUI(UIInfo.WorldBossUI);
     }
 }

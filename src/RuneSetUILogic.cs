@@ -440,7 +440,7 @@ internal class RuneSetUILogic : ComponentBase
 
 	public void OnGetPathBtnClick(GameObject go)
 	{
-		UIManager.ShowUI(128, null, new object[0]);
+		UIManager.ShowUI(UIInfo.TowerPanel, null, new object[0]);
 	}
 
 	public void OnShowRuneAllPanelBtnClick(GameObject go)
@@ -783,7 +783,7 @@ internal class RuneSetUILogic : ComponentBase
 			MessageTipManager.ShowTips(1662125, new object[0]);
 			return;
 		}
-		UIManager.ShowUI(250, delegate(bool bSync, object[] vParam)
+		UIManager.ShowUI(UIInfo.TreasureUI, delegate(bool bSync, object[] vParam)
 		{
 			UIManager.AddCacheUIInfo(1);
 			CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel, null);

@@ -539,7 +539,7 @@ public class RunesTreasurePanel : ComponentBase
 
         IsStop = true;
 
-        UIManager.ShowUI(251, UpdateShowPanel);
+        UIManager.ShowUI(UIInfo.TreasureShowPanel, UpdateShowPanel);
 
         m_OneMask.SetActive(false);
         m_TenMask.SetActive(false);
@@ -549,7 +549,7 @@ public class RunesTreasurePanel : ComponentBase
     {
         // The 0.7s pause lets the final highlight stay visible before the result window covers it.
         yield return new WaitForSeconds(0.7f);
-        UIManager.ShowUI(251, UpdateShowPanel);
+        UIManager.ShowUI(UIInfo.TreasureShowPanel, UpdateShowPanel);
     }
 
     private void UpdateShowPanel(bool bSuccess, object[] param)

@@ -399,7 +399,7 @@ public class SevenDayBlackCardPanel : ComponentBase
         // request goes to the server, and the screen is updated through the card-update event.
         if (GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(tabItem.GoldType) < tabItem.PayGold)
         {
-            UIManager.ShowUI(281, null);
+            UIManager.ShowUI(UIInfo.TipRecharge, null);
             return;
         }
 

@@ -1047,7 +1047,7 @@ public class ShenMoJiangYuLogic : ComponentBase
     void OnShopBtnClick(GameObject go)
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
-        UIManager.ShowUI(572, (bool bSync, object[] vParam) => {
+        UIManager.ShowUI(UIInfo.JieYuanShopUI, (bool bSync, object[] vParam) => {
             // Opens the shop and sets its shop id together with the three listed ids once the UI
             // is ready.
             CEventManager.Instance.FireEvent(EEventType.Event_SetShopId, 600, 1170067, 1170068, 1170069, null);
@@ -1339,7 +1339,7 @@ public class ShenMoJiangYuLogic : ComponentBase
     private void AddCountBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
-        UIManager.ShowUI(228, delegate (bool bSync, object[] vParams)
+        UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, delegate (bool bSync, object[] vParams)
         {
             // The buy-count UI fires this event when it opens. This panel listens for the same
             // event while enabled and refreshes its count label.

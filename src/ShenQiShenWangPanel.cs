@@ -263,7 +263,7 @@ public class ShenQiShenWangPanel : ComponentBase
         // This closes the current window and opens another one in its place, instead of switching
         // a panel inside it.
         UIManager.CloseUI(286, true);
-        UIManager.ShowUI(361);
+        UIManager.ShowUI(UIInfo.OppoPrivilegeUI);
     }
 
 

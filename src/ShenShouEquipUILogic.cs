@@ -402,7 +402,7 @@ public class ShenShouEquipUILogic : ComponentBase
 			int money_YuanBao = GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao();
 			if (this.MoneyCost > money_YuanBao)
 			{
-				UIManager.ShowUI(281, null, new object[0]);
+				UIManager.ShowUI(UIInfo.TipRecharge, null, new object[0]);
 				return;
 			}
 		}

@@ -848,7 +848,7 @@ public partial class ShenShouHuangXiLogic : ComponentBase
         }
         // The event is fired inside the show callback, so the tip window exists before it receives
         // the skill id.
-        UIManager.ShowUI(624, delegate (bool bSync, object[] vParam)
+        UIManager.ShowUI(UIInfo.ShouHuangXiSkillTip, delegate (bool bSync, object[] vParam)
         {
             CEventManager.Instance.FireEvent(EEventType.Event_ShouHuangXiSkillTip, int.Parse(obj.name), pos, null);
         });

@@ -164,7 +164,7 @@ internal class ShenWangLiLianTag : ComponentBase
         {
             case 1:
             case 2:
-                UIManager.ShowUI(852);
+                UIManager.ShowUI(UIInfo.NewFirstMainPanel);
                 break;
             case 3:
                 {
@@ -177,7 +177,7 @@ internal class ShenWangLiLianTag : ComponentBase
                     // cached once it is shown, so it opens on that page.
                     if (UIManager.GetUIByUIInfo(881) == null)
                     {
-                        UIManager.ShowUI(881, (b, o) =>
+                        UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (b, o) =>
                         {
                             UIManager.AddCacheUIInfo((int)EEnterUIType.EEnterUI_Fuli);
                         });
@@ -187,7 +187,7 @@ internal class ShenWangLiLianTag : ComponentBase
                 break;
             case 5: //更多综合需求
                 {
-                    UIManager.ShowUI(309, (b, o) =>
+                    UIManager.ShowUI(UIInfo.VIPMainPanel, (b, o) =>
                     {
                         UIManager.AddCacheUIInfo((int)EEnterUIType.EEnterUI_CompreDemand);
                     });
@@ -198,7 +198,7 @@ internal class ShenWangLiLianTag : ComponentBase
                 {
                     if (UIManager.GetUIByUIInfo(881) == null)
                     {
-                        UIManager.ShowUI(881, (b, o) =>
+                        UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (b, o) =>
                         {
                             UIManager.AddCacheUIInfo((int)EEnterUIType.EEnterUI_VIP);
                         });

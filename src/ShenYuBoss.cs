@@ -893,7 +893,7 @@ public class ShenYuBoss : ComponentBase
 	private void OnShopBtnClick(GameObject go)
 	{
 	    GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
-		UIManager.ShowUI(572, (bSync, vParam) =>
+		UIManager.ShowUI(UIInfo.JieYuanShopUI, (bSync, vParam) =>
 		{
 			CEventManager.Instance.FireEvent<int, int, int, int>(EEventType.Event_SetShopId,
 				600,

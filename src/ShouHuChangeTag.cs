@@ -254,7 +254,7 @@ public class ShouHuChangeTag : ComponentBase
         // whether the shortfall was in RMB, and this guardian panel is closed.
         if (payGoldNumber > n)
         {
-            UIManager.ShowUI(281, (bSync, vParam) =>
+            UIManager.ShowUI(UIInfo.TipRecharge, (bSync, vParam) =>
             {
                 CEventManager.Instance.FireEvent<bool>(EEventType.Event_SetRechargeTipsLabel, goldMoneyType == MONEYTYPE.RMB);
             });

@@ -938,7 +938,7 @@ public class SkillBarLogic : ComponentBase
 			}
 			else
 			{
-				UIManager.ShowUI(379);
+				UIManager.ShowUI(UIInfo.ShouHuChange);
 				MessageTipManager.ShowTips(9501);
 			}
 			return;
@@ -1023,11 +1023,11 @@ public class SkillBarLogic : ComponentBase
 		{
 			if (notCloseItemId != -1)
 			{
-				UIManager.ShowUI(258, UpdateShouHuRenewUI, new object[] { notCloseItemId });
+				UIManager.ShowUI(UIInfo.ShouHuRenewUI, UpdateShouHuRenewUI, new object[] { notCloseItemId });
 			}
 			else
 			{
-				UIManager.ShowUI(379);
+				UIManager.ShowUI(UIInfo.ShouHuChange);
 			}
 			MessageTipManager.ShowTips(9501);
 		}
@@ -2954,7 +2954,7 @@ public class SkillBarLogic : ComponentBase
 	private void OnBagBtnClick()
 	{
 		UIManager.AddCacheUIInfoToUI(77, 1);
-		UIManager.ShowUI(77);
+		UIManager.ShowUI(UIInfo.UIBag);
         DotUtil.Inst.Dot(10531);
 	}
 
@@ -2967,7 +2967,7 @@ public class SkillBarLogic : ComponentBase
         }
 		CG_SyncFriends packet = new CG_SyncFriends();
 		NetworkSystem.Instance.SendMessage(packet);
-		UIManager.ShowUI(158, (bool bSucc, object[] vParam) => {
+		UIManager.ShowUI(UIInfo.FriendUI, (bool bSucc, object[] vParam) => {
 			CEventManager.Instance.FireEvent(EEventType.Event_SyncRecnetList);
 		});
 		SetRedPointActive();
@@ -3314,7 +3314,7 @@ public class SkillBarLogic : ComponentBase
 	private void OpenWarPetUI()
 	{
 		UIManager.AddCacheUIInfoToUI(585, 2);
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 	}
 	
 	/// <summary>

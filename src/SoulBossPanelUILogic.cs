@@ -304,7 +304,7 @@ class SoulBossPanelUILogic : ComponentBase
             { 
                 // The event fires from the open callback so the buy window is filled with row 1701
                 // only after it exists.
-                UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+                UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
                 {
                     CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, mCopyScene);
                 });
@@ -1106,7 +1106,7 @@ class SoulBossPanelUILogic : ComponentBase
             return;
         }
 
-        UIManager.ShowUI(228, (bool bSync, object[] vParams) =>
+        UIManager.ShowUI(UIInfo.TipBuyCopySceneCount, (bool bSync, object[] vParams) =>
         {
             CEventManager.Instance.FireEvent<Tab_CopySceneLimit>(EEventType.Event_InitBuyCopySceneCountUI, mCopySceneData);
         });

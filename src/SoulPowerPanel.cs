@@ -1405,7 +1405,7 @@ public class SoulPowerPanel : ComponentBase
     private void DecomposeBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(FixedSoundID.TAB_BASE_ATTR_BTN);
-        UIManager.ShowUI(608);
+        UIManager.ShowUI(UIInfo.SoulPowerDecomposeUI);
     }
 
     private void JieUpBtnOnClick()

@@ -444,7 +444,7 @@ public class StandardAttributeLogic : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
 
-        UIManager.ShowUI(351);
+        UIManager.ShowUI(UIInfo.TipChangeName);
 
         UIManager.AddCacheUIInfo(10);
     }

@@ -59,7 +59,7 @@ internal class StarSoulSelectPanel : ComponentBase
 			return;
 		}
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-		UIManager.ShowUI(857, delegate
+		UIManager.ShowUI(UIInfo.YokeInfoPanel, delegate
 		{
 			// The chosen id is fired only after panel 857 has finished opening, so that panel is
 			// already listening when it arrives.

@@ -217,6 +217,6 @@ public class StarWishBottle : ComponentBase
     public void ItemBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003); 
-        UIManager.ShowUI(561, (b, objs) => { CEventManager.Instance.FireEvent(EEventType.Event_InitBottleReward, m_BottleId); });
+        UIManager.ShowUI(UIInfo.XinYuanRewardUI, (b, objs) => { CEventManager.Instance.FireEvent(EEventType.Event_InitBottleReward, m_BottleId); });
     }
 }

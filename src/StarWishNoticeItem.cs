@@ -103,7 +103,7 @@ class StarWishNoticeItem : ComponentBase
                 if (Singleton<ObjManager>.Instance.MainPlayer.GUID == guid)
                 {
                     UIManager.AddCacheUIInfoToUI(861, 0);
-                    UIManager.ShowUI(861);
+                    UIManager.ShowUI(UIInfo.PlayerAttrUI);
                 }
                 else
                 {

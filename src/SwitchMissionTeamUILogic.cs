@@ -282,7 +282,7 @@ public class SwitchMissionTeamUILogic : ComponentBase
         // either way.
         if (MissionPanel.gameObject.activeSelf)
         {
-            UIManager.ShowUI(82);
+            UIManager.ShowUI(UIInfo.MissionList);
         }
         ClearAllPanel();
         SetSelectHighLight(MissionBtn, true);
@@ -313,7 +313,7 @@ public class SwitchMissionTeamUILogic : ComponentBase
         // As with the mission tab, a second click on an open team tab also opens UI 125.
         if (TeamPanel.gameObject.activeSelf)
         {
-            UIManager.ShowUI(125);
+            UIManager.ShowUI(UIInfo.TeamUI);
         }
         ClearAllPanel();
         SetSelectHighLight(TeamBtn, true);

@@ -144,7 +144,7 @@ public class TeZhiItem : ComponentBase
     {
         if (m_Item == null)
         {
-            UIManager.ShowUI(432, null);
+            UIManager.ShowUI(UIInfo.TeZhiBagUI, null);
         }
         else
         {

@@ -305,7 +305,7 @@ public class TeZhiItemCtrl : ComponentBase
         {
             if(vSameEquip != null)
             {
-                UIManager.ShowUI(437, new UILoadTask.OnOpenUIDelegate((bSync, param) =>
+                UIManager.ShowUI(UIInfo.TipTeZhiEquipCompare, new UILoadTask.OnOpenUIDelegate((bSync, param) =>
                 {
                     GameObject aObj = UIManager.GetUIByUIInfo(437);
                     if (aObj != null)

@@ -62,7 +62,7 @@ public class TeZhiSkillItem : ComponentBase
         Vector3 pos = UIRoot.list[0].transform.InverseTransformPoint(transform.position);
         pos.x -= m_SkillIcon.width / 2f;
         pos.y += m_SkillIcon.height / 2f;
-        UIManager.ShowUI(435, 
+        UIManager.ShowUI(UIInfo.TipTeZhiSkillItem, 
             delegate (bool bSync, object[] objArray)
             { CEventManager.Instance.FireEvent(EEventType.Event_InitTeZhiSkillTip, m_Data, pos); });
     }

@@ -245,13 +245,13 @@ public class TeZhiUILogiccs : ComponentBase
     public void BagBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(432);
+        UIManager.ShowUI(UIInfo.TeZhiBagUI);
     }
 
     public void FenJieBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.ShowUI(431);
+        UIManager.ShowUI(UIInfo.TeZhiFenJieUI);
     }
 
     public void HelpBtnOnClick()

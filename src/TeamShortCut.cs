@@ -215,17 +215,17 @@ public class TeamShortCut : ComponentBase
     public void OnCreateTeamBtnClick()
     {
         UIManager.AddCacheUIInfoToUI(125, 1);
-        UIManager.ShowUI(125);
+        UIManager.ShowUI(UIInfo.TeamUI);
         GameManager.Instance.TeamManager.RequestBuildTeam(GameManager.Instance.TeamManager.UserAutoMatchTargetId);
     }
     public void OnAddTeamBtnClick()
     {
-        UIManager.ShowUI(125);
+        UIManager.ShowUI(UIInfo.TeamUI);
     }
 
     public void OnInvateBtnClick()
     {
-        UIManager.ShowUI(125, TeamRootUILogic.ShowPlatformUI);
+        UIManager.ShowUI(UIInfo.TeamUI, TeamRootUILogic.ShowPlatformUI);
         
     }
     public void OnCancleAutoMatchBtnClick()

@@ -506,7 +506,7 @@ public class TianDaoShengYuanPanel : ComponentBase
 
         // The event is fired only after UI 225 has finished opening, so its listener is
         // registered.
-        UIManager.ShowUI(225, (bool bSync, object[] vParam) =>
+        UIManager.ShowUI(UIInfo.TipMopUp, (bool bSync, object[] vParam) =>
         {
             CEventManager.Instance.FireEvent(EEventType.Event_InitMopUpNeedUI, limit, activityBase, 0);
         });

@@ -902,7 +902,7 @@ private void InitBind()
             if (nHasMoney_YuanBao < nCost)
             {
                 // When there isn't enough currency, another UI opens and no request is sent.
-                UIManager.ShowUI(281);
+                UIManager.ShowUI(UIInfo.TipRecharge);
                 return;
             }
 

@@ -179,7 +179,7 @@ public class TianJiOption : ComponentBase
         // Bound-currency boxes can top up from regular currency after confirmation.
         if (m_MoneyType == MONEYTYPE.MONEYTYPE_YUANBAO && GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao() < m_Money)
         {
-            UIManager.ShowUI(281);
+            UIManager.ShowUI(UIInfo.TipRecharge);
             return;
         }
         else if (m_MoneyType == MONEYTYPE.MONEYTYPE_BINDYUANBAO && GameManager.gameManager.PlayerDataPool.Money.GetMoney_BindYuanBao() < m_Money)
@@ -187,7 +187,7 @@ public class TianJiOption : ComponentBase
             int diff = m_Money - GameManager.gameManager.PlayerDataPool.Money.GetMoney_BindYuanBao();
             if (GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao() < diff)
             {
-                UIManager.ShowUI(281);
+                UIManager.ShowUI(UIInfo.TipRecharge);
                 return;
             }
             else

@@ -372,7 +372,7 @@ public class TimeLimitedTreasurePanel : ComponentBase
             if (currency < vTable.CcurPrice)
             {
                 // Not enough balance opens window 281 and sends no request.
-                UIManager.ShowUI(281);
+                UIManager.ShowUI(UIInfo.TipRecharge);
                 return;
             }
             else

@@ -66,7 +66,7 @@ public class TipRecharge : ComponentBase
             UIManager.CloseUI(360, true, false, null);
         GameManager.gameManager.SoundManager.PlaySoundEffect(0x55F3, 1f);
         if (UIManager.GetUIByUIInfo(881) == null)
-            UIManager.ShowUI(881, delegate (bool bSync, object[] vParam) { UIManager.AddCacheUIInfo(0); }, new object[0x0]);
+            UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, delegate (bool bSync, object[] vParam) { UIManager.AddCacheUIInfo(0); }, new object[0x0]);
     }
 
     public void OnGoToVIPBtnClick()
@@ -74,7 +74,7 @@ public class TipRecharge : ComponentBase
         UIManager.CloseUI(281, true, false, null);
         // The target VIP level is read inside the ShowUI callback, after this pop-up has been
         // asked to close. The value comes from the label text set by InitVip.
-        UIManager.ShowUI(877, delegate (bool bSync, object[] vParam) {
+        UIManager.ShowUI(UIInfo.NewVIPMainUI, delegate (bool bSync, object[] vParam) {
             int num = -1;
             // If VipLabel does not parse as an int, TryParse leaves num at 0, not -1, so the VIP
             // screen opens with jump target level 0.

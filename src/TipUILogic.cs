@@ -645,7 +645,7 @@ public class TipUILogic : ComponentBase
 	{
 		UIManager.AddCacheUIInfoToUI(497, 2);
 		UIManager.CloseUI(208);
-		UIManager.ShowUI(497);
+		UIManager.ShowUI(UIInfo.LingGangMainUI);
 	}
 
 	/// <summary>
@@ -669,23 +669,23 @@ public class TipUILogic : ComponentBase
 	{
 		UIManager.AddCacheUIInfoToUI(497, 1);
 		UIManager.CloseUI(208);
-		UIManager.ShowUI(497);
+		UIManager.ShowUI(UIInfo.LingGangMainUI);
 		// 498 is shown after 497 so it opens on top of it.
-		UIManager.ShowUI(498);
+		UIManager.ShowUI(UIInfo.LingGangFenJieUI);
 	}
 
 	private void OnLingGangLevel(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(497, 0);
 		UIManager.CloseUI(208);
-		UIManager.ShowUI(497);
+		UIManager.ShowUI(UIInfo.LingGangMainUI);
 	}
 
 	private void OnCardFetter(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(45, 1);
 		UIManager.CloseUI(208);
-		UIManager.ShowUI(45);
+		UIManager.ShowUI(UIInfo.CardGamePanel);
 	}
 
 	private void OnCardActive(GameObject go)
@@ -694,7 +694,7 @@ public class TipUILogic : ComponentBase
 		UIManager.CloseUI(208);
 		// The event fires from the show callback, after UI 45 is loaded, so the panel exists to
 		// receive it.
-		UIManager.ShowUI(45, delegate
+		UIManager.ShowUI(UIInfo.CardGamePanel, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_UpdateCardGamePanel);
 		});
@@ -704,7 +704,7 @@ public class TipUILogic : ComponentBase
 	{
 		UIManager.AddCacheUIInfoToUI(77, 4);
 		UIManager.CloseUI(208);
-		UIManager.ShowUI(77, delegate
+		UIManager.ShowUI(UIInfo.UIBag, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_JuHunSelectFirstItem);
 		});
@@ -716,7 +716,7 @@ public class TipUILogic : ComponentBase
 	/// </summary>
 	private void OnShenPuJinHua(GameObject go)
 	{
-		UIManager.ShowUI(86, delegate
+		UIManager.ShowUI(UIInfo.StarSoulRoot, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_ShowShenPuJinHuaPanel);
 		});
@@ -725,7 +725,7 @@ public class TipUILogic : ComponentBase
 
 	private void OnShenPuShenPo(GameObject go)
 	{
-		UIManager.ShowUI(86, delegate
+		UIManager.ShowUI(UIInfo.StarSoulRoot, delegate
 		{
 			// The target is looked up inside the callback, so it reflects the data at the moment
 			// the panel opens.
@@ -742,7 +742,7 @@ public class TipUILogic : ComponentBase
 	private void OnBtnDestinyTotal(GameObject go)
 	{
 		DestinyUI.jumpId = 0;
-		UIManager.ShowUI(506);
+		UIManager.ShowUI(UIInfo.DestinyUI);
 		UIManager.CloseUI(208);
 	}
 
@@ -753,7 +753,7 @@ public class TipUILogic : ComponentBase
 		// 3001 here, 3002 for CuiLian and 3003 for CuiYuan.
 		int meetid = DestinyUI_NatalChart.IsMeetCondition();
 		DestinyUI.jumpId = 0;
-		UIManager.ShowUI(506, delegate
+		UIManager.ShowUI(UIInfo.DestinyUI, delegate
 		{
 			if (meetid != -1)
 			{
@@ -769,7 +769,7 @@ public class TipUILogic : ComponentBase
 	{
 		int meetid = DestinyUI_NatalChart.IsMeetCondition();
 		DestinyUI.jumpId = 0;
-		UIManager.ShowUI(506, delegate
+		UIManager.ShowUI(UIInfo.DestinyUI, delegate
 		{
 			if (meetid != -1)
 			{
@@ -783,7 +783,7 @@ public class TipUILogic : ComponentBase
 	{
 		int meetid = DestinyUI_NatalChart.IsMeetCondition();
 		DestinyUI.jumpId = 0;
-		UIManager.ShowUI(506, delegate
+		UIManager.ShowUI(UIInfo.DestinyUI, delegate
 		{
 			if (meetid != -1)
 			{
@@ -796,7 +796,7 @@ public class TipUILogic : ComponentBase
 	private void OnBtnDestinyGalaxyTotal(GameObject go)
 	{
 		DestinyUI.jumpId = 3;
-		UIManager.ShowUI(506);
+		UIManager.ShowUI(UIInfo.DestinyUI);
 		UIManager.CloseUI(208);
 	}
 
@@ -804,7 +804,7 @@ public class TipUILogic : ComponentBase
 	{
 		int meetid = DestinyUI_Galaxy.IsMeetCondition();
 		DestinyUI.jumpId = 3;
-		UIManager.ShowUI(506, delegate
+		UIManager.ShowUI(UIInfo.DestinyUI, delegate
 		{
 			if (meetid != -1)
 			{
@@ -818,7 +818,7 @@ public class TipUILogic : ComponentBase
 	{
 		int meetid = DestinyUI_Galaxy.IsMeetCondition();
 		DestinyUI.jumpId = 3;
-		UIManager.ShowUI(506, delegate
+		UIManager.ShowUI(UIInfo.DestinyUI, delegate
 		{
 			if (meetid != -1)
 			{
@@ -832,7 +832,7 @@ public class TipUILogic : ComponentBase
 	{
 		int meetid = DestinyUI_Galaxy.IsMeetCondition();
 		DestinyUI.jumpId = 3;
-		UIManager.ShowUI(506, delegate
+		UIManager.ShowUI(UIInfo.DestinyUI, delegate
 		{
 			if (meetid != -1)
 			{
@@ -853,14 +853,14 @@ public class TipUILogic : ComponentBase
 		{
 			UIManager.AddCacheUIInfoToUI(506, num);
 		}
-		UIManager.ShowUI(506);
+		UIManager.ShowUI(UIInfo.DestinyUI);
 		UIManager.CloseUI(208);
 	}
 
 	private void OnBtnWarPetEquip(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 1);
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
@@ -869,9 +869,9 @@ public class TipUILogic : ComponentBase
 		UIManager.AddCacheUIInfoToUI(585, 1);
 		// UI 602 is opened from 585's callback so it stacks on the loaded parent. The star-upgrade
 		// variant nests one more callback so the event reaches 602 after it loads.
-		UIManager.ShowUI(585, delegate
+		UIManager.ShowUI(UIInfo.CombatPetUI, delegate
 		{
-			UIManager.ShowUI(602);
+			UIManager.ShowUI(UIInfo.CombatPetEquipStrengthenPanel);
 		});
 		UIManager.CloseUI(208);
 	}
@@ -879,9 +879,9 @@ public class TipUILogic : ComponentBase
 	private void OnBtnWarPetEquipStarUpgrade(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 1);
-		UIManager.ShowUI(585, delegate
+		UIManager.ShowUI(UIInfo.CombatPetUI, delegate
 		{
-			UIManager.ShowUI(602, delegate
+			UIManager.ShowUI(UIInfo.CombatPetEquipStrengthenPanel, delegate
 			{
 				CEventManager.Instance.FireEvent(EEventType.Event_OpenComatPetStarUpgradePanel);
 			});
@@ -891,27 +891,27 @@ public class TipUILogic : ComponentBase
 
 	private void OnBtnSoulPower(GameObject go)
 	{
-		UIManager.ShowUI(604);
+		UIManager.ShowUI(UIInfo.SoulPowerPanel);
 		UIManager.CloseUI(208);
 	}
 
 	private void OnBtnWarPet(GameObject go)
 	{
 		CombatPetLevelUpLogic.ShowUnLockWarPet = true;
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
 	private void OnBtnWarPetLevelUp(GameObject go)
 	{
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
 	private void OnBtnWarPetSkilllLevelUp(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 2);
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
@@ -921,21 +921,21 @@ public class TipUILogic : ComponentBase
 	private void OnBtnWarPetTactical(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 5);
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
 	private void OnBtnWarPetTacticalLevelUp(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 5);
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
 	private void OnBtnWarPetTacticalUnLock(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 5);
-		UIManager.ShowUI(585);
+		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(208);
 	}
 
@@ -948,7 +948,7 @@ public class TipUILogic : ComponentBase
 		if (!Utils.IsInOtherWorld(true))
 		{
 			CloseBtnOnClick();
-			UIManager.ShowUI(852);
+			UIManager.ShowUI(UIInfo.NewFirstMainPanel);
 		}
 	}
 
@@ -956,7 +956,7 @@ public class TipUILogic : ComponentBase
 	{
 		CloseBtnOnClick();
 		UIManager.AddCacheUIInfoToUI(49, 5);
-		UIManager.ShowUI(49);
+		UIManager.ShowUI(UIInfo.TattooPanel);
 	}
 
 	/// <summary>
@@ -976,25 +976,25 @@ public class TipUILogic : ComponentBase
 				break;
 			}
 		}
-		UIManager.ShowUI(230, ArtifactUILogic.ShowLevelUpPanel, num);
+		UIManager.ShowUI(UIInfo.ArtifactUI, ArtifactUILogic.ShowLevelUpPanel, num);
 	}
 
 	public void WingLevelUpBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(48);
+		UIManager.ShowUI(UIInfo.WingPanel);
 	}
 
 	public void ZhanShouZhuZhanBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(341);
+		UIManager.ShowUI(UIInfo.ShenShouUI);
 	}
 
 	public void ZhanShouQiangHuaBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(341, delegate(bool bSucc, object[] param)
+		UIManager.ShowUI(UIInfo.ShenShouUI, delegate(bool bSucc, object[] param)
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_IntegralItemBtnClick, 2);
 		});
@@ -1008,14 +1008,14 @@ public class TipUILogic : ComponentBase
 		if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 572))
 		{
 			UIManager.AddCacheUIInfoToUI(49, 1);
-			UIManager.ShowUI(49, delegate
+			UIManager.ShowUI(UIInfo.TattooPanel, delegate
 			{
 			});
 		}
 		else
 		{
 			UIManager.AddCacheUIInfoToUI(625, 0);
-			UIManager.ShowUI(625, delegate
+			UIManager.ShowUI(UIInfo.DiamondMainPanel, delegate
 			{
 			});
 		}
@@ -1046,7 +1046,7 @@ public class TipUILogic : ComponentBase
 				if (UpAndRedPointManager.IsBetterThenEquiped(list2[j]))
 				{
 					UIManager.AddCacheUIInfoToUI(77, 1);
-					UIManager.ShowUI(77, UIBagCtrl.ShowItem, list2[j]);
+					UIManager.ShowUI(UIInfo.UIBag, UIBagCtrl.ShowItem, list2[j]);
 					break;
 				}
 			}
@@ -1060,15 +1060,15 @@ public class TipUILogic : ComponentBase
 	private void RealmBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(46);
+		UIManager.ShowUI(UIInfo.RealmPanel);
 	}
 
 	private void EquipTunShiBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(86, delegate
+		UIManager.ShowUI(UIInfo.StarSoulRoot, delegate
 		{
-			UIManager.ShowUI(237);
+			UIManager.ShowUI(UIInfo.TipEquipTunShi);
 		});
 	}
 
@@ -1076,20 +1076,20 @@ public class TipUILogic : ComponentBase
 	{
 		CloseBtnOnClick();
 		UIManager.AddCacheUIInfoToUI(49, 0);
-		UIManager.ShowUI(49);
+		UIManager.ShowUI(UIInfo.TattooPanel);
 	}
 
 	private void XiLianOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
 		UIManager.AddCacheUIInfoToUI(49, 4);
-		UIManager.ShowUI(49);
+		UIManager.ShowUI(UIInfo.TattooPanel);
 	}
 
 	private void ShenTongBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(17, delegate
+		UIManager.ShowUI(UIInfo.SkillLevelUpRoot, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_OnDiamondTabSelect, 1);
 		});
@@ -1097,7 +1097,7 @@ public class TipUILogic : ComponentBase
 
 	private void XunYangBtnOnClick(GameObject vObj)
 	{
-		UIManager.ShowUI(92);
+		UIManager.ShowUI(UIInfo.PetUI);
 		CloseBtnOnClick();
 	}
 
@@ -1115,14 +1115,14 @@ public class TipUILogic : ComponentBase
 				break;
 			}
 		}
-		UIManager.ShowUI(230, ArtifactUILogic.ShowLevelUpPanel, num);
+		UIManager.ShowUI(UIInfo.ArtifactUI, ArtifactUILogic.ShowLevelUpPanel, num);
 	}
 
 	private void LevelGiftBtnOnClick(GameObject vObj)
 	{
 		// The flag is set before ShowUI so UI 286 can read it when it opens.
 		GameManager.gameManager.PlayerDataPool.IsOpenLevelPanel = true;
-		UIManager.ShowUI(286, delegate
+		UIManager.ShowUI(UIInfo.FuLi, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_ShowLevelGift);
 		});
@@ -1132,13 +1132,13 @@ public class TipUILogic : ComponentBase
 	private void ShenWenBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(256);
+		UIManager.ShowUI(UIInfo.RuneUI);
 	}
 
 	private void ShouHunBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(92, delegate(bool bSync, object[] vParam)
+		UIManager.ShowUI(UIInfo.PetUI, delegate(bool bSync, object[] vParam)
 		{
 			// The 0 passed as the extra parameter comes back as vParam[0] and is forwarded in the
 			// jump event.
@@ -1149,13 +1149,13 @@ public class TipUILogic : ComponentBase
 	private void EquipExchangeBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(253);
+		UIManager.ShowUI(UIInfo.CsShop);
 	}
 
 	private void ZhanZhenBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(169);
+		UIManager.ShowUI(UIInfo.GuildFormationUpgrade);
 	}
 
 	private void AnalyzeBtnOnClick(GameObject vObj)
@@ -1164,7 +1164,7 @@ public class TipUILogic : ComponentBase
 		{
 			CloseBtnOnClick();
 			UIManager.AddCacheUIInfoToUI(142, 4);
-			UIManager.ShowUI(142, delegate
+			UIManager.ShowUI(UIInfo.ActivityUI, delegate
 			{
 				CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
 			});
@@ -1207,7 +1207,7 @@ public class TipUILogic : ComponentBase
 		{
 			GameManager.gameManager.PlayerDataPool.MiniMapData.SceneId = perfectGuaJiSceneId;
 		}
-		UIManager.ShowUI(41);
+		UIManager.ShowUI(UIInfo.MiniMapPanel);
 	}
 
 	private void ExpCopyOnClick(GameObject vObj)
@@ -1217,7 +1217,7 @@ public class TipUILogic : ComponentBase
 		// When activity 37 is missing from the table, the popup closes and nothing else opens.
 		if (dataById != null)
 		{
-			UIManager.ShowUI(314, delegate
+			UIManager.ShowUI(UIInfo.CopyScenEnterUI, delegate
 			{
 				CEventManager.Instance.FireEvent(EEventType.Event_SelectEnterPanel, ECopySceneEnterType.Type_Exp, dataById);
 			});
@@ -1227,13 +1227,13 @@ public class TipUILogic : ComponentBase
 	private void QiYuanOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(232);
+		UIManager.ShowUI(UIInfo.WishUI);
 	}
 
 	private void AuctionOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(107);
+		UIManager.ShowUI(UIInfo.AuctionUI);
 	}
 
 	private void GuildWarehouseOnClick(GameObject vObj)
@@ -1250,7 +1250,7 @@ public class TipUILogic : ComponentBase
 			}
 			else
 			{
-				UIManager.ShowUI(98);
+				UIManager.ShowUI(UIInfo.GuildListPanel);
 			}
 		}
 	}
@@ -1264,7 +1264,7 @@ public class TipUILogic : ComponentBase
 	private void OnTianFuBtnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(17, delegate
+		UIManager.ShowUI(UIInfo.SkillLevelUpRoot, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_OnDiamondTabSelect, 5);
 		});
@@ -1273,13 +1273,13 @@ public class TipUILogic : ComponentBase
 	private void OnLingBaoLevelUpBtnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(873);
+		UIManager.ShowUI(UIInfo.LingBaoPanel);
 	}
 
 	private void OnLingBaoQiLingBtnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(873);
+		UIManager.ShowUI(UIInfo.LingBaoPanel);
 	}
 
 	private void OnBenYuanEquip(GameObject vObj)
@@ -1289,7 +1289,7 @@ public class TipUILogic : ComponentBase
 		// is shown if the row exists; otherwise nothing is shown.
 		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175))
 		{
-			UIManager.ShowUI(370);
+			UIManager.ShowUI(UIInfo.BenYuanMainUI);
 			return;
 		}
 		Tab_FunctionBase dataById = DataInstance<Tab_FunctionBase>.Instance.GetDataById(175);
@@ -1304,7 +1304,7 @@ public class TipUILogic : ComponentBase
 		CloseBtnOnClick();
 		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175))
 		{
-			UIManager.ShowUI(370);
+			UIManager.ShowUI(UIInfo.BenYuanMainUI);
 			return;
 		}
 		Tab_FunctionBase dataById = DataInstance<Tab_FunctionBase>.Instance.GetDataById(175);
@@ -1319,7 +1319,7 @@ public class TipUILogic : ComponentBase
 		CloseBtnOnClick();
 		if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 175))
 		{
-			UIManager.ShowUI(370);
+			UIManager.ShowUI(UIInfo.BenYuanMainUI);
 			return;
 		}
 		Tab_FunctionBase dataById = DataInstance<Tab_FunctionBase>.Instance.GetDataById(175);
@@ -1332,21 +1332,21 @@ public class TipUILogic : ComponentBase
 	private void OnJieYuanEquip(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(408);
+		UIManager.ShowUI(UIInfo.JieYuanMainUI);
 	}
 
 	private void OnJieYuanLevelUp(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(408);
-		UIManager.ShowUI(413);
+		UIManager.ShowUI(UIInfo.JieYuanMainUI);
+		UIManager.ShowUI(UIInfo.JieYuanLevelUpUI);
 	}
 
 	private void OnJieYuanSoul(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.ShowUI(408);
-		UIManager.ShowUI(415);
+		UIManager.ShowUI(UIInfo.JieYuanMainUI);
+		UIManager.ShowUI(UIInfo.JieSoulPanel);
 	}
 
 	/// <summary>

@@ -131,7 +131,7 @@ public class TreasurePlaceMissionItem : ComponentBase
                 Tab_ActivityBase tab = DataInstance<Tab_ActivityBase>.Instance.GetDataById(m_Data.ActivityId);
                 if (tab != null)
                 {
-                    UIManager.ShowUI(142, delegate (bool bSync, object[] vParam)
+                    UIManager.ShowUI(UIInfo.ActivityUI, delegate (bool bSync, object[] vParam)
                     {
                         // Activities that belong to FuLiDaTing jump to activity 56 instead of
                         // their own ID.
@@ -160,7 +160,7 @@ public class TreasurePlaceMissionItem : ComponentBase
                         // show a tip instead.
                         if (nVcare >= 101)
                         {
-                            UIManager.ShowUI(250, delegate (bool bSync, object[] vParam)
+                            UIManager.ShowUI(UIInfo.TreasureUI, delegate (bool bSync, object[] vParam)
                             {
                                 UIManager.AddCacheUIInfo(4);
                             });
@@ -184,7 +184,7 @@ public class TreasurePlaceMissionItem : ComponentBase
                             return;
                         }
                         UIManager.AddCacheUIInfoToUI(49, -1);
-                        UIManager.ShowUI(49, null);
+                        UIManager.ShowUI(UIInfo.TattooPanel, null);
                         break;
                     case 8:
                         break;

@@ -632,7 +632,7 @@ public class UIMoneyOpt : ComponentBase
         }
         if (UIManager.GetUIByUIInfo(881) == null)
         {
-            UIManager.ShowUI(881, ((bool bSync, object[] vParam) =>
+            UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, ((bool bSync, object[] vParam) =>
             {
                 UIManager.AddCacheUIInfo(0);
             }));
@@ -650,7 +650,7 @@ public class UIMoneyOpt : ComponentBase
         }
         if (UIManager.GetUIByUIInfo(881) == null)
         {
-            UIManager.ShowUI(881, ((bool bSync, object[] vParam) =>
+            UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, ((bool bSync, object[] vParam) =>
             {
                 UIManager.AddCacheUIInfo(1);
             }));

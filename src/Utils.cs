@@ -2897,7 +2897,7 @@ public class Utils
         // useeSDK=true skips both offers.
         if (GameManager.gameManager.PlayerDataPool.Money.GetMoneyByType(83) >= rmb.IsCanVoucherLimitUse && rmb.IsCanVoucherLimitUse > 0 && !useeSDK)
         {
-            UIManager.ShowUI(864, (bSucc, param) =>
+            UIManager.ShowUI(UIInfo.PayTip2, (bSucc, param) =>
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_TraditionalPayTipUpdate, rmb, 3);
             });
@@ -2906,7 +2906,7 @@ public class Utils
 
         if (Utils.DaiJinCount() >= rmb.IsCanVoucherUse && rmb.IsCanVoucherUse > 0 && !useeSDK)
         {
-            UIManager.ShowUI(864, (bSucc, param) =>
+            UIManager.ShowUI(UIInfo.PayTip2, (bSucc, param) =>
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_TraditionalPayTipUpdate, rmb, 2);
             });

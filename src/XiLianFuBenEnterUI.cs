@@ -173,7 +173,7 @@ public class XiLianFuBenEnterUI : ComponentBase
 
     public void JumpTeamUI(System.Object param)
     {
-        UIManager.ShowUI(125, (bSync, vParam) =>
+        UIManager.ShowUI(UIInfo.TeamUI, (bSync, vParam) =>
         {
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateTeamInfo);
         });

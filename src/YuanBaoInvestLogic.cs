@@ -166,7 +166,7 @@ public class YuanBaoInvestLogic : ComponentBase
         
         if (vMyYuanBao < vData.MoneyConsum)
         {
-            UIManager.ShowUI(281);
+            UIManager.ShowUI(UIInfo.TipRecharge);
             return;
         }
 
@@ -189,7 +189,7 @@ public class YuanBaoInvestLogic : ComponentBase
         // cost of 1000 requires 1000 YuanBao.
         if (vMyYuanBao < vData.MoneyConsum - vOpenData.MoneyConsum)
         {
-            UIManager.ShowUI(281);
+            UIManager.ShowUI(UIInfo.TipRecharge);
             return;
         }
         

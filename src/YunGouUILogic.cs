@@ -541,7 +541,7 @@ public class YunGouUILogic : PopUIControl
         }
         else if (GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao() < this.m_OneBuyPrice)
         {
-            UIManager.ShowUI(0x119, null, new object[0]);
+            UIManager.ShowUI(UIInfo.TipRecharge, null, new object[0]);
         }
         else
         {
@@ -721,7 +721,7 @@ public class YunGouUILogic : PopUIControl
     {
         if (GameManager.gameManager.PlayerDataPool.Money.GetMoney_YuanBao() < (this.m_OneBuyPrice * 200))
         {
-            UIManager.ShowUI(0x119, null, new object[0]);
+            UIManager.ShowUI(UIInfo.TipRecharge, null, new object[0]);
         }
         else
         {

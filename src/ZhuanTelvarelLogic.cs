@@ -708,7 +708,7 @@ public class ZhuanTelvarelLogic : ComponentBase
         if (tmpCount > 0)
         {
             //持有溶心之晶 打开溶心之晶使用面板
-            UIManager.ShowUI(440, null);
+            UIManager.ShowUI(UIInfo.TipResetZhuanTelvarel, null);
         }
         else
         {
@@ -730,7 +730,7 @@ public class ZhuanTelvarelLogic : ComponentBase
     public void FenJieBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
-        UIManager.ShowUI(444, null);
+        UIManager.ShowUI(UIInfo.ZhuanTelvarelBagUI, null);
     }
 
     //转精点击按钮

@@ -224,7 +224,7 @@ namespace Games.LogicObj
                 GameObject ReliveGo = UIManager.GetUIByUIInfo(145);
                 if (ReliveGo == null)
                 {
-                    UIManager.ShowUI(75, (bool bSuccess, object[] param) =>
+                    UIManager.ShowUI(UIInfo.Relive, (bool bSuccess, object[] param) =>
                     {
                         UIManager.CloseMainUI();
                     });
@@ -424,7 +424,7 @@ namespace Games.LogicObj
                 GameObject ReliveGo = UIManager.GetUIByUIInfo(145);
                 if (ReliveGo == null)
                 {
-                    UIManager.ShowUI(75);
+                    UIManager.ShowUI(UIInfo.Relive);
                     UIManager.CloseAllTipUI();
                 }
                 if (!GameManager.gameManager.FuncEventManager.IsContainsCurList(0))
@@ -639,7 +639,7 @@ namespace Games.LogicObj
                     }
                 case EItemUseLogicId.ChangeMenpai:
                     {
-                        UIManager.ShowUI(348,ChangeMenPaiUILogic.OnShowUI,new object[]{vItem.ItemGuid});
+                        UIManager.ShowUI(UIInfo.ChangeMenPaiUI,ChangeMenPaiUILogic.OnShowUI,new object[]{vItem.ItemGuid});
                         break;
                     }
                 case EItemUseLogicId.HpItem:
@@ -697,11 +697,11 @@ namespace Games.LogicObj
                         // three known types is used directly as a UI ID to open.
                         if (vItem.GetCommonItemTab.UseParam == (int)EOpenGiftType.EOGT_SHOP)
                         {
-                            UIManager.ShowUI(290,InitBuyGiftPanel, new object[] { vItem.ItemId});
+                            UIManager.ShowUI(UIInfo.BuyGiftPanel,InitBuyGiftPanel, new object[] { vItem.ItemId});
                         }
                         else if(vItem.GetCommonItemTab.UseParam == (int)EOpenGiftType.EOGT_SELECTION)
                         {
-                            UIManager.ShowUI(900, InitSelectGiftPanel, new object[] { vItem.ItemId});
+                            UIManager.ShowUI(UIInfo.SelectGiftsPanelNew, InitSelectGiftPanel, new object[] { vItem.ItemId});
                         }
                         else if(vItem.GetCommonItemTab.UseParam == (int)EOpenGiftType.EOGT_DROP)
                         {
@@ -745,7 +745,7 @@ namespace Games.LogicObj
                                 GameManager.gameManager.PlayerDataPool.PetData.SelMountIdx = petMounts[i].Id;
                             }
                         }
-                        UIManager.ShowUI(92, (bool bSync, object[] vParams) =>
+                        UIManager.ShowUI(UIInfo.PetUI, (bool bSync, object[] vParams) =>
                         {
 
                         });
@@ -802,7 +802,7 @@ namespace Games.LogicObj
                                 UIManager.ClearAllCacheUI();
                                 Singleton<FittingManager>.Instance.ShowFittingCamera(3f, false);
                                 StartCoroutineManager.inst.StartCoroutine(UseAvatarItem(vItem, nNum, bConfirmed));
-                                UIManager.ShowUI(336,SpecialFittingUILogic.OnShowUI, new object[] { 1100041,4f });
+                                UIManager.ShowUI(UIInfo.SpecialFittingUI,SpecialFittingUILogic.OnShowUI, new object[] { 1100041,4f });
                                 return;
                             }
                         }
@@ -812,7 +812,7 @@ namespace Games.LogicObj
                     }                
                 case EItemUseLogicId.RoseFlower:
                     {
-                        UIManager.ShowUI(399, (bool bSync, object[] vParam) =>
+                        UIManager.ShowUI(UIInfo.FlowerUI, (bool bSync, object[] vParam) =>
                         {
                             CEventManager.Instance.FireEvent<string, long, int>(EEventType.Event_FlowerUIOpen, null, 0, vItem.ItemId);
                         });
@@ -828,7 +828,7 @@ namespace Games.LogicObj
                     }
                 case EItemUseLogicId.OpenJewelRecharge:
                     {
-                        UIManager.ShowUI(519, (bool bSync, object[] vParam) =>
+                        UIManager.ShowUI(UIInfo.MarryUIRoot, (bool bSync, object[] vParam) =>
                         {
                             CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 1);
                         });

@@ -59,7 +59,7 @@ namespace Games.LogicObj
                     if (null == UIManager.GetUIByUIInfo(534))
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_CloseNpcPaoPaoUi);
-                        UIManager.ShowUI(534);//弹出奇遇活动界面，把活动界面“开启”按钮打开
+                        UIManager.ShowUI(UIInfo.ChickenLittleWaitRoom);//弹出奇遇活动界面，把活动界面“开启”按钮打开
                     }
                 }
             }
@@ -336,7 +336,7 @@ namespace Games.LogicObj
                 PlayEffect((int)EGT.GT_LEVELUP);
             }
 
-            UIManager.ShowUI(44, LevelUpLabelLogic.OnShowUI, false);
+            UIManager.ShowUI(UIInfo.LevelUpLabel, LevelUpLabelLogic.OnShowUI, false);
         }
 
         public bool RequestMoveTo(Vector3 targetPos, float stoprange = 0f, bool bIsIgnoreAutoSearch = false, bool isJoyStick = false, GameObject vTarget = null)
@@ -635,7 +635,7 @@ namespace Games.LogicObj
             // camera effect in OnLoadingEffectOk.
             if( !GameManager.gameManager.PlayerDataPool.FinishSpecMission )
             CameraLogic.Instance.m_bIsLock = true;
-            UIManager.ShowUI(145, OnLoadingEffectOk);
+            UIManager.ShowUI(UIInfo.LoadingEffect, OnLoadingEffectOk);
             StopEffect((int)EGT.GT_TELEPORT);
         }
         
@@ -923,7 +923,7 @@ namespace Games.LogicObj
             if (GameManager.gameManager.PlayerDataPool.FreeAndPersonBossFlag == 3 || 
                 GameManager.gameManager.PlayerDataPool.FreeAndPersonBossFlag == 4)
             {
-                UIManager.ShowUI(231, WorldBossUILogic.OnItemBtnClick, 
+                UIManager.ShowUI(UIInfo.WorldBossUI, WorldBossUILogic.OnItemBtnClick, 
                     GameManager.gameManager.PlayerDataPool.FreeAndPersonBossFlag);
                 
                 GameManager.gameManager.PlayerDataPool.FreeAndPersonBossFlag = -1;
@@ -936,7 +936,7 @@ namespace Games.LogicObj
                     if (!Utils.IsNewTiShen3())
                     {
                        
-                        UIManager.ShowUI(872);
+                        UIManager.ShowUI(UIInfo.RacingMapUINew);
                     }
                 }
             }
