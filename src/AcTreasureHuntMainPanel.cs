@@ -154,7 +154,7 @@ public class AcTreasureHuntMainPanel : PopUIControl
         RemoveAllTab();
         m_panelContainer.SetActive(false);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002, 1.0f);
-        UIManager.CloseUI(525);
+        UIManager.CloseUI(UIInfo.AcTreasureHuntMainPanel);
         // Clearing the selection indexes on close removes the guide red dot and stops stale
         // explosion targets.
         GameManager.gameManager.PlayerDataPool.AcTreasureHuntDataList.CurSelectedIndex = -1;     //关闭界面后指引红点消失。

@@ -617,6 +617,6 @@ public class ActivityDaZhiGouUILogic:ComponentBase
         // Setting -1 clears the remembered pack, so the next Awake does not reopen it
         // automatically.
         ActivityDaZhiGouData.CurOpenDaZhiGouBaseID = -1;
-        UIManager.CloseUI(820);
+        UIManager.CloseUI(UIInfo.ActivityDaZhiGouUI);
     }
 }

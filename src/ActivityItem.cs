@@ -2023,7 +2023,7 @@ public class ActivityItem : ComponentBase
                 }
                 break;
             case 1://npc寻路
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 AutoSearchPoint point = new AutoSearchPoint(m_Data.TargetNpcSceneID, m_Data.TargetNpcPosX, m_Data.TargetNpcPosZ, -1);
                 point.ChangeSenceType = 2;
                 // Scene 100 uses change-scene type 3 and every other scene uses 2.
@@ -2035,7 +2035,7 @@ public class ActivityItem : ComponentBase
                 break;
 
             case 5://打开某界面后关闭当前界面 向后台发协议开始主线关闭自身
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 MissionUnit pCurrentMission = GameManager.gameManager.MissionManager.GetRoundMission(m_Data.MissionID);
                 if (pCurrentMission == null)
                 { /* 接任务 */ GameManager.gameManager.MissionManager.Mission_Accept(-1, null, m_Data.MissionID, 1); }
@@ -2051,7 +2051,7 @@ public class ActivityItem : ComponentBase
                     break;
                 }
                 UIManager.ClearAllCacheUI();
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 MissionUnit pGuildMission = GameManager.gameManager.MissionManager.GetRoundMission(m_Data.MissionID);
                 if (pGuildMission == null)
                 { /* 接任务 */ GameManager.gameManager.MissionManager.Mission_Accept(-1, null, m_Data.MissionID, 1); }
@@ -2061,7 +2061,7 @@ public class ActivityItem : ComponentBase
                 }
                 break;
             case 2://接任务
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 if (m_Data.MissionID != -1)
                 {
                     if (GameManager.gameManager.MissionManager.GetRoundMission(m_Data.MissionID) != null)

@@ -1418,7 +1418,7 @@ public class BenYuanQiangHuaPanel : ComponentBase
     // GO TO STEP UP BTN CLICK: 跳转到本源突破页面
     public void OnGoToStepUpBtnClick()
     {
-        UIManager.CloseUI(371);
+        UIManager.CloseUI(UIInfo.BenYuanLevelUpUI);
         // The init event is fired from the show callback, after the step-up UI exists to receive
         // it.
         UIManager.ShowUI(UIInfo.BenYuanStepUpUI, (vSync, vParam) =>
@@ -1543,7 +1543,7 @@ public class BenYuanQiangHuaPanel : ComponentBase
     // CLOSE BTN CLICK: 关闭按钮点击事件
     public void OnCloseBtnClick()
     {
-        UIManager.CloseUI(371);
+        UIManager.CloseUI(UIInfo.BenYuanLevelUpUI);
     }
 
     #endregion

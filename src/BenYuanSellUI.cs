@@ -201,11 +201,11 @@ public class BenYuanSellUI : ComponentBase
         msg.SellList.AddRange(list);
         NetworkSystem.Instance.SendMessage(msg);
 
-        UIManager.CloseUI(448);
+        UIManager.CloseUI(UIInfo.BenYuanSellUI);
     }
 
     public void OnCloseBtnClick()
     {
-        UIManager.CloseUI(448);
+        UIManager.CloseUI(UIInfo.BenYuanSellUI);
     }
 }

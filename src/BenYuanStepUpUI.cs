@@ -482,7 +482,7 @@ public class BenYuanStepUpUI : ComponentBase
 
     public void OnCloseBtnClick()
     {
-        UIManager.CloseUI(373);
+        UIManager.CloseUI(UIInfo.BenYuanStepUpUI);
     }
 
     #endregion

@@ -142,7 +142,7 @@ public class BloodCultureLogic : PopUIControl
     /// </summary>
     public void OnClickClostBtn()
     {
-        UIManager.CloseUI(330);
+        UIManager.CloseUI(UIInfo.BloodCulture);
     }
 
     /// <summary>

@@ -101,7 +101,7 @@ public class BuyOfflineCompetitionCountUI : ComponentBase
     private void OnCancleBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1.0f);
-        UIManager.CloseUI(847);
+        UIManager.CloseUI(UIInfo.BuyOfflineCompetitionCountUI);
     }
     private void OnOKBtnClick()
     {

@@ -40,7 +40,7 @@ public class ChangeJobSkillTip : ComponentBase
 
     void CloseTip()
     {
-      UIManager.CloseUI(315);
+      UIManager.CloseUI(UIInfo.ChangeJobSkillTip);
     }
 
     /// <summary>

@@ -188,7 +188,7 @@ public class ChangeMenPaiUILogic : ComponentBase
 			Shark.NetworkSystem.Instance.SendMessage(cG_ChangeMenPai_Ask);
 			GameManager.gameManager.m_bChangeMeshData = false;
 		}
-		UIManager.CloseUI(348);
+		UIManager.CloseUI(UIInfo.ChangeMenPaiUI);
 	}
 
 	private bool isChangeSex(int nTargetSex)

@@ -1577,7 +1577,7 @@ internal class ChatTool
 		{
 			autoSearchPoint.InstId
 		});
-		UIManager.CloseUI(296, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.TipGotoWorldBoss, true, false, null, new object[0]);
 	}
 
 	/// <summary>

@@ -356,7 +356,7 @@ public class ChongJiGiftLogic : ComponentBase {
         NetWorkHelper.Instance.SendMessage(message);
         // The panel is closed right after the claim request is sent, and the result of the request
         // is not waited for.
-        UIManager.CloseUI(853);
+        UIManager.CloseUI(UIInfo.ChongJiGiftMainPanel);
     }
 
 

@@ -195,7 +195,7 @@ public class CoinSceneEnterUI : ComponentBase
                 }
                 else
                 {
-                    UIManager.CloseUI(580);
+                    UIManager.CloseUI(UIInfo.CoinScenEnterUI);
                     CG_RequestGoToCopyScene req = new CG_RequestGoToCopyScene();
                     req.CopySceneId = m_CopySceneData.Id;
                     NetworkSystem.Instance.SendMessage(req);
@@ -211,8 +211,8 @@ public class CoinSceneEnterUI : ComponentBase
         // Closes panels 77 and 580 after asking to quit the team; the entry request is not sent
         // from here.
         GameManager.gameManager.TeamManager.RequestQuitTeam(param);
-        UIManager.CloseUI(77);
-        UIManager.CloseUI(580);
+        UIManager.CloseUI(UIInfo.UIBag);
+        UIManager.CloseUI(UIInfo.CoinScenEnterUI);
 
     }
 
@@ -222,7 +222,7 @@ public class CoinSceneEnterUI : ComponentBase
         {
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateTeamInfo);
         });
-        UIManager.CloseUI(580);
+        UIManager.CloseUI(UIInfo.CoinScenEnterUI);
     }
 
     private bool bCanEnter = false;

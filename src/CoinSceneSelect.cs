@@ -307,6 +307,6 @@ public class CoinSceneSelect : ComponentBase
     {
         yield return new WaitForSeconds(3f);
         UIManager.CloseAllTipUI();
-        UIManager.CloseUI(581);
+        UIManager.CloseUI(UIInfo.CoinCopy_Select);
     }
 }

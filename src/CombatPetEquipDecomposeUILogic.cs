@@ -497,7 +497,7 @@ public class CombatPetEquipDecomposeUILogic : ComponentBase
     public void OnCloseBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.CloseUI(601);
+        UIManager.CloseUI(UIInfo.CombatPetEquipDecomposeUI);
 
     }
     /// <summary>

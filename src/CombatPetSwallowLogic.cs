@@ -1280,7 +1280,7 @@ public class CombatPetSwallowLogic : ComponentBase
         UIManager.SetLabel(m_SuccessStarValue2, LeftLabelText);
         UIManager.SetLabel(m_SuccessStarValue1, m_NextStarLabel.text);
         if (UIManager.GetUIByUIInfo(591)!= null)
-            UIManager.CloseUI(591);
+            UIManager.CloseUI(UIInfo.CombatPetSkillTips);
         SetWarPetUnit(m_RightSwallowUnit2.transform, tabLeft);
         SetWarPetUnit(m_LeftSwallowUnit1.transform, tabLeft);
         m_SwallowSuccessPanel.SetActive(true);

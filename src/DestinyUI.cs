@@ -737,7 +737,7 @@ public class DestinyUI : PopUIControl
             return;
         }
         // Close is ignored during an unlock so the scene is not destroyed mid-sequence.
-        UIManager.CloseUI(506, true, false, null);
+        UIManager.CloseUI(UIInfo.DestinyUI, true, false, null);
     }
 
 

@@ -74,7 +74,7 @@ public class FunctionSetLogic : ComponentBase
 
     private void OnCloseBtnClicked()
     {
-        UIManager.CloseUI(860);
+        UIManager.CloseUI(UIInfo.FunctionSetUI);
     }
     private void OnShowGameSetUI()
     {

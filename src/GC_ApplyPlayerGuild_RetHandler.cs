@@ -14,7 +14,7 @@ public class GC_ApplyPlayerGuild_RetHandler
 		// data is requested.
 		if (gc_ApplyPlayerGuild_Ret.Result == 64)
 		{
-			UIManager.CloseUI(98, false, false, null, Array.Empty<object>());
+			UIManager.CloseUI(UIInfo.GuildListPanel, false, false, null, Array.Empty<object>());
 			// A guild id of -1 means no guild, so the data fetch, tip and join report are skipped.
 			if (GameManager.gameManager.PlayerDataPool.GuildId != -1L)
 			{

@@ -14,7 +14,7 @@ public class GC_ChangePositionGuild_RetHandler
 		if (gc_ChangePositionGuild_Ret.Result == 0)
 		{
 			GameManager.gameManager.GuildManager.ChangeMemberPosition(gc_ChangePositionGuild_Ret.GuildPosition, gc_ChangePositionGuild_Ret.UpPlayerId, gc_ChangePositionGuild_Ret.DownPlayerId);
-			UIManager.CloseUI(105, true, false, null, Array.Empty<object>());
+			UIManager.CloseUI(UIInfo.GuildMemberPopTipUI, true, false, null, Array.Empty<object>());
 		}
 		// The demoted player id is sent so listeners can update that row.
 		CEventManager.Instance.FireEvent<int, int, long>(EEventType.Event_ChangeGuildPosition, gc_ChangePositionGuild_Ret.Result, gc_ChangePositionGuild_Ret.GuildPosition, gc_ChangePositionGuild_Ret.DownPlayerId, null);

@@ -14,7 +14,7 @@ public class GC_DeletePlayerGuild_RetHandler
 		if (gc_DeletePlayerGuild_Ret.Result == 0)
 		{
 			GameManager.gameManager.GuildManager.SetGuildMemberData(gc_DeletePlayerGuild_Ret.GuildData);
-			UIManager.CloseUI(105, true, false, null, Array.Empty<object>());
+			UIManager.CloseUI(UIInfo.GuildMemberPopTipUI, true, false, null, Array.Empty<object>());
 		}
 		CEventManager.Instance.FireEvent<int>(EEventType.Event_DelelteGuildMember, gc_DeletePlayerGuild_Ret.Result, null);
 	}

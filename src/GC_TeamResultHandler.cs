@@ -361,7 +361,7 @@ internal class GC_TeamResultHandler
 			// Any refusal resets auto-refuse and closes interface 220, whether or not the member
 			// is known.
 			teamManager.AutoRefuseGotoCopyScene = false;
-			UIManager.CloseUI(220, true, false, null, new object[0]);
+			UIManager.CloseUI(UIInfo.GoToCopySceneUI, true, false, null, new object[0]);
 			if (gC_TeamResult.ParamLongSpecified)
 			{
 				TeamMemberUnit memberByGuid = teamManager.GetMemberByGuid(gC_TeamResult.ParamLong);
@@ -413,7 +413,7 @@ internal class GC_TeamResultHandler
 			// Runs even when ParamString is missing, so the copy-scene dialog always closes on
 			// this result.
 			teamManager.AutoRefuseGotoCopyScene = false;
-			UIManager.CloseUI(220, true, false, null, new object[0]);
+			UIManager.CloseUI(UIInfo.GoToCopySceneUI, true, false, null, new object[0]);
 			break;
 		case 129:
 			break;

@@ -850,7 +850,7 @@ public class GetPathItem : ComponentBase
         UIManager.CloseUI((int)EUIType.BosshomeTuiJianUI);//Boss家园
         if (UIManager.GetUIByUIInfo(351))
         {
-            UIManager.CloseUI(351);//礼包购买界面
+            UIManager.CloseUI(UIInfo.TipChangeName);//礼包购买界面
         }
         if (UIManager.GetUIByUIInfo((int)EUIType.TopRightGetItemUi) != null)//红包抢夺界面
         {

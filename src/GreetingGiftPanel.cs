@@ -103,7 +103,7 @@ class GreetingGiftPanel : ComponentBase
             GameManager.gameManager.MissionManager.OnMissionPathSearch(ins, false, true);
             // The popup is closed after path search starts so the player can move toward the
             // dungeon.
-            UIManager.CloseUI(582, true, false, null);
+            UIManager.CloseUI(UIInfo.GreetingCardUIRoot, true, false, null);
         }
     }
     #endregion

@@ -230,6 +230,6 @@ public class GuShenAttrSource : ComponentBase
 
     private void CloseUI()
     {
-        UIManager.CloseUI(659);
+        UIManager.CloseUI(UIInfo.GuShenAttrSource);
     }
 }

@@ -354,7 +354,7 @@ public class GuShenDecomposeTip : ComponentBase
 
 	private void OnCloseBtnClick()
 	{
-		UIManager.CloseUI(660, true, false, null);
+		UIManager.CloseUI(UIInfo.GuShenDecomposeTip, true, false, null);
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
 	}
 

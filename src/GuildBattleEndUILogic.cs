@@ -155,7 +155,7 @@ class GuildBattleEndUILogic : ComponentBase
         server.OptRequest = 0;
         NetworkSystem.Instance.SendMessage(server);
 
-        UIManager.CloseUI(170);
+        UIManager.CloseUI(UIInfo.GuildBattleEndUI);
     }
 
 

@@ -96,7 +96,7 @@ internal class GuildHornUI : ComponentBase
                 StrDictionary.GetClientDictionaryString(3347, new object[0]),
                 4
             });
-            UIManager.CloseUI(384, true, false, null, new object[0]);
+            UIManager.CloseUI(UIInfo.GuildHornUI, true, false, null, new object[0]);
         }
         else
         {
@@ -117,7 +117,7 @@ internal class GuildHornUI : ComponentBase
 
     public void OnClickClose()
     {
-        UIManager.CloseUI(384, true, false, null, new object[0]);
+        UIManager.CloseUI(UIInfo.GuildHornUI, true, false, null, new object[0]);
     }
 
     private UICommonTitle m_title;

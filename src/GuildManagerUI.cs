@@ -379,7 +379,7 @@ public class GuildManagerUI : ComponentBase
 
 	public void OnClickCloseBtn()
 	{
-		UIManager.CloseUI(161, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.GuildManager, true, false, null, new object[0]);
 	}
 
 	/// <summary>

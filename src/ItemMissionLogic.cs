@@ -188,16 +188,16 @@ public class ItemMissionLogic : ComponentBase
 			// Hands in only the selected item's guid, then closes this UI and UI 208 if it is
 			// open.
 			GameManager.gameManager.MissionManager.Mission_Submit(m_MissionUnit.MissionId, null, itemGuid, false, 1);
-			UIManager.CloseUI(85, true, false, null);
+			UIManager.CloseUI(UIInfo.ItemMission, true, false, null);
 			if ((bool)UIManager.GetUIByUIInfo(208))
 			{
-				UIManager.CloseUI(208, true, false, null);
+				UIManager.CloseUI(UIInfo.TopUp, true, false, null);
 			}
 		}
 	}
 
 	private void OnCloseClick(GameObject o)
 	{
-		UIManager.CloseUI(85, true, false, null);
+		UIManager.CloseUI(UIInfo.ItemMission, true, false, null);
 	}
 }

@@ -133,9 +133,9 @@ public class JiLingMapTips : ComponentBase
         CEventManager.Instance.FireEvent(EEventType.Event_JiLingOnMapTipsClose);
         if (UIManager.GetUIByUIInfo(470) != null)
         {
-            UIManager.CloseUI(470, true);
+            UIManager.CloseUI(UIInfo.CommonItemTips, true);
         }
-        UIManager.CloseUI(622, true);
+        UIManager.CloseUI(UIInfo.JiLingMapTips, true);
     }
 
     private void OnTanSuoBtnClick()

@@ -452,6 +452,6 @@ public class JieYuanAttrSource : ComponentBase
 
     public void CloseUI()
     {
-        UIManager.CloseUI(420);
+        UIManager.CloseUI(UIInfo.JieYuanAttrSource);
     }
 }

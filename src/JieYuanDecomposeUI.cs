@@ -469,7 +469,7 @@ public class JieYuanDecomposeUI : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1);
 
-        UIManager.CloseUI(412);
+        UIManager.CloseUI(UIInfo.JieYuanDecomposeUI);
     }
 
     public void OnShowDecomposeMaskPanelBtnClick()

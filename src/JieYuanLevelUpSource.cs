@@ -182,7 +182,7 @@ public class JieYuanLevelUpSource : ComponentBase
     #endregion
     public void CloseUI()
     {
-        UIManager.CloseUI(421);
+        UIManager.CloseUI(UIInfo.JieYuanLevelUpSource);
     }
 
 }

@@ -355,6 +355,6 @@ class JieYuanTelvarelHuaItemTips : ComponentBase
     //关闭
     private void OnCloseBtnClick()
     {
-        UIManager.CloseUI(409);
+        UIManager.CloseUI(UIInfo.TipJieYuanTelvarelHua);
     }
 }

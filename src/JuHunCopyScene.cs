@@ -232,7 +232,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
         {
             CEventManager.Instance.FireEvent<Tab_CopySceneLimit, Tab_ActivityBase>(EEventType.Event_InitJuHunMopUpNeedUI, m_CopySceneData, m_Data);
         });
-        UIManager.CloseUI(314, true);
+        UIManager.CloseUI(UIInfo.CopyScenEnterUI, true);
     }
 
     public override void Btn3OnClick()
@@ -310,7 +310,7 @@ public class JuHunCopyScene : EnterModelPanelLogic
             }
         }
         // Reached after a request is sent with no team, and also when needBuy stays false.
-        UIManager.CloseUI(314, true);
+        UIManager.CloseUI(UIInfo.CopyScenEnterUI, true);
     }
 
     public override void BuyAddCountBtnOnClick()

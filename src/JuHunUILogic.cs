@@ -1231,7 +1231,7 @@ public class JuHunUILogic : ComponentBase
 		// The cast treats the returned UI as a Unity object, so a destroyed UI counts as absent.
 		if ((bool)UIManager.GetUIByUIInfo(470))
 		{
-			UIManager.CloseUI(470);
+			UIManager.CloseUI(UIInfo.CommonItemTips);
 		}
 	}
 

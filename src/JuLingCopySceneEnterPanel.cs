@@ -104,7 +104,7 @@ public class JuLingCopySceneEnterPanel : ComponentBase
 
     private void CloseBtnOnClick()
 	{
-        UIManager.CloseUI(367, true);
+        UIManager.CloseUI(UIInfo.JuLingEnter, true);
     }
 
     private void InitInspector()

@@ -238,7 +238,7 @@ public class LadderSmallResUILogic : ComponentBase
         if (m_TimtLimit == 0)
         {
             RemoveTimer(timerId);
-            UIManager.CloseUI(357);
+            UIManager.CloseUI(UIInfo.LadderSmallResUI);
         }
     }
 }

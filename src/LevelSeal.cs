@@ -209,7 +209,7 @@ public class LevelSeal : ComponentBase
 
     public void OnCloseBtnClick2()
     {
-        UIManager.CloseUI(422, true);
+        UIManager.CloseUI(UIInfo.LevelSeal, true);
         // Closes panel 422 and stops the countdown coroutine.
         RemoveCoroutine(UpdateTime(m_TimeText));
     }
@@ -217,7 +217,7 @@ public class LevelSeal : ComponentBase
     public void OnCloseBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
-        UIManager.CloseUI(422, true);
+        UIManager.CloseUI(UIInfo.LevelSeal, true);
         RemoveCoroutine(UpdateTime(m_TimeText));
     }
 
@@ -229,7 +229,7 @@ public class LevelSeal : ComponentBase
         // cleared, join behaves like close.
         if (m_Seal == true)
         {
-            UIManager.CloseUI(422, true);
+            UIManager.CloseUI(UIInfo.LevelSeal, true);
             // Activity row 1014 is fetched before the panel closes, and the callback captures it
             // for the entry panel.
             Tab_ActivityBase vActivityBase = DataInstance<Tab_ActivityBase>.Instance.GetDataById(1014);
@@ -242,7 +242,7 @@ public class LevelSeal : ComponentBase
             RemoveCoroutine(UpdateTime(m_TimeText));
         }
         else
-            UIManager.CloseUI(422, true);
+            UIManager.CloseUI(UIInfo.LevelSeal, true);
     }
 
 }

@@ -591,7 +591,7 @@ public class LimitActivityLogic : ComponentBase
                 }
                 break;
             case (int)ESearchType.Type_NPC:
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 AutoSearchPoint vInfo = new AutoSearchPoint(vActivityData.TargetNpcSceneID, vActivityData.TargetNpcPosX, vActivityData.TargetNpcPosZ);
                 vInfo.ChangeSenceType = 2;
                 // Scene 100 uses scene-change type 3 rather than 2. The NPC data ID is passed on
@@ -603,7 +603,7 @@ public class LimitActivityLogic : ComponentBase
                 GameManager.gameManager.AutoSearch.BuildPath(vInfo, true, true, 2f, OnSelectNPC, vActivityData.TargetNpcDataID);
                 break;
             case (int)ESearchType.Type_RiChang:
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 var vRoundMissionData = GameManager.gameManager.MissionManager.GetRoundMission(vActivityData.MissionID);
                 if (vRoundMissionData == null)
                 {
@@ -623,7 +623,7 @@ public class LimitActivityLogic : ComponentBase
                     return;
                 }
                 UIManager.ClearAllCacheUI();
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 var vMissionData = GameManager.gameManager.MissionManager.GetRoundMission(vActivityData.MissionID);
                 if (vMissionData == null)
                 {
@@ -635,7 +635,7 @@ public class LimitActivityLogic : ComponentBase
                 }
                 break;
             case (int)ESearchType.Type_WeiZhenTianXia:
-                UIManager.CloseUI(142);
+                UIManager.CloseUI(UIInfo.ActivityUI);
                 if (vActivityData.MissionID != -1)
                 {
                     // An existing round mission means it was already accepted, so a tip is shown

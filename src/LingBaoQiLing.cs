@@ -570,7 +570,7 @@ public class LingBaoQiLing : ComponentBase
     /// </summary>
     public  void OnCloseBtnClick()
     {
-        UIManager.CloseUI(380);
+        UIManager.CloseUI(UIInfo.LingBaoQiLing);
     }
 
     /// <summary>

@@ -813,6 +813,6 @@ public class LuckyRollPanelLogicNew : ComponentBase
     private void OnClickCloseBtn()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
-        UIManager.CloseUI(650, true, false, null);
+        UIManager.CloseUI(UIInfo.LuckyRollPanelNew, true, false, null);
     }
 }

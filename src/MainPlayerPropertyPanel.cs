@@ -597,7 +597,7 @@ public class MainPlayerPropertyPanel : ComponentBase
         CEventManager.Instance.FireEvent(EEventType.Event_ChangeShader);
         // Firing the shader event first hides the model texture and the combat effect before the
         // UI is closed.
-        UIManager.CloseUI(16);
+        UIManager.CloseUI(UIInfo.MainPlayerPropertyRoot);
         // User logic End
     }
     #region Button event

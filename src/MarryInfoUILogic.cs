@@ -536,7 +536,7 @@ public class MarryInfoUILogic : ComponentBase
         GameManager.gameManager.AutoSearch.BuildPath(point, true, true, 2.0f, OnSelectNPC, 1008037);
 
 
-        UIManager.CloseUI(519);
+        UIManager.CloseUI(UIInfo.MarryUIRoot);
     }
 
     private void OnSelectNPC(object[] vParams)

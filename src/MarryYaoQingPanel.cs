@@ -386,7 +386,7 @@ public class MarryYaoQingPanel : ComponentBase
 	public void OnClickClose()
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(21042, 1f);
-		UIManager.CloseUI(394, bPlayAni: true, bAddHistroy: false, null);
+		UIManager.CloseUI(UIInfo.MarryYaoQing, bPlayAni: true, bAddHistroy: false, null);
 	}
 
 	/// <summary>

@@ -323,7 +323,7 @@ public class MarryYuYuePanel : ComponentBase
 	public void OnClickClose()
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(21042, 1f);
-		UIManager.CloseUI(392, bPlayAni: true, bAddHistroy: false, null);
+		UIManager.CloseUI(UIInfo.MarryYuYue, bPlayAni: true, bAddHistroy: false, null);
 	}
 
 	public void OnClickHelp()

@@ -287,7 +287,7 @@ public class MergeActivityPanel : PopUIControl
         RemoveAllTab();
         m_panelContainer.SetActive(false);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002, 1f);
-        UIManager.CloseUI(407); 
+        UIManager.CloseUI(UIInfo.MergeUI); 
     }
 
     public void SwitchExpAddAct()

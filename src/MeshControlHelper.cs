@@ -821,7 +821,7 @@ public class MeshControlHelper : ComponentBase
         //再进行一些逻辑判断面貌是否更改，如果没有更改，那么就不下发请求
         if (ContrastKneadFaceMeshData(data.KneadFaceFinalData))
         {
-            UIManager.CloseUI(493, true);
+            UIManager.CloseUI(UIInfo.TipKneadfaceItem, true);
             MessageTipManager.ShowTips(8855);
             return;//数据相同直接返回
         }

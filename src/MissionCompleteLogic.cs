@@ -37,7 +37,7 @@ public class MissionCompleteLogic : ComponentBase
 
         yield return new WaitForSeconds(1f);
 
-        UIManager.CloseUI(71, false, false, null);
+        UIManager.CloseUI(UIInfo.MissionCompleteUI, false, false, null);
         // -1 marks a quest without a chapter; then only this screen closes.
         if (MissionBase.ChapterStringID != -1) 
         {

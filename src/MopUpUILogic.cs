@@ -552,7 +552,7 @@ public class MopUpUILogic : ComponentBase
     /// </summary>
     public void CloseBtnOnClick()
     {
-        UIManager.CloseUI(229);
+        UIManager.CloseUI(UIInfo.MopUpUI);
     }
 
 }

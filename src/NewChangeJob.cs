@@ -481,7 +481,7 @@ public class NewChangeJob : ComponentBase
         // The rank in progress is sent as the mission ID, whichever rank the arrows have selected.
         vContent.MissionId = m_MaxZhuanZhiID;
         NetworkSystem.Instance.SendMessage(vContent);
-        UIManager.CloseUI(243);
+        UIManager.CloseUI(UIInfo.ZhuanZhiUI);
     }
     /// <summary>
     /// 跳转BOSS按钮点击事件

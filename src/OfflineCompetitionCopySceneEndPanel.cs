@@ -192,7 +192,7 @@ public class OfflineCompetitionCopySceneEndPanel : ComponentBase
     public void CountDownEnd()
     {
         MaskOnClck();
-        UIManager.CloseUI(848);
+        UIManager.CloseUI(UIInfo.OfflineCompetitionCopySceneEndPanel);
       
     }
 

@@ -293,7 +293,7 @@ public class OppoPrivilegeUI : ComponentBase
 
 	public void CloseBtnOnClick()
 	{
-		UIManager.CloseUI(361, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.OppoPrivilegeUI, true, false, null, new object[0]);
 	}
 
 	public void LaunchGameCenterBtnOnClick()

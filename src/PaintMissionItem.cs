@@ -280,11 +280,11 @@ class PaintMissionItem : ComponentBase
             switch (nData.type)
             {
                 case (int)EGetPathType.Type_OpenUI:
-                    UIManager.CloseUI(331, true);
+                    UIManager.CloseUI(UIInfo.TipGotoOffLineCard, true);
                     // Panel 351 is closed only if it is currently loaded.
                     if (UIManager.GetUIByUIInfo(351) != null)
                     {
-                        UIManager.CloseUI(351, true);
+                        UIManager.CloseUI(UIInfo.TipChangeName, true);
                     }
                     OnOpenUI(nData);
                     UIManager.CloseAllTipUI();
@@ -309,7 +309,7 @@ class PaintMissionItem : ComponentBase
                     }
                     break;
                 case (int)EGetPathType.Type_Activity:
-                    UIManager.CloseUI(360, true);
+                    UIManager.CloseUI(UIInfo.TelvarelXiXianGouUI, true);
                     // If panel 142 is already open, the jump event is fired now. Otherwise it is
                     // fired from the show callback, once the panel exists to receive it.
                     if (UIManager.GetUIByUIInfo(142) != null)
@@ -405,9 +405,9 @@ class PaintMissionItem : ComponentBase
                 CEventManager.Instance.FireEvent(EEventType.Event_SetJumpIdForReturn);
             }
         }
-        UIManager.CloseUI(470, true);
-        UIManager.CloseUI(471, true);
-        UIManager.CloseUI(474, true);
+        UIManager.CloseUI(UIInfo.CommonItemTips, true);
+        UIManager.CloseUI(UIInfo.CommonEquipTips, true);
+        UIManager.CloseUI(UIInfo.OnlyGetPathTips, true);
     }
 
     /// <summary>
@@ -813,13 +813,13 @@ class PaintMissionItem : ComponentBase
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
 
-        UIManager.CloseUI(78, true);
-        UIManager.CloseUI(283, true);
-        UIManager.CloseUI(157, true);
-        UIManager.CloseUI(213, true);
-        UIManager.CloseUI(352, true);
-        UIManager.CloseUI(296, true);
-        UIManager.CloseUI(360, true);
+        UIManager.CloseUI(UIInfo.PopTipItem, true);
+        UIManager.CloseUI(UIInfo.TipRuneItem, true);
+        UIManager.CloseUI(UIInfo.TipGetPath, true);
+        UIManager.CloseUI(UIInfo.TipFuncPer, true);
+        UIManager.CloseUI(UIInfo.TipShenShouItem, true);
+        UIManager.CloseUI(UIInfo.TipGotoWorldBoss, true);
+        UIManager.CloseUI(UIInfo.TelvarelXiXianGouUI, true);
         if (UIManager.GetUIByUIInfo(314) != null)
         {
             GameObject obj = UIManager.GetUIByUIInfo(314) as GameObject;

@@ -114,7 +114,7 @@ public class PayTip : ComponentBase
 
 	private void OnCloseBtnClick()
 	{
-		UIManager.CloseUI(862, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.PayTip, true, false, null, new object[0]);
 		this.mRmbId = -1;
 	}
 
@@ -172,13 +172,13 @@ public class PayTip : ComponentBase
 		int num = (dataById.ShopId <= 0) ? (dataById.Price / 10) : 1;
 		int num2 = dataById.Price / 100;
 		int num3 = num2 - useMoneyTokey;
-		UIManager.CloseUI(862, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.PayTip, true, false, null, new object[0]);
 	}
 
 	public static void SdkBuy(GC_UseVoucher vMsg)
 	{
 		LogModule.DebugLog(string.Format("### GC_UseVoucher RmbId:{0} Amount:{1} Matched:{2}", vMsg.RmbId, vMsg.Amount, vMsg.Matched));
-		UIManager.CloseUI(862, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.PayTip, true, false, null, new object[0]);
 	}
 
 	public override void OnDestroy()

@@ -65,7 +65,7 @@ public class PetSelectEquipListPanel : ComponentBase
     public void CloseBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
-        UIManager.CloseUI(482, true);
+        UIManager.CloseUI(UIInfo.TipSelectListPanel, true);
     }
 
     /// <summary>

@@ -202,7 +202,7 @@ public class PlacardUI : ComponentBase
             return;
         }
 
-        UIManager.CloseUI(177);
+        UIManager.CloseUI(UIInfo.PlacardUI);
     }
 
     void ClosePlacard()
@@ -220,7 +220,7 @@ public class PlacardUI : ComponentBase
             inst.canDestory = false;
             inst.SetRootObjActive(false);
         }
-        UIManager.CloseUI(177); // close placard
+        UIManager.CloseUI(UIInfo.PlacardUI); // close placard
     }
 
     public void RequestPlacardListFile()

@@ -85,7 +85,7 @@ public class PuzzleLogic : ComponentBase {
     /// </summary>
     public void OnPuzzleClose() {
         RemoveCoroutine(ShowEndIEnumerator(-1));
-        UIManager.CloseUI(138);
+        UIManager.CloseUI(UIInfo.PuzzleRoot);
     }
 
     /// <summary>

@@ -413,7 +413,7 @@ public class PvPContestPanel : ComponentBase
 			if (!m_isNotifiedBtnShowFlag)
 			{
 				m_isNotifiedBtnShowFlag = true;
-				UIManager.CloseUI(135);
+				UIManager.CloseUI(UIInfo.PvPContestPanel);
 				GameManager.gameManager.PlayerDataPool.PvPContestData.IsShowPvpEntryBtn = false;
 				MessageTipManager.ShowTips(12019);
 			}
@@ -473,7 +473,7 @@ public class PvPContestPanel : ComponentBase
 
 	public void CloseBtnOnClick()
 	{
-		UIManager.CloseUI(135);
+		UIManager.CloseUI(UIInfo.PvPContestPanel);
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
 	}
 

@@ -506,11 +506,11 @@ public class PveCopyEndUI : ComponentBase
         {
             if (vSceneClass.Type != 0)
             {
-                UIManager.CloseUI(179, false, true);
+                UIManager.CloseUI(UIInfo.PveCopyEndUI, false, true);
             }
             else
             {
-                UIManager.CloseUI(179, false, false);
+                UIManager.CloseUI(UIInfo.PveCopyEndUI, false, false);
             }
         }
         
@@ -521,7 +521,7 @@ public class PveCopyEndUI : ComponentBase
     /// </summary>
     public void ClosePanelByLose()
     {
-        UIManager.CloseUI(179, false, false);
+        UIManager.CloseUI(UIInfo.PveCopyEndUI, false, false);
     }
     
     /// <summary>

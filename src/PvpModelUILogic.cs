@@ -80,7 +80,7 @@ public class PvpModelUILogic : ComponentBase
         }
 
         // The mode list is closed after the icon is refreshed.
-        UIManager.CloseUI(295);
+        UIManager.CloseUI(UIInfo.PkModeChange);
     }
 
     public void ChangePkModeBtn()
@@ -88,7 +88,7 @@ public class PvpModelUILogic : ComponentBase
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
         if (UIManager.GetUIByUIInfo(295))
         {
-            UIManager.CloseUI(295);
+            UIManager.CloseUI(UIInfo.PkModeChange);
         }
         else
         {

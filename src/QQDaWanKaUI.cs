@@ -351,7 +351,7 @@ public class QQDaWanKaUI : ComponentBase
     public void OnCloseClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
-        UIManager.CloseUI(903);
+        UIManager.CloseUI(UIInfo.QQDaWanKaUI);
     }
 
     public void OnHelpClick() //常见问题

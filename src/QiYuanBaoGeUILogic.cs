@@ -250,7 +250,7 @@ public class QiYuanBaoGeUILogic : ComponentBase
 
     void OnClickClose()
     {
-        UIManager.CloseUI(652);
+        UIManager.CloseUI(UIInfo.QiYuanBaoGe);
     }
 
     void OnClickRewardPreview()

@@ -96,7 +96,7 @@ public class SDirPurchaseLogic : ComponentBase
 
     private void CloseBtnOnClick()
     {
-        UIManager.CloseUI(854);
+        UIManager.CloseUI(UIInfo.NewIapGiftPanel);
     }
 
     private void InitInspector()

@@ -456,7 +456,7 @@ public class SealCSUI : ComponentBase
     private IEnumerator CloseEndUI()
     {
         yield return new WaitForSeconds(10f);
-        UIManager.CloseUI(241);
+        UIManager.CloseUI(UIInfo.ExpCSUI);
     }
 
     /// <summary>
@@ -513,13 +513,13 @@ public class SealCSUI : ComponentBase
 
     public void OnClickCloseBtn()// 点击关闭按钮
     {
-        UIManager.CloseUI(241);
+        UIManager.CloseUI(UIInfo.ExpCSUI);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
     }
 
     public void OnClickQuitBtn()// 点击退出按钮
     {
-        UIManager.CloseUI(241);
+        UIManager.CloseUI(UIInfo.ExpCSUI);
         Singleton<ObjManager>.Instance.MainPlayer.QuitCopyScene();
     }
 

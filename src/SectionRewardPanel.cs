@@ -105,7 +105,7 @@ public class SectionRewardPanel : ComponentBase
 
     public void GetBtnOnClick()
     {
-        UIManager.CloseUI(254);
+        UIManager.CloseUI(UIInfo.SectionRewardPanel);
         // Bit (section ID - 1) in MissionSectionReward marks a claimed section. The UI closes
         // before the check, so the tip or the request happens after it is gone.
         if (BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.MissionSectionData.MissionSectionReward,

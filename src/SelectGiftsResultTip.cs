@@ -169,6 +169,6 @@ public class SelectGiftsResultTip: ComponentBase
     {
         // 更新一次，选择了礼包的数量
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateSelectGiftNum);
-        UIManager.CloseUI(902);
+        UIManager.CloseUI(UIInfo.SelectGiftsResultTip);
     }
 }

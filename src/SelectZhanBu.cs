@@ -242,7 +242,7 @@ Shark.DataInstance<Shark.Tab_XingYunBlessing>.Instance
         // then closed.
         mXingYunData.IsPlaying = true;
         mXingYunData.HasZhanbu = true;
-        UIManager.CloseUI(609);
+        UIManager.CloseUI(UIInfo.ZhanBuXuanZe);
     }
 
     void OnAcceptBtn()
@@ -278,13 +278,13 @@ Shark.DataInstance<Shark.Tab_XingYunBlessing>.Instance
         var msgdata = new Shark.CG_XingYunAcceptGuideEvent_Ask();
         msgdata.GuideEventId = mXingYunData.ExtraEventData.ExtraEventId;
         Shark.NetworkSystem.Instance.SendMessage(msgdata);
-        UIManager.CloseUI(609);
+        UIManager.CloseUI(UIInfo.ZhanBuXuanZe);
       
     }
 
     void OnExitBtn()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
-        UIManager.CloseUI(609);
+        UIManager.CloseUI(UIInfo.ZhanBuXuanZe);
     }
 }

@@ -608,7 +608,7 @@ class SevenGiftPanel : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
         m_TexFakeObj.gameObject.SetActive(false);
-        UIManager.CloseUI(332);
+        UIManager.CloseUI(UIInfo.SevenGiftPanel);
     }
     #endregion
 }

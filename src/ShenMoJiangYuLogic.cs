@@ -396,7 +396,7 @@ public class ShenMoJiangYuLogic : ComponentBase
             msg.Type = 0;
             msg.BossId = CurSelectId;
             NetworkSystem.Instance.SendMessage(msg);
-            UIManager.CloseUI(628);
+            UIManager.CloseUI(UIInfo.ShenYuServerUI);
             //  传送场景
             RequestGotoWorldBoss(CurSelectId);
         }
@@ -512,8 +512,8 @@ public class ShenMoJiangYuLogic : ComponentBase
         }
 
         // Both UIs are closed after either request is sent, whether or not it succeeds.
-        UIManager.CloseUI(628, false);
-        UIManager.CloseUI(296);
+        UIManager.CloseUI(UIInfo.ShenYuServerUI, false);
+        UIManager.CloseUI(UIInfo.TipGotoWorldBoss);
     }
 
     //  初始化怪物列表

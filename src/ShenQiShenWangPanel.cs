@@ -262,7 +262,7 @@ public class ShenQiShenWangPanel : ComponentBase
         m_OppoTag.transform.Find("UnActive").gameObject.SetActive(false);
         // This closes the current window and opens another one in its place, instead of switching
         // a panel inside it.
-        UIManager.CloseUI(286, true);
+        UIManager.CloseUI(UIInfo.FuLi, true);
         UIManager.ShowUI(UIInfo.OppoPrivilegeUI);
     }
 

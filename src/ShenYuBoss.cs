@@ -313,7 +313,7 @@ public class ShenYuBoss : ComponentBase
         vReq.BossId = CurSelectId;
         NetworkSystem.Instance.SendMessage(vReq);
 
-		UIManager.CloseUI(628, true);
+		UIManager.CloseUI(UIInfo.ShenYuServerUI, true);
 
         RequestGotoWorldBoss(CurSelectId);
     }
@@ -377,8 +377,8 @@ public class ShenYuBoss : ComponentBase
             NetworkSystem.Instance.SendMessage(vReq);
         }
 
-		UIManager.CloseUI(628, false);
-		UIManager.CloseUI(296, true);
+		UIManager.CloseUI(UIInfo.ShenYuServerUI, false);
+		UIManager.CloseUI(UIInfo.TipGotoWorldBoss, true);
     }
 
     private void InitUnitList()

@@ -157,7 +157,7 @@ public class ShouHuChange : ComponentBase
 
     public void OnClickClose()
     {
-        UIManager.CloseUI(379);
+        UIManager.CloseUI(UIInfo.ShouHuChange);
     }
 
     public  void AddYing(bool isHave, CItem cItem)

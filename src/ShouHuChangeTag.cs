@@ -258,7 +258,7 @@ public class ShouHuChangeTag : ComponentBase
             {
                 CEventManager.Instance.FireEvent<bool>(EEventType.Event_SetRechargeTipsLabel, goldMoneyType == MONEYTYPE.RMB);
             });
-            UIManager.CloseUI(379);
+            UIManager.CloseUI(UIInfo.ShouHuChange);
             return;
         }
 

@@ -362,7 +362,7 @@ public class SoulPowerDecomposeUI : ComponentBase
 
     public void OnCloseBtnClick()
     {
-        UIManager.CloseUI(608);
+        UIManager.CloseUI(UIInfo.SoulPowerDecomposeUI);
     }
 
     #endregion

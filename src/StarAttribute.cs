@@ -221,7 +221,7 @@ public class StarAttribute : ComponentBase
 
     private void CloseUI(GameObject go)
     {
-        UIManager.CloseUI(263);
+        UIManager.CloseUI(UIInfo.StarAttribute);
     }
 
 }

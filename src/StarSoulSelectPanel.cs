@@ -48,7 +48,7 @@ internal class StarSoulSelectPanel : ComponentBase
 
 	private void OnCloseBtnClicked()
 	{
-		UIManager.CloseUI(856);
+		UIManager.CloseUI(UIInfo.StarSoulSelectPanel);
 	}
 
 	private void OnJBBtnClicked(UnityEngine.GameObject go)
@@ -86,7 +86,7 @@ internal class StarSoulSelectPanel : ComponentBase
 		// selection.
 		this.mCurHJId = -1;
 		this.mCurSZId = -1;
-		UIManager.CloseUI(856);
+		UIManager.CloseUI(UIInfo.StarSoulSelectPanel);
 	}
 
 	/// <summary>

@@ -26,7 +26,7 @@ internal class StarSoulUnlockPanel : ComponentBase
 
 	private void OnCloseBtnClicked()
 	{
-		UIManager.CloseUI(858);
+		UIManager.CloseUI(UIInfo.StarsoulUnlockPanel);
 	}
 
 	private void OnConfirmBtnClicked()
@@ -38,7 +38,7 @@ internal class StarSoulUnlockPanel : ComponentBase
 			CG_UnLockHunJiangShangZhen_Ask cG_UnLockHunJiangShangZhen_Ask = new CG_UnLockHunJiangShangZhen_Ask();
 			cG_UnLockHunJiangShangZhen_Ask.Index = this.mCurSelectHJSZId;
 			NetworkSystem.Instance.SendMessage(cG_UnLockHunJiangShangZhen_Ask);
-			UIManager.CloseUI(858);
+			UIManager.CloseUI(UIInfo.StarsoulUnlockPanel);
 		}
 	}
 

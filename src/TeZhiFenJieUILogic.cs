@@ -538,6 +538,6 @@ public class TeZhiFenJieUILogic : ComponentBase
 
     public void CloseBtnOnClick()
     {
-        UIManager.CloseUI(431);
+        UIManager.CloseUI(UIInfo.TeZhiFenJieUI);
     }
 }

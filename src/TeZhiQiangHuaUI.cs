@@ -261,7 +261,7 @@ public class TeZhiQiangHuaUI : ComponentBase
 
     public void CloseUIBtnOnClick()
     {
-        UIManager.CloseUI(430);
+        UIManager.CloseUI(UIInfo.TeZhiQiangHuaUI);
     }
 
 

@@ -353,7 +353,7 @@ public class TemporaryDonateTipPanel : ComponentBase
     #region CloseWindow
     public void OnClickCloseBtn()
     {
-        UIManager.CloseUI(165);
+        UIManager.CloseUI(UIInfo.TemporaryDonateTipPanel);
     }
     #endregion
 

@@ -369,7 +369,7 @@ public class TianDaoShengYuanPanel : ComponentBase
 
     public void OnClickClose()
     {
-        UIManager.CloseUI(374);
+        UIManager.CloseUI(UIInfo.TianDaoShengYuanPanel);
     }
 
     public void OnClickShaoDang()

@@ -45,7 +45,7 @@ public class TianDaoShengYuanRank : ComponentBase
 
     public void OnClickClose()
     {
-        UIManager.CloseUI(375);
+        UIManager.CloseUI(UIInfo.TianDaoShengYuanRank);
     }
 
     private void InitAttr()

@@ -226,7 +226,7 @@ public class TianJiBoxPanel : ComponentBase
 
     private void OnClickClose()
     {
-        UIManager.CloseUI(642);
+        UIManager.CloseUI(UIInfo.TianJiBox);
     }
 
     private void OnClickReset()

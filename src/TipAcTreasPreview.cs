@@ -81,7 +81,7 @@ internal class TipAcTreasPreview : ComponentBase {
     /********************************************************BTN*********************************************************/
     private void OnBtnPreviewClose() {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        UIManager.CloseUI(526);
+        UIManager.CloseUI(UIInfo.TipAcTreasPreview);
     }
    /********************************************************************************************************************/
    

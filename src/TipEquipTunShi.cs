@@ -1160,7 +1160,7 @@ public class TipEquipTunShi : ComponentBase
         }
         cmd.ItemGuid.AddRange(lstGuids);
         Shark.NetworkSystem.Instance.SendMessage(cmd);
-        UIManager.CloseUI(237);
+        UIManager.CloseUI(UIInfo.TipEquipTunShi);
     }
     /// <summary>
     /// NGUI worldCorners run bottom-left, top-left, top-right, bottom-right. So corners[1].y is the

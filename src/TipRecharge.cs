@@ -61,9 +61,9 @@ public class TipRecharge : ComponentBase
     {
         if (Utils.IsInOtherWorld(true))
             return;
-        UIManager.CloseUI(281, true, false, null);
+        UIManager.CloseUI(UIInfo.TipRecharge, true, false, null);
         if (UIManager.GetUIByUIInfo(360))
-            UIManager.CloseUI(360, true, false, null);
+            UIManager.CloseUI(UIInfo.TelvarelXiXianGouUI, true, false, null);
         GameManager.gameManager.SoundManager.PlaySoundEffect(0x55F3, 1f);
         if (UIManager.GetUIByUIInfo(881) == null)
             UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, delegate (bool bSync, object[] vParam) { UIManager.AddCacheUIInfo(0); }, new object[0x0]);
@@ -71,7 +71,7 @@ public class TipRecharge : ComponentBase
 
     public void OnGoToVIPBtnClick()
     {
-        UIManager.CloseUI(281, true, false, null);
+        UIManager.CloseUI(UIInfo.TipRecharge, true, false, null);
         // The target VIP level is read inside the ShowUI callback, after this pop-up has been
         // asked to close. The value comes from the label text set by InitVip.
         UIManager.ShowUI(UIInfo.NewVIPMainUI, delegate (bool bSync, object[] vParam) {
@@ -87,7 +87,7 @@ public class TipRecharge : ComponentBase
     public void OnCloseBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(0x55F3, 1f);
-        UIManager.CloseUI(281, true, false, null);
+        UIManager.CloseUI(UIInfo.TipRecharge, true, false, null);
     }
 
     private void InitRecharge()

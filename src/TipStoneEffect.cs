@@ -93,7 +93,7 @@ public class TipStoneEffect : ComponentBase
 
     public void CloseUIBtnOnClick()
     {
-        UIManager.CloseUI(210);
+        UIManager.CloseUI(UIInfo.TipStoneEffect);
     }
 
 

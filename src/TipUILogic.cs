@@ -568,7 +568,7 @@ public class TipUILogic : ComponentBase
 			m_UpGrid.Reposition();
 			if (num == 0)
 			{
-				UIManager.CloseUI(208);
+				UIManager.CloseUI(UIInfo.TopUp);
 				CEventManager.Instance.FireEvent(EEventType.Event_UpdateTopRightMenu);
 				return;
 			}
@@ -631,7 +631,7 @@ public class TipUILogic : ComponentBase
 		else
 		{
 			// An empty list closes the popup, as zero built rows does.
-			UIManager.CloseUI(208);
+			UIManager.CloseUI(UIInfo.TopUp);
 			CEventManager.Instance.FireEvent(EEventType.Event_UpdateTopRightMenu);
 		}
 		MyListPool<int>.Recycle(list);
@@ -644,7 +644,7 @@ public class TipUILogic : ComponentBase
 	private void OnLingGangSkill(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(497, 2);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.LingGangMainUI);
 	}
 
@@ -668,7 +668,7 @@ public class TipUILogic : ComponentBase
 	private void OnLingGangStep(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(497, 1);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.LingGangMainUI);
 		// 498 is shown after 497 so it opens on top of it.
 		UIManager.ShowUI(UIInfo.LingGangFenJieUI);
@@ -677,21 +677,21 @@ public class TipUILogic : ComponentBase
 	private void OnLingGangLevel(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(497, 0);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.LingGangMainUI);
 	}
 
 	private void OnCardFetter(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(45, 1);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.CardGamePanel);
 	}
 
 	private void OnCardActive(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(45, 0);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 		// The event fires from the show callback, after UI 45 is loaded, so the panel exists to
 		// receive it.
 		UIManager.ShowUI(UIInfo.CardGamePanel, delegate
@@ -703,7 +703,7 @@ public class TipUILogic : ComponentBase
 	private void OnJuHunEquiped(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(77, 4);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.UIBag, delegate
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_JuHunSelectFirstItem);
@@ -720,7 +720,7 @@ public class TipUILogic : ComponentBase
 		{
 			CEventManager.Instance.FireEvent(EEventType.Event_ShowShenPuJinHuaPanel);
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnShenPuShenPo(GameObject go)
@@ -732,7 +732,7 @@ public class TipUILogic : ComponentBase
 			int firstCanLevelUp = GameManager.gameManager.PlayerDataPool.PetSoulStoneData.GetFirstCanLevelUp(2);
 			CEventManager.Instance.FireEvent(EEventType.Event_ShowPetSoulPanel, firstCanLevelUp, 2);
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	/// <summary>
@@ -743,7 +743,7 @@ public class TipUILogic : ComponentBase
 	{
 		DestinyUI.jumpId = 0;
 		UIManager.ShowUI(UIInfo.DestinyUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyLvUp(GameObject go)
@@ -762,7 +762,7 @@ public class TipUILogic : ComponentBase
 				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 1);
 			}
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyCuiLian(GameObject go)
@@ -776,7 +776,7 @@ public class TipUILogic : ComponentBase
 				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 2);
 			}
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyCuiYuan(GameObject go)
@@ -790,14 +790,14 @@ public class TipUILogic : ComponentBase
 				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 3);
 			}
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyGalaxyTotal(GameObject go)
 	{
 		DestinyUI.jumpId = 3;
 		UIManager.ShowUI(UIInfo.DestinyUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyGalaxyLvUp(GameObject go)
@@ -811,7 +811,7 @@ public class TipUILogic : ComponentBase
 				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 1);
 			}
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyGalaxyCuiLian(GameObject go)
@@ -825,7 +825,7 @@ public class TipUILogic : ComponentBase
 				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 2);
 			}
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyGalaxyCuiYuan(GameObject go)
@@ -839,7 +839,7 @@ public class TipUILogic : ComponentBase
 				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 3);
 			}
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnDestinyBloodUp(GameObject go)
@@ -854,14 +854,14 @@ public class TipUILogic : ComponentBase
 			UIManager.AddCacheUIInfoToUI(506, num);
 		}
 		UIManager.ShowUI(UIInfo.DestinyUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetEquip(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 1);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetEquipStrengthen(GameObject go)
@@ -873,7 +873,7 @@ public class TipUILogic : ComponentBase
 		{
 			UIManager.ShowUI(UIInfo.CombatPetEquipStrengthenPanel);
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetEquipStarUpgrade(GameObject go)
@@ -886,33 +886,33 @@ public class TipUILogic : ComponentBase
 				CEventManager.Instance.FireEvent(EEventType.Event_OpenComatPetStarUpgradePanel);
 			});
 		});
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnSoulPower(GameObject go)
 	{
 		UIManager.ShowUI(UIInfo.SoulPowerPanel);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPet(GameObject go)
 	{
 		CombatPetLevelUpLogic.ShowUnLockWarPet = true;
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetLevelUp(GameObject go)
 	{
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetSkilllLevelUp(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 2);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	/// <summary>
@@ -922,21 +922,21 @@ public class TipUILogic : ComponentBase
 	{
 		UIManager.AddCacheUIInfoToUI(585, 5);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetTacticalLevelUp(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 5);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetTacticalUnLock(GameObject go)
 	{
 		UIManager.AddCacheUIInfoToUI(585, 5);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	/// <summary>
@@ -1179,7 +1179,7 @@ public class TipUILogic : ComponentBase
 		GameObject uIByUIInfo = UIManager.GetUIByUIInfo(82);
 		if ((bool)uIByUIInfo)
 		{
-			UIManager.CloseUI(82);
+			UIManager.CloseUI(UIInfo.MissionList);
 		}
 		// With no round mission of type 19, one is accepted. Otherwise pathing starts toward the
 		// existing one.
@@ -1355,6 +1355,6 @@ public class TipUILogic : ComponentBase
 	public void CloseBtnOnClick()
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-		UIManager.CloseUI(208);
+		UIManager.CloseUI(UIInfo.TopUp);
 	}
 }

@@ -231,7 +231,7 @@ public class TowerCountDownEnterPanel : ComponentBase
     /// </summary>
     private void ClosePanel()
     {
-        UIManager.CloseUI(129);
+        UIManager.CloseUI(UIInfo.TowerCountDownEnterPanel);
     }
 
     #region OrdinaryMethod

@@ -141,13 +141,13 @@ public class TraditionalPayTip : ComponentBase
 			// remaining quota. The pop-up is closed before the tip is shown.
 			if (this.m_resRealPayNum <= 0)
 			{
-				UIManager.CloseUI(864, true, false, null, new object[0]);
+				UIManager.CloseUI(UIInfo.PayTip2, true, false, null, new object[0]);
 				MessageTipManager.ShowTips(60007019, new object[0]);
 				return;
 			}
 			if (this.vRmb.IsCanVoucherLimitUse > this.m_resRealPayNum)
 			{
-				UIManager.CloseUI(864, true, false, null, new object[0]);
+				UIManager.CloseUI(UIInfo.PayTip2, true, false, null, new object[0]);
 				MessageTipManager.ShowTips(60007019, new object[0]);
 				return;
 			}
@@ -202,6 +202,6 @@ public class TraditionalPayTip : ComponentBase
 
 	private void CloseBtnOnClick()
 	{
-		UIManager.CloseUI(864, true, false, null, new object[0]);
+		UIManager.CloseUI(UIInfo.PayTip2, true, false, null, new object[0]);
 	}
 }

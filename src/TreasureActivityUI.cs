@@ -205,7 +205,7 @@ public class TreasureActivityUI : PopUIControl
     public void OnCloseBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002, 1f);
-        UIManager.CloseUI(649);
+        UIManager.CloseUI(UIInfo.TreasureActivityUI);
     }
     public void SwitchAllPeople()
     {

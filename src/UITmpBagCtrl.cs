@@ -230,7 +230,7 @@ public class UITmpBagCtrl : ComponentBase
     /// </summary>
     public void OnCloseTmpBtnClick()
     {
-        UIManager.CloseUI(81);
+        UIManager.CloseUI(UIInfo.UITmpBag);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1);
     }
 
@@ -305,13 +305,13 @@ public class UITmpBagCtrl : ComponentBase
         List<CItem> itemList = TmpBag.GetList();
         if (itemList == null)
         { 
-            UIManager.CloseUI(81);               
+            UIManager.CloseUI(UIInfo.UITmpBag);               
         }
         else
         {
             if (itemList.Count == 0)
             {
-                UIManager.CloseUI(81);
+                UIManager.CloseUI(UIInfo.UITmpBag);
                 //引导
                 CEventManager.Instance.FireEvent<int>(EEventType.Event_FindEventUnit, 1);
             }

@@ -484,7 +484,7 @@ public class WarPetDecomposeUI : ComponentBase
     public void OnCloseBtnClick()
     {
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateInfoAfterLingBaoDecompose);
-        UIManager.CloseUI(593);
+        UIManager.CloseUI(UIInfo.WarPetDecomposeUI);
     }
 
     /// <summary>

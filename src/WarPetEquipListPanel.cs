@@ -49,7 +49,7 @@ public class WarPetEquipListPanel : ComponentBase
     public void CloseBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1.0f);
-        UIManager.CloseUI(482);
+        UIManager.CloseUI(UIInfo.TipSelectListPanel);
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ public class WarPetEquipListPanel : ComponentBase
         if(tItemList.Count == 0)
         {
             MessageTipManager.ShowTips("#{30008128}");
-            UIManager.CloseUI(482);
+            UIManager.CloseUI(UIInfo.TipSelectListPanel);
         }
         tItemList.Clear();
     }
@@ -224,7 +224,7 @@ public class WarPetEquipListPanel : ComponentBase
             m_ItemInfo.SetSate(WarPetEquipInfo.EState.Item, m_currentTableItem.m_equipInfo, 1);
 
         }
-        UIManager.CloseUI(482);
+        UIManager.CloseUI(UIInfo.TipSelectListPanel);
     }
 
     void WarPetItemOnClick(GameObject vGo)

@@ -155,7 +155,7 @@ public class XiLianFuBenEnterUI : ComponentBase
             {
                 // Closes this panel before the request goes out, so a slow reply cannot be
                 // triggered twice from the same button.
-                UIManager.CloseUI(584);
+                UIManager.CloseUI(UIInfo.XiLianFubenEnterUI);
                 CG_RequestGoToCopyScene vRequestGoToCopyScene = new CG_RequestGoToCopyScene();
                 vRequestGoToCopyScene.CopySceneId = m_CopySCData.Id;
                 NetworkSystem.Instance.SendMessage(vRequestGoToCopyScene);
@@ -167,8 +167,8 @@ public class XiLianFuBenEnterUI : ComponentBase
     {
         // Only the quit request is sent here; the enter request is not sent from this callback.
         GameManager.gameManager.TeamManager.RequestQuitTeam(param);
-        UIManager.CloseUI(77);
-        UIManager.CloseUI(580);
+        UIManager.CloseUI(UIInfo.UIBag);
+        UIManager.CloseUI(UIInfo.CoinScenEnterUI);
     }
 
     public void JumpTeamUI(System.Object param)
@@ -177,7 +177,7 @@ public class XiLianFuBenEnterUI : ComponentBase
         {
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateTeamInfo);
         });
-        UIManager.CloseUI(580);
+        UIManager.CloseUI(UIInfo.CoinScenEnterUI);
     }
 
 }

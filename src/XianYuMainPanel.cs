@@ -1239,7 +1239,7 @@ public class XianYuMainPanel : PopUIControl
         }
         else
         {
-            UIManager.CloseUI(340);
+            UIManager.CloseUI(UIInfo.XianYuMainPanel);
         }
     }
 
@@ -1251,7 +1251,7 @@ public class XianYuMainPanel : PopUIControl
         var item = DataInstance<Tab_SYHYuanBaoInvestType>.Instance.GetDataById(dataId);
         if (item == null)
         {
-            UIManager.CloseUI(340);
+            UIManager.CloseUI(UIInfo.XianYuMainPanel);
             return false;
         }
         var lInfo = DataInstance<Tab_SYHYuanBaoInvest>.Instance.ListData;
@@ -1573,7 +1573,7 @@ public class XianYuMainPanel : PopUIControl
         m_panelContainer.SetActive(false);
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002);
 
-        UIManager.CloseUI(340);
+        UIManager.CloseUI(UIInfo.XianYuMainPanel);
     }
 
     /// <summary>

@@ -224,7 +224,7 @@ public class XingYuMopUpUILogic : ComponentBase
     void OnClickOkBtn()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22002, 1.0f);
-        UIManager.CloseUI(644);
+        UIManager.CloseUI(UIInfo.XingYuSceneSaoDangUI);
     }
 
     /// <summary>

@@ -176,6 +176,6 @@ public class XingYuSceneSelect : ComponentBase
         // stands.
         NetworkSystem.Instance.SendMessage(vExitCopySceneMsg);
 
-        UIManager.CloseUI(643);
+        UIManager.CloseUI(UIInfo.XingYuCopy_Select);
     }
 }

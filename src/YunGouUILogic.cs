@@ -520,7 +520,7 @@ public class YunGouUILogic : PopUIControl
 
     public void CloseUIBtnOnClick()
     {
-        UIManager.CloseUI(0x141, true, false, null, new object[0]);
+        UIManager.CloseUI(UIInfo.YunGouUI, true, false, null, new object[0]);
         GameManager.gameManager.SoundManager.PlaySoundEffect(0x55f2, 1f);
     }
 

@@ -354,7 +354,7 @@ public class ZhanJiaDecomposeUI : ComponentBase
     public void OnCloseBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1);
-        UIManager.CloseUI(588);
+        UIManager.CloseUI(UIInfo.ZhanJiaDecomposeUI);
     }
 
     public void OnShowDecomposeMaskPanelBtnClick()

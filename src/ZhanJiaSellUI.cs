@@ -460,7 +460,7 @@ public class ZhanJiaSellUI : ComponentBase
 	public void OnCloseBtnClick()
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-		UIManager.CloseUI(589);
+		UIManager.CloseUI(UIInfo.ZhanJiaSellUI);
 	}
 
 	public void OnShowDecomposeMaskPanelBtnClick()

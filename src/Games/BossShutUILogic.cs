@@ -205,7 +205,7 @@ namespace Games
 		private IEnumerator CloseBossTips()
 		{
 			yield return new WaitForSeconds(m_FixedTime);
-			UIManager.CloseUI(175);
+			UIManager.CloseUI(UIInfo.BossShutUI);
 		}
 	}
 }

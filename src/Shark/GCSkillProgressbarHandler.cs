@@ -84,11 +84,11 @@ namespace Shark
                     {
                         if(UIManager.GetUIByUIInfo(327) != null)
                         {
-                            UIManager.CloseUI(327);
+                            UIManager.CloseUI(UIInfo.SkillTips);
                         }
                         if(UIManager.GetUIByUIInfo(470) != null)
                         {
-                            UIManager.CloseUI(470);
+                            UIManager.CloseUI(UIInfo.CommonItemTips);
                         }
 
                     }

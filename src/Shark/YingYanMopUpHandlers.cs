@@ -108,7 +108,7 @@ namespace Shark
                 return;
             }
             //对应的逻辑处理
-            UIManager.CloseUI(222);
+            UIManager.CloseUI(UIInfo.YingYan);
             MessageTipManager.ShowTips(91014);
     	}
     }

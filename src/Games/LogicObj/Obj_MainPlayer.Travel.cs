@@ -51,7 +51,7 @@ namespace Games.LogicObj
                     CEventManager.Instance.FireEvent(EEventType.Event_ShowKuaFuActivityMainUI);
                     if (null != UIManager.GetUIByUIInfo(534))
                     {
-                        UIManager.CloseUI(534);
+                        UIManager.CloseUI(UIInfo.ChickenLittleWaitRoom);
                     }
                 }
                 else
@@ -646,13 +646,13 @@ namespace Games.LogicObj
             //取消自动寻路
             if (null != UIManager.GetUIByUIInfo(213))
             {
-                UIManager.CloseUI(213);
+                UIManager.CloseUI(UIInfo.TipFuncPer);
             }
             
             //取消瞬移
             if (null != UIManager.GetUIByUIInfo(335))
             {
-                UIManager.CloseUI(335);
+                UIManager.CloseUI(UIInfo.GetNewModelUI);
             }
             
             // Both branches end by firing Event_MainUIMaskFaceOut with OnMainUIMask, which leads
