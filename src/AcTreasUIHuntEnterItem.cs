@@ -219,7 +219,7 @@ class AcTreasUIHuntEnterItem : ComponentBase
     {
         if (!bSuccess) return;
 
-        GameObject go = UIManager.GetUIByUIInfo(526);
+        GameObject go = UIManager.GetUIByUIInfo(UIInfo.TipAcTreasPreview);
         if(go != null)
         {
             TipAcTreasPreview tRet = ComponentFactory.Inst.CheckAndCreateComponent<TipAcTreasPreview>(go);

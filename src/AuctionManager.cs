@@ -637,7 +637,7 @@ public class AuctionManager
         this.AuctionData.DealRecords = vList;
         // The record window is opened only when it is not already shown, and the list update event
         // fires only from its open callback.
-        if (UIManager.GetUIByUIInfo(124) == null)
+        if (UIManager.GetUIByUIInfo(UIInfo.DealRecordUI) == null)
         {
             UIManager.ShowUI(UIInfo.DealRecordUI, delegate (bool bSync, object[] vPavams)
             {

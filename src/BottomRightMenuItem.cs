@@ -768,7 +768,7 @@ public class BottomRightMenuItem : ComponentBase
     /// </summary>
     void OnShowHeChengPanel(bool bSucc, object[] param)
     {
-        GameObject obj = UIManager.GetUIByUIInfo(211);
+        GameObject obj = UIManager.GetUIByUIInfo(UIInfo.DiamondCompoundUI);
         if (obj != null)
         {
             DiamondCompoundPanel compoundPanel = CheckAndAddComp<DiamondCompoundPanel>(obj);

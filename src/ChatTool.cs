@@ -921,7 +921,7 @@ internal class ChatTool
 			{
 				return;
 			}
-			if (UIManager.GetUIByUIInfo(158) != null)
+			if (UIManager.GetUIByUIInfo(UIInfo.FriendUI) != null)
 			{
 				CEventManager.Instance.FireEvent<int>(EEventType.Event_OpenChatMissionPanelInFriendUI, num3, null);
 			}
@@ -1472,7 +1472,7 @@ internal class ChatTool
 
 	private static void OpenUIOnCall_PlayerDetail(bool bSync, object[] vParam)
 	{
-		GameObject uiByUIInfo = UIManager.GetUIByUIInfo(67);
+		GameObject uiByUIInfo = UIManager.GetUIByUIInfo(UIInfo.PlayerDetailUI);
 		if (uiByUIInfo == null)
 		{
 			return;

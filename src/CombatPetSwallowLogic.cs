@@ -1279,7 +1279,7 @@ public class CombatPetSwallowLogic : ComponentBase
         UIManager.SetLabel(m_SuccessStar2, m_NextStarLabel.text);
         UIManager.SetLabel(m_SuccessStarValue2, LeftLabelText);
         UIManager.SetLabel(m_SuccessStarValue1, m_NextStarLabel.text);
-        if (UIManager.GetUIByUIInfo(591)!= null)
+        if (UIManager.GetUIByUIInfo(UIInfo.CombatPetSkillTips)!= null)
             UIManager.CloseUI(UIInfo.CombatPetSkillTips);
         SetWarPetUnit(m_RightSwallowUnit2.transform, tabLeft);
         SetWarPetUnit(m_LeftSwallowUnit1.transform, tabLeft);

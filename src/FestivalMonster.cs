@@ -263,7 +263,7 @@ public class FestivalMonster : ComponentBase
 	public void OnClickEchange()
 	{
 		GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
-		if (UIManager.GetUIByUIInfo(32) == null)
+		if (UIManager.GetUIByUIInfo(UIInfo.UILoadingInfo) == null)
 		{
 			UIManager.ShowUI(UIInfo.MiniMapPanel, (bool bSync, object[] vParam) => CEventManager.Instance.FireEvent(EEventType.Event_OnOpenMiniMap, null), new object[0]);
 		}

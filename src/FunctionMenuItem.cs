@@ -918,7 +918,7 @@ public class FunctionMenuItem : ComponentBase
 	/// </summary>
 	private void OnShowHeChengPanel(bool bSucc, object[] param)
 	{
-		GameObject go = UIManager.GetUIByUIInfo(211);
+		GameObject go = UIManager.GetUIByUIInfo(UIInfo.DiamondCompoundUI);
 		if (go != null)
 		{
 			DiamondCompoundPanel panel = CheckAndAddComp<DiamondCompoundPanel>(go);

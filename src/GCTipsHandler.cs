@@ -12,7 +12,7 @@ public class GCTipsHandler
 		{
 			return;
 		}
-		if (gc_Tips.StrContent.StartsWith("#{3156}") && (UIManager.GetUIByUIInfo(652) != null || UIManager.GetUIByUIInfo(653) != null))
+		if (gc_Tips.StrContent.StartsWith("#{3156}") && (UIManager.GetUIByUIInfo(UIInfo.QiYuanBaoGe) != null || UIManager.GetUIByUIInfo(UIInfo.QiYuanResult) != null))
 		{
 			QiYuanBaoGeUILogic.m_isInAnim = false;
 		}
@@ -28,7 +28,7 @@ public class GCTipsHandler
 			// or the running scene is scene 52.
 			if (gc_Tips.StrContent.StartsWith("#{8503}"))
 			{
-				if (UIManager.GetUIByUIInfo(179) == null && UIManager.GetUIByUIInfo(241) == null && !GameManager.gameManager.PlayerDataPool.IsTopRightAutoExitOnShow)
+				if (UIManager.GetUIByUIInfo(UIInfo.PveCopyEndUI) == null && UIManager.GetUIByUIInfo(UIInfo.ExpCSUI) == null && !GameManager.gameManager.PlayerDataPool.IsTopRightAutoExitOnShow)
 				{
 					Shark.Tab_SceneClass dataById = Shark.DataInstance<Shark.Tab_SceneClass>.Instance.GetDataById(GameManager.gameManager.RunningScene);
 					if (dataById != null && dataById.SceneID != 52)

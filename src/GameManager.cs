@@ -753,7 +753,7 @@ public class GameManager
 
         // When UI 31 is already shown, the client is already at login. Only a pending account
         // switch from the user center is carried forward, as an SDK login.
-        if (UIManager.GetUIByUIInfo(31))
+        if (UIManager.GetUIByUIInfo(UIInfo.UILoginInfo))
         {
             // The connection-failure window that asked for it goes; the login UI stays alone.
             UIManager.CloseUI(UIInfo.ConnectOffLink);

@@ -752,7 +752,7 @@ public class GetPathItem : ComponentBase
                 DateTime cardCooperationNow = ServerTimeHelper.GetCurDateTime();
                 if (cardCooperationNow >= GameManager.gameManager.ServerCfg.CardJiBanActivityStartTime && cardCooperationNow < GameManager.gameManager.ServerCfg.CardJiBanActivityEndTime)
                 {
-                    if (UIManager.GetUIByUIInfo(516) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.CardRankUI) != null)
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_CardChangeTabToFanPai);
                     }
@@ -848,7 +848,7 @@ public class GetPathItem : ComponentBase
     {
         //关闭上层菜单界面
         UIManager.CloseUI((int)EUIType.BosshomeTuiJianUI);//Boss家园
-        if (UIManager.GetUIByUIInfo(351))
+        if (UIManager.GetUIByUIInfo(UIInfo.TipChangeName))
         {
             UIManager.CloseUI(UIInfo.TipChangeName);//礼包购买界面
         }
@@ -870,9 +870,9 @@ public class GetPathItem : ComponentBase
             GameObject GetArt = UIManager.GetUIByUIInfo((int)EUIType.ActivityCopySceneEnter2UI);
             GetArt.transform.localPosition = new Vector3(5000, 5000, 0);
         }
-        if (UIManager.GetUIByUIInfo(225) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipMopUp) != null)
         {
-            GameObject GetArt = UIManager.GetUIByUIInfo(225);
+            GameObject GetArt = UIManager.GetUIByUIInfo(UIInfo.TipMopUp);
             GetArt.transform.localPosition = new Vector3(5000, 5000, 0);
         }
         if (UIManager.GetUIByUIInfo((int)EUIType.BosshomeTuiJianUI) != null)

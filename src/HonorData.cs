@@ -432,7 +432,7 @@ public class HonorData
             //取消称号, 重置数据 2016/6/6【2016/7/5 最新需求，取消称号，继续留在界面】【2016/7/18 最新需求，取消称号，不留在界面】
             if (vMsg.Id == 0)
             {
-                GameObject ui = UIManager.GetUIByUIInfo(16);
+                GameObject ui = UIManager.GetUIByUIInfo(UIInfo.MainPlayerPropertyRoot);
                 if(null != ui)
                 {
                     if (GameDefine_Globe.MainProperUITabType.TitleTab == MainProperUICurTabIndex)
@@ -728,7 +728,7 @@ public class HonorData
         }
         CEventManager.Instance.FireEvent(EEventType.Event_CheckAchvPanelHints);
 
-        if (UIManager.GetUIByUIInfo(16) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.MainPlayerPropertyRoot) != null)
         {
             if (GameManager.gameManager != null)
             {

@@ -189,7 +189,7 @@ public class ItemMissionLogic : ComponentBase
 			// open.
 			GameManager.gameManager.MissionManager.Mission_Submit(m_MissionUnit.MissionId, null, itemGuid, false, 1);
 			UIManager.CloseUI(UIInfo.ItemMission, true, false, null);
-			if ((bool)UIManager.GetUIByUIInfo(208))
+			if ((bool)UIManager.GetUIByUIInfo(UIInfo.TopUp))
 			{
 				UIManager.CloseUI(UIInfo.TopUp, true, false, null);
 			}

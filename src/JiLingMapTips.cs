@@ -131,7 +131,7 @@ public class JiLingMapTips : ComponentBase
     {
         // UI 470 is only closed when it is open; 622 is always closed.
         CEventManager.Instance.FireEvent(EEventType.Event_JiLingOnMapTipsClose);
-        if (UIManager.GetUIByUIInfo(470) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.CommonItemTips) != null)
         {
             UIManager.CloseUI(UIInfo.CommonItemTips, true);
         }

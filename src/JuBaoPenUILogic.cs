@@ -233,7 +233,7 @@ public class JuBaoPenUILogic : ComponentBase
 
     private void OnClickRecharge()
     {
-        if (UIManager.GetUIByUIInfo(881) == null)
+        if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null)
         {
             UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (bool bSync, params object[] vParam) =>
              {

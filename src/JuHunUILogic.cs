@@ -1229,7 +1229,7 @@ public class JuHunUILogic : ComponentBase
 		tp2.ResetToBeginning();
 		tp3.ResetToBeginning();
 		// The cast treats the returned UI as a Unity object, so a destroyed UI counts as absent.
-		if ((bool)UIManager.GetUIByUIInfo(470))
+		if ((bool)UIManager.GetUIByUIInfo(UIInfo.CommonItemTips))
 		{
 			UIManager.CloseUI(UIInfo.CommonItemTips);
 		}

@@ -630,7 +630,7 @@ public class KuaFuActivityUILogic : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
         
-        if (UIManager.GetUIByUIInfo(532) == null)
+        if (UIManager.GetUIByUIInfo(UIInfo.ChickenLittleHowToPlayUI) == null)
         {
             UIManager.ShowUI(UIInfo.ChickenLittleHowToPlayUI);
         }

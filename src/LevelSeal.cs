@@ -236,7 +236,7 @@ public class LevelSeal : ComponentBase
             UIManager.ShowUI(UIInfo.SealCopyScene,
             (bSync, vParam) =>
             {
-                GameObject panel = UIManager.GetUIByUIInfo(424);
+                GameObject panel = UIManager.GetUIByUIInfo(UIInfo.SealCopyScene);
                 CheckAndAddComp<LevelSealCopySceneEnterPanelLogic>(panel, true).InitEnterPanel(vActivityBase);
             });
             RemoveCoroutine(UpdateTime(m_TimeText));

@@ -216,7 +216,7 @@ public class LevelSealCopySceneStageUILogic : ComponentBase
 		{
 			return;
 		}
-		if (UIManager.GetUIByUIInfo(129) != null)
+		if (UIManager.GetUIByUIInfo(UIInfo.TowerCountDownEnterPanel) != null)
 		{
 			ExpCSTeam.text = StrDictionary.GetClientDictionaryString(16541);
 			return;

@@ -240,7 +240,7 @@ public class MergeRecharge : ComponentBase
     public void OnRechargeBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003, 1f);
-        if (UIManager.GetUIByUIInfo(881) == null) {
+        if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null) {
             UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (bSync, vParam) => {
                 // Resets the cache to zero, so reopening this popup later falls back to the first
                 // open event.

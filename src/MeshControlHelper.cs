@@ -98,7 +98,7 @@ public class MeshControlHelper : ComponentBase
 
         // While UI 348 is open, the saved player face is not reapplied, so the state being edited
         // there is not overwritten on enable.
-        if (UIManager.GetUIByUIInfo(348))
+        if (UIManager.GetUIByUIInfo(UIInfo.ChangeMenPaiUI))
         {
             return;
         }

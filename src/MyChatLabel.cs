@@ -349,7 +349,7 @@ public class MyChatLabel : ComponentBase
 
             // While that UI is open, the flag passed depends on whether this is a right-side item.
             // IsRight also sets FriendTip as a side effect.
-            if (UIManager.GetUIByUIInfo(158) != null)
+            if (UIManager.GetUIByUIInfo(UIInfo.FriendUI) != null)
             {
                 if (IsRight())
                 {
@@ -1327,7 +1327,7 @@ public class MyChatLabel : ComponentBase
 
     private static void OpenUIOnCall_PlayerDetail(bool bSync, object[] vParam)
     {
-        GameObject UIObject = UIManager.GetUIByUIInfo(67);
+        GameObject UIObject = UIManager.GetUIByUIInfo(UIInfo.PlayerDetailUI);
         if (UIObject == null)
         {
             return;

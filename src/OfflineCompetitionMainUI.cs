@@ -327,7 +327,7 @@ public class OfflineCompetitionMainUI : ComponentBase
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
         // An already-open window 847 is not opened a second time.
-        if (UIManager.GetUIByUIInfo(847) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.BuyOfflineCompetitionCountUI) != null)
         {
             return;
         }
@@ -371,7 +371,7 @@ public class OfflineCompetitionMainUI : ComponentBase
     void OnTiaoZhanJiLuBtnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021);
-        if (UIManager.GetUIByUIInfo(849) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.OfflineCompetitionRecordPanel) != null)
         {
             return;
         }

@@ -282,7 +282,7 @@ class PaintMissionItem : ComponentBase
                 case (int)EGetPathType.Type_OpenUI:
                     UIManager.CloseUI(UIInfo.TipGotoOffLineCard, true);
                     // Panel 351 is closed only if it is currently loaded.
-                    if (UIManager.GetUIByUIInfo(351) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.TipChangeName) != null)
                     {
                         UIManager.CloseUI(UIInfo.TipChangeName, true);
                     }
@@ -312,7 +312,7 @@ class PaintMissionItem : ComponentBase
                     UIManager.CloseUI(UIInfo.TelvarelXiXianGouUI, true);
                     // If panel 142 is already open, the jump event is fired now. Otherwise it is
                     // fired from the show callback, once the panel exists to receive it.
-                    if (UIManager.GetUIByUIInfo(142) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.ActivityUI) != null)
                     {
                         // Activities that belong to FuLiDaTing jump to 56 instead of their own ID.
                         if (GameManager.gameManager.PlayerDataPool.FuLiDaTing.IsFuLiDaTingActivity(nData.ParamList[0]))
@@ -338,9 +338,9 @@ class PaintMissionItem : ComponentBase
                             }
                         });
                     }
-                    if (UIManager.GetUIByUIInfo(270) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.GuildBoss) != null)
                     {
-                        GameObject obj = UIManager.GetUIByUIInfo(270) as GameObject;
+                        GameObject obj = UIManager.GetUIByUIInfo(UIInfo.GuildBoss) as GameObject;
                         // Moving the panel to (5000, 5000) pushes it off screen without closing
                         // it, so it keeps its state for when the player returns. The same trick is
                         // used below.
@@ -367,9 +367,9 @@ class PaintMissionItem : ComponentBase
                         // has been shown.
                         GameManager.gameManager.PlayerDataPool.InlayData.CurrentItemId = nData.ParamList[0];
                     });
-                    if (UIManager.GetUIByUIInfo(427) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.PeiShiUI) != null)
                     {
-                        GameObject obj = UIManager.GetUIByUIInfo(427) as GameObject;
+                        GameObject obj = UIManager.GetUIByUIInfo(UIInfo.PeiShiUI) as GameObject;
                         obj.transform.localPosition = new Vector3(5000, 5000, 0);
                     }
                     break;
@@ -390,9 +390,9 @@ class PaintMissionItem : ComponentBase
                         });
                     });
 
-                    if (UIManager.GetUIByUIInfo(270) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.GuildBoss) != null)
                     {
-                        GameObject obj = UIManager.GetUIByUIInfo(270) as GameObject;
+                        GameObject obj = UIManager.GetUIByUIInfo(UIInfo.GuildBoss) as GameObject;
                         obj.transform.localPosition = new Vector3(5000, 5000, 0);
                     }
                     UIManager.CloseAllTipUI();
@@ -400,7 +400,7 @@ class PaintMissionItem : ComponentBase
             }
             // When panel 230 is open it is told to remember this jump, so the player can return to
             // it.
-            if (UIManager.GetUIByUIInfo(230) != null)
+            if (UIManager.GetUIByUIInfo(UIInfo.ArtifactUI) != null)
             {
                 CEventManager.Instance.FireEvent(EEventType.Event_SetJumpIdForReturn);
             }
@@ -543,7 +543,7 @@ class PaintMissionItem : ComponentBase
                 // ParamList[1] is -1. If it is already open, its tips and chapter popups are
                 // closed, the shop's return origin is recorded from the current tab, and the panel
                 // switches to tab 2.
-                if (UIManager.GetUIByUIInfo(45) == null)
+                if (UIManager.GetUIByUIInfo(UIInfo.CardGamePanel) == null)
                 {
                     UIManager.ShowUI(UIInfo.CardGamePanel, (bool bSync, object[] vParam) =>
                    { });
@@ -659,7 +659,7 @@ class PaintMissionItem : ComponentBase
                     }
                     else
                     {
-                        if (UIManager.GetUIByUIInfo(313) != null)
+                        if (UIManager.GetUIByUIInfo(UIInfo.KaiFuPaiHang) != null)
                         {
                             CEventManager.Instance.FireEvent(EEventType.Event_OpenKaiFuActivityZheKouShop);
                         }
@@ -698,7 +698,7 @@ class PaintMissionItem : ComponentBase
                 DateTime cur1 = ServerTimeHelper.GetCurDateTime();
                 if (cur1 >= GameManager.gameManager.ServerCfg.CardJiBanActivityStartTime && cur1 < GameManager.gameManager.ServerCfg.CardJiBanActivityEndTime)
                 {
-                    if (UIManager.GetUIByUIInfo(516) != null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.CardRankUI) != null)
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_CardChangeTabToFanPai);
                     }
@@ -779,7 +779,7 @@ class PaintMissionItem : ComponentBase
                 });
                 break;
             case 592:
-                if (UIManager.GetUIByUIInfo(592) != null)
+                if (UIManager.GetUIByUIInfo(UIInfo.ZhanJiaScene) != null)
                 {
                     UIManager.AddCacheUIInfo(m_Data.ParamList[1]);
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
@@ -807,9 +807,9 @@ class PaintMissionItem : ComponentBase
 
         // After the jump, these panels are either closed or moved off screen, so the target UI
         // ends up on top.
-        if (UIManager.GetUIByUIInfo(167) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipPkState) != null)
         {
-            GameObject obj = UIManager.GetUIByUIInfo(167) as GameObject;
+            GameObject obj = UIManager.GetUIByUIInfo(UIInfo.TipPkState) as GameObject;
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
 
@@ -820,32 +820,32 @@ class PaintMissionItem : ComponentBase
         UIManager.CloseUI(UIInfo.TipShenShouItem, true);
         UIManager.CloseUI(UIInfo.TipGotoWorldBoss, true);
         UIManager.CloseUI(UIInfo.TelvarelXiXianGouUI, true);
-        if (UIManager.GetUIByUIInfo(314) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.CopyScenEnterUI) != null)
         {
-            GameObject obj = UIManager.GetUIByUIInfo(314) as GameObject;
+            GameObject obj = UIManager.GetUIByUIInfo(UIInfo.CopyScenEnterUI) as GameObject;
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
 
-        if (UIManager.GetUIByUIInfo(225) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipMopUp) != null)
         {
 
-            GameObject obj = UIManager.GetUIByUIInfo(225) as GameObject;
+            GameObject obj = UIManager.GetUIByUIInfo(UIInfo.TipMopUp) as GameObject;
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
-        if (UIManager.GetUIByUIInfo(331) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipGotoOffLineCard) != null)
         {
-            GameObject obj = UIManager.GetUIByUIInfo(331) as GameObject;
+            GameObject obj = UIManager.GetUIByUIInfo(UIInfo.TipGotoOffLineCard) as GameObject;
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
-        if (UIManager.GetUIByUIInfo(326) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipJunSaoDang) != null)
         {
-            GameObject obj = UIManager.GetUIByUIInfo(326) as GameObject;
+            GameObject obj = UIManager.GetUIByUIInfo(UIInfo.TipJunSaoDang) as GameObject;
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
 
-        if (UIManager.GetUIByUIInfo(399) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.FlowerUI) != null)
         {
-            GameObject obj = UIManager.GetUIByUIInfo(399) as GameObject;
+            GameObject obj = UIManager.GetUIByUIInfo(UIInfo.FlowerUI) as GameObject;
             obj.transform.localPosition = new Vector3(5000, 5000, 0);
         }
     }

@@ -162,7 +162,7 @@ public class ProgressBarLogic : ComponentBase
         }
 
         // When UI 506 is open, the bar is made fully transparent.
-        if(UIManager.GetUIByUIInfo(506))
+        if(UIManager.GetUIByUIInfo(UIInfo.DestinyUI))
             CEventManager.Instance.FireEvent<float>(EEventType.Event_SetProgressBarAlpha, 0f);
     }
 

@@ -86,7 +86,7 @@ public class PvpModelUILogic : ComponentBase
     public void ChangePkModeBtn()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22003);
-        if (UIManager.GetUIByUIInfo(295))
+        if (UIManager.GetUIByUIInfo(UIInfo.PkModeChange))
         {
             UIManager.CloseUI(UIInfo.PkModeChange);
         }

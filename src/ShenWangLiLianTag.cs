@@ -175,7 +175,7 @@ internal class ShenWangLiLianTag : ComponentBase
                 {
                     // The window is opened only if it is not already open; the entry code is
                     // cached once it is shown, so it opens on that page.
-                    if (UIManager.GetUIByUIInfo(881) == null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null)
                     {
                         UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (b, o) =>
                         {
@@ -196,7 +196,7 @@ internal class ShenWangLiLianTag : ComponentBase
                 break;
             case 6:
                 {
-                    if (UIManager.GetUIByUIInfo(881) == null)
+                    if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null)
                     {
                         UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, (b, o) =>
                         {

@@ -222,48 +222,48 @@ public class ShopTabLogic : PopUIControl
         RemoveAllTab();
         // Screens that moved aside for the shop are put back at the origin on close. Each id is
         // checked so that only screens still open are touched.
-        if (UIManager.GetUIByUIInfo(167) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipPkState) != null)
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(167);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.TipPkState);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
         }
 
-        if (UIManager.GetUIByUIInfo(176) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.VitatlyUseUI) != null)
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(176);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.VitatlyUseUI);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
             CEventManager.Instance.FireEvent(EEventType.Event_UpdateVitatlyLeftList);
         }
 
-        if (UIManager.GetUIByUIInfo(314) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.CopyScenEnterUI) != null)
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(314);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.CopyScenEnterUI);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
         }
 
-        if (UIManager.GetUIByUIInfo(225) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipMopUp) != null)
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(225);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.TipMopUp);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
         }
 
         //神装强化界面跳转到商店界面，商店界面关闭时，判断是跳转则返回神装强化
-        if (UIManager.GetUIByUIInfo(331) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.TipGotoOffLineCard) != null)
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(331);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.TipGotoOffLineCard);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
         }
 
-        if (null != UIManager.GetUIByUIInfo(326))
+        if (null != UIManager.GetUIByUIInfo(UIInfo.TipJunSaoDang))
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(326);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.TipJunSaoDang);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
         }
 
         //神装界面
-        if (null != UIManager.GetUIByUIInfo(399))
+        if (null != UIManager.GetUIByUIInfo(UIInfo.FlowerUI))
         {
-            GameObject mUI = UIManager.GetUIByUIInfo(399);
+            GameObject mUI = UIManager.GetUIByUIInfo(UIInfo.FlowerUI);
             mUI.transform.localPosition = new Vector3(0f, 0f, 0f);
         }
 

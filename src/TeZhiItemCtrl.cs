@@ -307,7 +307,7 @@ public class TeZhiItemCtrl : ComponentBase
             {
                 UIManager.ShowUI(UIInfo.TipTeZhiEquipCompare, new UILoadTask.OnOpenUIDelegate((bSync, param) =>
                 {
-                    GameObject aObj = UIManager.GetUIByUIInfo(437);
+                    GameObject aObj = UIManager.GetUIByUIInfo(UIInfo.TipTeZhiEquipCompare);
                     if (aObj != null)
                     {
                         TipTeZhiEquipCompare tip = this.CheckAndAddComp<TipTeZhiEquipCompare>(aObj, true, null);

@@ -62,10 +62,10 @@ public class TipRecharge : ComponentBase
         if (Utils.IsInOtherWorld(true))
             return;
         UIManager.CloseUI(UIInfo.TipRecharge, true, false, null);
-        if (UIManager.GetUIByUIInfo(360))
+        if (UIManager.GetUIByUIInfo(UIInfo.TelvarelXiXianGouUI))
             UIManager.CloseUI(UIInfo.TelvarelXiXianGouUI, true, false, null);
         GameManager.gameManager.SoundManager.PlaySoundEffect(0x55F3, 1f);
-        if (UIManager.GetUIByUIInfo(881) == null)
+        if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null)
             UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, delegate (bool bSync, object[] vParam) { UIManager.AddCacheUIInfo(0); }, new object[0x0]);
     }
 

@@ -59,7 +59,7 @@ public class TipUILogic : ComponentBase
 		m_FirstRecharge.SetActive(false);
 		// When UI 82 is not open, the panel moves to the base sorting layer at depth 103 so it
 		// draws in that layer rather than its prefab default.
-		GameObject uIByUIInfo = UIManager.GetUIByUIInfo(82);
+		GameObject uIByUIInfo = UIManager.GetUIByUIInfo(UIInfo.MissionList);
 		if (!uIByUIInfo)
 		{
 			base.gameObject.GetComponent<UIPanel>().sortingLayerName = "TYPE_BASE";
@@ -1176,7 +1176,7 @@ public class TipUILogic : ComponentBase
 		CloseBtnOnClick();
 		// UI 82 is closed before starting the round mission path so it does not remain over the
 		// path search.
-		GameObject uIByUIInfo = UIManager.GetUIByUIInfo(82);
+		GameObject uIByUIInfo = UIManager.GetUIByUIInfo(UIInfo.MissionList);
 		if ((bool)uIByUIInfo)
 		{
 			UIManager.CloseUI(UIInfo.MissionList);

@@ -630,7 +630,7 @@ public class UIMoneyOpt : ComponentBase
         {
             return;
         }
-        if (UIManager.GetUIByUIInfo(881) == null)
+        if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null)
         {
             UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, ((bool bSync, object[] vParam) =>
             {
@@ -648,7 +648,7 @@ public class UIMoneyOpt : ComponentBase
         {
             return;
         }
-        if (UIManager.GetUIByUIInfo(881) == null)
+        if (UIManager.GetUIByUIInfo(UIInfo.RMBRechargeMainPanel) == null)
         {
             UIManager.ShowUI(UIInfo.RMBRechargeMainPanel, ((bool bSync, object[] vParam) =>
             {

@@ -82,11 +82,11 @@ namespace Shark
                     // Progress 4800 and 4801 close UIs 327 and 470 when they are open.
                     if(progressData.ID == 4800 || progressData.ID == 4801)
                     {
-                        if(UIManager.GetUIByUIInfo(327) != null)
+                        if(UIManager.GetUIByUIInfo(UIInfo.SkillTips) != null)
                         {
                             UIManager.CloseUI(UIInfo.SkillTips);
                         }
-                        if(UIManager.GetUIByUIInfo(470) != null)
+                        if(UIManager.GetUIByUIInfo(UIInfo.CommonItemTips) != null)
                         {
                             UIManager.CloseUI(UIInfo.CommonItemTips);
                         }

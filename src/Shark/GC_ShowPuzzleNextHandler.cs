@@ -18,7 +18,7 @@ namespace Shark
             if (null == message)
                 return;
 
-            if (null != UIManager.GetUIByUIInfo(138))
+            if (null != UIManager.GetUIByUIInfo(UIInfo.PuzzleRoot))
                 return;
 
             UIManager.ShowUI(UIInfo.PuzzleRoot, OnPuzzleLoad, new object[] { message.MissionRoundConfigId } );

@@ -221,7 +221,7 @@ namespace Games.LogicObj
             // screen 145 is already shown, and the function event 0 is queued only once.
             if (CheckOpenReliveUI())
             {
-                GameObject ReliveGo = UIManager.GetUIByUIInfo(145);
+                GameObject ReliveGo = UIManager.GetUIByUIInfo(UIInfo.LoadingEffect);
                 if (ReliveGo == null)
                 {
                     UIManager.ShowUI(UIInfo.Relive, (bool bSuccess, object[] param) =>
@@ -399,7 +399,7 @@ namespace Games.LogicObj
         {
             if (GameManager.gameManager.PlayerDataPool.CurSceneClassId == Convert.ToInt32(GameSceneEnum.GameScene_GuildBattle))
             {
-                if (GameManager.gameManager.GuildManager.GuildBattle.IsGuildBattleBegin == false || UIManager.GetUIByUIInfo(170) != null)
+                if (GameManager.gameManager.GuildManager.GuildBattle.IsGuildBattleBegin == false || UIManager.GetUIByUIInfo(UIInfo.GuildBattleEndUI) != null)
                 {
                     return false;
                 }
@@ -421,7 +421,7 @@ namespace Games.LogicObj
             yield return new WaitForSeconds(1f);
             if (IsDie())
             {
-                GameObject ReliveGo = UIManager.GetUIByUIInfo(145);
+                GameObject ReliveGo = UIManager.GetUIByUIInfo(UIInfo.LoadingEffect);
                 if (ReliveGo == null)
                 {
                     UIManager.ShowUI(UIInfo.Relive);

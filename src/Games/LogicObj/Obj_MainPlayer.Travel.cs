@@ -49,14 +49,14 @@ namespace Games.LogicObj
                 if (GameManager.gameManager.PlayerDataPool.IsChickenLittleGaming)
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_ShowKuaFuActivityMainUI);
-                    if (null != UIManager.GetUIByUIInfo(534))
+                    if (null != UIManager.GetUIByUIInfo(UIInfo.ChickenLittleWaitRoom))
                     {
                         UIManager.CloseUI(UIInfo.ChickenLittleWaitRoom);
                     }
                 }
                 else
                 {
-                    if (null == UIManager.GetUIByUIInfo(534))
+                    if (null == UIManager.GetUIByUIInfo(UIInfo.ChickenLittleWaitRoom))
                     {
                         CEventManager.Instance.FireEvent(EEventType.Event_CloseNpcPaoPaoUi);
                         UIManager.ShowUI(UIInfo.ChickenLittleWaitRoom);//弹出奇遇活动界面，把活动界面“开启”按钮打开
@@ -100,7 +100,7 @@ namespace Games.LogicObj
         {
             // This must be read before ShowAllUI runs, because ShowAllUI may create panel 28 and
             // the check would then always be true.
-            bool bShowed = UIManager.GetUIByUIInfo(28) != null;
+            bool bShowed = UIManager.GetUIByUIInfo(UIInfo.MainUI) != null;
             ShowAllUI();
             GameManager.gameManager.GameSettingManager.GroupPointRoot = gameObject;
 
@@ -644,13 +644,13 @@ namespace Games.LogicObj
             UIManager.Instance().CloseAllPopUI();
             
             //取消自动寻路
-            if (null != UIManager.GetUIByUIInfo(213))
+            if (null != UIManager.GetUIByUIInfo(UIInfo.TipFuncPer))
             {
                 UIManager.CloseUI(UIInfo.TipFuncPer);
             }
             
             //取消瞬移
-            if (null != UIManager.GetUIByUIInfo(335))
+            if (null != UIManager.GetUIByUIInfo(UIInfo.GetNewModelUI))
             {
                 UIManager.CloseUI(UIInfo.GetNewModelUI);
             }
