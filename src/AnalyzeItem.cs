@@ -280,7 +280,7 @@ public class AnalyzeItem : ComponentBase
             {
                 // The target is cached after the screen opens so it can pick its entry.
                 if(targetId > 0)
-                    UIManager.AddCacheUIInfoToUI(506, targetId);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, targetId);
             });
         }
         else

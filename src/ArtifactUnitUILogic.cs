@@ -830,7 +830,7 @@ public class ArtifactUnitUILogic : ComponentBase
 
     public void OnGotoVIPBtnClick()
     {
-        UIManager.AddCacheUIInfoToUI(877, 1);
+        UIManager.AddCacheUIInfoToUI(UIInfo.NewVIPMainUI, 1);
         UIManager.ShowUI(UIInfo.NewVIPMainUI);
     }
 
@@ -1085,7 +1085,7 @@ public class ArtifactUnitUILogic : ComponentBase
                 // The cached child index is built as the first type id * 10 + 1. For example, type
                 // 3 opens child 31 of UI 286.
                 int childIndex = findType.TypeIdList[0] * 10 + 1;
-                UIManager.AddCacheUIInfoToUI(286, childIndex);
+                UIManager.AddCacheUIInfoToUI(UIInfo.FuLi, childIndex);
                 UIManager.ShowUI(UIInfo.FuLi);
                 return;
             }
@@ -1130,7 +1130,7 @@ public class ArtifactUnitUILogic : ComponentBase
     private void SwitchBaGuaLuShenQiRenZhu(GameObject go)
     {
         int childIndex = 5011; //神器认主 - 蜂尾 - 蜂尾介绍
-        UIManager.AddCacheUIInfoToUI(286, childIndex);
+        UIManager.AddCacheUIInfoToUI(UIInfo.FuLi, childIndex);
         UIManager.ShowUI(UIInfo.FuLi);
     }
 
@@ -2485,7 +2485,7 @@ public class ArtifactUnitUILogic : ComponentBase
 
     private void OnClickPrivilege()
     {
-        UIManager.AddCacheUIInfoToUI(824, 3);
+        UIManager.AddCacheUIInfoToUI(UIInfo.PrivilegeUI, 3);
         UIManager.ShowUI(UIInfo.PrivilegeUI);
     }
 

@@ -563,7 +563,7 @@ public class BottomRightMenuItem : ComponentBase
                     break;
                 case 14://图鉴
                     // Caches tab 1 for UI info 77 before showing, so the window opens on that tab.
-                    UIManager.AddCacheUIInfoToUI(77, 1);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, 1);
                     UIManager.ShowUI(((int)EClientUIID.DiamondWieldUI), null);
                     break;
                 case 15://装扮
@@ -726,7 +726,7 @@ public class BottomRightMenuItem : ComponentBase
             
         // The tab is both cached for UI info 77 before opening and sent again by event once the
         // window reports it is shown.
-        UIManager.AddCacheUIInfoToUI(77, tab);
+        UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, tab);
         UIManager.ShowUI(((int)EClientUIID.DiamondWieldUI), (bSucc, vparams) => {
             CEventManager.Instance.FireEvent(EEventType.Event_OnDiamondTabSelect, tab);
         });

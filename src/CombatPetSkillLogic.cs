@@ -172,7 +172,7 @@ public class CombatPetSkillLogic : ComponentBase
         Init(true);
         UpdateSkillPanel();
 
-        UIManager.AddCacheUIInfoToUI(585, 2);
+        UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 2);
     }
 
     public override void OnDisable()
@@ -2001,7 +2001,7 @@ public class CombatPetSkillLogic : ComponentBase
     private void TianFuGetBtnClick()
     {
         // Caches the return target before opening the other UI.
-        UIManager.AddCacheUIInfoToUI(585, 2);
+        UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 2);
         UIManager.ShowUI(UIInfo.CombatPetEnterPanel);
     }
 }

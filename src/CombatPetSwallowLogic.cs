@@ -141,7 +141,7 @@ public class CombatPetSwallowLogic : ComponentBase
         Init(true);
         OnPanelOnEnable();
         // Records this screen in the UI cache so that returning to it restores it.
-        UIManager.AddCacheUIInfoToUI(585, 4);
+        UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 4);
     }
 
     public override void OnDisable()

@@ -138,7 +138,7 @@ public partial class CombatPetTacticalLogic : ComponentBase
         UpdateRightAttrPanel();
         CEventManager.Instance.RegisterEvent<bool>(EEventType.Event_UpdateTacticalLeftPanel, UpdateLeftPanel);
         CEventManager.Instance.RegisterEvent<bool>(EEventType.Event_UpdateTacticalRightPanel, UpdateRightAttrPanel);
-        UIManager.AddCacheUIInfoToUI(585, 5);
+        UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 5);
     }
 
     public override void OnDisable()

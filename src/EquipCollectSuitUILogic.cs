@@ -632,7 +632,7 @@ public class EquipCollectSuitUILogic : ComponentBase
     void GetBtnOnClick()
     {
         // Opens UI 142 and then fires the event to switch it to tab 4.
-        UIManager.AddCacheUIInfoToUI(142, 4);
+        UIManager.AddCacheUIInfoToUI(UIInfo.ActivityUI, 4);
         UIManager.ShowUI(UIInfo.ActivityUI, (bSucc, param) =>
         {
             CEventManager.Instance.FireEvent(EEventType.Event_ExShopOpenTab, 4);

@@ -704,7 +704,7 @@ public class FunctionMenuItem : ComponentBase
 				}
 				case 14:
 				{
-					UIManager.AddCacheUIInfoToUI(77, 1);
+					UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, 1);
 					UIManager.ShowUI(UIInfo.UIBag);
 					break;
 				}

@@ -121,7 +121,7 @@ public class MondayLuckDrawNoticeItem : ComponentBase
                 nPlayerGuid = long.Parse(strInfos[1]);
                 if (Singleton<ObjManager>.Instance.MainPlayer.GUID == nPlayerGuid)
                 {
-                    UIManager.AddCacheUIInfoToUI(861, 0);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.PlayerAttrUI, 0);
                     UIManager.ShowUI(UIInfo.PlayerAttrUI, null);
                 }
                 else

@@ -306,7 +306,7 @@ public class MyTeamUILogic : ComponentBase
             return;
         }
         this.ClearAllMask();
-        UIManager.AddCacheUIInfoToUI(49, 4);
+        UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, 4);
         UIManager.ShowUI(UIInfo.TattooPanel);
     }
     // 自动匹配目标

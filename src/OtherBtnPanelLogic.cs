@@ -105,7 +105,7 @@ public class OtherBtnPanelLogic : ComponentBase
             }
             else
             {
-                UIManager.AddCacheUIInfoToUI(142, 4);
+                UIManager.AddCacheUIInfoToUI(UIInfo.ActivityUI, 4);
                 UIManager.ShowUI(UIInfo.ActivityUI, delegate(bool bSynv, object[] vParam)
                 {
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);

@@ -482,7 +482,7 @@ class PaintMissionItem : ComponentBase
                 }
                 else if (m_Data.ParamList[1] == 4)
                 {
-                    UIManager.AddCacheUIInfoToUI(77, 4);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, 4);
                     UIManager.ShowUI(UIInfo.UIBag, (bool bSuccess, object[] objs) =>
                     {
                         CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 4);
@@ -497,7 +497,7 @@ class PaintMissionItem : ComponentBase
                 {
                     UIManager.ShowUI(UIInfo.VIPMainPanel, (bSync, vParam) =>
                     {
-                        UIManager.AddCacheUIInfoToUI(309, m_Data.ParamList[1]);
+                        UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, m_Data.ParamList[1]);
                         CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
                     });
                 }
@@ -512,7 +512,7 @@ class PaintMissionItem : ComponentBase
                     }
                     UIManager.ShowUI(UIInfo.VIPMainPanel, (bSync, vParam) =>
                     {
-                        UIManager.AddCacheUIInfoToUI(309, m_Data.ParamList[1]);
+                        UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, m_Data.ParamList[1]);
                         CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
                     });
                 }
@@ -534,7 +534,7 @@ class PaintMissionItem : ComponentBase
             case 256:
                 UIManager.ShowUI(UIInfo.RuneUI, (bool bSync, object[] vParam) =>
                 {
-                    UIManager.AddCacheUIInfoToUI(256, m_Data.ParamList[1]);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.RuneUI, m_Data.ParamList[1]);
                     CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);
                 });
                 break;
@@ -577,7 +577,7 @@ class PaintMissionItem : ComponentBase
                 break;
 
             case 49:
-                UIManager.AddCacheUIInfoToUI(49, m_Data.ParamList[1]);
+                UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, m_Data.ParamList[1]);
                 UIManager.ShowUI(UIInfo.TattooPanel, null);
                 break;
             case 230:
@@ -604,7 +604,7 @@ class PaintMissionItem : ComponentBase
                 });
                 break;
             case 17:
-                UIManager.AddCacheUIInfoToUI(17, m_Data.ParamList[1]);
+                UIManager.AddCacheUIInfoToUI(UIInfo.SkillLevelUpRoot, m_Data.ParamList[1]);
                 UIManager.ShowUI(UIInfo.SkillLevelUpRoot, (bool bSync, object[] vParam) =>
                    CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel));
                 break;
@@ -615,7 +615,7 @@ class PaintMissionItem : ComponentBase
                 });
                 break;
             case 77:
-                UIManager.AddCacheUIInfoToUI(77, m_Data.ParamList[1]);
+                UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, m_Data.ParamList[1]);
                 UIManager.ShowUI(UIInfo.UIBag, (bool bSync, object[] vParam) =>
                    CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel));
                 break;
@@ -641,7 +641,7 @@ class PaintMissionItem : ComponentBase
                 DestinyUI.jumpId = m_Data.ParamList[1];
                 UIManager.ShowUI(UIInfo.DestinyUI, (bool bSync, object[] vParam) =>
                 {
-                    UIManager.AddCacheUIInfoToUI(506, m_Data.ParamList[2]);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, m_Data.ParamList[2]);
                 });
                 break;
             case 313:

@@ -220,7 +220,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = delegate { UIManager.AddCacheUIInfoToUI(877, 1); UIManager.ShowUI(UIInfo.NewVIPMainUI); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = delegate { UIManager.AddCacheUIInfoToUI(UIInfo.NewVIPMainUI, 1); UIManager.ShowUI(UIInfo.NewVIPMainUI); };
         }
 
         t = missionObjs[1].transform;
@@ -245,7 +245,7 @@ public class QianKunDuoBaoUI : ComponentBase
                     MessageTipManager.ShowTips(14516);
                     return;
                 }
-                UIManager.AddCacheUIInfoToUI(309, 5);
+                UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, 5);
                 UIManager.ShowUI(UIInfo.VIPMainPanel);
             };
         }
@@ -274,7 +274,7 @@ public class QianKunDuoBaoUI : ComponentBase
                     MessageTipManager.ShowTips(14516);
                     return;
                 }
-                UIManager.AddCacheUIInfoToUI(309, 5);
+                UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, 5);
                 UIManager.ShowUI(UIInfo.VIPMainPanel);
             };
         }
@@ -299,7 +299,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 7); UIManager.ShowUI(UIInfo.VIPMainPanel); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, 7); UIManager.ShowUI(UIInfo.VIPMainPanel); };
         }
 
         t = missionObjs[3].transform;
@@ -320,7 +320,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 6); UIManager.ShowUI(UIInfo.VIPMainPanel); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, 6); UIManager.ShowUI(UIInfo.VIPMainPanel); };
         }
 
         t = missionObjs[4].transform;
@@ -341,7 +341,7 @@ public class QianKunDuoBaoUI : ComponentBase
             EffectManager.Instance.CreateEffect(effectName3, t.Find("Icon").gameObject, 0, effectName3, -1);
             EffectManager.Instance.CreateEffect(effectName4, t.Find("Double").gameObject, 0, effectName4, -1);
 
-            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(309, 8); UIManager.ShowUI(UIInfo.VIPMainPanel); };
+            UIEventListener.Get(t.Find("Btn").gameObject).onClick = (GameObject obj) => { UIManager.AddCacheUIInfoToUI(UIInfo.VIPMainPanel, 8); UIManager.ShowUI(UIInfo.VIPMainPanel); };
         }
 
         t = missionObjs[5].transform;

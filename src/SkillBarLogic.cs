@@ -2953,7 +2953,7 @@ public class SkillBarLogic : ComponentBase
 
 	private void OnBagBtnClick()
 	{
-		UIManager.AddCacheUIInfoToUI(77, 1);
+		UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, 1);
 		UIManager.ShowUI(UIInfo.UIBag);
         DotUtil.Inst.Dot(10531);
 	}
@@ -3313,7 +3313,7 @@ public class SkillBarLogic : ComponentBase
 
 	private void OpenWarPetUI()
 	{
-		UIManager.AddCacheUIInfoToUI(585, 2);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 2);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
 	}
 	

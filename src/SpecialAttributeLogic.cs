@@ -72,7 +72,7 @@ public class SpecialAttributeLogic : ComponentBase
         this.SetLabel(gameObject2, epropertyTypeList[index], index % 2 == 1);
       }
       else
-        UIManager.LoadUISubPanel(615, new UILoadTask.OnLoadUIItemDelegate(this.OnLoadPropertyItemrCallBack), (object) new ResItemData(epropertyTypeList[index], index));
+        UIManager.LoadUISubPanel(UIInfo.JLTianMingPanel, new UILoadTask.OnLoadUIItemDelegate(this.OnLoadPropertyItemrCallBack), (object) new ResItemData(epropertyTypeList[index], index));
     }
     // This lays out only the rows present now. Rows from the async load are parented later and are
     // not placed by this call.

@@ -423,7 +423,7 @@ public class StandardAttributeLogic : ComponentBase
         // start more loads, and the duplicates are recycled there.
         if (m_worldLevelInfoPanel == null)
         {
-            UIManager.LoadUISubPanel(611, LoadWorldLevelInfoPanelOverBackCall);
+            UIManager.LoadUISubPanel(UIInfo.ChangeJob6Tip, LoadWorldLevelInfoPanelOverBackCall);
             return;
         }
         ShowWorldLevelInfoShow();

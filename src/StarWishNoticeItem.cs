@@ -102,7 +102,7 @@ class StarWishNoticeItem : ComponentBase
                 // the server for their info and stores the link position for the popup.
                 if (Singleton<ObjManager>.Instance.MainPlayer.GUID == guid)
                 {
-                    UIManager.AddCacheUIInfoToUI(861, 0);
+                    UIManager.AddCacheUIInfoToUI(UIInfo.PlayerAttrUI, 0);
                     UIManager.ShowUI(UIInfo.PlayerAttrUI);
                 }
                 else

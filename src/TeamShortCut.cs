@@ -214,7 +214,7 @@ public class TeamShortCut : ComponentBase
     #region 事件处理函数
     public void OnCreateTeamBtnClick()
     {
-        UIManager.AddCacheUIInfoToUI(125, 1);
+        UIManager.AddCacheUIInfoToUI(UIInfo.TeamUI, 1);
         UIManager.ShowUI(UIInfo.TeamUI);
         GameManager.Instance.TeamManager.RequestBuildTeam(GameManager.Instance.TeamManager.UserAutoMatchTargetId);
     }

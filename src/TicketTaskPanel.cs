@@ -123,7 +123,7 @@ public class TicketTaskItem : ComponentBase
             }
             // The cached pair (1645, 2xx) appears to record which page to return to, by task
             // class; each branch adds its own before showing the target panel.
-            UIManager.AddCacheUIInfoToUI(1645, 202);
+            UIManager.AddCacheUIInfoToUI(UIInfo.BlackCardUI, 202);
             UIManager.AddCacheUIInfoToUI(UIList.eUIName.EquipForgePanel, 3);
             UIManager.ShowUI(UIList.eUIName.EquipForgePanel);
         }
@@ -134,7 +134,7 @@ public class TicketTaskItem : ComponentBase
                 MessageTipManager.ShowTips(3369);
                 return;
             }
-            UIManager.AddCacheUIInfoToUI(1645, 203);
+            UIManager.AddCacheUIInfoToUI(UIInfo.BlackCardUI, 203);
             UIManager.AddCacheUIInfoToUI(UIList.eUIName.ArenaPanel, 4);
             UIManager.ShowUI(UIList.eUIName.ArenaPanel);
         }
@@ -145,7 +145,7 @@ public class TicketTaskItem : ComponentBase
                 MessageTipManager.ShowTips(3369);
                 return;
             }
-            UIManager.AddCacheUIInfoToUI(1645, 204);
+            UIManager.AddCacheUIInfoToUI(UIInfo.BlackCardUI, 204);
             UIManager.ShowUI(UIList.eUIName.ArenaPanel);
         }
         else if (m_Data.ClassID == 5) // 深渊
@@ -155,14 +155,14 @@ public class TicketTaskItem : ComponentBase
                 MessageTipManager.ShowTips(3369);
                 return;
             }
-            UIManager.AddCacheUIInfoToUI(1645, 205);
+            UIManager.AddCacheUIInfoToUI(UIInfo.BlackCardUI, 205);
             UIManager.ShowUI(UIList.eUIName.TranslateCopyPanel);
         }
         else if (m_Data.ClassID == 6) // 首充或单笔充值 
         {
             // This cache entry is added before the 6001 function check, so it is still added when
             // that check fails and returns.
-            UIManager.AddCacheUIInfoToUI(1645, 206);
+            UIManager.AddCacheUIInfoToUI(UIInfo.BlackCardUI, 206);
             if (m_Data.ID == 6001)
             {
                 if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, (int)eFunctionOpenType.FunctionOpen_ACT_WindfallFirstPay))

@@ -643,7 +643,7 @@ public class TipUILogic : ComponentBase
 	/// </summary>
 	private void OnLingGangSkill(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(497, 2);
+		UIManager.AddCacheUIInfoToUI(UIInfo.LingGangMainUI, 2);
 		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.LingGangMainUI);
 	}
@@ -667,7 +667,7 @@ public class TipUILogic : ComponentBase
 
 	private void OnLingGangStep(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(497, 1);
+		UIManager.AddCacheUIInfoToUI(UIInfo.LingGangMainUI, 1);
 		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.LingGangMainUI);
 		// 498 is shown after 497 so it opens on top of it.
@@ -676,21 +676,21 @@ public class TipUILogic : ComponentBase
 
 	private void OnLingGangLevel(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(497, 0);
+		UIManager.AddCacheUIInfoToUI(UIInfo.LingGangMainUI, 0);
 		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.LingGangMainUI);
 	}
 
 	private void OnCardFetter(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(45, 1);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CardGamePanel, 1);
 		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.CardGamePanel);
 	}
 
 	private void OnCardActive(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(45, 0);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CardGamePanel, 0);
 		UIManager.CloseUI(UIInfo.TopUp);
 		// The event fires from the show callback, after UI 45 is loaded, so the panel exists to
 		// receive it.
@@ -702,7 +702,7 @@ public class TipUILogic : ComponentBase
 
 	private void OnJuHunEquiped(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(77, 4);
+		UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, 4);
 		UIManager.CloseUI(UIInfo.TopUp);
 		UIManager.ShowUI(UIInfo.UIBag, delegate
 		{
@@ -759,7 +759,7 @@ public class TipUILogic : ComponentBase
 			{
 				// The cache is added inside the show callback, after UI 506 has loaded, unlike the
 				// handlers that cache before ShowUI.
-				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 1);
+				UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, meetid * 1000 + 1);
 			}
 		});
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -773,7 +773,7 @@ public class TipUILogic : ComponentBase
 		{
 			if (meetid != -1)
 			{
-				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 2);
+				UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, meetid * 1000 + 2);
 			}
 		});
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -787,7 +787,7 @@ public class TipUILogic : ComponentBase
 		{
 			if (meetid != -1)
 			{
-				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 3);
+				UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, meetid * 1000 + 3);
 			}
 		});
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -808,7 +808,7 @@ public class TipUILogic : ComponentBase
 		{
 			if (meetid != -1)
 			{
-				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 1);
+				UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, meetid * 1000 + 1);
 			}
 		});
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -822,7 +822,7 @@ public class TipUILogic : ComponentBase
 		{
 			if (meetid != -1)
 			{
-				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 2);
+				UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, meetid * 1000 + 2);
 			}
 		});
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -836,7 +836,7 @@ public class TipUILogic : ComponentBase
 		{
 			if (meetid != -1)
 			{
-				UIManager.AddCacheUIInfoToUI(506, meetid * 1000 + 3);
+				UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, meetid * 1000 + 3);
 			}
 		});
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -851,7 +851,7 @@ public class TipUILogic : ComponentBase
 		int num = DestinyUI_Blood.IsMeetCondition(out bloodSelectFirstShowId);
 		if (num > 0)
 		{
-			UIManager.AddCacheUIInfoToUI(506, num);
+			UIManager.AddCacheUIInfoToUI(UIInfo.DestinyUI, num);
 		}
 		UIManager.ShowUI(UIInfo.DestinyUI);
 		UIManager.CloseUI(UIInfo.TopUp);
@@ -859,14 +859,14 @@ public class TipUILogic : ComponentBase
 
 	private void OnBtnWarPetEquip(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 1);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 1);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetEquipStrengthen(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 1);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 1);
 		// UI 602 is opened from 585's callback so it stacks on the loaded parent. The star-upgrade
 		// variant nests one more callback so the event reaches 602 after it loads.
 		UIManager.ShowUI(UIInfo.CombatPetUI, delegate
@@ -878,7 +878,7 @@ public class TipUILogic : ComponentBase
 
 	private void OnBtnWarPetEquipStarUpgrade(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 1);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 1);
 		UIManager.ShowUI(UIInfo.CombatPetUI, delegate
 		{
 			UIManager.ShowUI(UIInfo.CombatPetEquipStrengthenPanel, delegate
@@ -910,7 +910,7 @@ public class TipUILogic : ComponentBase
 
 	private void OnBtnWarPetSkilllLevelUp(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 2);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 2);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(UIInfo.TopUp);
 	}
@@ -920,21 +920,21 @@ public class TipUILogic : ComponentBase
 	/// </summary>
 	private void OnBtnWarPetTactical(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 5);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 5);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetTacticalLevelUp(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 5);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 5);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(UIInfo.TopUp);
 	}
 
 	private void OnBtnWarPetTacticalUnLock(GameObject go)
 	{
-		UIManager.AddCacheUIInfoToUI(585, 5);
+		UIManager.AddCacheUIInfoToUI(UIInfo.CombatPetUI, 5);
 		UIManager.ShowUI(UIInfo.CombatPetUI);
 		UIManager.CloseUI(UIInfo.TopUp);
 	}
@@ -955,7 +955,7 @@ public class TipUILogic : ComponentBase
 	public void EquipGhostBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.AddCacheUIInfoToUI(49, 5);
+		UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, 5);
 		UIManager.ShowUI(UIInfo.TattooPanel);
 	}
 
@@ -1007,14 +1007,14 @@ public class TipUILogic : ComponentBase
 		// is set, UI 625 opens on index 0.
 		if (!BitOperator.GetBitFlag(GameManager.gameManager.PlayerDataPool.FunctionOpen, 572))
 		{
-			UIManager.AddCacheUIInfoToUI(49, 1);
+			UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, 1);
 			UIManager.ShowUI(UIInfo.TattooPanel, delegate
 			{
 			});
 		}
 		else
 		{
-			UIManager.AddCacheUIInfoToUI(625, 0);
+			UIManager.AddCacheUIInfoToUI(UIInfo.DiamondMainPanel, 0);
 			UIManager.ShowUI(UIInfo.DiamondMainPanel, delegate
 			{
 			});
@@ -1045,7 +1045,7 @@ public class TipUILogic : ComponentBase
 			{
 				if (UpAndRedPointManager.IsBetterThenEquiped(list2[j]))
 				{
-					UIManager.AddCacheUIInfoToUI(77, 1);
+					UIManager.AddCacheUIInfoToUI(UIInfo.UIBag, 1);
 					UIManager.ShowUI(UIInfo.UIBag, UIBagCtrl.ShowItem, list2[j]);
 					break;
 				}
@@ -1075,14 +1075,14 @@ public class TipUILogic : ComponentBase
 	private void EquipQHBtnOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.AddCacheUIInfoToUI(49, 0);
+		UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, 0);
 		UIManager.ShowUI(UIInfo.TattooPanel);
 	}
 
 	private void XiLianOnClick(GameObject vObj)
 	{
 		CloseBtnOnClick();
-		UIManager.AddCacheUIInfoToUI(49, 4);
+		UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, 4);
 		UIManager.ShowUI(UIInfo.TattooPanel);
 	}
 
@@ -1163,7 +1163,7 @@ public class TipUILogic : ComponentBase
 		if (!Utils.IsInOtherWorld(true))
 		{
 			CloseBtnOnClick();
-			UIManager.AddCacheUIInfoToUI(142, 4);
+			UIManager.AddCacheUIInfoToUI(UIInfo.ActivityUI, 4);
 			UIManager.ShowUI(UIInfo.ActivityUI, delegate
 			{
 				CEventManager.Instance.FireEvent(EEventType.Event_SwitchPanel);

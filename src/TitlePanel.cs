@@ -272,7 +272,7 @@ public class TitlePanel :ComponentBase {
                 {
                     if (m_changeTitlePanel == null)
                     {
-                        UIManager.LoadUISubPanel(613, OnClickChangeTitleBtnBackCall);
+                        UIManager.LoadUISubPanel(UIInfo.JLTelvarelJiePanel, OnClickChangeTitleBtnBackCall);
                     }
                     else
                     {

@@ -183,7 +183,7 @@ public class TreasurePlaceMissionItem : ComponentBase
                         {
                             return;
                         }
-                        UIManager.AddCacheUIInfoToUI(49, -1);
+                        UIManager.AddCacheUIInfoToUI(UIInfo.TattooPanel, -1);
                         UIManager.ShowUI(UIInfo.TattooPanel, null);
                         break;
                     case 8:

@@ -734,7 +734,7 @@ namespace Games.LogicObj
                             MessageTipManager.ShowTips(37019);
                             return;
                         }
-                        UIManager.AddCacheUIInfoToUI(92, 1);
+                        UIManager.AddCacheUIInfoToUI(UIInfo.PetUI, 1);
                         List<Tab_PetMount> petMounts = DataInstance<Tab_PetMount>.Instance.ListData;
                         // When several mount rows unlock from this item, the last one in the list
                         // is the one selected.
