@@ -747,7 +747,7 @@ public partial class NewMianUIControlLogic : ComponentBase
         }
         // UI id 145 is closed only after the panel has reached full opacity, then the follow-up
         // coroutine is started.
-        UIManager.CloseUI(145);
+        UIManager.CloseUI(UIInfo.LoadingEffect);
         AddAndProcessCoroutine(WarmPvpScene());
     }
 

@@ -153,8 +153,8 @@ using Common;
                         // ShowUI's completion callback, so it reaches an opened window; the Dot
                         // call runs immediately and does not wait for the show.
                         instGo.transform.Find("Btn").GetComponent<UIButton>().onClick.Add(new EventDelegate(()=>{
-                            UIManager.AddCacheUIInfoToUI(46,0);
-                            UIManager.ShowUI(46,(success, param) => {
+                            UIManager.AddCacheUIInfoToUI(UIInfo.RealmPanel,0);
+                            UIManager.ShowUI(UIInfo.RealmPanel,(success, param) => {
                                 CEventManager.Instance.FireEvent<int>(EEventType.Event_OnDiamondTabSelect, 0);
                             });
                             DotUtil.Inst.Dot(10528);

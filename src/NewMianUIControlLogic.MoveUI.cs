@@ -66,9 +66,9 @@ public partial class NewMianUIControlLogic : ComponentBase
 
         // That UI is pushed off to m_ClosePos rather than deactivated. The reset path moves it
         // back to Vector3.zero.
-        if (UIManager.GetUIByUIInfo(300) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.DanMuUI) != null)
         {
-            UIManager.GetUIByUIInfo(300).transform.localPosition = m_ClosePos;
+            UIManager.GetUIByUIInfo(UIInfo.DanMuUI).transform.localPosition = m_ClosePos;
         }
     }
     #endregion
@@ -175,9 +175,9 @@ public partial class NewMianUIControlLogic : ComponentBase
             CEventManager.Instance.FireEvent(EEventType.Event_CloseProgresSlider);
             CEventManager.Instance.FireEvent(EEventType.Event_OnMainChatClose);
             CEventManager.Instance.FireEvent<bool>(EEventType.Event_ChatWindowControl, false);
-            if (UIManager.GetUIByUIInfo(300) != null)
+            if (UIManager.GetUIByUIInfo(UIInfo.DanMuUI) != null)
             {
-                UIManager.GetUIByUIInfo(300).transform.localPosition = m_ClosePos;
+                UIManager.GetUIByUIInfo(UIInfo.DanMuUI).transform.localPosition = m_ClosePos;
             }
 
             // The cross-server layer has its own tweens, so it is slid out separately, and only
@@ -289,9 +289,9 @@ public partial class NewMianUIControlLogic : ComponentBase
         CEventManager.Instance.FireEvent(EEventType.Event_CloseProgresSlider);
         CEventManager.Instance.FireEvent(EEventType.Event_OnMainChatClose);
         CEventManager.Instance.FireEvent<bool>(EEventType.Event_ChatWindowControl, false);
-        if (UIManager.GetUIByUIInfo(300) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.DanMuUI) != null)
         {
-            UIManager.GetUIByUIInfo(300).transform.localPosition = m_ClosePos;
+            UIManager.GetUIByUIInfo(UIInfo.DanMuUI).transform.localPosition = m_ClosePos;
         }
 
     }
@@ -361,9 +361,9 @@ public partial class NewMianUIControlLogic : ComponentBase
         CEventManager.Instance.FireEvent(EEventType.Event_CloseProgresSlider);
         CEventManager.Instance.FireEvent(EEventType.Event_OnMainChatClose);
         CEventManager.Instance.FireEvent<bool>(EEventType.Event_ChatWindowControl, false);
-        if (UIManager.GetUIByUIInfo(300) != null)
+        if (UIManager.GetUIByUIInfo(UIInfo.DanMuUI) != null)
         {
-            UIManager.GetUIByUIInfo(300).transform.localPosition = m_ClosePos;
+            UIManager.GetUIByUIInfo(UIInfo.DanMuUI).transform.localPosition = m_ClosePos;
         }
 
         GetObjByAnchor(EMainUIAchorType.Type_Center, (int)EMainUILoadPrefabType.KuaFuActivity, (vKuaFuActivityUI) =>
@@ -480,9 +480,9 @@ public partial class NewMianUIControlLogic : ComponentBase
             CEventManager.Instance.FireEvent<bool>(EEventType.Event_ControlMenuEffect,true);
 
             CEventManager.Instance.FireEvent<bool>(EEventType.Event_ChatWindowControl, true);
-            if (UIManager.GetUIByUIInfo(300) != null)
+            if (UIManager.GetUIByUIInfo(UIInfo.DanMuUI) != null)
             {
-                UIManager.GetUIByUIInfo(300).transform.localPosition = Vector3.zero;
+                UIManager.GetUIByUIInfo(UIInfo.DanMuUI).transform.localPosition = Vector3.zero;
             }
 
             // The cross-server layer slides back in only when it exists and is active.

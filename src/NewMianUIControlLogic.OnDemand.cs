@@ -34,7 +34,7 @@ public partial class NewMianUIControlLogic : ComponentBase
             {
                 GameManager.gameManager.PlayerDataPool.AutoEquip.AddOtherSpecialId(m_item.ItemId, delegate()
                 {
-                    UIManager.ShowUI(258, UpdateShouHuRenew, new object[] { m_item.ItemId });
+                    UIManager.ShowUI(UIInfo.ShouHuRenewUI, UpdateShouHuRenew, new object[] { m_item.ItemId });
                 });
             }
         }
@@ -127,7 +127,7 @@ public partial class NewMianUIControlLogic : ComponentBase
 
     private void OpenFindAwUI()
     {
-        UIManager.ShowUI(142, (vObj, vParam) => { 
+        UIManager.ShowUI(UIInfo.ActivityUI, (vObj, vParam) => { 
         
             CEventManager.Instance.FireEvent(EEventType.Event_SwitchFind);
         }); 

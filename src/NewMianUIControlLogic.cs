@@ -347,7 +347,7 @@ public partial class NewMianUIControlLogic : ComponentBase
             }
             if (CanBuyIapGiftItem(rewardId))
             {
-                UIManager.ShowUI(760);
+                UIManager.ShowUI(UIInfo.IapGiftPanel);
                 break;
             }
             else

@@ -736,7 +736,7 @@ public class TipUILogic : ComponentBase
 	}
 
 	/// <summary>
-	/// jumpId must be set before ShowUI(506) so the panel opens on the matching page. The Destiny
+	/// jumpId must be set before ShowUI(UIInfo.DestinyUI) so the panel opens on the matching page. The Destiny
 	/// handlers use 0, 2 and 3.
 	/// </summary>
 	private void OnBtnDestinyTotal(GameObject go)
