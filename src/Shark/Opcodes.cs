@@ -1,7 +1,7 @@
 namespace Shark
 {
     /// <summary>
-    /// Message ids named in the [Message] attributes of MessageStructByProto.cs. Each value is the id
+    /// Message ids named in the [Message] attributes of OldGodMessages.cs. Each value is the id
     /// ProtoNetSerialize.Init registers for the same class (the ids that travel on the wire).
     /// </summary>
     public static class Opcodes
