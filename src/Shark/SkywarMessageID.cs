@@ -1,7 +1,7 @@
 namespace Shark
 {
     /// <summary>
-    /// Message ids named in the [Message] attributes of WarPetSMDClass.cs and PaintingWarPetSMDClass.cs. Each value is the id
+    /// Message ids named in the [Message] attributes of WarPetBattlefieldMessages.cs and PaintingMessages.cs. Each value is the id
     /// ProtoNetSerialize.Init registers for the same class (the ids that travel on the wire).
     /// </summary>
     public enum SkywarMessageID
