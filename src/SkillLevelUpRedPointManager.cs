@@ -114,15 +114,13 @@ public class SkillLevelUpRedPointManager
             if (shenTongRetPointList.Count != 0)
                 shenTongRetPointList.Clear();
 
-            // Skips the first and last slots. The loop stops after the first non-empty slot, so
-            // the list holds at most one entry.
+            // Skips the first and last slots; each non-empty slot between them adds one entry.
             for (int i = 1; i < GameManager.gameManager.PlayerDataPool.m_MenPaiSkills.Count - 1; i++)
             {
                 if (GameManager.gameManager.PlayerDataPool.m_MenPaiSkills[i] == -1)
                     continue;
 
                 shenTongRetPointList.Add(ShenTongPanelHaveRedPoint(GameManager.gameManager.PlayerDataPool.m_MenPaiSkills[i]));
-                break;
             }
         }
     }
