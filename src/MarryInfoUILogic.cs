@@ -476,7 +476,7 @@ public class MarryInfoUILogic : ComponentBase
             if (m_FakeObj.FakeObjectById == null || m_FakeObj.FakeObjectById.Id != marryFake)
             {
                 m_FakeObj.initFakeObject(marryFake, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MarryModel, myMenPai: vPlayData.AttrData.MenPai / 10 * 10,
-                maInfos: GameManager.Instance.PlayerDataPool.PartnerKneadfaceData, vHairId: GameManager.Instance.PlayerDataPool.PartnerHairId);
+                maInfos: vPlayData.KneadFaceData.m_KneadfaceFinalData, vHairId: Singleton<ObjManager>.Instance.MainPlayer.CurHairModelID);
             }
 
         }
