@@ -25,44 +25,50 @@ namespace Shark
             {
                 return;
             }
-            // Each failure type clears the pending skill request and shows its own tip; other
-            // nonzero types only fall through.
+            // Each failure type clears the pending skill request, shows its own tip and ends here;
+            // other nonzero types fall through.
             if (message.skillfailType == 1)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(12115);
+                return;
             }
             else if (message.skillfailType == 2)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(12116);
+                return;
             }
             else if (message.skillfailType == 3)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(12117);
+                return;
             }
             else if(message.skillfailType == 4)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(12118);
+                return;
             }
             else if (message.skillfailType == 5)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(8601);
+                return;
             }
             else if (message.skillfailType == 6)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(12129);
+                return;
             }
             else if (message.skillfailType == 7)
             {
                 selfMainPlayer.RequestSkill = -1f;
                 MessageTipManager.ShowTips(12135);
+                return;
             }
-            // Failure types do not return here, so the code below still runs for the attacker.
             int nSkillId = message.skillId;
             int nAttacker = message.senderId;
             int nTarget = message.TargetId;
@@ -79,9 +85,9 @@ namespace Shark
             if (skillData == null)
                 return;
 
-            // Type 0 is not a cast: when the main player is the attacker it moves toward the
-            // target instead.
-            if (message.skillfailType == 0)
+            // Other nonzero types are not a cast: when the main player is the attacker it moves
+            // toward the target instead. Type 0 is the cast.
+            if (message.skillfailType != 0)
             {
                 if (Player_Attacker.ObjType == global::Games.GlobeDefine.GameDefine_Globe.OBJ_TYPE.OBJ_MAIN_PLAYER)
                 {
