@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using Games.LogicObj;
 
 /// <summary>
 /// Turns a refused copy-scene request into a dialog-style event list: one text item naming each
-/// failed condition and the members who broke it, plus optional choice items.
+/// failed condition and the members who broke it, plus optional choice items, shown as the
+/// requesting NPC's dialog.
 /// </summary>
 public class GCRetRequestCopySceneHandler
 {
@@ -157,7 +159,7 @@ public class GCRetRequestCopySceneHandler
 			vMsg.itemList.Add(struct_ScriptEventItem2);
 		}
 		Obj_NPC obj_NPC = null;
-		// -1 means no object; the NPC looked up here is not used further in this method.
+		// -1 means no object; the dialog below is shown only for an NPC found here.
 		if (retRequestCopyScene.IdObj != -1)
 		{
 			obj_NPC = (ObjManager.GetInstance().FindObjCharacterInScene(retRequestCopyScene.IdObj) as Obj_NPC);
@@ -172,7 +174,10 @@ public class GCRetRequestCopySceneHandler
 			ev.index = 99999;
 			ev.strString = StrDictionary.GetClientDictionaryString(2030525, Array.Empty<object>());
 			vMsg.itemList.Add(ev);
-			return;
+		}
+		if (obj_NPC != null)
+		{
+			CEventManager.Instance.FireEvent<List<Shark.Struct_ScriptEventItem>, bool>(EEventType.Event_SetNpcScriptRequst, vMsg.itemList, vMsg.isMain);
 		}
 	}
 }
