@@ -46,8 +46,8 @@ namespace Shark
                     }
                 case (int)FunctionRetType.eFunc_Ret_WaitPartnerOnlineVow:
                     {
-                        // This result opens the recharge panel instead of showing a tip.
-                        UIManager.ShowUI(UIInfo.RechargePanel);
+                        // The partner is offline: the vow waits for them.
+                        MessageTipManager.ShowTips(2716);
                         break;
                     }            
                 case (int)FunctionRetType.eFunc_Ret_Levelnotenough:
