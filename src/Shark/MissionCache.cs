@@ -67,12 +67,12 @@ namespace Shark
                 {
                     return;
                 }
-                // The old lists in the type dictionary are dropped here without going back to the
-                // list pool.
                 CACHE_MAX_ROLE_LVL = levelNow + maxUpdateLevel;
-                m_IdDict.Clear();
-                m_TypeDict.Clear();
             }
+            // Every build starts from empty caches; the old lists in the type dictionary are
+            // dropped here without going back to the list pool.
+            m_IdDict.Clear();
+            m_TypeDict.Clear();
 
             int notAcceptCount = 0;
             int jumpedCount    = 0;
@@ -129,7 +129,7 @@ namespace Shark
                 cacheValue.isLoop       = mbLimit.IsLoop;
                 cacheValue.missionType  = mb.MissionType;
                 // Add throws on a duplicate id, so the id dictionary must be empty before the
-                // loop. A non-forced call that passes the gate clears it first.
+                // loop; it is cleared above.
                 m_IdDict.Add(missionId, cacheValue);
 
                 //任务类型排序
