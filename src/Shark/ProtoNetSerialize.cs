@@ -1748,7 +1748,7 @@ namespace Shark
             return true;
         }
         /// <summary>
-        /// Static and stateless here: the id and type are handed on unchanged.
+        /// Fills this class's id table for Decode, and hands the id and type on unchanged.
         /// NetWorkHelper.Instance and its ProtoNetSerializeHelper are read on every call, so both
         /// must be non-null before Init runs. Otherwise the first registration throws
         /// NullReferenceException, and because s_Inited is already true, later Init calls will not
@@ -1756,6 +1756,8 @@ namespace Shark
         /// </summary>
         static void RegisterIDName(int id, Type msgtype)
         {
+            s_DicIDMsg[id] = msgtype;
+            s_DicIDName[msgtype] = id;
             NetWorkHelper.Instance.ProtoNetSerializeHelper.RegisterIDName(id, msgtype);
         }
 
