@@ -657,8 +657,8 @@ namespace Shark
 		/// <summary>
 		/// 删除战伴guid
 		/// </summary>
-		[ProtoMember(2, TypeName = "Shark.int")]
-		public List<int> DeletePetGuidList = new List<int>();
+		[ProtoMember(2, TypeName = "Shark.long")]
+		public List<long> DeletePetGuidList = new List<long>();
 	}
 	#endregion
 
