@@ -2045,7 +2045,7 @@ public class DestinyUI_NatalChart : ComponentBase
                             else if (mTab.MissionType == 1)
                             {
                                 Tab_MissionDictionary dTab =
-                                    DataInstance<Tab_MissionDictionary>.Instance.GetDataById(before.MissionID);
+                                    DataInstance<Tab_MissionDictionary>.Instance.GetDataById(destinyBase.MissionID);
                                 if (dTab != null)
                                 {
                                     UIManager.SetLabel(m_GetPath02, StrDictionary.GetClientDictionaryString("#{FTHZ_GFJQ_023}", dTab.MissionName));
@@ -2097,7 +2097,7 @@ public class DestinyUI_NatalChart : ComponentBase
                             else if (mTab.MissionType == 1)
                             {
                                 Tab_MissionDictionary dTab =
-                                    DataInstance<Tab_MissionDictionary>.Instance.GetDataById(before.MissionID - 1);
+                                    DataInstance<Tab_MissionDictionary>.Instance.GetDataById(destinyBase.MissionID - 1);
                                 if (dTab != null)
                                 {
                                     UIManager.SetLabel(m_GetPath02, StrDictionary.GetClientDictionaryString("#{FTHZ_GFJQ_023}", dTab.MissionName));
