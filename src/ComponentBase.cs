@@ -594,9 +594,9 @@ public class ComponentBase
     }
     public void ShowOrHide(bool isShow)
     {
-        // Only isShow with compIsHide false hides the object. Every other call clears compIsHide
-        // and runs ProcessInit, which returns at once if already initialised.
-        if (isShow && compIsHide == false)
+        // Hiding marks the component hidden and deactivates it. Showing clears compIsHide, runs
+        // ProcessInit (which returns at once if already initialised) and activates it again.
+        if (!isShow)
         {
             compIsHide = true;
             SetRootObjActive(false);
@@ -605,6 +605,7 @@ public class ComponentBase
         {
             compIsHide = false;
             ProcessInit();
+            SetRootObjActive(true);
         }
     }
 
