@@ -14,9 +14,15 @@ public static class ComponentTools
         {
             Transform tchild = t.GetChild(i);
 
-            // Default includeInactive is false, so components on inactive children are not
-            // unregistered.
-            List<ComponentBase> coms = ComponentFactory.Inst.GetComponentsInChildren<ComponentBase>(tchild.gameObject);
+            // Every component registered on tchild or below, active or not. The factory keys them
+            // by their own type name, so a lookup by ComponentBase would find none.
+            List<ComponentBase> coms = new List<ComponentBase>();
+            foreach (Transform tr in tchild.GetComponentsInChildren<Transform>(true))
+            {
+                Dictionary<string, ComponentBase> dic = null;
+                if (ComponentFactory.allShowComponents.TryGetValue(tr.gameObject.GetInstanceID(), out dic))
+                    coms.AddRange(dic.Values);
+            }
             if (coms != null)
             {
                 for (int j = 0; j < coms.Count; j++)
