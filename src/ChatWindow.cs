@@ -784,7 +784,7 @@ public class ChatWindow : ComponentBase
         constraint = ScrollView.panel.CalculateConstrainOffset(ScrollView.bounds.min, ScrollView.bounds.max);
         if (CanUnLockChatMessage(constraint) == true)
         {
-            if (isLockChat == false)
+            if (isLockChat == true)
             {
                 // OnLockChatBtnClick toggles the lock, so it is only called when the current state
                 // is the opposite of the one wanted.
@@ -793,7 +793,7 @@ public class ChatWindow : ComponentBase
         }
         else if (CanLockChatMessage(constraint) == true)
         {
-            if (isLockChat == true)
+            if (isLockChat == false)
             {
                 OnLockChatBtnClick(); // 锁定
             }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using Shark;
 using UnityEngine;
 using Xunit;
@@ -28,5 +29,27 @@ public class ChatTests
         EngineHost.RunFrames(2);
         Assert.True(RoomShows("hello world"));
         Assert.True(play.Received("CG_ChatSendMsg") > 0);
+    }
+
+    [Fact]
+    public void DraggingBackToTheNewestLinesUnlocksALockedChat()
+    {
+        using var play = new Play("hero");
+        GameStart.RunUntil(() => EngineHost.Find(ChatRoom + "/Btns/WorldBtn") != null, 3000);
+        GameStart.Click(ChatBar);
+        EngineHost.RunFrames(2);
+        ChatWindow chat = ComponentFactory.Inst.GetComponent<ChatWindow>(EngineHost.Find(ChatRoom));
+        FieldInfo locked = typeof(ChatWindow).GetField("isLockChat", BindingFlags.NonPublic | BindingFlags.Instance);
+        GameStart.Click(ChatRoom + "/m_lstGameObj/40");
+        EngineHost.RunFrames(2);
+        Assert.True((bool)locked.GetValue(chat));
+
+        // A drag that unlocks: the content within its bounds and the view moved up since the drag
+        // began.
+        chat.ScrollView.panel.clipOffset = Vector2.zero;
+        chat.ScrollView.onDragStarted();
+        chat.ScrollView.panel.clipOffset = new Vector2(0f, 10f);
+        EngineHost.RunFrames(3);
+        Assert.False((bool)locked.GetValue(chat));
     }
 }
