@@ -28,8 +28,7 @@ public class TemporaryDonateTipPanel : ComponentBase
     }
     public override void OnDestroy()
     {
-        // This registers the same handler again instead of removing it.
-        CEventManager.Instance.RegisterEvent<int, long, string>(EEventType.Event_GuildTemporaryAttrItemsTip, ShowCanDonateItems);
+        CEventManager.Instance.UnRegisterEvent<int, long, string>(EEventType.Event_GuildTemporaryAttrItemsTip, ShowCanDonateItems);
     }
     #endregion
 
