@@ -74,12 +74,11 @@ public class KuaFuChiJiMainUI : ComponentBase
     #region Unity Action
 
     /// <summary>
-    /// OnEnable does all setup, so Awake calls it to make the first activation behave like later
-    /// ones.
+    /// OnEnable does all setup; UIManager runs it when it shows the window, right after Awake, so
+    /// the first activation behaves like later ones.
     /// </summary>
     public override void Awake()
     {
-        OnEnable();
         this.CreateUpdateTimer(UpdateTimerType.OneThousand);
     }
 
