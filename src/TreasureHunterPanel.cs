@@ -169,6 +169,7 @@ public class TreasureHunterPanel : ComponentBase
             if (item == null)
             {
                 item = UnityEngine.Object.Instantiate(m_ItemUnit, m_ItemGrid.transform);
+                m_ItemGrid.repositionNow = true;
             }
             item.SetActive(true);
 
@@ -186,8 +187,8 @@ public class TreasureHunterPanel : ComponentBase
             child.name = "-1";
         }
 
-        // The grid is laid out and the scroll view reset only on the first fill, so later
-        // refreshes keep the user's scroll position.
+        // The grid is laid out and the scroll view reset only on the first fill (later, new rows
+        // only have the grid lay them out), so later refreshes keep the user's scroll position.
         if (m_IsFirst)
         {
             m_IsFirst = false;
