@@ -152,7 +152,7 @@ public class DiamondLevelUpPanel : ComponentBase
             }
             // Line i goes into grid child i, so the grid needs one child per attribute entry,
             // including skipped -1 entries.
-            GameManager.gameManager.PlayerDataPool.InlayData.InitOnePropertyLine(vGrid.GetChild(i), vDiamondBase.AttributeIDList[i], vDiamondBase.AttributeValueList[i], bIsGreen);
+            GameManager.gameManager.PlayerDataPool.InlayData.InitOnePropertyLine(vGrid.transform.GetChild(i), vDiamondBase.AttributeIDList[i], vDiamondBase.AttributeValueList[i], bIsGreen);
         }
     }
 
