@@ -158,6 +158,7 @@ public class AllPeopleTreasurePanel : ComponentBase
             if (unit == null)
             {
                 unit = GameObject.Instantiate(m_ItemUnit, m_ItemGrid.transform);
+                m_ItemGrid.repositionNow = true;
             }
             unit.SetActive(true);
 
@@ -179,8 +180,8 @@ public class AllPeopleTreasurePanel : ComponentBase
             unit.name = "-1";
         }
 
-        // Reposition and scroll reset run only on the first fill, so later refreshes keep the
-        // player's scroll position.
+        // Reposition and scroll reset run only on the first fill (later, only new rows make the
+        // grid lay out again), so later refreshes keep the player's scroll position.
         if (m_IsFirst)
         {
             m_IsFirst = false;

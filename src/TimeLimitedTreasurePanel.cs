@@ -149,6 +149,7 @@ public class TimeLimitedTreasurePanel : ComponentBase
             if (unit == null)
             {
                 unit = GameObject.Instantiate(m_ItemUnit, m_ItemGrid.transform);
+                m_ItemGrid.repositionNow = true;
             }
             unit.SetActive(true);
 
@@ -169,8 +170,8 @@ public class TimeLimitedTreasurePanel : ComponentBase
             unit.name = "-1";
         }
 
-        // Layout and scroll are reset only once, so a refresh after buying keeps the scroll
-        // position.
+        // Layout and scroll are reset only once (later, only new rows make the grid lay out
+        // again), so a refresh after buying keeps the scroll position.
         if (m_IsFirst)
         {
             m_IsFirst = false;
