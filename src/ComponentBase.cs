@@ -496,7 +496,7 @@ public class ComponentBase
     }
 
     /// <summary>
-    /// This only forgets the ID. The timer keeps running in TimerManager. -1 is ignored.
+    /// Forgets the ID and stops the timer in TimerManager. -1 is ignored.
     /// </summary>
     public void CheckAndRemoveTimer(int timerID)
     {
@@ -505,6 +505,7 @@ public class ComponentBase
             return;
         }
         allTimerIDs.Remove(timerID);
+        TimerManager.Inst.RemoveTimer(timerID);
     }
 
     /// <summary>

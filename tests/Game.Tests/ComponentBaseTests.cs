@@ -20,4 +20,17 @@ public class ComponentBaseTests
         comp.ShowOrHide(true);
         Assert.True(go.activeSelf);
     }
+
+    [Fact]
+    public void CheckAndRemoveTimerStopsTheTimer()
+    {
+        GameStart.Reset();
+        Probe comp = ComponentFactory.Inst.CheckAndCreateComponent<Probe>(new GameObject("probe"));
+        int ticks = 0;
+        int id = comp.CreateAndAddTimer(0, 1, -1, true, o => ticks++);
+        comp.CheckAndRemoveTimer(id);
+        for (int i = 0; i < 5; i++)
+            TimerManager.Inst.Update();
+        Assert.Equal(0, ticks);
+    }
 }
