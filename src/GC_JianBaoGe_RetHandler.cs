@@ -42,15 +42,12 @@ public class GC_JianBaoGe_RetHandler
                     continue;
                 }
 
-                // Equipment items are added as an empty CItem with no star entry, so the star list
-                // can be shorter than the item list.
-                if(vItem.ClassID != (int)EItemClassType.ItemClassType_Equip)
-                {
-                    vNewItem.ItemId = vRetMsg.ItemId[i];
-                    vNewItem.ItemCount = vRetMsg.ItemCount[i];
+                // Every item, equipment too, gets its id and count and a star entry of -1, so the
+                // star list stays as long as the item list.
+                vNewItem.ItemId = vRetMsg.ItemId[i];
+                vNewItem.ItemCount = vRetMsg.ItemCount[i];
 
-                    vStarNum.Add(-1);
-                }
+                vStarNum.Add(-1);
 
                 vItemList.Add(vNewItem);
             }
