@@ -32,8 +32,8 @@ public class JianBaoGeTip : ComponentBase
     private int nIndex;
     private int m_TimerNum;
     /// <summary>
-    /// Static because OnClickOK is static and sends this as the request type, so the size of the
-    /// last result is the size of the next draw.
+    /// Static because OnClickOK is static and sends this as the request type; each draw button sets
+    /// it to its own draw size before OnClickOK runs.
     /// </summary>
     private static int m_JianBaoNum;
     private int m_MoreTimes = 0;
@@ -159,8 +159,8 @@ public class JianBaoGeTip : ComponentBase
     {
         if (null == Item)
             return;
-        // The draw size follows the size of the returned list, for example 20 items makes every
-        // repeat button ask for 20 draws.
+        // The reveal speed below follows the size of the returned list; each draw button sets its
+        // own size again before it asks.
         m_JianBaoNum = Item.Count;
         // The button group is picked from the first result only; later results with another count
         // keep the same group.
@@ -276,8 +276,7 @@ public class JianBaoGeTip : ComponentBase
         Tab_ShopItem BaoGeShopData = DataInstance<Tab_ShopItem>.Instance.GetDataById(BaoGeData.ShopItemId);
         if (null == BaoGeShopData) return;
 
-        // The larger button's count comes from UITool, so its label can differ from the size of
-        // the draw it sends.
+        // The larger button's count comes from UITool, and that button draws this many.
         m_MoreTimes = UITool.GetMoreDrawTimes();
         UIManager.SetLabel(m_OneName, StrDictionary.GetClientDictionaryString(30212000, 1));
         UIManager.SetLabel(m_TenName, StrDictionary.GetClientDictionaryString(30212000, 20));
@@ -295,6 +294,7 @@ public class JianBaoGeTip : ComponentBase
         Tab_ShopItem BaoGeShopData = DataInstance<Tab_ShopItem>.Instance.GetDataById(BaoGeData.ShopItemId);
         if (null == BaoGeShopData)
             return;
+        m_JianBaoNum = 1;
         int TotalCost = BaoGeShopData.PayGold;
         int CurNum = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(BaoGeData.CostItem);
         // The box is skipped when the saved option is set, so the gold is paid without asking.
@@ -323,6 +323,7 @@ public class JianBaoGeTip : ComponentBase
         if (null == BaoGeShopData)
             return;
 
+        m_JianBaoNum = 20;
         int TotalCost = BaoGeShopData.PayGold;
         int CurNum = GameManager.gameManager.PlayerDataPool.BackPack.GetItemCountByDataId(BaoGeData.CostItem);
         if (!GameManager.gameManager.PlayerDataPool.JianBaoGeOption && CurNum < m_JianBaoNum)
@@ -378,6 +379,7 @@ public class JianBaoGeTip : ComponentBase
 
         // Draws of 30 or more also need UITool.CanDrawFifty; otherwise a tip is shown and nothing
         // is sent.
+        m_JianBaoNum = m_MoreTimes;
         if (m_JianBaoNum >= 30)
         {
             bool Flag = UITool.CanDrawFifty();

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Games.Item;
 using Shark;
+using UnityEngine;
 using Xunit;
 
 [Collection("engine")]
@@ -21,5 +22,24 @@ public class JianBaoGeResultTests
         GameStart.RunUntil(() => items != null, 600);
 
         Assert.Equal(new[] { "10101001x1*2", "102000001x3*2" }, items);
+    }
+
+    // After a one-item result, the tip's twenty-draw button (鉴宝20次) asks about the price of twenty
+    // draws (20 times 5), not of one.
+    [Fact]
+    public void TheTwentyDrawButtonAfterASingleResultPricesTwentyDraws()
+    {
+        using var play = new Play("appraiser",
+            "on CG_JianBaoGe_Ask GC_JianBaoGe_Ret {\"Result\": 1, \"ItemId\": [102000001], \"ItemCount\": [1]}\n");
+        GameManager.gameManager.MissionManager.Missions.SetMissionDataById(EMissionDataId.EMDI_CURRENT_PERIOD, -1);
+        NetworkSystem.Instance.SendMessage(new CG_JianBaoGe_Ask { RequestType = 1 });
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.JianBaoGeTip) != null, 600);
+        EngineHost.RunFrames(30);
+
+        var buttons = UIManager.GetUIByUIInfo(UIInfo.JianBaoGeTip).GetComponent<AttributeList>().m_lstUIButton;
+        GameStart.Click(GameStart.PathOf(buttons[1].gameObject));
+        GameStart.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MessageBox) != null, 300);
+        var content = UIManager.GetUIByUIInfo(UIInfo.MessageBox).transform.Find("Content").GetComponent<UILabel>();
+        Assert.Equal("道具不足，是否花费100元宝鉴宝？", content.text);
     }
 }
