@@ -253,6 +253,11 @@ public class GuildBattleWSUI : ComponentBase
         OnClickAssignReward(m_AssignReward1);
 
         NGUITools.HideChildren(m_GuildBattleMemberGrid, itemRoot02);
+        // The rows are refilled, so the row selected before is let go and the first row is
+        // selected afresh below.
+        if (m_CurGuildMember != null)
+            m_CurGuildMember.transform.Find("ChooseSprite").gameObject.SetActive(false);
+        m_CurGuildMember = null;
         m_GuildBattleMemberGrid.gameObject.SetActive(true);
 
         var member = GameManager.gameManager.GuildManager.GetGuildMemList();
