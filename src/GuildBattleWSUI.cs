@@ -339,7 +339,7 @@ public class GuildBattleWSUI : ComponentBase
         go.transform.Find("Label").GetComponent<UILabel>().color = Utils.GetColorByString("2D303C");
 
         m_CurAssignReward = go;
-        m_CurAssignItemId = m_CurAssignItemId==m_AssignItemId1?m_AssignItemId2:m_AssignItemId1;
+        m_CurAssignItemId = go == m_AssignReward1 ? m_AssignItemId1 : m_AssignItemId2;
     }
 
     /// <summary>
