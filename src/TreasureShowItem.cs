@@ -12,12 +12,9 @@ public class TreasureShowItem : ComponentBase
         m_ItemCtrl = CheckAndAddComp<UIItemCtrl>(gameObject);
     }
 
-    public void Init(CItem item, int nNum)
+    /// <summary>nStar is the draw's star entry for the item, -1 for none; the count is the item's own.</summary>
+    public void Init(CItem item, int nStar)
     {
-        if (item != null)
-        {
-            item.ItemCount = nNum;
-        }
         m_ItemCtrl.ChangeItem(item);
     }
 }
