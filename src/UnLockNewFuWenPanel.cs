@@ -59,12 +59,12 @@ public class UnLockNewFuWenPanel : ComponentBase
         List<int> lstSuryId = new List<int>();
         int monID = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(EMissionDataId.EMDI_TowerFuWenDiddleCount);
         List<int> tList = TowerPanel.GetUnLockFuWenList(monID, ref lstItemId, ref lstPrevId, ref lstSuryId);
-        // When nothing is unlocked, the panel is shown again through UIManager instead of playing
-        // the reveal.
+        // When nothing is unlocked, there is nothing to reveal and no continue button, so the panel
+        // closes itself.
         if (tList.Count > 0)
             UnLockNewFuWen(tList);
         else
-            UIManager.ShowUI((int)UIInfo.UnLockNewFuWenPanel);
+            UIManager.CloseUI((int)UIInfo.UnLockNewFuWenPanel);
     }
 
     IEnumerator StartShowFuWenIcon(List<int> lstItemId)
