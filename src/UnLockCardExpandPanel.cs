@@ -328,12 +328,10 @@ public class UnLockCardExpandPanel : ComponentBase
             if (tabXYZYLevelUpInfoNext.CostCardScore == -1)
             {
                 m_SelectIcon1.GetComponent<UISprite>().enabled = false;
-                // Moves the selection back to the first option unless the second is selected.
-                if (m_SelectIcon2.activeSelf == false)
-                {
-                    m_SelectIcon1.SetActive(true);
-                    m_SelectIcon2.SetActive(false);
-                }
+                // Moves the selection back to the first option, even when the second was chosen
+                // for an earlier book, as this level can only be paid with money.
+                m_SelectIcon1.SetActive(true);
+                m_SelectIcon2.SetActive(false);
 
                 m_NeedBtnBg1.SetActive(false);
                 m_NeedBtn2.SetActive(false);
