@@ -221,7 +221,11 @@ public class DestinyUI_NatalChart : ComponentBase
 
     public override void Update()
     {
-        CheckToClose();
+        // No empty-space check until the chart assets have loaded and the panel fields are set.
+        if (overviewPanelTP != null)
+        {
+            CheckToClose();
+        }
     }
 
     void InitInspector()
