@@ -2221,8 +2221,8 @@ public class DestinyUI_NatalChart : ComponentBase
         {
             // AttrValueList index i is stored into slot i. Row i of the list, however, is labelled
             // and valued from index i-1, because child 0 of the list is the level row. Rows whose
-            // attribute id is -1 are deactivated and stay so for later nodes until something
-            // reactivates them.
+            // attribute id is -1 are deactivated; the others are activated again, as an earlier
+            // node may have deactivated them.
             for (int i = 0; i < minghun.AttrValueList.Count; i++)
             {
                 curAttrValue[i] = minghun.AttrValueList[i];
@@ -2234,6 +2234,7 @@ public class DestinyUI_NatalChart : ComponentBase
                     }
                     else
                     {
+                        m_AttrListTr.GetChild(i).gameObject.SetActive(true);
                         string value = StrDictionary.GetClientDictionaryString(minghun.AttrIdList[i - 1]);
                         UILabel label = m_AttrListTr.GetChild(i).gameObject.transform.GetChild(0).GetComponent<UILabel>();
                         UIManager.SetLabel(label, value);
