@@ -95,6 +95,7 @@ public class XiLianFuBenLosePanel : CopyEndBasePanel
             m_Item.ItemCount = (int)vMsg.lExp;
             nObj.name = i.ToString();
             UIItemCtrl ctrl = this.CheckAndAddComp<UIItemCtrl>(nObj);
+            ctrl.ChangeItem(m_Item);
         }
         if (m_parent != null)
             m_parent.StartCountDown();
