@@ -465,9 +465,10 @@ internal class BossFirstKillPanel : ComponentBase
 
         UIManager.SetLabel(m_NameLabel, roleAttr1.Name);
 
-        // A new FakeObject is made on every call. AnimaLogic is reset so that UpdateAnima picks up
-        // the new model's animation logic.
-        FakeObj = new Games.FakeObject.FakeObject();
+        // The one FakeObject is reused: initFakeObject drops the old model when the id changes.
+        // AnimaLogic is reset so that UpdateAnima picks up the new model's animation logic.
+        if (FakeObj == null)
+            FakeObj = new Games.FakeObject.FakeObject();
         AnimaLogic = null;
         FakeObj.initFakeObject(vConfig.BossFirstKillFakeObjID, GameManager.gameManager.ActiveScene.FakeObjTrans,
             Games.GlobeDefine.GameDefine_Globe.EFakeObjType.MainPlayer,
