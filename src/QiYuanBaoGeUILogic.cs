@@ -116,7 +116,8 @@ public class QiYuanBaoGeUILogic : ComponentBase
                 break;
         }
 
-        FakeObj = new FakeObject();
+        if (FakeObj == null)
+            FakeObj = new FakeObject();
 
         FakeObj.initFakeObject(ModelType, GameManager.gameManager.ActiveScene.FakeObjTrans, GameDefine_Globe.EFakeObjType.MainPlayer, -1, -1, -1, -1, -1, -1, -1, EFakeObjActivityAvatarType.Type_UIShow, null, null, -1, -1, MODEL_BG_TYPE.NONE, RENDER_MODE.RDTEX);
 
