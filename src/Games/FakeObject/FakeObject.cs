@@ -96,15 +96,21 @@ namespace Games.FakeObject
 
         public void ShowFakeObj()
         {
-            HideFakeObj(false);
-        }
-
-        public void HideFakeObj(bool bHide = true)
-        {
-            m_bHide = bHide;
+            m_bHide = false;
             if (m_FakeObjNode != null)
             {
-                m_FakeObjNode.SetActive(!bHide);
+                m_FakeObjNode.SetActive(true);
+            }
+        }
+
+        /// <summary>Hides the model. Windows pass false when disabled and true when destroyed;
+        /// both hide it, and ShowFakeObj or initFakeObject shows it again.</summary>
+        public void HideFakeObj(bool bDestroy = false)
+        {
+            m_bHide = true;
+            if (m_FakeObjNode != null)
+            {
+                m_FakeObjNode.SetActive(false);
             }
         }
 
