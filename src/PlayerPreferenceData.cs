@@ -152,7 +152,7 @@ public class PlayerPreferenceData
     static string keyWarPetDecomposeSelectAll = "keyWarPetDecomposeSelectAll";
     static string keyWarPetDecomposeMask = "keyWarPetDecomposeMask";
     static string keyShengLingSelectBossCount = "keyShengLingSelectBossCount";
-    static string keyTeZhiSift = "keyTeZhiSift";
+    static string keyTeZhiSift = "keyTeZhiSift2"; // its own key: "keyTeZhiSift" holds the decompose filter (TeZhiFenJieSift)
     static string keyTeZhiFenJieSift = "keyTeZhiSift";
     static string keyAutoCombatWhenAFK = "keyAutoCombatWhenAFK";
     static string keyAutoEncourage = "keyAutoEncourage";
