@@ -754,7 +754,7 @@ namespace Shark
             RegisterIDName(3016, typeof(GC_YingYanGetReward_Ret));
             RegisterIDName(3017, typeof(GC_YingYanTimeOut));
             RegisterIDName(1392, typeof(GC_YingYanPickPig_Ret));
-            RegisterIDName(183, typeof(CG_MemoryChallenge_Ask));
+            RegisterIDName(255, typeof(CG_MemoryChallenge_Ask)); // 183 is CG_ChangeMemberPosition_Ask's; 255 is the free number among these asks
             RegisterIDName(1399, typeof(GC_MemoryChallenge_Ret));
             RegisterIDName(256, typeof(CG_MopUpCopyScene_Ask));
             RegisterIDName(257, typeof(CG_BuyCopySceneCout_Ask));

@@ -21,4 +21,16 @@ public class TeamJoinTests
         Assert.Contains(TeamPanel + "/m_lstGameObj/0/Name  [UILabel: hero]", screen);
         Assert.Contains(TeamPanel + "/m_lstGameObj/1/Name  [UILabel: Bob]", screen);
     }
+
+    // A member's move to another place (the team window's swap) reaches the server as that ask,
+    // not as another message sharing its id.
+    [Fact]
+    public void AMemberPositionChangeReachesTheServerAsItself()
+    {
+        using var play = new Play("hero");
+        GameManager.gameManager.TeamManager.RequestChangeMemberPos(100077, 2);
+        GameStart.RunUntil(() => play.Received("CG_ChangeMemberPosition_Ask") + play.Received("CG_MemoryChallenge_Ask") > 0, 300);
+
+        Assert.Equal(1, play.Received("CG_ChangeMemberPosition_Ask"));
+    }
 }
