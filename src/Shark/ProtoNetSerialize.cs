@@ -1841,13 +1841,15 @@ namespace Shark
         public static void ClearDisableMsg()
         {
             s_LstMsgDisabled = new List<int>();
+            ProtoNetSerializeHelper.ClearDisableMsg();
         }
         /// <summary>
         /// Copy-on-write. The new id goes into a fresh copy, and the copy replaces the field in one
         /// reference assignment. A reader that already holds the old list never sees it change
         /// under an enumeration. Each call copies the whole list, so n additions cost about n * n /
         /// 2 element copies in total. There is no duplicate check, so adding the same id twice
-        /// stores it twice.
+        /// stores it twice. The id also goes to ProtoNetSerializeHelper, whose list NetworkSystem
+        /// checks for every message received, so a disabled message is dropped before handling.
         /// </summary>
         public static void AddDisableMsg(int nIdMsg)
         {
@@ -1858,6 +1860,7 @@ namespace Shark
             // The field is replaced only after the copy is complete, so no reader can pick up a
             // half-filled list.
             s_LstMsgDisabled = lstTemp;
+            ProtoNetSerializeHelper.AddDisableMsg(nIdMsg);
         }
 
         /// <summary>
