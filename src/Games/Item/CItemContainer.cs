@@ -504,7 +504,7 @@ namespace Games.Item
 
                 int nEquipJie = (m_Items[i].ItemId % 1000) / 10;
                 int nQ = m_Items[i].ItemId % 10;
-                int nJobID = m_Items[i].ItemId % 1000 / 1000; //职业
+                int nJobID = m_Items[i].ItemId % 100000 / 1000; //职业
                 if (nJobID == 2 || nJobID == 8 || nJobID == 9 || nJobID == 10)
                 {
                     continue;
